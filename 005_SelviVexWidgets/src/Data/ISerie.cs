@@ -1,0 +1,43 @@
+using System;
+
+namespace SelviVex.Widgets.Data
+{
+    public enum AxisType
+    {
+        Linear,
+        Ordinal,
+        Date,
+        LinearAsOrdinal,
+        DateAsOrdinal
+    }
+
+    /// <summary>
+    /// Listed from smaller to larger types, with each signed type before its unsigned form.
+    /// </summary>
+    public enum NumericType
+    {
+        Short,
+        UShort,
+        Integer,
+        UInteger,
+        Long,
+        ULong,
+        Single,
+        Double
+    }
+    /// <summary>
+    /// Read-only indexed sequence of doubles; the indexer has no setter, and Count gives the number
+    /// of items.
+    /// </summary>
+    public interface ISerie
+    {
+        /// <summary>
+        /// Indice de la Matris
+        /// </summary>
+        double this[int index]
+        {
+            get;
+        }
+        int Count { get; }
+    }
+}
