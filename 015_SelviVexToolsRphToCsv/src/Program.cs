@@ -33,7 +33,7 @@ namespace SelviVex.Tools.RphToCsv
                 foreach (string rph in args)
                 {
                     //check if is valid file
-                    if (File.Exists(rph) && joinFile == null)
+                    if (File.Exists(rph))
                     {
                         string csvFile = (useXLS == true) ? ".xls" : ".csv";
 
@@ -67,6 +67,7 @@ namespace SelviVex.Tools.RphToCsv
                     }
                 }
 
+                if (joinFile != null) joinFile.Close();
             }
 
         }
@@ -94,8 +95,7 @@ namespace SelviVex.Tools.RphToCsv
 
         /// <summary>
         /// Reads the whole file into memory first, then writes. A read failure returns before
-        /// anything is written and leaves the writer open for the caller; a write failure still
-        /// closes the writer.
+        /// anything is written; the caller closes the writer, which Join.csv shares between files.
         /// </summary>
         private static void ToCsvFile(string rphPath, StreamWriter writer, bool outFileXlsType)
         {
@@ -226,7 +226,7 @@ namespace SelviVex.Tools.RphToCsv
             }
             finally
             {
-                writer.Close();
+                writer.Flush();
             }
             
             #endregion
