@@ -1,4 +1,3 @@
-using SelviFen.Message;
 
 namespace SelviVex.Model
 {

@@ -282,6 +282,18 @@ namespace SelviVex.Model
         LMF_DC,
     }
 
+    /// <summary>Status of a model; Ok (0) is the value every default model starts with.</summary>
+    public enum BitStatus : short
+    {
+        Ok = 0
+    }
+
+    /// <summary>What a power-program step regulates.</summary>
+    public enum PowerProgramModes : int
+    {
+        Power = 0
+    }
+
     public enum ProfileStatus : int
     {
         New = 0,
@@ -300,6 +312,8 @@ namespace SelviVex.Model
         ModBusEthernet,
         EthernetIP,
         ABEthernet,
+        ProfibusMaster,
+        InvalidProtocol = -1,
     }
 
     /// <summary>

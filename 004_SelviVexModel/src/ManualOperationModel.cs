@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 using Kernel.Message;
-using Kernel.Message.Schema;
 
 namespace SelviVex.Model
 {

@@ -1,6 +1,5 @@
 using System;
 
-using Kernel.Message.Schema;
 using Kernel.Message;
 
 namespace SelviVex.Model

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using DigitArcPX3.Kernel.Message;
+using Kernel.Message;
 
 namespace SelviVex.Model
 {

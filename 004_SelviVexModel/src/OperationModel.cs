@@ -1,4 +1,4 @@
-using DigitArcPX3.Kernel.Message;
+using Kernel.Message;
 
 namespace SelviVex.Model
 {
