@@ -10,7 +10,7 @@ namespace SelviVex.Data.DataAccess
     /// Enumerates itself, so GetEnumerator returns this same object and a second foreach continues
     /// from the current position unless Reset is called.
     /// </summary>
-    public class LogPackageIterator : IEnumerable<LogPackage.LogPackage>, IEnumerator<LogPackage.LogPackage>
+    public class LogPackageIterator : IEnumerable<SelviVex.LogPackage.LogPackage>, IEnumerator<SelviVex.LogPackage.LogPackage>
     {
         private readonly ILogsRepository _repository;
         private readonly DateTime _from;
@@ -50,7 +50,7 @@ namespace SelviVex.Data.DataAccess
         public LogPackageIterator(ILogsRepository repository, DateTime utcFrom, DateTime utcTo, string regModeAlias, string extMultAlias, string intMultAlias) : this(repository, utcFrom, utcTo, false, regModeAlias, extMultAlias, intMultAlias)
         { }
 
-        public IEnumerator<LogPackage.LogPackage> GetEnumerator()
+        public IEnumerator<SelviVex.LogPackage.LogPackage> GetEnumerator()
         {
             return this;
         }
@@ -60,7 +60,7 @@ namespace SelviVex.Data.DataAccess
             return GetEnumerator();
         }
 
-        public LogPackage.LogPackage Current
+        public SelviVex.LogPackage.LogPackage Current
         {
             get
             {
@@ -74,11 +74,11 @@ namespace SelviVex.Data.DataAccess
                     if (result != null)
                     {
                         var composite = MessageHandler.Unserialize(result);
-                        var package = new LogPackage.LogPackage(composite, _regModeAlias, _extMultAlias, _intMultAlias);
+                        var package = new SelviVex.LogPackage.LogPackage(composite, _regModeAlias, _extMultAlias, _intMultAlias);
                         // Only the first and last rows can straddle the span boundaries, so only
                         // they are trimmed to from..to; with a single row, index 0 is both.
                         return (_idx == 0 || _idx == _table.Count - 1)
-                            ? (LogPackage.LogPackage)package.GetPackage(_from, _to, TimePeekOption.Latest, TimePeekOption.Latest)
+                            ? (SelviVex.LogPackage.LogPackage)package.GetPackage(_from, _to, TimePeekOption.RightNearest, TimePeekOption.RightNearest)
                             : package;
                     }
                     // A row whose package is missing yields null rather than stopping the walk.
