@@ -47,6 +47,15 @@ namespace SelviVex.Data.Properties {
             }
         }
         
+        /// <summary>
+        ///   The logo at the top of each report page: a blank image (no image is in the tree).
+        /// </summary>
+        public static System.Drawing.Bitmap LogoAMI_2018 {
+            get {
+                return new System.Drawing.Bitmap(76, 32);
+            }
+        }
+        
         public static string Capacity {
             get {
                 return ResourceManager.GetString("Capacity", resourceCulture);

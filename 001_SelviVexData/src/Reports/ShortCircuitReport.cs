@@ -2,11 +2,9 @@ using System;
 using System.Linq;
 using System.Text;
 
-using SelviVex.Data.Entities.LogGrid;
 
 using System.Globalization;
 using Kernel.Message;
-using SelviVex.Data.Logging;
 using Syncfusion.Pdf;
 using Syncfusion.Pdf.Graphics;
 using Syncfusion.Pdf.Tables;
