@@ -307,38 +307,46 @@ namespace SelviVex.Data.DataAccess
                             FileSystem.UnZip(configurationDir, fs);
                     }
 
-                    DirectoryInfo configurationDirInfo = new DirectoryInfo(configurationDir);
-                    DirectorySecurity dirSecurity;
-                    FileSecurity fileSecurity;
-
-                    FileSystemInfo[] infos = configurationDirInfo.GetFileSystemInfos();
-                    // Only the top level and one directory level below it receive the read rule;
-                    // deeper files are untouched.
-                    foreach (FileSystemInfo info in infos)
+                    // Mono has no Windows access rules (PlatformNotSupportedException): there the
+                    // unpacked files keep the access the file system gives them.
+                    try
                     {
-                        if (info is DirectoryInfo)
+                        DirectoryInfo configurationDirInfo = new DirectoryInfo(configurationDir);
+                        DirectorySecurity dirSecurity;
+                        FileSecurity fileSecurity;
+
+                        FileSystemInfo[] infos = configurationDirInfo.GetFileSystemInfos();
+                        // Only the top level and one directory level below it receive the read rule;
+                        // deeper files are untouched.
+                        foreach (FileSystemInfo info in infos)
                         {
-                            configurationDirInfo = info as DirectoryInfo;
-                            dirSecurity = configurationDirInfo.GetAccessControl();
-                            dirSecurity.AddAccessRule(new FileSystemAccessRule(@"Everyone", FileSystemRights.Read, AccessControlType.Allow));
-                            configurationDirInfo.SetAccessControl(dirSecurity);
-
-
-                            FileInfo[] fileInfos = configurationDirInfo.GetFiles();
-                            foreach (FileInfo fileInfo in fileInfos)
+                            if (info is DirectoryInfo)
                             {
+                                configurationDirInfo = info as DirectoryInfo;
+                                dirSecurity = configurationDirInfo.GetAccessControl();
+                                dirSecurity.AddAccessRule(new FileSystemAccessRule(@"Everyone", FileSystemRights.Read, AccessControlType.Allow));
+                                configurationDirInfo.SetAccessControl(dirSecurity);
+
+
+                                FileInfo[] fileInfos = configurationDirInfo.GetFiles();
+                                foreach (FileInfo fileInfo in fileInfos)
+                                {
+                                    fileSecurity = fileInfo.GetAccessControl();
+                                    fileSecurity.AddAccessRule(new FileSystemAccessRule(@"Everyone", FileSystemRights.Read, AccessControlType.Allow));
+                                    fileInfo.SetAccessControl(fileSecurity);
+                                }
+                            }
+                            else if (info is FileInfo)
+                            {
+                                FileInfo fileInfo = info as FileInfo;
                                 fileSecurity = fileInfo.GetAccessControl();
                                 fileSecurity.AddAccessRule(new FileSystemAccessRule(@"Everyone", FileSystemRights.Read, AccessControlType.Allow));
                                 fileInfo.SetAccessControl(fileSecurity);
                             }
                         }
-                        else if (info is FileInfo)
-                        {
-                            FileInfo fileInfo = info as FileInfo;
-                            fileSecurity = fileInfo.GetAccessControl();
-                            fileSecurity.AddAccessRule(new FileSystemAccessRule(@"Everyone", FileSystemRights.Read, AccessControlType.Allow));
-                            fileInfo.SetAccessControl(fileSecurity);
-                        }
+                    }
+                    catch (PlatformNotSupportedException)
+                    {
                     }
 
                     // Called while holding the mutex; it does not take the mutex itself, so no
