@@ -37,7 +37,7 @@ namespace SelviVex.Tests
         }
 
         [Fact]
-        public void RphColRen_RenamesMappedColumns_AndWritesTemplateForMissingMap()
+        public void RphColRen_RenamesMappedColumns_AndPrintsTemplateForMissingMap()
         {
             string dir = Rph.TempDir();
             string rph = Path.Combine(dir, "in.rph"), map = Path.Combine(dir, "map.txt");
@@ -49,9 +49,12 @@ namespace SelviVex.Tests
             Rph.RunMain("SelviVex.Tools.RphToCsv", renamed);
             Assert.Equal("Timestamp,Current1,Voltage1,P", File.ReadAllLines(Path.Combine(dir, "in_ColumnsRenamed.csv"))[0]);
 
-            string template = Path.Combine(dir, "template.txt");
-            Rph.RunMain("SelviVex.Tools.RphColRen", "-rph", rph, "-cols", template);
-            Assert.Equal(new[] { "I1=I1", "V1=V1", "P=P" }, File.ReadAllLines(template));
+            var console = new StringWriter();
+            TextWriter stdout = Console.Out;
+            Console.SetOut(console);
+            try { Rph.RunMain("SelviVex.Tools.RphColRen", "-rph", rph, "-cols", Path.Combine(dir, "missing.txt")); }
+            finally { Console.SetOut(stdout); }
+            Assert.Equal(new[] { "I1=I1", "V1=V1", "P=P" }, console.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
         }
     }
 }
