@@ -518,17 +518,6 @@ namespace SelviVex.Hmi.Dialogs
     #endregion
 
     #region  Dispose
-    protected override void Dispose(bool disposing)
-    {
-      if (disposing)
-      {
-        if (components != null)
-        {
-          components.Dispose();
-        }
-      }
-      base.Dispose(disposing);
-    }
     #endregion
   }
 }

@@ -48,13 +48,6 @@ namespace SelviVex.Hmi.Dialogs
         /// <summary>
         /// Application source.
         /// </summary>
-        const string SOURCE = "EventLog";
-
-		private EventInfo _info;
-
-        private BackgroundWorker _bgwEssencialVars;
-
-        private Queue _essencialVariablesQueue;
 
 		#region Port OperationS
 

@@ -245,7 +245,6 @@ namespace SelviVex.Hmi.Dialogs
         /// Tells the external variable selector where the chosen variable goes: the plot window or
         /// one of the four pencils.
         /// </summary>
-        private enum ExternalVariableSelectorType { PlotWindow, Pencil1, Pencil2, Pencil3, Pencil4 };
         private ExternalVariableSelectorType _externalVariableSelectorType;
 
         // Variables name to index

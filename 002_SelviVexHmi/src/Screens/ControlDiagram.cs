@@ -13,8 +13,6 @@ namespace SelviVex.Hmi.Screens
     public partial class ControlDiagram : BaseScreen, IView
     {
         #region Propriedades
-        public bool Active { get; set; }
-        public bool IsLMF { get; set; }
 		#endregion Propriedades
 
         #region Atributos

@@ -2,7 +2,6 @@ namespace SelviVex.Hmi.Screens
 {
     public partial class ErrorMonitoring
     {
-        private System.ComponentModel.IContainer components;
         private SelviVex.Widgets.CustomGroupBox gpbTrendings;
         private SelviVex.Widgets.CustomCheckBox ckbBalanceErrorPhase3;
         private SelviVex.Widgets.CustomCheckBox ckbBalanceErrorPhase2;

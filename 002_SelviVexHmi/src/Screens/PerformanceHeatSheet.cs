@@ -35,7 +35,6 @@ namespace SelviVex.Hmi.Screens
 		/// <summary>
 		/// This starts false, so the screen behaves as the non-LMF layout until something sets it.
 		/// </summary>
-		private bool _isLMF = false;
 
         private PencilConfig _scalePencil1;
         private PencilConfig _scalePencil2;
