@@ -177,7 +177,7 @@ namespace SelviVex.Hmi
         {
             // A new ResourceManager is built on every call; use the overload that takes an rm when
             // translating many texts.
-            ResourceManager rmImages =  new ResourceManager("DigitArcPX3.HMI.Properties.Messages", 
+            ResourceManager rmImages =  new ResourceManager("SelviVex.Hmi.Properties.Messages", 
                 Assembly.GetExecutingAssembly());
 
             // Resource keys cannot contain spaces, so "Not found" is looked up as "Not_found".

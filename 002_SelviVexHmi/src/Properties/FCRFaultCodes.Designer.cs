@@ -26,7 +26,7 @@ namespace SelviVex.Hmi.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("DigitArcPX3.Hmi.Properties.FCRFaultCodes", typeof(FCRFaultCodes).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("SelviVex.Hmi.Properties.FCRFaultCodes", typeof(FCRFaultCodes).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
