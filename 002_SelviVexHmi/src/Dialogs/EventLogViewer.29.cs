@@ -17,7 +17,7 @@ using ZedGraph;
 using KM = SelviVex.Hmi.Client.KernelMessage;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
-using SelviVex.HMI.Client;
+using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Client;
 using System.Text;
 using DA.Signal.Log;

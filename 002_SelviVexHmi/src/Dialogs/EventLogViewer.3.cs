@@ -20,7 +20,7 @@ using DigitArcPX3.DiagnosticsClient;
 using DigitArcPX3.Displays.Common.ReserveRange.View;
 using DigitArcPX3.Displays.EventLogger;
 using SelviVex.Domain;
-using SelviVex.HMI.Client;
+using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Common.ReserveRange.Events;
 using SelviVex.Hmi.Common.ReserveRange.Presenter;
 using SelviVex.Hmi.Controls;

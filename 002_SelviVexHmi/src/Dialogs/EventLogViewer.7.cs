@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using SelviVex.Domain;
 using SelviVex.Domain.Exception;
 using SelviVex.Domain.Util;
-using SelviVex.HMI.Client;
+using SelviVex.Hmi.Client;
 using SelviVex.Hmi.ExceptionManagement;
 using SelviVex.Hmi.Properties;
 using SelviVex.Hmi.Reports;

@@ -16,7 +16,7 @@ using SelviVex.Hmi.Properties;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.HMI.Client;
+using SelviVex.Hmi.Client;
 using Kernel.Message;
 using LogHandler;
 using ZedGraph;

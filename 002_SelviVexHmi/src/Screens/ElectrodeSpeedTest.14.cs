@@ -20,7 +20,7 @@ using ZedGraph;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using SelviVex.Domain.Patterns;
-using SelviVex.HMI.Common;
+using SelviVex.Hmi.Common;
 using SelviVex.HMI.Widgets;
 using SelviVex.Hmi.Common;
 using SelviVex.Hmi.Screens;

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
-using SelviVex.HMI.Client;
+using SelviVex.Hmi.Client;
 
 using System.Drawing.Drawing2D;
 

@@ -15,7 +15,7 @@ using SelviVex.Diagnostics.Alarms;
 using SelviVex.Hmi;
 using SelviVex.Data.Recipe;
 using DigitArcPX3.Log;
-using SelviVex.HMI.Client;
+using SelviVex.Hmi.Client;
 using DigitArcPX3.Configurations;
 using SelviVex.Data.Acquisition.Store;
 using SelviVex.Widgets.Data;

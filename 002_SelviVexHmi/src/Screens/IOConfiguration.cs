@@ -4,7 +4,7 @@ using SelviVex.Data;
 using SelviVex.Data.Companions;
 using SelviVex.Data.DataStructures;
 using SelviVex.Domain;
-using SelviVex.HMI.Compounds;
+using SelviVex.Hmi.Compounds;
 using SelviVex.Hmi.Data.Errorlog;
 using SelviVex.HMI.Data.ErrorViewer;
 using SelviVex.Hmi.Events;

@@ -14,7 +14,7 @@ using SelviVex.Widgets.Data;
 using System.Data.Common;
 using SelviVex.Model.Shared.Metadata;
 using SelviVex.Domain.Equipment;
-using SelviVex.HMI.Client;
+using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Classes;
 
 namespace SelviVex.Hmi.Screens

@@ -9,7 +9,7 @@ namespace SelviVex.Hmi.Screens
     using SelviVex.Widgets.Chart;
     using SelviVex.Widgets.Data;
     using SelviVex.Widgets.DatabaseEvents;
-    using SelviVex.HMI.Client;
+    using SelviVex.Hmi.Client;
 
     public partial class NewElectrodeSpeedTest : BaseScreen, IView
     {

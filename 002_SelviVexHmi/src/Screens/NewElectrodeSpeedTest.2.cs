@@ -8,7 +8,7 @@ using System.Drawing.Printing;
 using SelviVex.Hmi.Client;
 using SelviVex.Widgets;
 using SelviVex.Model;
-using SelviVex.HMI.Client;
+using SelviVex.Hmi.Client;
 using SelviVex.Widgets.Data;
 using SelviVex.Diagnostics;
 using SelviVex.Domain;

@@ -13,7 +13,7 @@ using SelviVex.Model;
 using SelviVex.Data;
 using SelviVex.Data.Client;
 using SelviVex.Domain;
-using SelviVex.HMI.Client;
+using SelviVex.Hmi.Client;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 

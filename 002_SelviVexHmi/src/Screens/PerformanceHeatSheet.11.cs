@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using SelviVex.Data;
 using SelviVex.Domain;
 using SelviVex.Model;
-using SelviVex.HMI.Client;
+using SelviVex.Hmi.Client;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using ICSharpCode.SharpZipLib.Zip;

@@ -4,7 +4,7 @@ using SelviVex.HMI.SignalMonitor;
 using System.Net.Sockets;
 using System.Threading;
 using SelviVex.Diagnostics;
-using SelviVex.HMI.Client;
+using SelviVex.Hmi.Client;
 using KernelMessageAPI;
 using SelviVex.LogPackage;
 using SelviVex.Model;
