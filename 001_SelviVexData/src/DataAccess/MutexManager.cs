@@ -16,7 +16,7 @@ namespace SelviVex.Data.DataAccess
         static Dictionary<string, Mutex> mutexList;
         static int localTimeout = 30000;
 
-        public static bool WaitOne(string key, int? timeout)
+        public static bool WaitOne(string key, int? timeout = null)
         {
             if (timeout != null)
             {

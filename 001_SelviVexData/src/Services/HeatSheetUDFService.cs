@@ -13,14 +13,14 @@ namespace SelviVex.Data.Services
     /// </summary>
     public class HeatSheetUDFService : IDisposable
     {
-        protected readonly ILogsRepository _heatLogsRepository;
+        protected readonly DataAccess.ILogsRepository _heatLogsRepository;
 
         protected readonly IHeatSheetRepository _heatSheetRepository;
 
         private bool disposed;
 
 
-        public HeatSheetUDFService(IHeatSheetRepository heatSheetRepository, ILogsRepository heatLogsRepository)
+        public HeatSheetUDFService(IHeatSheetRepository heatSheetRepository, DataAccess.ILogsRepository heatLogsRepository)
         {
             this._heatSheetRepository = heatSheetRepository;
             this._heatLogsRepository = heatLogsRepository;
@@ -183,7 +183,7 @@ namespace SelviVex.Data.Services
             {
                 //extract the logs into a log dictionary, accumulate all log data into the dictionary
                 Dictionary<string, double[]> logPackageDictionary = new Dictionary<string, double[]>();
-                foreach (LogPackage.LogPackage logPackage in logPackages)
+                foreach (SelviVex.LogPackage.LogPackage logPackage in logPackages)
                 {
                     if (logPackage == null)
                     {

@@ -42,7 +42,7 @@ namespace SelviVex.Data.Services
 
         #region Constructor
         public ReactivePowerService(ConfigurationCache configurationCache, IPrimarySCRepository primarySCRepository,
-            IHeatSheetRepository heatSheetRepository, ILogsRepository heatLogsRepository)
+            IHeatSheetRepository heatSheetRepository, DataAccess.ILogsRepository heatLogsRepository)
             : base (configurationCache, primarySCRepository, heatSheetRepository, heatLogsRepository)
         {
         }

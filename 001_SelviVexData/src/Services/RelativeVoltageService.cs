@@ -16,7 +16,7 @@ namespace SelviVex.Data.Services
     public class RelativeVoltageService : ISourceImpedanceService, IDisposable
     {
         protected readonly IHeatSheetRepository _heatSheetRepository;
-        protected readonly ILogsRepository _heatLogsRepository;
+        protected readonly DataAccess.ILogsRepository _heatLogsRepository;
         protected readonly IPrimarySCRepository _primarySCRepository;
         protected readonly ConfigurationCache _configurationCache;
         /// <summary>
@@ -31,7 +31,7 @@ namespace SelviVex.Data.Services
             "RegStatus.ZeroCurrentPhase3",
             "PrimaryFrame.MVAR" };
 
-        public RelativeVoltageService(ConfigurationCache configurationCache, IPrimarySCRepository primarySCRepository, IHeatSheetRepository heatSheetRepository, ILogsRepository heatLogsRepository)
+        public RelativeVoltageService(ConfigurationCache configurationCache, IPrimarySCRepository primarySCRepository, IHeatSheetRepository heatSheetRepository, DataAccess.ILogsRepository heatLogsRepository)
         {
             _heatSheetRepository = heatSheetRepository;
             _heatLogsRepository = heatLogsRepository;
@@ -65,7 +65,7 @@ namespace SelviVex.Data.Services
             Dictionary<string, double[]> variables = new Dictionary<string, double[]>();
 
             var iterator = new DataAccess.LogPackageIterator(_heatLogsRepository, utcHeatStartTime, utcHeatEndTime, "RegStatus.RegulationMode", "RegStatus.ExtMultiplier", "RegStatus.IntMultiplier");
-            foreach (LogPackage.LogPackage package in iterator)
+            foreach (SelviVex.LogPackage.LogPackage package in iterator)
             {
                 // A null package is skipped with a warning, so the remaining packages of the heat
                 // are still concatenated.

@@ -20,7 +20,7 @@ namespace SelviVex.Data.Services
     {
         #region Member variables
         protected readonly IHeatSheetRepository _heatSheetRepository;
-        protected readonly ILogsRepository _heatLogsRepository;
+        protected readonly DataAccess.ILogsRepository _heatLogsRepository;
         protected readonly ConfigurationCache _configurationCache;
         protected readonly IPrimarySCRepository _primarySCRepository;
 
@@ -49,7 +49,7 @@ namespace SelviVex.Data.Services
 
         #region Constructor
         public SourceImpedanceService(ConfigurationCache configurationCache, IPrimarySCRepository primarySCRepository,
-            IHeatSheetRepository heatSheetRepository, ILogsRepository heatLogsRepository )
+            IHeatSheetRepository heatSheetRepository, DataAccess.ILogsRepository heatLogsRepository )
         {
             this._heatSheetRepository = heatSheetRepository;
             this._heatLogsRepository = heatLogsRepository;
