@@ -40,7 +40,10 @@ namespace SelviVex.Data.DataAccess
                 database = database.Replace('\\', Path.DirectorySeparatorChar);
 
             bool isNew = !File.Exists(database);
-            SQLiteConnection conn = new SQLiteConnection(string.Format(CultureInfo.InvariantCulture, "Data Source={0};Version=3;", database));
+            // Transactions begin deferred (ReadCommitted): the repositories open a second
+            // connection on the same file inside a transaction (a heat sheet save looks up and
+            // upgrades its table), which an immediate write lock would block.
+            SQLiteConnection conn = new SQLiteConnection(string.Format(CultureInfo.InvariantCulture, "Data Source={0};Version=3;Default IsolationLevel=ReadCommitted;", database));
 
             if (isNew && createTableHandlers != null)
             {

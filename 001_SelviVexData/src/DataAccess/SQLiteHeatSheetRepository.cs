@@ -1457,8 +1457,9 @@ namespace SelviVex.Data.DataAccess
 
 		/// <summary>
 		/// Saves a heat in this order: the heat file, the "Main" HeatSheet row, one row per extra
-		/// report, then the timeline. The database writes share one transaction on the heat sheet
-		/// database of the start year. Any exception rolls that transaction back and is rethrown,
+		/// report, then the timeline. The heat sheet rows share one transaction on the heat sheet
+		/// database of the start year; the timeline row goes to the TimeLine database of that year.
+		/// Any exception rolls that transaction back and is rethrown,
 		/// but the heat file written first stays on disk.
 		/// </summary>
 		public override void SaveHeatSheet(Composite model)
@@ -1524,8 +1525,8 @@ namespace SelviVex.Data.DataAccess
 							}
 						}
 
-						// Save timeline
-						SaveTimeLine(trans, heatId, ladleNumber, startTime, endTime, frameStartTime);
+						// Save timeline (in the TimeLine database of the year, on its own connection)
+						SaveTimeLine(heatId, ladleNumber, startTime, endTime, frameStartTime);
 
 						// Save last heat in a saved flag file
 						String tlSaved = String.Format(CultureInfo.InvariantCulture,
@@ -1605,7 +1606,8 @@ namespace SelviVex.Data.DataAccess
 			// in that same transaction are not seen yet.
 			Table result = GetTimeLine(heatId, startTime, endTime);
 			String query = String.Empty;
-			if (result.Count > 0)
+			// GetTimeLine gives null when no row matches.
+			if (result != null && result.Count > 0)
 			{
 				query = "UPDATE `TimeLine` " +
 					"SET `EndTime` = @EndTime " +
@@ -1678,7 +1680,7 @@ namespace SelviVex.Data.DataAccess
 							DateTime endTime = (DateTime)gn["EndTimeStamp"];
 
 							SaveHeatSheetDB(trans, model, "Main");
-							SaveTimeLine(trans, heatId, 0, startTime, endTime, startTime);
+							SaveTimeLine(heatId, 0, startTime, endTime, startTime);
 
 							result++;
 						}
