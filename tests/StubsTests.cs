@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -9,6 +11,8 @@ using Modbus.Device;
 using Syncfusion.Pdf;
 using Syncfusion.Pdf.Graphics;
 using Syncfusion.Pdf.Tables;
+using Syncfusion.Grouping;
+using Syncfusion.Windows.Forms.Grid.Grouping;
 using Xunit;
 
 namespace SelviVex.Tests
@@ -89,6 +93,42 @@ namespace SelviVex.Tests
             Assert.Matches(@"Reactance3\s+1\.50\s+Ohm", text);
             Assert.Contains("Reactance79", text);
             Assert.Equal(2, text.Split('\f').Length - 1);   // two pages
+        }
+
+        [Fact]
+        public void GridGroupingControl_ShowsDataTableRowsGroupedByColumn()
+        {
+            DataTable revisions = new DataTable("Revisions");
+            revisions.Columns.Add("ModelName", typeof(string));
+            revisions.Columns.Add("Revision", typeof(int));
+            revisions.Rows.Add("Pump", 1);
+            revisions.Rows.Add("Fan", 1);
+            revisions.Rows.Add("Pump", 2);
+
+            using (GridGroupingControl grid = new GridGroupingControl())
+            {
+                grid.TopLevelGroupOptions.ShowCaption = false;
+                grid.ChildGroupOptions.CaptionText = "{Category}";
+                grid.TableDescriptor.GroupedColumns.AddRange(new[] { new SortColumnDescriptor("ModelName", ListSortDirection.Ascending) });
+                grid.TableDescriptor.SortedColumns.Add("Revision", ListSortDirection.Descending);
+                string expanded = null;
+                grid.GroupExpanded += (s, e) => expanded = e.Group.Category.ToString();
+                grid.DataSource = revisions;
+
+                // Groups start collapsed: the column header, then one caption per model in order.
+                Assert.Equal(new[] { DisplayElementKind.ColumnHeader, DisplayElementKind.Caption, DisplayElementKind.Caption },
+                    grid.Table.DisplayElements.Select(e => e.Kind).ToArray());
+                Group pump = grid.Table.TopLevelGroup.Groups[1];
+                Assert.Equal("Pump", pump.Category);
+
+                pump.IsExpanded = true;
+                Assert.Equal("Pump", expanded);
+                Syncfusion.Grouping.Record newest = grid.Table.DisplayElements[3].GetRecord();
+                Assert.Equal(2, ((DataRowView)newest.GetData())["Revision"]);
+                Assert.Equal("Revisions", newest.ParentTableDescriptor.Name);
+                Assert.Equal("1", grid.TableModel[4, 2].Text);
+                Assert.Equal(4, grid.TableControl.Rows.Count);   // captions and records; the header is the view's own
+            }
         }
     }
 }
