@@ -36,7 +36,8 @@ namespace Syncfusion.GroupingGridExcelConverter
                     w.WriteStartElement("Row", ss);
                     for (int c = 0; c < columns; c++)
                     {
-                        string text = grid.CellText(row, c);
+                        Group caption = element as Group;
+                        string text = caption != null ? (c == 0 ? grid.CaptionOf(caption) : string.Empty) : grid.CellText(row, c);
                         object value = null;
                         if (element.Kind == DisplayElementKind.Record)
                         {
