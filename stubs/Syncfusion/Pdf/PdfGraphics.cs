@@ -73,11 +73,6 @@ namespace Syncfusion.Pdf.Graphics
             FontFamily = fontFamily;
         }
 
-        public PdfStandardFont(PdfStandardFont prototype, float size, PdfFontStyle style)
-            : this(prototype.FontFamily, size, style)
-        {
-        }
-
         public PdfStandardFont(PdfFont prototype, float size, PdfFontStyle style)
             : this(prototype is PdfStandardFont ? ((PdfStandardFont)prototype).FontFamily : PdfFontFamily.Helvetica, size, style)
         {
