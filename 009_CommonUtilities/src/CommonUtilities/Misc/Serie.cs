@@ -3,30 +3,6 @@ using System.Collections.Generic;
 
 namespace CommonUtilities.Misc
 {
-    #region Interface of the object
-    /// <summary>
-    /// Interface of Serie
-    /// </summary>
-    public interface ISerie
-    {
-        #region Methods
-        void Add(double item);
-        void Add(ICollection<double> items);
-        void Clear();
-        IEnumerator<double> GetEnumerator();
-        double[] ToArray();
-        #endregion
-
-        #region Properties
-        int Capacity { get; set; }
-        int Count { get; }
-        bool IsReadOnly { get; }
-        string Name { get; }
-        double this[int index] { get; set; }
-        #endregion
-    }
-    #endregion
-
     /// <summary>
     /// Implementation of a serie of doubles
     /// </summary>

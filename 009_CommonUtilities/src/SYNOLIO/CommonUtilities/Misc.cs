@@ -1,7 +1,5 @@
 using System;
 using ICSharpCode.SharpZipLib.Zip;
-using System.Windows.Controls;
-using System.Windows;
 namespace SYNOLIO.CommonUtilities
 {
     public static class Misc
