@@ -8,7 +8,6 @@ using System.Web.Services.Protocols;
 using System.Reflection;
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
-using DigitArcPX3.Security;
 namespace SelviVex.Diagnostics.Properties {
     [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0"),
     CompilerGenerated]
