@@ -69,11 +69,11 @@ namespace SelviVex.Diagnostics {
             PublishDiagnostic(priority, message, string.Empty, false, 1);
         }
 
-        public static void PublishDiagnostic(Priority priority, string message, Exception ex, bool display, int count) {
+        public static void PublishDiagnostic(Priority priority, string message, Exception ex, bool display = false, int count = 1) {
             PublishDiagnostic(priority, message, ex.Message + ": " + ex.StackTrace, display, count);
         }
 
-        public static void PublishDiagnostic(Priority priority, string message, string innerData, bool display, int count) {
+        public static void PublishDiagnostic(Priority priority, string message, string innerData, bool display = false, int count = 1) {
             Logger.Instance.Publish(priority, DateTime.UtcNow, Process.GetCurrentProcess().ProcessName.Replace("DigitArcPX3.", ""), message, innerData, display, true, count);
         }
     }
