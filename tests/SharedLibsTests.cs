@@ -99,7 +99,7 @@ namespace SelviVex.Tests
         }
 
         [Fact]
-        public void CurveFit_FitsALine_AndFilteredSerieSmoothsItsBaseSerie()
+        public void CurveFit_FitsALine_AndSeriesAreFiltered()
         {
             CurveFit fit = new CurveFit(new[] { 3.0, 1.0, 2.0 }, new[] { 7.0, 3.0, 5.0 }, FitType.Linear);
             Assert.Equal(1.0, fit.a, 9);
@@ -113,6 +113,14 @@ namespace SelviVex.Tests
             Assert.Equal(new[] { 2.0, 3.0 }, filtered.ToArray());
             raw.Add(7.0); // 3 + 0.5 * (7 - 3)
             Assert.Equal(new[] { 2.0, 3.0, 5.0 }, filtered.ToArray());
+
+            // Rows where the condition holds are kept across every serie of the collection.
+            SeriesCollection series = new SeriesCollection(new System.Collections.Generic.Dictionary<string, double[]>
+            {
+                { "I", new[] { 1.0, 5.0, 3.0 } }, { "V", new[] { 10.0, 20.0, 30.0 } }
+            });
+            SeriesCollection kept = series.Filter(new FilterCondition("I>2", FilterCondition.ConditionType.GT, FilterCondition.ConditionFlag.None, 2, "I"));
+            Assert.Equal(new[] { 20.0, 30.0 }, kept["V"].ToArray());
         }
 
         [Fact]
