@@ -84,8 +84,7 @@ namespace SelviVex.LogPackage
                 throw new NullReferenceException("Package was not defined for filtering.");
             }
 
-            // Returned indexes are absolute. They are used directly to index source, which starts
-            // at "from", so this is only right when from is 0.
+            // Returned indexes are absolute; source starts at "from".
             Double[] source = _pack.GetValues(name, from, to);
 
             Int64[] indexesToSave = FilteredIndexes;
@@ -94,7 +93,7 @@ namespace SelviVex.LogPackage
             {
                 if ((index >= from) && (index <= to))
                 {
-                    values.Add(source[index]);
+                    values.Add(source[index - from]);
                 }
             }
 
