@@ -653,7 +653,7 @@ namespace SelviVex.Diagnostics
             // still sent.
             lock (_logsToPublish.SyncRoot)
             {
-                composite.Add(_logsToPublish.Name, _logsToPublish as FrameBase);
+                composite.Add(_logsToPublish.Name, _logsToPublish.Copy()); // a copy: the batch must outlive the Clear below
                 buffer = MessageHandler.Serialize(composite);
                 _logsToPublish.Clear();
             }
