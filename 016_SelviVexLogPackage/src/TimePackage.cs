@@ -63,8 +63,7 @@ namespace SelviVex.LogPackage
 
         public override object Clone()
         {
-            // Passes TotalSamples as the inclusive upper index, one past the last sample.
-            return (TimePackage)GetPackage(0, TotalSamples);
+            return (TimePackage)GetPackage(0, TotalSamples - 1);
         }
 
         public override DateTime[] Timestamps
