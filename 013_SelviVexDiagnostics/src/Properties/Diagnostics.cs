@@ -59,7 +59,7 @@ namespace SelviVex.Diagnostics {
         }
 
         public static string Translate(string message) {
-            ResourceManager m_rm = new ResourceManager("DigitArcPX3.Diagnostics.Messages", Assembly.GetExecutingAssembly());
+            ResourceManager m_rm = new ResourceManager("SelviVex.Diagnostics.Messages", Assembly.GetExecutingAssembly());
             string dummyKeyId = message.Replace(' ', '_');
             string translatedText = m_rm.GetString(dummyKeyId);
             return translatedText;
