@@ -4,7 +4,11 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Kernel.Message;
+using ICSharpCode.SharpZipLib.GZip;
+using ICSharpCode.SharpZipLib.Tar;
 using SelviVex.Data.DataAccess;
+using SelviVex.Data.Entities;
+using SelviVex.Data.Services;
 using SelviVex.Model;
 using Xunit;
 
@@ -134,6 +138,105 @@ namespace SelviVex.Tests
             Assert.Equal(2, prefs.GetAllPreferencesAsString(UserPreferencesPath.CreateRelativePath("operator", "Trends")).Length);
             prefs.DeletePreference(path);
             Assert.Null(prefs.GetPreference(path));
+        }
+    
+        /// <summary>An actual-version package as the regulator sends it: a tgz of the configuration files.</summary>
+        internal static byte[] ActualVersionPackage(params Composite[] models)
+        {
+            MemoryStream ms = new MemoryStream();
+            using (TarOutputStream tar = new TarOutputStream(new GZipOutputStream(ms), Encoding.UTF8))
+            {
+                foreach (Composite model in models)
+                {
+                    byte[] data = MessageHandler.Serialize(model);
+                    TarEntry entry = TarEntry.CreateTarEntry("model/" + model.Name + ".bin");
+                    entry.Size = data.Length;
+                    tar.PutNextEntry(entry);
+                    tar.Write(data, 0, data.Length);
+                    tar.CloseEntry();
+                }
+            }
+            return ms.ToArray();
+        }
+
+        [Fact]
+        public void ConfigurationCache_UnpacksAnActualVersionPackage_AndAnswersGetModel()
+        {
+            string dir = TempDir();
+            using (ConfigurationCache cache = new ConfigurationCache(Ctx(dir)))
+            {
+                cache.UpdateCacheConfiguration(new MemoryStream(ActualVersionPackage(ElectricalSystemModel.Model, GeneralSettingsModel.Model)));
+
+                Assert.True(File.Exists(Path.Combine(dir, "Configuration", "model", "ElectricalSystem.bin")));
+                Composite model = cache.GetModel("ElectricalSystem");
+                Assert.Equal(850.0, model.GetValue("Furnace.[Number=1].LV_VLL"));
+                Assert.Equal("GeneralSettings", cache.GetModel("GeneralSettings").Name);
+                Assert.NotNull(cache.GetLastConfiguration());
+            }
+        }
+
+        // Log fields of the services, in sample order; every value a 16-bit word.
+        private static readonly string[] ServiceFields =
+        {
+            "RegStatus.FurnaceZeroCurrent", "IOFrame.PriVoltage", "PrimaryFrame.MVAR",
+            "TapStatus.FurnaceTapActual", "TapStatus.ReactorTapActual", "TapStatus.SubstationTapActual",
+            "RegStatus.ZeroCurrentPhase1", "RegStatus.ZeroCurrentPhase2", "RegStatus.ZeroCurrentPhase3",
+            "RegMonitor.SmartFactor1", "RegMonitor.SmartFactor2", "RegMonitor.SmartFactor3",
+            "IOFrame.Current1", "IOFrame.Current2", "IOFrame.Current3",
+            "RegStatus.RegulationMode", "RegStatus.ExtMultiplier", "RegStatus.IntMultiplier"
+        };
+
+        [Fact]
+        public void Services_ComputeShortCircuitResultsAndUDFs_OnAHeatMadeForTheRun()
+        {
+            string dir = TempDir();
+            IHeatSheetRepository heats = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, Ctx(Path.Combine(dir, "HeatSheets")));
+            ILogsRepository logs = RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, LogRepositoryType.Standard, Ctx(Path.Combine(dir, "Logs")));
+            IPrimarySCRepository primarySC = RepositoryFactory.CreatePrimarySCRepository(DataSourceType.SQLite, Ctx(Path.Combine(dir, "PrimarySC")));
+            ConfigurationCache cache = new ConfigurationCache(Ctx(Path.Combine(dir, "Cache")));
+            cache.UpdateCacheConfiguration(new MemoryStream(ActualVersionPackage(ElectricalSystemModel.Model)));
+
+            // One minute on taps 1/1/1: the current rises 80 .. 168.5 A (tenths stored) while the
+            // primary voltage falls 10 V per ampere from 34500 V; MVAR 20 .. 79.
+            Composite heat = HeatSheet(201, Start, 1);
+            heat.SetValue("Electrical.OffLoadPriV", 36.0);
+            heat.SetValue("Electrical.OnLoadPriV", 34.0);
+            heats.SaveHeatSheet(heat);
+            string definition = "<objects><object name='Log' logged='y' startAddress='100'>" +
+                string.Concat(ServiceFields.Select(f => "<field type='s' datatype='ushort'" + (f.StartsWith("IOFrame.Current") ? " div='10'" : "") + ">" + f + "</field>")) +
+                "</object></objects>";
+            byte[] raw = Enumerable.Range(0, 60).SelectMany(k =>
+            {
+                double amps = 80 + 1.5 * k;
+                ushort[] w = { 0, (ushort)(34500 - 10 * amps), (ushort)(20 + k), 1, 1, 1, 0, 0, 0, 10, 10, 10,
+                               (ushort)(amps * 10), (ushort)(amps * 10), (ushort)(amps * 10), 0, 1, 1 };
+                return w.SelectMany(BitConverter.GetBytes);
+            }).ToArray();
+            logs.SavePackage(LogPackage(Start, 60, definition, raw));
+
+            DataLine line = heats.GetHeatsTable("*", Start, Start.AddDays(1))[0];
+            new SourceImpedanceService(cache, primarySC, heats, logs).ProcessHeat(line);
+            new ReactivePowerService(cache, primarySC, heats, logs).ProcessHeat(line);
+            new RelativeVoltageService(cache, primarySC, heats, logs).ProcessHeat(line);
+
+            DataLine zs = primarySC.GetPrimarySCTable(PrimarySCMethod.SourceImpedance, Start.AddHours(-1), Start.AddHours(1))[0];
+            Assert.Equal(201L, Convert.ToInt64(zs["HeatNumber"]));
+            Assert.Equal(34500.0, Convert.ToDouble(zs["ControlledPriV"]), 3);
+            Assert.Equal(-10.0 * 34500 / 850, Convert.ToDouble(zs["ZSys"]), 3);
+            Assert.Equal(1.0, Convert.ToDouble(zs["R2"]), 6);
+            Assert.Equal(60.0, Convert.ToDouble(zs["NumberOfSamples"]));
+            DataLine q = primarySC.GetPrimarySCTable(PrimarySCMethod.ReactivePower, Start.AddHours(-1), Start.AddHours(1))[0];
+            Assert.Equal(-15.0 * 34500 / 850, Convert.ToDouble(q["ZSys"]), 3);
+            DataLine rv = primarySC.GetPrimarySCTable(PrimarySCMethod.RelativeVoltage, Start.AddHours(-1), Start.AddHours(1))[0];
+            Assert.Equal(49.5 * 36 / 2, Convert.ToDouble(rv["MVAscPlant"]), 6);
+            Assert.Equal(Start, primarySC.GetLastPrimarySCTime(PrimarySCMethod.RelativeVoltage));
+
+            HeatUDFDefinitionCollection udfs = new HeatUDFDefinitionCollection();
+            udfs.Add(new HeatUDFDefinition("MeanPriV", "IOFrame.PriVoltage", "AVG", 0));
+            udfs.Add(new HeatUDFDefinition("MaxCurrent", "IOFrame.Current1", "MAXON", 1));
+            Table values = new HeatSheetUDFService(heats, logs).ProcessHeatSheetUDF(heats.GetHeatSheet(201, Start), udfs);
+            Assert.Equal(34500 - 10 * (80 + 1.5 * 29.5), (double)values[0]["Value"], 6);
+            Assert.Equal(168.5, (double)values[1]["Value"], 6);
         }
     }
 }
