@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -8,6 +11,7 @@ using ICSharpCode.SharpZipLib.GZip;
 using ICSharpCode.SharpZipLib.Tar;
 using SelviVex.Data.DataAccess;
 using SelviVex.Data.Entities;
+using SelviVex.Data.Reports;
 using SelviVex.Data.Services;
 using SelviVex.Model;
 using Xunit;
@@ -237,6 +241,41 @@ namespace SelviVex.Tests
             Table values = new HeatSheetUDFService(heats, logs).ProcessHeatSheetUDF(heats.GetHeatSheet(201, Start), udfs);
             Assert.Equal(34500 - 10 * (80 + 1.5 * 29.5), (double)values[0]["Value"], 6);
             Assert.Equal(168.5, (double)values[1]["Value"], 6);
+        }
+    
+        [Fact]
+        public void ShortCircuitReport_WritesAPdf_WithTheReportFigures()
+        {
+            Composite report = new Composite("ShortCircuit");
+            report.Properties.Add("CustomerName", "Example Steelworks");
+            report.Properties.Add("FurnaceTap", "3");
+            report.Properties.Add("ReactorTap", "2");
+            report.Properties.Add("SubstationTap", "1");
+            Table source = new Table("Source");
+            source.Columns = new ColumnSet();
+            source.Columns.Add("Id", typeof(string));
+            source.Columns.Add("Value", typeof(string));
+            source.Columns.Add("Units", typeof(string));
+            DataLine row = source.NewDataLine();
+            row["Id"] = "Src_Ssc";
+            row["Value"] = "1234.56";
+            row["Units"] = "MVA";
+            source.Add(row);
+            report.Add(source.Name, source);
+
+            byte[] pdf;
+            using (Bitmap chart = new Bitmap(40, 20))
+                pdf = ShortCircuitReport.CreateReportStream(chart, report, "Short circuit", CultureInfo.InvariantCulture);
+
+            string file = Path.Combine(TempDir(), "report.pdf");
+            File.WriteAllBytes(file, pdf);
+            Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            Assert.Contains("Furnace: 3 Reactor: 2 Substation: 1", text);
+            Assert.Contains("Source Ssc", text);
+            Assert.Contains("1234.56", text);
+            Assert.Contains("MVA", text);
         }
     }
 }
