@@ -26,7 +26,7 @@ namespace SelviVex.Data.Properties {
         public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("DigitArcPX3.Data.Properties.ShortCircuitVariables", typeof(ShortCircuitVariables).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("SelviVex.Data.Properties.ShortCircuitVariables", typeof(ShortCircuitVariables).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
