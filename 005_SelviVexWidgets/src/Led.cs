@@ -6,14 +6,6 @@ using System.Drawing.Drawing2D;
 
 namespace SelviVex.Widgets
 {
-    public enum LedColor
-    {
-        Red,
-        Green,
-        Amber,
-        RedGreen,
-        GreenRed
-    }
     /// <summary>
     /// A round lamp drawn as a diagonal gradient. Active picks the lit or dim colours, and
     /// BlinkActive toggles them on a 250 ms timer.

@@ -7,15 +7,6 @@ using System.Drawing.Drawing2D;
 
 namespace SelviVex.Widgets.Data
 {    
-    public enum ConnectorEndType
-    { ArrowEnd,
-        RoundEnd
-
-    }
-    public enum ConnectorType
-    {
-        Single, Tri_Phase 
-    }
     /// <summary>
     /// Draws one line or three phase lines at fixed offsets from the control's bounds. The point
     /// fields are cached and rebuilt by updatePoints whenever size, orientation, type or a switch

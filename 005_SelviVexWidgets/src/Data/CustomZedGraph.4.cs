@@ -13,17 +13,6 @@ namespace SelviVex.Widgets.Data
 
     #region CustomZedGraph
 
-    #region AxisType
-
-    public enum AxisType
-    {
-        Linear,
-        Ordinal,
-        LinearAsOrdinal,
-        DateAsOrdinal
-    }
-
-    #endregion
 
     #endregion
 
@@ -35,23 +24,6 @@ namespace SelviVex.Widgets.Data
 
     public partial class CustomZedGraph : Control
     {
-        #region Class CustomZoomState
-
-        /// <summary>
-        /// Wraps a ZedGraph ZoomState so callers can save and restore a zoom level through
-        /// LastZoomState without handling ZedGraph types directly.
-        /// </summary>
-        public class CustomZoomState
-        {
-            public ZoomState Value { get; private set; }
-
-            public CustomZoomState(ZoomState zs)
-            {
-                Value = zs;
-            }
-        }
-
-        #endregion
 
         #region Properties
 
