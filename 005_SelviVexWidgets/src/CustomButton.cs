@@ -141,6 +141,14 @@ namespace SelviVex.Widgets
         [DefaultValue(null)]
         public string[] TabControlTexts { get; set; }
 
+        /// <summary>Ends a drag started from the button: back to the normal, unhovered look.</summary>
+        public void DragDropFinalize()
+        {
+            _state = ButtonState.Normal;
+            _hover = false;
+            Invalidate();
+        }
+
         protected override void OnClick(EventArgs e)
         {
             if (_type == ButtonType.Toggle || _type == ButtonType.ToggleButton || _type == ButtonType.CheckBox || _type == ButtonType.Check)
