@@ -80,7 +80,7 @@ namespace SelviVex.Widgets
             int midX = Convert.ToInt32(this.pnlPreview.Size.Width / 2);
             int midY = Convert.ToInt32(this.pnlPreview.Size.Height / 2);
             using (Graphics graphics = pnlPreview.CreateGraphics()) {
-                using (System.Drawing.Drawing2D.GraphicsPath path = _symbol.MakePath(graphics, null, 1)) {
+                using (System.Drawing.Drawing2D.GraphicsPath path = _symbol.MakePath(graphics, 1)) {
                     graphics.Clear(Color.White);
                     graphics.TranslateTransform(midX, midY);
                     using (Pen border = new Pen(_symbol.Border.Color, 1)) {

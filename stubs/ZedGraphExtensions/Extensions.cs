@@ -139,6 +139,31 @@ namespace ZedGraph
 
     public static class ZedGraphForkExtensions
     {
+        /// <summary>Zooms the pane to the pixel rectangle, on the axes whose zoom is enabled; the old scales go on the zoom stack.</summary>
+        public static void ZoomPane(this ZedGraphControl c, GraphPane pane, RectangleF rect)
+        {
+            if (rect.Width == 0 && rect.Height == 0) return;
+            ControlState.Of(c).PreZoomEvent?.Invoke(c, Rectangle.Round(rect));
+            pane.ZoomStack.Push(pane, ZoomState.StateType.Zoom);
+            double x1, x2, y1, y2;
+            double[] y1s, y2s;
+            pane.ReverseTransform(new PointF(rect.Left, rect.Bottom), out x1, out x2, out y1s, out y2s);
+            double xa = x1; double[] ya = y1s, y2a = y2s;
+            pane.ReverseTransform(new PointF(rect.Right, rect.Top), out x1, out x2, out y1s, out y2s);
+            if (c.IsEnableHZoom)
+            {
+                pane.XAxis.Scale.Min = Math.Min(xa, x1);
+                pane.XAxis.Scale.Max = Math.Max(xa, x1);
+            }
+            if (c.IsEnableVZoom)
+            {
+                for (int i = 0; i < pane.YAxisList.Count; i++) { pane.YAxisList[i].Scale.Min = Math.Min(ya[i], y1s[i]); pane.YAxisList[i].Scale.Max = Math.Max(ya[i], y1s[i]); }
+                for (int i = 0; i < pane.Y2AxisList.Count; i++) { pane.Y2AxisList[i].Scale.Min = Math.Min(y2a[i], y2s[i]); pane.Y2AxisList[i].Scale.Max = Math.Max(y2a[i], y2s[i]); }
+            }
+            pane.AxisChange();
+            c.Invalidate();
+        }
+
         extension(ZedGraphControl c)
         {
             public ClickAction ClickAction { get { return ControlState.Of(c).ClickAction; } set { ControlState.Of(c).ClickAction = value; } }
@@ -152,7 +177,8 @@ namespace ZedGraph
             public string EditingUserCurve { get { return ControlState.Of(c).EditingUserCurve; } set { ControlState.Of(c).EditingUserCurve = value; } }
             public GraphStatistics Statistics { get { return ControlState.Of(c).Statistics; } set { ControlState.Of(c).Statistics = value; } }
             public bool AllowDetachTimespan { get { return ControlState.Of(c).AllowDetachTimespan; } set { ControlState.Of(c).AllowDetachTimespan = value; } }
-            public bool ShowCurvesPointsValues { get { return ControlState.Of(c).ShowCurvesPointsValues; } set { ControlState.Of(c).ShowCurvesPointsValues = value; } }
+            /// <summary>Shows the value under the cursor (through CursorValueEvent) while the pointer moves over the chart.</summary>
+            public bool ShowCurvesPointsValues { get { return ControlState.Of(c).ShowCurvesPointsValues; } set { ControlState.Of(c).ShowCurvesPointsValues = value; c.IsShowCursorValues = value; } }
             public Point DragStartPt { get { return ControlState.Of(c).DragStartPt; } }
             public bool IsRangeSelection { get { return ControlState.Of(c).Selecting; } }
             public bool IsZoomingOrMarking { get { return ControlState.Of(c).DraggedRuler != null; } }
@@ -231,6 +257,18 @@ namespace ZedGraph
                 PointPair last = points[points.Count - 1];
                 for (int i = 0; i + 2 < points.Count; i++)
                     if (Cross(points[i], points[i + 1], last, pt)) return true;
+                return false;
+            }
+
+            /// <summary>True when the segments to and from the point at index cross another segment of the points.</summary>
+            public static bool Intersect(IPointList points, int index)
+            {
+                for (int i = 0; i + 1 < points.Count; i++)
+                {
+                    if (Math.Abs(i - index) <= 1 || Math.Abs(i + 1 - index) <= 1) continue;
+                    if (index > 0 && Cross(points[index - 1], points[index], points[i], points[i + 1])) return true;
+                    if (index + 1 < points.Count && Cross(points[index], points[index + 1], points[i], points[i + 1])) return true;
+                }
                 return false;
             }
 

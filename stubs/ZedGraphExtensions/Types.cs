@@ -30,7 +30,7 @@ namespace ZedGraph
         {
             Value = value;
             Scale = scale;
-            Line = new LineObj(color, 0, 0, 0, 0).Line;
+            Line = new LineBase(color);
             Line.Width = 1.5f;
             Line.Style = DashStyle.Dash;
         }
@@ -44,7 +44,7 @@ namespace ZedGraph
             RulerType = rhs.RulerType;
             Text = rhs.Text;
             Tag = rhs.Tag;
-            Line = new LineObj(rhs.Line.Color, 0, 0, 0, 0).Line;
+            Line = new LineBase(rhs.Line.Color);
             Line.Width = rhs.Line.Width;
             Line.Style = rhs.Line.Style;
             Line.IsVisible = rhs.Line.IsVisible;
@@ -311,5 +311,21 @@ namespace ZedGraph
     public interface IGraphObjectEditor
     {
         DialogResult Edit(GraphObj obj);
+    }
+}
+
+namespace ZedGraph
+{
+    /// <summary>A curve the operator edits on the chart (points added, moved and removed with the mouse).</summary>
+    public class UserItem : LineItem
+    {
+        public UserItem(string label, IPointList points, System.Drawing.Color color, SymbolType symbolType)
+            : base(label, points, color, symbolType) { }
+
+        /// <summary>How the clicks edit the curve.</summary>
+        public CustomCurveType CurveType { get; set; } = CustomCurveType.Normal;
+
+        /// <summary>Whether the guide line of the curve is shown while it is edited.</summary>
+        public bool ShowGuideLine { get; set; }
     }
 }

@@ -35,7 +35,7 @@ namespace SelviVex.Widgets.Data
         private Color _symbolFillColor = Color.Transparent;
 
         private CustomCurveType _customCurveType;
-        private StepType _stepType = StepType.Center;
+        private StepType _stepType = StepType.NonStep;
 
         // CurveFit object
         private CurveFit _curveFit;
@@ -189,7 +189,7 @@ namespace SelviVex.Widgets.Data
             P.LineWidth = width;
             P.LineColor = color;
             P._symbol = SymbolType.TriangleDown;
-            P._stepType = StepType.Center;
+            P._stepType = StepType.NonStep;
             P._curveFit = curveFit;
 
             // r etrurn new object

@@ -424,7 +424,7 @@ namespace SelviVex.Widgets.Data
                     }
                     _zedGraph.GraphPane.ZColorAxis.IsVisible = false;
                 }
-                else if (_treePhaseLayout == PaneLayout.ForceEqual3Row)
+                else if (_treePhaseLayout == PaneLayout.SingleColumn)
                 {
                     // Every other pane copies the main pane's colour axis visibility. If
                     // SingleColumn was applied before, that value is false.
@@ -473,8 +473,8 @@ namespace SelviVex.Widgets.Data
 
                 using (Graphics g = _zedGraph.CreateGraphics())
                 {
-                    // The layout is reset to ForceEqual3Row whatever ThreePhaseLayout holds.
-                    _zedGraph.MasterPane.SetLayout(g, PaneLayout.ForceEqual3Row);
+                    // The layout is reset to three equal rows whatever ThreePhaseLayout holds.
+                    _zedGraph.MasterPane.SetLayout(g, PaneLayout.SingleColumn);
                 }
 
                 // AxisChange recomputes the scales for the changed set of panes before the redraw.

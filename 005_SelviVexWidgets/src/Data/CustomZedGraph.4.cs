@@ -204,10 +204,10 @@ namespace SelviVex.Widgets.Data
 
                     using (Graphics g = _zedGraph.CreateGraphics())
                     {
-                        // ExplicitCol stacks the panes in one column, so all charts share the
+                        // SingleColumn stacks the panes in one column, so all charts share the
                         // horizontal time axis width. The layout must be recomputed after any pane
                         // is added or removed.
-                        _zedGraph.MasterPane.SetLayout(g, PaneLayout.ExplicitCol);
+                        _zedGraph.MasterPane.SetLayout(g, PaneLayout.SingleColumn);
                     }
 
                     // Recomputes scales for the new pane set before it is repainted.

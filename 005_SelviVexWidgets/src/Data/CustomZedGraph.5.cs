@@ -99,7 +99,7 @@ namespace SelviVex.Widgets.Data
       _zedGraph.DetachTimespan += _zedGraph_DetachTimespan;
       // cria extensão do menu mínimo
       _zedGraph.ContextMenuBuilder += this._zedGraph_ContextMenuBuilder;
-      _zedGraph.CursorValueEvent += _zedGraph_CursorValueEvent;
+      _zedGraph.CursorValueEvent += (z, pane, pt) => _zedGraph_CursorValueEvent(z, CursorValueEventArgs.FromPoint(z, pane, pt));
 
       this.ApplySettings(_zedGraph.GraphPane);
       _zedGraph.MasterPane.Border.IsVisible = false;
@@ -127,10 +127,10 @@ namespace SelviVex.Widgets.Data
 	
 	private string _zedGraph_CursorValueEvent(object sender, CursorValueEventArgs e)
 	{
-		// A handler for CursorValueChangedEvent replaces the default label completely. Without
+		// A handler for CursorValueEvent replaces the default label completely. Without
 		// one, the Z value is added only when it is non-empty.
-		if (CursorValueChangedEvent != null)
-			return CursorValueChangedEvent(this, e);
+		if (CursorValueEvent != null)
+			return CursorValueEvent(this, e);
 
 		if (string.IsNullOrEmpty(e.ZStrValue))
 			return string.Format("{0} ({1}, {2})", e.CurveName, e.XStrValue, e.YStrValue);
@@ -140,13 +140,13 @@ namespace SelviVex.Widgets.Data
 
     private void _zedGraph_RulerDrag(ZedGraphControl sender, Ruler ruler)
     {
-      if (RulerDragEvent != null)
-        RulerDragEvent(this, ruler);
+      if (RulerDraged != null)
+        RulerDraged(this, ruler);
     }
 
     private void RulerEditor_OnCreateEventClick(object sender, CustomRulerEvents e) {
-      if (OnCreateRulerChangeEvent != null)
-        OnCreateRulerChangeEvent(sender, e);
+      if (RulerEventCreated != null)
+        RulerEventCreated(sender, e);
     }
 
     /// <summary>
@@ -203,7 +203,7 @@ namespace SelviVex.Widgets.Data
 		else
 		{
 			pane.XAxis.Scale.Format = "HH:mm:ss";
-			pane.XAxis.Type = AxisType.Date;
+			pane.XAxis.Type = ZedGraph.AxisType.Date;
 		}
 
       pane.Title.Text = "";
@@ -226,14 +226,14 @@ namespace SelviVex.Widgets.Data
 
     private void _zedGraph_ContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ZedGraphControl.ContextMenuObjectState objState)
     {
-      if (ContextMenuBuilderEvent != null)
-        ContextMenuBuilderEvent(sender, menuStrip, mousePt, objState);
+      if (ContextMenuEvent != null)
+        ContextMenuEvent(sender, menuStrip, mousePt, objState);
     }
 
     private void _zedGraph_DetachTimespan(object sender, EventArgs e)
     {
-      if (DetachTimespanEvent != null)
-        DetachTimespanEvent(this, e);
+      if (DetachTimespan != null)
+        DetachTimespan(this, e);
     }
 
     private void _zedGraph_PreZoomEvent(ZedGraphControl sender, Rectangle zoomRectangle)
@@ -275,8 +275,8 @@ namespace SelviVex.Widgets.Data
       else 
         _zedGraph.IsEnableWheelZoom = this.Zoomed;
 
-      if (this.ZoomChangesXAxisRangeEvent != null)
-        this.ZoomChangesXAxisRangeEvent(this, EventArgs.Empty);
+      if (this.ZoomStackChanged != null)
+        this.ZoomStackChanged(this, EventArgs.Empty);
 
       // AxisChange runs under _synchObj, the same lock used when curve lists are read or changed.
       lock (this._synchObj)
@@ -344,20 +344,20 @@ namespace SelviVex.Widgets.Data
       }
 
       // add custom menu items
-      if (!string.IsNullOrEmpty(_customMenuButton1) && this.customMenuButton1Clicked != null)
+      if (!string.IsNullOrEmpty(_customMenuButton1) && this.CustomMenuButton1_Click != null)
       {
         ToolStripMenuItem item = new ToolStripMenuItem();
         item.Text = _customMenuButton1;
-        item.Click += this.customMenuButton1Clicked;
+        item.Click += this.CustomMenuButton1_Click;
         // The first custom button is enabled only when the main pane has nothing on its zoom
         // stack.
         item.Enabled = (control.GraphPane.ZoomStack.Count == 0);
         menuStrip.Items.Add(item);
       }
 
-      if (!string.IsNullOrEmpty(_customMenuButton2) && this.customMenuButton2Clicked != null)
+      if (!string.IsNullOrEmpty(_customMenuButton2) && this.CustomMenuButton2_Click != null)
       {
-        menuStrip.Items.Add(_customMenuButton2, null, this.customMenuButton2Clicked);
+        menuStrip.Items.Add(_customMenuButton2, null, this.CustomMenuButton2_Click);
       }
     }
 
@@ -468,10 +468,10 @@ namespace SelviVex.Widgets.Data
 
       try
       {
-        if (Ini_CurveDblClickEditInit != null)
+        if (DoubleClickFilter != null)
         {
           string curveName = _zedGraph.EditingUserCurve;
-          preventDefaultBehavior = Ini_CurveDblClickEditInit(this, e, ref curveName);
+          preventDefaultBehavior = DoubleClickFilter(this, e, ref curveName);
           _zedGraph.EditingUserCurve = curveName;
 
           if (!preventDefaultBehavior)
@@ -521,13 +521,13 @@ namespace SelviVex.Widgets.Data
                       {
                         pointsEdit.Add(newPoint);
                         usercurve.ShowGuideLine = true;
-                        if (UserCurveEditUpdateEvent != null)
-                          UserCurveEditUpdateEvent(this, usercurve, pointsEdit.Count - 1);
+                        if (UserCurveChanged != null)
+                          UserCurveChanged(this, usercurve, pointsEdit.Count - 1);
                       }
                       else
                       {
-                        if (MaxPointsReachedEvent != null)
-                          MaxPointsReachedEvent(this, usercurve, newPoint);
+                        if (MaxUserCurvePtsReached != null)
+                          MaxUserCurvePtsReached(this, usercurve, newPoint);
                       }
                     }
                   }
@@ -536,11 +536,11 @@ namespace SelviVex.Widgets.Data
                     // Allocate points
                     PointPairList pointsEditor = new PointPairList();
                     // pointsEditor is empty here, so this test only fails when MaxUserCurvePts is
-                    // 0 or less; then MaxPointsReachedEvent is raised with a null curve.
+                    // 0 or less; then MaxUserCurvePtsReached is raised with a null curve.
                     if (pointsEditor.Count < this.MaxUserCurvePts)
                     {
                       pointsEditor.Add(newPoint);
-                      var userItem = new UserItem(curveId, pointsEditor, this.DefaultUserCurveColor, SymbolType.Diamond);
+                      var userItem = new UserItem(curveId, pointsEditor, DefaultUserCurveColor, SymbolType.Diamond);
                       userItem.Line.Width += 1;
                       userItem.Symbol.Fill = new Fill(Control.DefaultBackColor);
                       userItem.CurveType = CurveType.Edit;
@@ -555,14 +555,14 @@ namespace SelviVex.Widgets.Data
                       _zedGraph.EditingUserCurve = curveId;
 
                       // monitorização
-                      if (UserCurveEditUpdateEvent != null)
-                        UserCurveEditUpdateEvent(this, userItem, 0);
+                      if (UserCurveChanged != null)
+                        UserCurveChanged(this, userItem, 0);
                     }
                     else
                     {
                       // monitorização
-                      if (MaxPointsReachedEvent != null)
-                        MaxPointsReachedEvent(this, null, newPoint);
+                      if (MaxUserCurvePtsReached != null)
+                        MaxUserCurvePtsReached(this, null, newPoint);
                     }
                   }
                 }
@@ -602,13 +602,13 @@ namespace SelviVex.Widgets.Data
                             (pointsEdit as PointPairList).Insert(iPt, newPoint);
                             userCurve.ShowGuideLine = false;
                             // monitorização
-                            if (UserCurveEditUpdateEvent != null)
-                              UserCurveEditUpdateEvent(this, userCurve, iPt);
+                            if (UserCurveChanged != null)
+                              UserCurveChanged(this, userCurve, iPt);
                           }
                           else
                           {
-                            if (MaxPointsReachedEvent != null)
-                              MaxPointsReachedEvent(this, userCurve, newPoint);
+                            if (MaxUserCurvePtsReached != null)
+                              MaxUserCurvePtsReached(this, userCurve, newPoint);
                           }
                         }
                         else
@@ -621,14 +621,14 @@ namespace SelviVex.Widgets.Data
                             {
                               pointsEdit.Add(newPoint);
                               userCurve.ShowGuideLine = true;
-                              if (UserCurveEditUpdateEvent != null)
-                                UserCurveEditUpdateEvent(this, userCurve, pointsEdit.Count - 1);
+                              if (UserCurveChanged != null)
+                                UserCurveChanged(this, userCurve, pointsEdit.Count - 1);
                               return true;
                             }
                             else
                             {
-                              if (MaxPointsReachedEvent != null)
-                                MaxPointsReachedEvent(this, userCurve, newPoint);
+                              if (MaxUserCurvePtsReached != null)
+                                MaxUserCurvePtsReached(this, userCurve, newPoint);
                             }
                           }
                           else
@@ -644,14 +644,14 @@ namespace SelviVex.Widgets.Data
                           pointsEdit.Add(newPoint);
                           userCurve.ShowGuideLine = true;
                           // monitorização
-                          if (UserCurveEditUpdateEvent != null)
-                            UserCurveEditUpdateEvent(this, userCurve, pointsEdit.Count - 1);
+                          if (UserCurveChanged != null)
+                            UserCurveChanged(this, userCurve, pointsEdit.Count - 1);
                         }
                         else
                         {
                           // monitorização
-                          if (MaxPointsReachedEvent != null)
-                            MaxPointsReachedEvent(this, userCurve, newPoint);
+                          if (MaxUserCurvePtsReached != null)
+                            MaxUserCurvePtsReached(this, userCurve, newPoint);
                         }
                       }
                     }
@@ -722,13 +722,13 @@ namespace SelviVex.Widgets.Data
                   {
                     points.Add(newPoint);
 
-                    if (UserCurveEditUpdateEvent != null)
-                      UserCurveEditUpdateEvent(this, curve, points.Count - 1);
+                    if (UserCurveChanged != null)
+                      UserCurveChanged(this, curve, points.Count - 1);
                   }
                   else
                   {
-                    if (MaxPointsReachedEvent != null)
-                      MaxPointsReachedEvent(this, curve, newPoint);
+                    if (MaxUserCurvePtsReached != null)
+                      MaxUserCurvePtsReached(this, curve, newPoint);
                   }
                 }
               }
@@ -781,16 +781,16 @@ namespace SelviVex.Widgets.Data
                   }
                 }
 
-                if (this.UserCurveEditUpdateEvent != null)
+                if (this.UserCurveChanged != null)
                   foreach (int index in iPtUpdated)
-                    this.UserCurveEditUpdateEvent(this, uCurveItem, index);
+                    this.UserCurveChanged(this, uCurveItem, index);
               }
               else
               {
                 points[iPt] = point;
 
-                if (this.UserCurveEditUpdateEvent != null)
-                  this.UserCurveEditUpdateEvent(this, uCurveItem, iPt);
+                if (this.UserCurveChanged != null)
+                  this.UserCurveChanged(this, uCurveItem, iPt);
               }
             }
           }
@@ -799,8 +799,8 @@ namespace SelviVex.Widgets.Data
           {
             RemoveCurve(curve.Label.Text, YAxisName);
             // monitorização
-            if (UserCurveEditUpdateEvent != null)
-              UserCurveEditUpdateEvent(this, curve, iPt);
+            if (UserCurveChanged != null)
+              UserCurveChanged(this, curve, iPt);
           }
           // delete coordinates
           else if (curve != null && value == null)
@@ -810,8 +810,8 @@ namespace SelviVex.Widgets.Data
             {
               points.RemoveAt(iPt);
               // monitorização
-              if (UserCurveEditUpdateEvent != null)
-                UserCurveEditUpdateEvent(this, curve, iPt);
+              if (UserCurveChanged != null)
+                UserCurveChanged(this, curve, iPt);
             }
           }
 

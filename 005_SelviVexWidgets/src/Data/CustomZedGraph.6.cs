@@ -18,14 +18,14 @@ namespace SelviVex.Widgets.Data
         {
             // Returns false when no handler is attached, so ZedGraph continues its default
             // handling.
-            return ap != null && ap(this, e);
+            return MouseMoveEvent != null && MouseMoveEvent(this, e);
         }
 
         private bool _zedGraph_MouseDownEvent(ZedGraphControl sender, MouseEventArgs e)
         {
             // Returns false when no handler is attached. Otherwise the handler's result decides
             // whether ZedGraph's own handling continues.
-            return an != null && an(this, e);
+            return MouseDownEvent != null && MouseDownEvent(this, e);
         }
 
         #endregion // ZedGraph events
@@ -176,7 +176,7 @@ namespace SelviVex.Widgets.Data
                 myCurve.Line.IsVisible = _curvesRendering != CurvesRendering.Symbols && _curvesRendering != CurvesRendering.SymbolsZValue;
 
                 // Every mode except Lines draws hollow circles of size 8.
-                if (_curvesRendering != CurvesRendering.Lines)
+                if (_curvesRendering != CurvesRendering.Line)
                 {
                     myCurve.Symbol.Type = SymbolType.Circle;
                     myCurve.Symbol.Border.IsVisible = true;
@@ -298,7 +298,7 @@ namespace SelviVex.Widgets.Data
 
                 // In any rendering mode other than Lines, properties.ShowLine overrides the
                 // visibility computed just above.
-                if (_curvesRendering != CurvesRendering.Lines)
+                if (_curvesRendering != CurvesRendering.Line)
                 {
                     myCurve.Line.IsVisible = properties.ShowLine;
                     myCurve.Line.Fill = properties.LineFill;
@@ -367,7 +367,7 @@ namespace SelviVex.Widgets.Data
                 myCurve.Line.StepType = this._stepType;
                 myCurve.Line.IsVisible = _curvesRendering != CurvesRendering.Symbols && _curvesRendering != CurvesRendering.SymbolsZValue;
 
-                if (_curvesRendering != CurvesRendering.Lines)
+                if (_curvesRendering != CurvesRendering.Line)
                 {
                     myCurve.Symbol.Type = SymbolType.Circle;
                     myCurve.Symbol.Border.IsVisible = true;
@@ -433,7 +433,7 @@ namespace SelviVex.Widgets.Data
                 myCurve.Line.StepType = this._stepType;
                 myCurve.Line.IsVisible = _curvesRendering != CurvesRendering.Symbols && _curvesRendering != CurvesRendering.SymbolsZValue;
 
-                if (_curvesRendering != CurvesRendering.Lines)
+                if (_curvesRendering != CurvesRendering.Line)
                 {
                     myCurve.Symbol.Type = properties.Symbol;
                     myCurve.Symbol.IsAntiAlias = true;
@@ -526,7 +526,7 @@ namespace SelviVex.Widgets.Data
 
             // The match uses both the curve name and the axis name. A curve tied to another axis
             // is left in place.
-            int foundCurve = this.IndexOfCurve(pane, curveName, yAxisName);
+            int foundCurve = IndexOfCurve(pane, curveName, yAxisName);
             if (foundCurve >= 0)
             {
                 lock (this._synchObj)

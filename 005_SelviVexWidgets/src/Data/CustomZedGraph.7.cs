@@ -164,7 +164,7 @@ namespace SelviVex.Widgets.Data
             }
 
             // Set Curve Symbol Style
-            if ((_curvesRendering != CurvesRendering.Lines) || (properties.CurveRendering == CurvesRendering.Symbols))
+            if ((_curvesRendering != CurvesRendering.Line) || (properties.CurveRendering == CurvesRendering.Symbols))
             {
                 curve.Symbol.Type = properties.Symbol;
                 if (properties.IsSymbolAndLineCustom)
@@ -522,7 +522,7 @@ namespace SelviVex.Widgets.Data
             }
 
             // Set Curve Symbol Style
-            if ((_curvesRendering != CurvesRendering.Lines) || (properties.CurveRendering == CurvesRendering.Symbols))
+            if ((_curvesRendering != CurvesRendering.Line) || (properties.CurveRendering == CurvesRendering.Symbols))
             {
                 curve.Symbol.Type = properties.Symbol;
                 if (properties.IsSymbolAndLineCustom)

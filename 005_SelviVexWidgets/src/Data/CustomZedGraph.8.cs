@@ -826,7 +826,7 @@ namespace SelviVex.Widgets.Data
         {
             // A range-selection event is raised only when asked for and when the click action is
             // range selection.
-            if (performRangeSelection && ClickAction == ZedGraphClickAction.RangeSelection)
+            if (performRangeSelection && ClickAction == ZedGraph.ClickAction.RangeSelection)
                 _zedGraph.TriggerRangeSelectionEvent(true);
 
             lock (_synchObj)

@@ -10,9 +10,6 @@ namespace SelviVex.Widgets.Data
 
     using ZedGraph;
 
-    using SelviVex.Broker;
-    using SelviVex.Controller.Recipes;
-    using Utilities;
     using Control = System.Windows.Forms.Control;
 
     public partial class CustomZedGraph : Control
@@ -50,7 +47,7 @@ namespace SelviVex.Widgets.Data
         public event ZedGraphControl.ContextMenuBuilderEventHandler ContextMenuEvent;
         [Category("Events"),  Description("Subscribe Callback for User to personalize simple cursor value tooltip"),
         Bindable(true)]
-        public event ZedGraphControl.CursorValueEventHandler CursorValueEvent;
+        public event CursorValueEventHandler CursorValueEvent;
         #endregion
 
         #region Variable and property Declarations

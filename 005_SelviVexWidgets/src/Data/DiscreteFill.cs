@@ -21,6 +21,7 @@ namespace SelviVex.Widgets.Data
             // The bin width is the range divided by the number of colors; an empty color array
             // leaves the factor at 0, and indexing then fails.
             this._binsPerValueUnit = _colors.Length / (_max - _min);
+            ApplyBins();
         }
     }
 }

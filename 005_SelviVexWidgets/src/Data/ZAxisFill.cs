@@ -52,15 +52,37 @@ namespace SelviVex.Widgets.Data
             // The color range is split evenly across [min, max]; equal min and max give an
             // infinite factor.
             this._binsPerValueUnit = _colors.Length / (_max - _min);
+            ApplyBins();
         }
 
         #endregion
+
+        /// <summary>
+        /// ZedGraph 5.2.1 keeps its gradient-by-Z colour lookup internal, so the bins are handed to it
+        /// as a stepped brush over [min, max]: each colour fills an equal share of the range.
+        /// </summary>
+        protected void ApplyBins()
+        {
+            int n = _colors.Length;
+            var colors = new Color[2 * n];
+            var positions = new float[2 * n];
+            for (int i = 0; i < n; i++)
+            {
+                colors[2 * i] = colors[2 * i + 1] = _colors[i];
+                positions[2 * i] = i == 0 ? 0f : (float)i / n + 0.0001f;
+                positions[2 * i + 1] = i == n - 1 ? 1f : (float)(i + 1) / n;
+            }
+            this.Brush = new Fill(colors, positions).Brush;
+            this.IsScaled = true;
+            this.RangeMin = _min;
+            this.RangeMax = _max;
+        }
         /// <summary>
         /// Calculate a gradient color based on a Z value from available bins
         /// </summary>
         /// <param name="value">Z value located in that bin.</param>
         /// <returns>An actual color representing this bin.</returns>
-        protected override Color GetGradientColor(double value)
+        protected Color GetGradientColor(double value)
         {
             // Truncation picks the color bin, and values outside the range clamp to the first or
             // last color.
