@@ -89,6 +89,8 @@ namespace ZedGraph
             pane.ReverseTransform(DragStartPt, out x1, out y);
             pane.ReverseTransform(e.Location, out x2, out y);
             Statistics.RangeSelection = new RangeSelection(pane, x1, x2);
+            sender.MasterPane.Range = Statistics.RangeSelection;
+            sender.Invalidate();
             Trigger(sender);
             return true;
         }
@@ -120,7 +122,11 @@ namespace ZedGraph
     internal class PaneState { internal ColorAxis ZColorAxis; internal bool HideCursorLine; internal Point MousePt; }
     internal class LineObjState { internal bool IsSmooth; internal float SmoothTension = 0.5f; }
     internal class SymbolState { internal bool LastSymbolNormalDraw; internal CreateSymbolPath CreateSymbolHandler; }
-    internal class MasterState { internal RangeSelection Range; }
+    internal class MasterState
+    {
+        internal static readonly List<WeakReference> Known = new List<WeakReference>();
+        internal RangeSelection Range;
+    }
 
     /// <summary>Makes a path of a custom symbol of a curve point.</summary>
     public delegate System.Drawing.Drawing2D.GraphicsPath CreateSymbolPath(Graphics g, PointF center, float size, int index);
@@ -364,7 +370,21 @@ namespace ZedGraph
 
         extension(MasterPane master)
         {
-            public RangeSelection Range { get { return Tables.Masters.GetOrCreateValue(master).Range; } set { Tables.Masters.GetOrCreateValue(master).Range = value; } }
+            /// <summary>The selected X range of the chart (shaded on its pane while visible).</summary>
+            public RangeSelection Range
+            {
+                get { return Tables.Masters.GetOrCreateValue(master).Range; }
+                set
+                {
+                    MasterState s;
+                    if (!Tables.Masters.TryGetValue(master, out s))
+                    {
+                        s = Tables.Masters.GetOrCreateValue(master);
+                        lock (MasterState.Known) MasterState.Known.Add(new WeakReference(master));
+                    }
+                    s.Range = value;
+                }
+            }
 
             /// <summary>The scale under mousePt: the X scale of the pane whose chart holds the point.</summary>
             public Scale FindScale(Point mousePt)

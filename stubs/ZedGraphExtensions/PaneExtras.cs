@@ -20,6 +20,17 @@ namespace ZedGraph
             pane.GraphObjList.Add(new PaneExtras());
         }
 
+        /// <summary>Master panes known to hold this pane (those whose Range was set).</summary>
+        private static IEnumerable<MasterPane> RangeOwners(GraphPane pane)
+        {
+            lock (MasterState.Known)
+                foreach (var w in MasterState.Known)
+                {
+                    MasterPane m = w.Target as MasterPane;
+                    if (m != null && m.PaneList.Contains(pane)) yield return m;
+                }
+        }
+
         internal static IEnumerable<Axis> Axes(GraphPane pane)
         {
             yield return pane.XAxis;
@@ -52,6 +63,14 @@ namespace ZedGraph
                             g.DrawString(r.Text, f, b, isX ? pix + 2 : chart.Left + 2, isX ? chart.Top + 2 : pix - 12);
                 }
             }
+            MasterState ms;
+            foreach (var entry in RangeOwners(pane))
+                if (Tables.Masters.TryGetValue(entry, out ms) && ms.Range != null && ms.Range.IsVisible && ms.Range.Pane == pane)
+                {
+                    float a = pane.XAxis.Scale.Transform(ms.Range.Min), b = pane.XAxis.Scale.Transform(ms.Range.Max);
+                    using (var br = new SolidBrush(Color.FromArgb(50, Color.Orange)))
+                        g.FillRectangle(br, Math.Min(a, b), chart.Top, Math.Abs(b - a), chart.Height);
+                }
             PaneState ps;
             if (Tables.Panes.TryGetValue(pane, out ps) && ps.ZColorAxis != null && ps.ZColorAxis.IsVisible)
                 DrawColorAxis(g, pane, ps.ZColorAxis, chart, scaleFactor);

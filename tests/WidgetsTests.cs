@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SelviVex.Widgets;
+using SelviVex.Widgets.Data;
+using Xunit;
+using ZedGraph;
+
+namespace SelviVex.Tests
+{
+    [Collection("WinForms")]
+    public class WidgetsTests
+    {
+        /// <summary>
+        /// Binds a screen's data widgets to a model of paths the way the HMI's ModelManager.Subscribe
+        /// does: each display gets the value at its DataSourcePath, and an input's
+        /// PreviewInputValueUI writes the operator's value back there.
+        /// </summary>
+        private static void Bind(Control c, Dictionary<string, object> model)
+        {
+            var d = c as IDataDisplay;
+            if (d != null && !string.IsNullOrEmpty(d.DataSourcePath))
+            {
+                d.Value = model[d.DataSourcePath];
+                var input = d as IDataInput;
+                if (input != null)
+                    input.PreviewInputValueUI += (s, e) => model[((IDataDisplay)s).DataSourcePath] = e.Value;
+                return;
+            }
+            foreach (Control child in c.Controls) Bind(child, model);
+        }
+
+        /// <summary>Runs act on the keypad as soon as it is open (the keypad is modal).</summary>
+        private static void OnKeypad(Action<Keypad> act)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Keypad k = Application.OpenForms.OfType<Keypad>().FirstOrDefault(f => f.Visible);
+                if (k == null) return;
+                t.Stop();
+                act(k);
+            };
+            t.Start();
+        }
+
+        private static void Press(Keypad k, params string[] keys)
+        {
+            foreach (string key in keys)
+                k.Controls.OfType<CustomButton>().First(b => (string)b.Tag == key).PerformClick();
+        }
+
+        private static void Raise(Control c, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
+        }
+
+        [Fact]
+        public void BoundForm_ShowsModel_WritesKeypadValue_RefusesOutOfRange()
+        {
+            var model = new Dictionary<string, object> { { "Actual.Current", 12.5 }, { "Edit.Limits.Current", 50.0 } };
+            var display = new NumericDisplay { DataSourcePath = "Actual.Current", Format = "0.0" };
+            var input = new NumericInput { DataSourcePath = "Edit.Limits.Current", MinValue = "0", MaxValue = "100", Text = "Current limit", Location = new Point(0, 40) };
+            var apply = new CustomButton { Text = "Apply", ButtonType = ButtonType.Toggle, Location = new Point(0, 80) };
+            int changedUI = 0, clicks = 0;
+            input.ValueChangedUI += (s, e) => changedUI++;
+            apply.Click += (s, e) => clicks++;
+            using (var form = new Form())
+            {
+                form.Controls.AddRange(new Control[] { display, input, apply });
+                Bind(form, model);
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(12.5, display.DoubleValue);
+                Assert.Equal(50.0, input.DoubleValue);
+
+                OnKeypad(k => Press(k, "7", "5", "Enter"));
+                Raise(input, "OnClick", EventArgs.Empty);
+                Assert.Equal(75.0, model["Edit.Limits.Current"]);
+                Assert.Equal(75.0, input.DoubleValue);
+                Assert.Equal(1, changedUI);
+
+                bool stayedOpen = false;
+                string message = null;
+                OnKeypad(k =>
+                {
+                    Press(k, "1", "2", "0", "Enter");
+                    stayedOpen = k.Visible;
+                    message = k.Controls["lblMessage"].Text;
+                    Press(k, "Cancel");
+                });
+                Raise(input, "OnClick", EventArgs.Empty);
+                Assert.True(stayedOpen);
+                Assert.Contains("100", message);
+                Assert.Equal(75.0, model["Edit.Limits.Current"]);
+                Assert.Equal(1, changedUI);
+
+                apply.PerformClick();
+                Assert.Equal(1, clicks);
+                Assert.True(apply.Checked);
+            }
+        }
+
+        [Fact]
+        public void SplashAndLogonBox_Open()
+        {
+            using (var splash = new Splash())
+            using (var logon = new LogonBox())
+            {
+                splash.Show();
+                splash.SetLoadingMessage("Loading");
+                logon.Show();
+                Application.DoEvents();
+                Assert.True(splash.Visible);
+                Assert.True(logon.Visible);
+                splash.Close();
+                logon.Close();
+            }
+        }
+
+        [Fact]
+        public void Chart_DrawsRulerZAxisHistogram_ReportsCursorValueAndRangeStatistics()
+        {
+            using (var form = new Form { ClientSize = new Size(640, 420) })
+            {
+                var graph = new CustomZedGraph { Dock = DockStyle.Fill };
+                form.Controls.Add(graph);
+                form.Show();
+                Serie x = new Serie("x", 100), y = new Serie("y", 100), z = new Serie("z", 100);
+                for (int i = 0; i < 50; i++) { x.Add(i); y.Add(i % 10); z.Add(i); }
+                graph.AddCurve("c", new CustomPointPairList(x, y, z), Color.Blue, string.Empty);
+                ZedGraphControl zg = graph.InnerZedGraph;
+                GraphPane pane = zg.GraphPane;
+                pane.XAxis.Type = ZedGraph.AxisType.Linear;
+                pane.XAxis.Scale.Min = 0; pane.XAxis.Scale.Max = 50;
+                pane.YAxis.Scale.Min = -1; pane.YAxis.Scale.Max = 10;
+                pane.XAxis.Scale.Rulers.Add(new Ruler(25, pane.XAxis.Scale, Color.Red) { Line = { Style = System.Drawing.Drawing2D.DashStyle.Solid } });
+                graph.ZColorAxisVisible = true;
+                graph.YHistogramVisible = true;
+                zg.AxisChange();
+                Application.DoEvents();
+
+                var bmp = new Bitmap(zg.Width, zg.Height);
+                zg.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+                RectangleF chart = pane.Chart.Rect;
+                int rulerX = (int)pane.XAxis.Scale.Transform(25);
+                int red = Enumerable.Range((int)chart.Top + 2, (int)chart.Height - 4)
+                    .Count(py => { Color c = bmp.GetPixel(rulerX, py); return c.R > 200 && c.G < 80 && c.B < 80; });
+                Assert.True(red > chart.Height / 2, "ruler line");
+                Color low = bmp.GetPixel((int)(chart.Right - 11), (int)(chart.Bottom - chart.Height * 0.1f - 3));
+                Color high = bmp.GetPixel((int)(chart.Right - 11), (int)(chart.Top + chart.Height * 0.1f + 3));
+                Assert.True(low.B > 200 && low.R < 80, "Z colour axis low end is blue: " + low);
+                Assert.True(high.R > 200 && high.B < 80, "Z colour axis high end is red: " + high);
+                Color hist = bmp.GetPixel((int)chart.Left + 4, (int)pane.YAxis.Scale.Transform(4.5));
+                Assert.True(hist.B > hist.R + 30, "Y scale histogram bar: " + hist);
+
+                string cursorY = null;
+                graph.ShowCurvesPointsValues = true;
+                graph.CursorValueEvent += (s, e) => { cursorY = e.YStrValue; return e.YStrValue; };
+                Point onPoint = Point.Round(pane.GeneralTransform(33, 3, CoordType.AxisXYScale));
+                Raise(zg, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, onPoint.X, onPoint.Y, 0));
+                Assert.Equal("3", cursorY);
+
+                GraphStatistics stats = null;
+                graph.ClickAction = ZedGraph.ClickAction.RangeSelection;
+                zg.RangeSelectionEvent += (s, rs, st) => stats = st;
+                Point from = Point.Round(pane.GeneralTransform(9.5, 5, CoordType.AxisXYScale));
+                Point to = Point.Round(pane.GeneralTransform(19.5, 5, CoordType.AxisXYScale));
+                Raise(zg, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
+                Raise(zg, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
+                Assert.NotNull(stats);
+                GraphStatistics curve = stats.Curves.Single();
+                Assert.Equal(10, curve.Count);
+                Assert.Equal(4.5, curve.Mean, 6);
+                Assert.Same(stats.RangeSelection, graph.Range);
+            }
+        }
+    }
+}
