@@ -172,9 +172,10 @@ namespace SelviVex.Tests
                 Raise(zg, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
                 Raise(zg, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
                 Assert.NotNull(stats);
-                GraphStatistics curve = stats.Curves.Single();
-                Assert.Equal(10, curve.Count);
-                Assert.Equal(4.5, curve.Mean, 6);
+                GraphStatistics.StatisticVar curve = stats.Statistics.Values.Single();
+                Assert.Equal(10, stats.NSamples);
+                Assert.Equal(4.5, curve.mean, 6);
+                Assert.Equal(9, curve.variation, 6);
                 Assert.Same(stats.RangeSelection, graph.Range);
             }
         }

@@ -23,11 +23,13 @@ namespace ZedGraph
         internal IPointEditor PointEditor;
         internal IGraphObjectEditor LineObjEditor, BoxObjEditor, TextObjEditor, ArrowObjEditor;
         internal string EditingUserCurve;
-        internal GraphStatistics Statistics = new GraphStatistics();
+        internal GraphStatistics Statistics;
         internal bool AllowDetachTimespan, ShowCurvesPointsValues;
         internal Point DragStartPt;
         internal bool Selecting;
         internal Ruler DraggedRuler;
+        internal CurveItem DraggedCurve;
+        internal int DraggedIndex;
         internal RangeSelectionEventHandler RangeSelectionEvent;
         internal Action<ZedGraphControl, Rectangle> PreZoomEvent;
         internal Action<ZedGraphControl, GraphPane, CurveItem, int, object> PointCustomEditEvent;
@@ -39,12 +41,18 @@ namespace ZedGraph
         private ControlState(ZedGraphControl c)
         {
             _c = c;
+            Statistics = new GraphStatistics(c);
             // ZedGraphControl raises Paint before it draws its panes: the extras go in first.
             c.Paint += (s, e) => { foreach (GraphPane p in c.MasterPane.PaneList) PaneExtras.Ensure(p); };
             c.MouseDownEvent += MouseDown;
             c.MouseMoveEvent += MouseMove;
             c.MouseUpEvent += MouseUp;
             c.DoubleClickEvent += DoubleClick;
+            c.ContextMenuBuilder += (s, menu, pt, state) =>
+            {
+                if (AllowDetachTimespan)
+                    menu.Items.Add("Detach timespan", null, (o, e) => DetachTimespan?.Invoke(c, EventArgs.Empty));
+            };
         }
 
         internal bool IsRangeAction { get { return ClickAction == ClickAction.RangeSelection || ClickAction == ClickAction.SelectRange || ClickAction == ClickAction.Range || ClickAction == ClickAction.Statistics; } }
@@ -59,7 +67,24 @@ namespace ZedGraph
             foreach (Axis a in PaneExtras.Axes(pane))
                 if (a.Scale.FindNearestRuler(pane, a, e.Location, out i)) { DraggedRuler = a.Scale.Rulers[i]; return true; }
             if (IsRangeAction) { Selecting = true; return true; }
+            if (IsEditAction)
+            {
+                CurveItem curve; int index;
+                if (pane.FindNearestPoint(e.Location, out curve, out index) && curve is UserItem && Near(pane, curve, index, e.Location))
+                {
+                    DraggedCurve = curve; DraggedIndex = index;
+                    return true;
+                }
+            }
             return false;
+        }
+
+        internal bool IsEditAction { get { return ClickAction == ClickAction.EditCurve || ClickAction == ClickAction.EditUserCurve || ClickAction == ClickAction.AddEditDataPoint; } }
+
+        private static bool Near(GraphPane pane, CurveItem curve, int index, Point pt)
+        {
+            PointF p = pane.GeneralTransform(curve.Points[index].X, curve.Points[index].Y, CoordType.AxisXYScale);
+            return Math.Abs(p.X - pt.X) <= 5 && Math.Abs(p.Y - pt.Y) <= 5;
         }
 
         private bool MouseMove(ZedGraphControl sender, MouseEventArgs e)
@@ -82,14 +107,34 @@ namespace ZedGraph
                 RulerEvent?.Invoke(sender, r);
                 return true;
             }
-            if (!Selecting) return false;
+            if (DraggedCurve != null)
+            {
+                CurveItem curve = DraggedCurve; DraggedCurve = null;
+                GraphPane p = sender.MasterPane.FindChartRect(e.Location);
+                if (p == null) return true;
+                double x, y;
+                p.ReverseTransform(e.Location, out x, out y);
+                if (Math.Abs(e.X - DragStartPt.X) > 2 || Math.Abs(e.Y - DragStartPt.Y) > 2)
+                    PointCustomEditEvent?.Invoke(sender, p, curve, DraggedIndex, new PointPair(x, y));
+                return true;
+            }
+            if (!Selecting)
+            {
+                if (e.Button == MouseButtons.Left && IsEditAction && !string.IsNullOrEmpty(EditingUserCurve)
+                    && Math.Abs(e.X - DragStartPt.X) <= 2 && Math.Abs(e.Y - DragStartPt.Y) <= 2)
+                {
+                    GraphPane p = sender.MasterPane.FindChartRect(e.Location);
+                    if (p != null) PointCustomEditEvent?.Invoke(sender, p, p.CurveList[EditingUserCurve], -1, (PointF)e.Location);
+                }
+                return false;
+            }
             Selecting = false;
             GraphPane pane = sender.MasterPane.FindChartRect(DragStartPt) ?? sender.GraphPane;
-            double x1, x2, y;
-            pane.ReverseTransform(DragStartPt, out x1, out y);
-            pane.ReverseTransform(e.Location, out x2, out y);
-            Statistics.RangeSelection = new RangeSelection(pane, x1, x2);
-            sender.MasterPane.Range = Statistics.RangeSelection;
+            RangeSelection range = sender.MasterPane.Range;
+            range.Pane = pane;
+            range.Pt1 = DragStartPt;
+            range.Pt2 = e.Location;
+            Statistics.RangeSelection = range;
             sender.Invalidate();
             Trigger(sender);
             return true;
@@ -108,6 +153,30 @@ namespace ZedGraph
                     if (RulerEditor != null && RulerEditor.Edit(a.Scale, r) == DialogResult.OK) sender.Invalidate();
                     return true;
                 }
+            object nearest; int idx;
+            using (Graphics g = sender.CreateGraphics())
+                if (pane.FindNearestObject(e.Location, g, out nearest, out idx) && nearest is GraphObj && !(nearest is PaneExtras))
+                {
+                    IGraphObjectEditor editor = nearest is TextObj ? TextObjEditor : nearest is ArrowObj ? ArrowObjEditor
+                        : nearest is LineObj ? LineObjEditor : nearest is BoxObj ? BoxObjEditor : null;
+                    if (editor != null)
+                    {
+                        if (editor.Edit((GraphObj)nearest) == DialogResult.OK) sender.Invalidate();
+                        return true;
+                    }
+                }
+            CurveItem curve; int index;
+            if (PointEditor != null && pane.FindNearestPoint(e.Location, out curve, out index) && Near(pane, curve, index, e.Location))
+            {
+                PointPair newPt;
+                if (PointEditor.Edit(curve.Label.Text, curve.Points[index], out newPt) == DialogResult.OK)
+                {
+                    if (PointCustomEditEvent != null) PointCustomEditEvent(sender, pane, curve, index, newPt);
+                    else if (curve.Points is IPointListEdit) ((IPointListEdit)curve.Points)[index] = newPt;
+                    sender.Invalidate();
+                }
+                return true;
+            }
             return false;
         }
 
@@ -118,7 +187,7 @@ namespace ZedGraph
     }
 
     /// <summary>State per scale, axis, pane, curve and symbol.</summary>
-    internal class ScaleState2 { internal RulerList Rulers = new RulerList(); internal bool ShowCurvesColorStamp = true; }
+    internal class ScaleState2 { internal RulerList Rulers = new RulerList(); internal bool ShowCurvesColorStamp; }
     internal class PaneState { internal ColorAxis ZColorAxis; internal bool HideCursorLine; internal Point MousePt; }
     internal class LineObjState { internal bool IsSmooth; internal float SmoothTension = 0.5f; }
     internal class SymbolState { internal bool LastSymbolNormalDraw; internal CreateSymbolPath CreateSymbolHandler; }
@@ -128,8 +197,8 @@ namespace ZedGraph
         internal RangeSelection Range;
     }
 
-    /// <summary>Makes a path of a custom symbol of a curve point.</summary>
-    public delegate System.Drawing.Drawing2D.GraphicsPath CreateSymbolPath(Graphics g, PointF center, float size, int index);
+    /// <summary>Makes the path of a curve's custom symbol for the pane being drawn (centred on 0,0, scaled by the symbol's size).</summary>
+    public delegate System.Drawing.Drawing2D.GraphicsPath CreateSymbolPath(Graphics g, GraphPane pane);
 
     internal static class Tables
     {
@@ -200,6 +269,7 @@ namespace ZedGraph
             public void TriggerRangeSelectionEvent(bool force)
             {
                 ControlState s = ControlState.Of(c);
+                if (s.Statistics.RangeSelection != null) s.Statistics.Calculate();
                 if (force || s.Statistics.RangeSelection != null) s.Trigger(c);
             }
 
@@ -323,10 +393,16 @@ namespace ZedGraph
             public RulerList Rulers { get { return Tables.Scales.GetOrCreateValue(scale).Rulers; } }
             public bool ShowCurvesColorStamp { get { return Tables.Scales.GetOrCreateValue(scale).ShowCurvesColorStamp; } set { Tables.Scales.GetOrCreateValue(scale).ShowCurvesColorStamp = value; } }
 
-            /// <summary>Index of the ruler of this scale within 4 pixels of mousePt, in the pane that holds the scale.</summary>
+            /// <summary>Index of the ruler of this scale within 4 pixels of mousePt, in the drawn pane that holds the scale.</summary>
             public bool FindNearestRuler(Point mousePt, out int index)
             {
                 index = -1;
+                foreach (GraphPane pane in PaneExtras.KnownPanes())
+                {
+                    if (!pane.Chart.Rect.Contains(mousePt)) continue;
+                    foreach (Axis a in PaneExtras.Axes(pane))
+                        if (a.Scale == scale) return scale.FindNearestRuler(pane, a, mousePt, out index);
+                }
                 return false;
             }
 
@@ -373,7 +449,11 @@ namespace ZedGraph
             /// <summary>The selected X range of the chart (shaded on its pane while visible).</summary>
             public RangeSelection Range
             {
-                get { return Tables.Masters.GetOrCreateValue(master).Range; }
+                get
+                {
+                    if (Tables.Masters.GetOrCreateValue(master).Range == null) master.Range = new RangeSelection();
+                    return Tables.Masters.GetOrCreateValue(master).Range;
+                }
                 set
                 {
                     MasterState s;

@@ -8,16 +8,32 @@ using System.Drawing.Drawing2D;
 
 namespace ZedGraph
 {
-    internal class PaneExtras : GraphObj
+    internal class PaneExtras : GraphObj, ICloneable
     {
         private PaneExtras() : base(0, 0, CoordType.ChartFraction) { ZOrder = ZOrder.A_InFront; IsClippedToChartRect = false; }
         private PaneExtras(PaneExtras rhs) : base(rhs) { }
 
-        /// <summary>Puts the extras object into the pane's objects unless it is there.</summary>
+        private static readonly List<WeakReference> Known = new List<WeakReference>();
+
+        /// <summary>Puts the extras object (and the symbol hook behind the curves) into the pane's objects unless they are there.</summary>
         internal static void Ensure(GraphPane pane)
         {
             foreach (GraphObj o in pane.GraphObjList) if (o is PaneExtras) return;
             pane.GraphObjList.Add(new PaneExtras());
+            pane.GraphObjList.Add(new SymbolHook());
+            lock (Known)
+            {
+                Known.RemoveAll(w => !w.IsAlive);
+                Known.Add(new WeakReference(pane));
+            }
+        }
+
+        /// <summary>Panes that have been given the extras.</summary>
+        internal static List<GraphPane> KnownPanes()
+        {
+            var l = new List<GraphPane>();
+            lock (Known) foreach (var w in Known) { var p = w.Target as GraphPane; if (p != null) l.Add(p); }
+            return l;
         }
 
         /// <summary>Master panes known to hold this pane (those whose Range was set).</summary>
@@ -65,15 +81,35 @@ namespace ZedGraph
             }
             MasterState ms;
             foreach (var entry in RangeOwners(pane))
-                if (Tables.Masters.TryGetValue(entry, out ms) && ms.Range != null && ms.Range.IsVisible && ms.Range.Pane == pane)
+                if (Tables.Masters.TryGetValue(entry, out ms) && ms.Range != null && ms.Range.IsVisible && (ms.Range.Pane ?? entry.PaneList[0]) == pane
+                    && ms.Range.Pt1 != ms.Range.Pt2)
                 {
-                    float a = pane.XAxis.Scale.Transform(ms.Range.Min), b = pane.XAxis.Scale.Transform(ms.Range.Max);
+                    float a = Math.Max(chart.Left, Math.Min(chart.Right, ms.Range.Pt1.X)), b = Math.Max(chart.Left, Math.Min(chart.Right, ms.Range.Pt2.X));
                     using (var br = new SolidBrush(Color.FromArgb(50, Color.Orange)))
                         g.FillRectangle(br, Math.Min(a, b), chart.Top, Math.Abs(b - a), chart.Height);
                 }
+            foreach (Axis a in Axes(pane))
+                if (!(a is XAxis) && a.IsVisible && a.Scale.ShowCurvesColorStamp) DrawColorStamps(g, pane, a, chart, scaleFactor);
             PaneState ps;
             if (Tables.Panes.TryGetValue(pane, out ps) && ps.ZColorAxis != null && ps.ZColorAxis.IsVisible)
                 DrawColorAxis(g, pane, ps.ZColorAxis, chart, scaleFactor);
+        }
+
+        /// <summary>A small square in each colour of the curves on the axis, stacked inside the chart next to the axis top.</summary>
+        private static void DrawColorStamps(Graphics g, GraphPane pane, Axis a, RectangleF chart, float scaleFactor)
+        {
+            bool y2 = a is Y2Axis;
+            int n = 0;
+            float size = 8 * scaleFactor;
+            foreach (CurveItem c in pane.CurveList)
+            {
+                if (!c.IsVisible || c.IsY2Axis != y2) continue;
+                Axis own = y2 ? (Axis)pane.Y2AxisList[Math.Min(c.YAxisIndex, pane.Y2AxisList.Count - 1)] : pane.YAxisList[Math.Min(c.YAxisIndex, pane.YAxisList.Count - 1)];
+                if (own != a) continue;
+                float x = y2 ? chart.Right - size - 2 : chart.Left + 2;
+                using (var b = new SolidBrush(c.Color)) g.FillRectangle(b, x, chart.Top + 2 + n * (size + 2), size, size);
+                n++;
+            }
         }
 
         /// <summary>Bars of the distribution of the curves' values on the axis, along the chart's edge next to the axis.</summary>
@@ -140,5 +176,32 @@ namespace ZedGraph
         public override bool PointInBox(PointF pt, PaneBase pane, Graphics g, float scaleFactor) { return false; }
         public override void GetCoords(PaneBase pane, Graphics g, float scaleFactor, out string shape, out string coords) { shape = "rect"; coords = "0,0,0,0"; }
         public PaneExtras Clone() { return new PaneExtras(this); }
+        object ICloneable.Clone() { return Clone(); }
+    }
+
+    /// <summary>Sets the custom symbols of the pane's curves (Symbol.CreateSymbolHandler) just before the curves are drawn.</summary>
+    internal class SymbolHook : GraphObj, ICloneable
+    {
+        internal SymbolHook() : base(0, 0, CoordType.ChartFraction) { ZOrder = ZOrder.E_BehindCurves; IsClippedToChartRect = false; }
+        private SymbolHook(SymbolHook rhs) : base(rhs) { }
+
+        public override void Draw(Graphics g, PaneBase pb, float scaleFactor)
+        {
+            GraphPane pane = pb as GraphPane;
+            if (pane == null) return;
+            foreach (CurveItem c in pane.CurveList)
+            {
+                LineItem line = c as LineItem;
+                SymbolState s;
+                if (line == null || !Tables.Symbols.TryGetValue(line.Symbol, out s) || s.CreateSymbolHandler == null) continue;
+                line.Symbol.Type = SymbolType.UserDefined;
+                line.Symbol.UserSymbol = s.CreateSymbolHandler(g, pane);
+            }
+        }
+
+        public override bool PointInBox(PointF pt, PaneBase pane, Graphics g, float scaleFactor) { return false; }
+        public override void GetCoords(PaneBase pane, Graphics g, float scaleFactor, out string shape, out string coords) { shape = "rect"; coords = "0,0,0,0"; }
+        public SymbolHook Clone() { return new SymbolHook(this); }
+        object ICloneable.Clone() { return Clone(); }
     }
 }

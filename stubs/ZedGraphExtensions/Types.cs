@@ -171,78 +171,6 @@ namespace ZedGraph
         public float BarWidth { get; set; } = 14f;
     }
 
-    /// <summary>A selected X range of the chart: its pane, bounds and the curves' statistics in it.</summary>
-    public class RangeSelection
-    {
-        public RangeSelection(GraphPane pane, double min, double max)
-        {
-            Pane = pane;
-            Min = Math.Min(min, max);
-            Max = Math.Max(min, max);
-        }
-
-        public GraphPane Pane { get; set; }
-        /// <summary>The two ends as (x, y) pairs; Pt[0].X and Pt[1].X bound the range.</summary>
-        public PointPair[] Pt { get { return new[] { new PointPair(Min, 0), new PointPair(Max, 0) }; } }
-        public bool IsEditable { get; set; } = true;
-        public bool IsVisible { get; set; } = true;
-        public double Min { get; set; }
-        public double Max { get; set; }
-
-        /// <summary>Statistics of every curve of the pane in [Min, Max].</summary>
-        public List<GraphStatistics> Statistics
-        {
-            get
-            {
-                var l = new List<GraphStatistics>();
-                if (Pane != null) foreach (CurveItem c in Pane.CurveList) l.Add(new GraphStatistics(c, Min, Max));
-                return l;
-            }
-        }
-    }
-
-    /// <summary>
-    /// Count, minimum, maximum, mean and standard deviation of a curve's Y in an X range; the
-    /// control's Statistics holds the selected RangeSelection.
-    /// </summary>
-    public class GraphStatistics
-    {
-        public GraphStatistics() { }
-
-        /// <summary>The selected range the statistics are about.</summary>
-        public RangeSelection RangeSelection { get; set; }
-
-        /// <summary>Statistics of every curve of the range's pane.</summary>
-        public List<GraphStatistics> Curves { get { return RangeSelection == null ? new List<GraphStatistics>() : RangeSelection.Statistics; } }
-
-        public GraphStatistics(CurveItem curve, double xMin, double xMax)
-        {
-            Curve = curve;
-            CurveName = curve.Label.Text;
-            Min = double.MaxValue; Max = double.MinValue;
-            double sum = 0, sum2 = 0;
-            for (int i = 0; i < curve.Points.Count; i++)
-            {
-                PointPair p = curve.Points[i];
-                if (p.X < xMin || p.X > xMax || p.Y == PointPair.Missing || double.IsNaN(p.Y)) continue;
-                Count++; sum += p.Y; sum2 += p.Y * p.Y;
-                Min = Math.Min(Min, p.Y); Max = Math.Max(Max, p.Y);
-            }
-            if (Count == 0) { Min = Max = Mean = StdDev = 0; return; }
-            Mean = sum / Count;
-            StdDev = Math.Sqrt(Math.Max(0, sum2 / Count - Mean * Mean));
-        }
-
-        public CurveItem Curve { get; private set; }
-        public string CurveName { get; private set; }
-        public int Count { get; private set; }
-        public double Min { get; private set; }
-        public double Max { get; private set; }
-        public double Mean { get; private set; }
-        public double Average { get { return Mean; } }
-        public double StdDev { get; private set; }
-    }
-
     /// <summary>What the cursor is over: the nearest curve point, its values and their texts.</summary>
     public class CursorValueEventArgs : EventArgs
     {
@@ -301,10 +229,10 @@ namespace ZedGraph
         DialogResult Edit(Scale scale, Ruler ruler);
     }
 
-    /// <summary>Editor a control opens for a curve point.</summary>
+    /// <summary>Editor a control opens for a curve point (double click on it).</summary>
     public interface IPointEditor
     {
-        DialogResult Edit(GraphPane pane, CurveItem curve, int index);
+        DialogResult Edit(string title, PointPair pt, out PointPair newPt);
     }
 
     /// <summary>Editor a control opens for a graph object (text, line, box, arrow).</summary>
