@@ -14,6 +14,10 @@ namespace SelviVex.Widgets
     [ToolboxBitmap(typeof(GroupBox))]
     public class CustomGroupBox : Panel
     {
+        /// <summary>Help topic of the control (the screens' help reads it).</summary>
+        [DefaultValue(null)]
+        public string HelpContextId { get; set; }
+
         /// <summary>
         /// Static, so changing VisualStyle recolours the title of every instance once each one
         /// repaints.

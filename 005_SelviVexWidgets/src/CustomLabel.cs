@@ -17,6 +17,10 @@ namespace SelviVex.Widgets
 	[ToolboxBitmap(typeof(Label))]
 	public class CustomLabel : Label
 	{
+        /// <summary>Help topic of the control (the screens' help reads it).</summary>
+        [DefaultValue(null)]
+        public string HelpContextId { get; set; }
+
 		public CustomLabel()
 		{
 			// UserPaint sends all drawing through OnPaint and OnPaintBackground below.

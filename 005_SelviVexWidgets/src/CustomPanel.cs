@@ -14,6 +14,10 @@ namespace SelviVex.Widgets
 	[ToolboxBitmap(typeof(Panel))]
 	public class CustomPanel : Panel
 	{
+        /// <summary>Help topic of the control (the screens' help reads it).</summary>
+        [DefaultValue(null)]
+        public string HelpContextId { get; set; }
+
 		public CustomPanel()
 		{
 			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);

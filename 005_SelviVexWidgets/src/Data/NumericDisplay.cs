@@ -397,6 +397,14 @@ namespace SelviVex.Widgets.Data
       /// </summary>
       public bool HighlightBorder { get { return _highlightBorder; } set { _highlightBorder = value; Invalidate (); } }
 
+      /// <summary>Help topic of the display (the screens' help reads it).</summary>
+      [DefaultValue(null)]
+      public string HelpContextId { get; set; }
+
+      /// <summary>Names of the tabs whose help texts describe the display.</summary>
+      [DefaultValue(null)]
+      public string[] TabControlTexts { get; set; }
+
       /// <summary>
       /// Highlights control
       /// </summary>
