@@ -65,7 +65,7 @@ namespace ZedGraph
             if (pane == null) return false;
             int i;
             foreach (Axis a in PaneExtras.Axes(pane))
-                if (a.Scale.FindNearestRuler(pane, a, e.Location, out i)) { DraggedRuler = a.Scale.Rulers[i]; return true; }
+                if (a.Scale.FindNearestRuler(pane, a, e.Location, out i) && a.Scale.Rulers[i].Editable) { DraggedRuler = a.Scale.Rulers[i]; return true; }
             if (IsRangeAction) { Selecting = true; return true; }
             if (IsEditAction)
             {
@@ -412,6 +412,7 @@ namespace ZedGraph
                 RulerList rulers = scale.Rulers;
                 for (int i = 0; i < rulers.Count; i++)
                 {
+                    if (!rulers[i].IsVisible) continue;
                     float pix = scale.Transform(rulers[i].Value);
                     float d = axis is XAxis || axis is X2Axis ? Math.Abs(mousePt.X - pix) : Math.Abs(mousePt.Y - pix);
                     if (d <= 4) { index = i; return true; }

@@ -67,16 +67,7 @@ namespace ZedGraph
                 foreach (Ruler r in a.Scale.Rulers)
                 {
                     if (!r.IsVisible || r.Value < Math.Min(a.Scale.Min, a.Scale.Max) || r.Value > Math.Max(a.Scale.Min, a.Scale.Max)) continue;
-                    float pix = a.Scale.Transform(r.Value);
-                    using (Pen p = new Pen(r.Line.Color, r.Line.Width * scaleFactor) { DashStyle = r.Line.Style })
-                    {
-                        if (isX) g.DrawLine(p, pix, chart.Top, pix, chart.Bottom);
-                        else g.DrawLine(p, chart.Left, pix, chart.Right, pix);
-                    }
-                    if (!string.IsNullOrEmpty(r.Text))
-                        using (var b = new SolidBrush(r.Line.Color))
-                        using (var f = new Font("Tahoma", 8f * scaleFactor))
-                            g.DrawString(r.Text, f, b, isX ? pix + 2 : chart.Left + 2, isX ? chart.Top + 2 : pix - 12);
+                    DrawRuler(g, pane, r, isX, a is Y2Axis, a.Scale.Transform(r.Value), chart, scaleFactor);
                 }
             }
             MasterState ms;
@@ -93,6 +84,41 @@ namespace ZedGraph
             PaneState ps;
             if (Tables.Panes.TryGetValue(pane, out ps) && ps.ZColorAxis != null && ps.ZColorAxis.IsVisible)
                 DrawColorAxis(g, pane, ps.ZColorAxis, chart, scaleFactor);
+        }
+
+        /// <summary>The ruler's line across the chart, its symbol at the scale's edge and its label.</summary>
+        private static void DrawRuler(Graphics g, GraphPane pane, Ruler r, bool isX, bool right, float pix, RectangleF chart, float scaleFactor)
+        {
+            if (r.ShowLine && r.Line.IsVisible)
+                using (Pen p = new Pen(r.Line.Color, r.Line.Width * scaleFactor) { DashStyle = r.Line.Style })
+                {
+                    if (isX) g.DrawLine(p, pix, chart.Top, pix, chart.Bottom);
+                    else g.DrawLine(p, chart.Left, pix, chart.Right, pix);
+                }
+            float sx = isX ? pix : (right ? chart.Right : chart.Left), sy = isX ? chart.Top : pix;
+            if (r.Symbol != null && r.Symbol.IsVisible && r.Symbol.Type != SymbolType.None)
+                using (var path = r.Symbol.Type == SymbolType.UserDefined ? null : r.Symbol.MakePath(g, scaleFactor))
+                    if (path != null)
+                    {
+                        var state = g.Save();
+                        g.SmoothingMode = SmoothingMode.AntiAlias;
+                        g.TranslateTransform(sx, sy);
+                        if (isX) g.RotateTransform(180);
+                        using (var b = new SolidBrush(r.Symbol.Fill.Color)) g.FillPath(b, path);
+                        using (var p = new Pen(r.Symbol.Border.Color, r.Symbol.Border.Width)) g.DrawPath(p, path);
+                        g.Restore(state);
+                    }
+            if (r.IsLabelVisible && !string.IsNullOrEmpty(r.TooltipTitle))
+            {
+                Font f = r.LabelFont ?? new Font("Tahoma", 8f * scaleFactor);
+                SizeF size = g.MeasureString(r.TooltipTitle, f);
+                var box = new RectangleF(isX ? pix + r.LabelGap : chart.Left + r.LabelGap, isX ? chart.Top + r.LabelGap : pix - size.Height - r.LabelGap, size.Width, size.Height);
+                using (var b = new SolidBrush(r.LabelBackColor)) g.FillRectangle(b, box);
+                if (r.LabelBorder != null && r.LabelBorder.IsVisible)
+                    using (var p = new Pen(r.LabelBorder.Color, r.LabelBorder.Width)) g.DrawRectangle(p, box.X, box.Y, box.Width, box.Height);
+                using (var b = new SolidBrush(r.LabelForeColor)) g.DrawString(r.TooltipTitle, f, b, box.Location);
+                if (r.LabelFont == null) f.Dispose();
+            }
         }
 
         /// <summary>A small square in each colour of the curves on the axis, stacked inside the chart next to the axis top.</summary>

@@ -20,44 +20,81 @@ namespace ZedGraph
     /// <summary>Kind of a user curve.</summary>
     public enum CustomCurveType { Normal, Edit, AddEditDataPoints }
 
-    /// <summary>Orientation of a ruler: across the X scale (vertical line) or a Y scale (horizontal line).</summary>
-    public enum RulerType { Vertical, Horizontal }
+    /// <summary>Kind of a ruler (EventRuler and UserDefined are other names of Event and User).</summary>
+    public enum RulerTypes { User, Event, Y, EventRuler = Event, UserDefined = User }
 
-    /// <summary>A marker line at a scale value, drawn across the chart.</summary>
+    /// <summary>
+    /// A marker at a scale value: a line across the chart (ShowLine), a symbol where it meets the
+    /// scale's edge of the chart, and optionally a label (TooltipTitle). An X-scale ruler is a
+    /// vertical line, a Y-scale ruler a horizontal one. Editable rulers can be dragged.
+    /// </summary>
     public class Ruler : IDisposable
     {
-        public Ruler(double value, Scale scale, Color color)
+        public Ruler(double value, Scale scale, Color color) : this(value, scale, SymbolType.Triangle, color) { }
+
+        public Ruler(double value, Scale scale, SymbolType symbolType, Color color)
+            : this(value, scale, symbolType, color, color, 10f, 1.5f, 1f, true, true)
         {
-            Value = value;
-            Scale = scale;
-            Line = new LineBase(color);
-            Line.Width = 1.5f;
             Line.Style = DashStyle.Dash;
         }
 
-        public Ruler(double value, Scale scale) : this(value, scale, Color.Red) { }
+        /// <summary>A ruler whose symbol has the border colour outside and the fill colour inner.</summary>
+        public Ruler(double value, Scale scale, SymbolType symbolType, Color outsideColor, Color innerColor, float size,
+                     float lineWidth, float borderWidth, bool editable, bool showLine)
+        {
+            Value = value;
+            Scale = scale;
+            Symbol = new Symbol(symbolType, outsideColor) { Size = size, Fill = new Fill(innerColor) };
+            Symbol.Border.Width = borderWidth;
+            Line = new LineBase(innerColor.A == 0 ? outsideColor : innerColor) { Width = lineWidth };
+            Editable = editable;
+            ShowLine = showLine;
+        }
 
         public Ruler(Ruler rhs)
         {
-            Value = rhs.Value;
-            Scale = rhs.Scale;
-            RulerType = rhs.RulerType;
-            Text = rhs.Text;
-            Tag = rhs.Tag;
-            Line = new LineBase(rhs.Line.Color);
-            Line.Width = rhs.Line.Width;
-            Line.Style = rhs.Line.Style;
-            Line.IsVisible = rhs.Line.IsVisible;
+            Value = rhs.Value; Scale = rhs.Scale; RulerType = rhs.RulerType; Tag = rhs.Tag;
+            Line = new LineBase(rhs.Line);
+            Symbol = new Symbol(rhs.Symbol);
+            Editable = rhs.Editable; ShowLine = rhs.ShowLine; IsVisible = rhs.IsVisible;
+            TooltipTitle = rhs.TooltipTitle; IsLabelVisible = rhs.IsLabelVisible; LabelBackColor = rhs.LabelBackColor;
+            LabelBorder = rhs.LabelBorder; LabelFont = rhs.LabelFont; LabelForeColor = rhs.LabelForeColor; LabelGap = rhs.LabelGap;
         }
 
         public double Value { get; set; }
         public Scale Scale { get; set; }
-        public LineBase Line { get; private set; }
-        public RulerType RulerType { get; set; }
-        public string Text { get; set; }
-        public object Tag { get; set; }
+        public LineBase Line { get; set; }
+        public Symbol Symbol { get; set; }
+        public RulerTypes RulerType { get; set; }
+        public bool Editable { get; set; }
+        public bool ShowLine { get; set; }
         public bool IsVisible { get; set; } = true;
-        public Color Color { get { return Line.Color; } set { Line.Color = value; } }
+        public object Tag { get; set; }
+        /// <summary>The ruler's title, drawn as its label while IsLabelVisible.</summary>
+        public string TooltipTitle { get; set; }
+        public bool IsLabelVisible { get; set; }
+        public Color LabelBackColor { get; set; } = Color.Transparent;
+        public Border LabelBorder { get; set; }
+        public Font LabelFont { get; set; }
+        public Color LabelForeColor { get; set; } = Color.Black;
+        public float LabelGap { get; set; } = 2f;
+        public Color Color { get { return Line.Color; } set { Line.Color = value; Symbol.Border.Color = value; } }
+
+        /// <summary>Index of the point of the pane's first curve nearest the ruler's X value; -1 without points.</summary>
+        public int GetPtIdx(GraphPane pane)
+        {
+            if (pane.CurveList.Count == 0) return -1;
+            IPointList pts = pane.CurveList[0].Points;
+            int best = -1;
+            double d = double.MaxValue;
+            for (int i = 0; i < pts.Count; i++)
+            {
+                double di = Math.Abs(pts[i].X - Value);
+                if (di < d) { d = di; best = i; }
+            }
+            return best;
+        }
+
         public void Dispose() { }
     }
 

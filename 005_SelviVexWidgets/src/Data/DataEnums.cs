@@ -24,6 +24,7 @@ namespace SelviVex.Widgets.Data
         Symbols,
         LineAndSymbols,
         SymbolsZValue,
-        LineSpecial
+        LineSpecial,
+        Histogram
     }
 }
