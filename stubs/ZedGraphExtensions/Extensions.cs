@@ -89,6 +89,7 @@ namespace ZedGraph
 
         private bool MouseMove(ZedGraphControl sender, MouseEventArgs e)
         {
+            foreach (GraphPane p in sender.MasterPane.PaneList) p.MousePt = e.Location;
             if (DraggedRuler == null) return false;
             GraphPane pane = sender.MasterPane.FindChartRect(e.Location);
             if (pane == null) return true;
@@ -385,6 +386,7 @@ namespace ZedGraph
                 }
             }
             public bool HideCursorLine { get { return Tables.Panes.GetOrCreateValue(pane).HideCursorLine; } set { Tables.Panes.GetOrCreateValue(pane).HideCursorLine = value; } }
+            /// <summary>Where the pointer last moved over the control that shows the pane.</summary>
             public Point MousePt { get { return Tables.Panes.GetOrCreateValue(pane).MousePt; } set { Tables.Panes.GetOrCreateValue(pane).MousePt = value; } }
         }
 
