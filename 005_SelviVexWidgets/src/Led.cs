@@ -157,7 +157,10 @@ namespace SelviVex.Widgets
                     else
                         return Color.Red;
                 default:
-                    return Color.Lime;
+                    // The other colours are named after the lit colour; Off and unnamed ones stay dark.
+                    Color named = Color.FromName(_color.ToString());
+                    if (!named.IsKnownColor) return Color.DimGray;
+                    return _showOn ? named : ControlPaint.Dark(named);
             }
         }
         /// <summary>
