@@ -150,7 +150,8 @@ namespace ZedGraph
                 if (a.Scale.FindNearestRuler(pane, a, e.Location, out i))
                 {
                     Ruler r = a.Scale.Rulers[i];
-                    if (RulerDoubleClick != null && !RulerDoubleClick(r)) return true;
+                    // A handler returning true keeps the ruler editor closed.
+                    if (RulerDoubleClick != null && RulerDoubleClick(r)) return true;
                     if (RulerEditor != null && RulerEditor.Edit(a.Scale, r) == DialogResult.OK) sender.Invalidate();
                     return true;
                 }
