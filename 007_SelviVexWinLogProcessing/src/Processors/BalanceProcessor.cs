@@ -4,7 +4,6 @@ using Kernel.Message;
 using SelviVex.Model;
 using SelviVex.Data.Services;
 using SelviVex.Data.DataAccess;
-using SelviVex.Data;
 
 namespace SelviVex.Win.LogProcessing.Processors
 {
@@ -65,9 +64,9 @@ namespace SelviVex.Win.LogProcessing.Processors
             DataAccessContext heatSheetContext = new DataAccessContext(new string[] { heatSheetPath });
             DataAccessContext balanceContext = new DataAccessContext(new string[] { balancePath });
 
-            this._heatLogs = RepositoryFactory.CreateLogsRepository(DataSourceType.XmlFile, LogRepositoryType.Csv, logsContext);
-            this._heatSheets = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.XmlFile, heatSheetContext);
-            this._balance = RepositoryFactory.CreateBalanceRepository(DataSourceType.XmlFile, balanceContext);
+            this._heatLogs = RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, LogRepositoryType.Heat, logsContext);
+            this._heatSheets = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, heatSheetContext);
+            this._balance = RepositoryFactory.CreateBalanceRepository(DataSourceType.SQLite, balanceContext);
         }
 
         #region Properties

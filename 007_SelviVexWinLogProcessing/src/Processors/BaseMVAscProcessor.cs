@@ -80,9 +80,9 @@ namespace SelviVex.Win.LogProcessing.Processors
             DataAccessContext heatSheetContext = new DataAccessContext(new string[] { heatSheetPath });
             DataAccessContext mvaShrtCrctContext = new DataAccessContext(new string[] { mvaShrtCrctPath });
 
-            this._heatLogs = RepositoryFactory.CreateLogsRepository(DataSourceType.XmlFile, LogRepositoryType.Csv, logsContext);
-            this._heatSheets = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.XmlFile, heatSheetContext);
-            this._primarySC = RepositoryFactory.CreatePrimarySCRepository(DataSourceType.XmlFile, mvaShrtCrctContext);
+            this._heatLogs = RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, LogRepositoryType.Heat, logsContext);
+            this._heatSheets = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, heatSheetContext);
+            this._primarySC = RepositoryFactory.CreatePrimarySCRepository(DataSourceType.SQLite, mvaShrtCrctContext);
         }
 
         /// <summary>
@@ -115,9 +115,9 @@ namespace SelviVex.Win.LogProcessing.Processors
             DataAccessContext heatSheetContext = new DataAccessContext(new string[] { heatSheetPath });
             DataAccessContext mvaShrtCrctContext = new DataAccessContext(new string[] { mvaShrtCrctPath });
 
-            this._heatLogs = RepositoryFactory.CreateLogsRepository(DataSourceType.XmlFile, LogRepositoryType.Csv, logsContext);
-            this._heatSheets = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.XmlFile, heatSheetContext);
-            this._primarySC = RepositoryFactory.CreatePrimarySCRepository(DataSourceType.XmlFile, mvaShrtCrctContext);
+            this._heatLogs = RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, LogRepositoryType.Heat, logsContext);
+            this._heatSheets = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, heatSheetContext);
+            this._primarySC = RepositoryFactory.CreatePrimarySCRepository(DataSourceType.SQLite, mvaShrtCrctContext);
         }
 
         #endregion

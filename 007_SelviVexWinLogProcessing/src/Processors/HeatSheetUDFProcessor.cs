@@ -61,8 +61,8 @@ namespace SelviVex.Win.LogProcessing.Processors
             DataAccessContext logsContext = new DataAccessContext(new string[] { twoSecLogsPath });
             DataAccessContext heatSheetContext = new DataAccessContext(new string[] { heatSheetPath });
 
-            this._heatLogs = RepositoryFactory.CreateLogsRepository(DataSourceType.XmlFile, LogRepositoryType.Csv, logsContext);
-            this._heatSheets = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.XmlFile, heatSheetContext);
+            this._heatLogs = RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, LogRepositoryType.Heat, logsContext);
+            this._heatSheets = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, heatSheetContext);
         }
 
         /// <summary>
@@ -91,8 +91,8 @@ namespace SelviVex.Win.LogProcessing.Processors
             DataAccessContext logsContext = new DataAccessContext(new string[] { twoSecLogsPath });
             DataAccessContext heatSheetContext = new DataAccessContext(new string[] { heatSheetPath });
 
-            this._heatLogs = RepositoryFactory.CreateLogsRepository(DataSourceType.XmlFile, LogRepositoryType.Csv, logsContext);
-            this._heatSheets = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.XmlFile, heatSheetContext);
+            this._heatLogs = RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, LogRepositoryType.Heat, logsContext);
+            this._heatSheets = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, heatSheetContext);
         }
 
         #endregion
