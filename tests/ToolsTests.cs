@@ -29,6 +29,9 @@ namespace SelviVex.Tests
             "</object>" +
             "<object name=\"TapStatus\" startAddress=\"40020\" logged=\"y\">" +
             "<field type=\"s\" div=\"1\">TapStatus.FurnaceTapActual</field><field type=\"s\" div=\"1\">TapStatus.ReactorTapActual</field>" +
+            "</object>" +
+            "<object name=\"RegStatus\" startAddress=\"40030\" logged=\"y\">" +
+            "<field type=\"s\" div=\"1\">RegStatus.RegulationMode</field><field type=\"s\" div=\"1\">RegStatus.ExtMultiplier</field><field type=\"s\" div=\"1\">RegStatus.IntMultiplier</field>" +
             "</object></DigitArcPX3ModbusMap>";
 
         /// <summary>Samples of one phase group: currents, voltages and reactances of the three phases.</summary>
@@ -44,6 +47,9 @@ namespace SelviVex.Tests
                 for (int k = 0; k < 3; k++) w.Write((short)310);  // Z 3.1
                 w.Write((short)5);  // furnace tap
                 w.Write((short)3);  // reactor tap
+                w.Write((short)1);  // regulation mode: current
+                w.Write((short)1);  // external multiplier
+                w.Write((short)1);  // internal multiplier
             }
         }
 
@@ -51,8 +57,10 @@ namespace SelviVex.Tests
         {
             var raw = new MemoryStream();
             using (var w = new BinaryWriter(raw)) rows(w);
+            var definition = new PackageDefinition(Definition, PackageDefinition.LogPackageFieldsQuery);
+            definition.Load();
             var pack = new SelviVex.LogPackage.LogPackage(1, new DateTime(2026, 3, 1, 10, 0, 0, DateTimeKind.Utc), Increment, 0,
-                new PackageDefinition(Definition, PackageDefinition.LogPackageFieldsQuery), raw.ToArray(),
+                definition, raw.ToArray(),
                 SelviVex.LogPackage.LogPackage.DefaultRegModeAlias, SelviVex.LogPackage.LogPackage.DefaultExtMultAlias,
                 SelviVex.LogPackage.LogPackage.DefaultIntMultAlias);
             File.WriteAllBytes(path, MessageHandler.Serialize(pack.ToModel()));

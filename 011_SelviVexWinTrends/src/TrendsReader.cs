@@ -112,6 +112,7 @@ namespace SelviVex.Win.Trends
             if (_definition == null)
                 return null;
             PackageDefinition definition = new PackageDefinition(_definition, PackageDefinition.LogPackageFieldsQuery);
+            definition.Load();
             LogPackage.LogPackage pack = new LogPackage.LogPackage(1, start, ScanRateMillisecs, 0, definition, raw.ToArray(),
                 LogPackage.LogPackage.DefaultRegModeAlias, LogPackage.LogPackage.DefaultExtMultAlias, LogPackage.LogPackage.DefaultIntMultAlias);
             Composite model = pack.ToModel();

@@ -78,7 +78,7 @@ namespace SelviVex.Tools.DetectCrossArc
     static double[] ZF = new double[3];
 
     static int countCrossArcOn = 0;
-    static bool firstTimeFalse = true;
+    static bool firstTimeFalse = false;
     static bool firstTimeTrue = true;
     static Queue<bool> Xqueue = new Queue<bool>();
 
