@@ -153,6 +153,12 @@ namespace SelviVex.Tests
         }
 
         [Fact]
+        public void BinToRph_HelpSwitch_PrintsUsage()
+        {
+            Assert.Contains("SelviVex.Tools.BinToRph [filename]*", Run("SelviVex.Tools.BinToRph", "-h"));
+        }
+
+        [Fact]
         public void BinToRph_NotAPack_IsReportedAndWritesNothing()
         {
             string dir = Rph.TempDir();
