@@ -217,7 +217,7 @@ namespace SelviVex.Win.LogProcessing
                 _processorsThread.Join(5000);
                 _processorsThread = null;
             }
-            PublishDiagnostic(SelviVex.Diagnostics.Priority.Info, "Service stopped.");
+            PublishDiagnostic(SelviVex.Diagnostics.Priority.Information, "Service stopped.");
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace SelviVex.Win.LogProcessing
         private void DoStart()
         {
             long lastElapsed = 0L;
-            PublishDiagnostic(SelviVex.Diagnostics.Priority.Info, "Service started.");
+            PublishDiagnostic(SelviVex.Diagnostics.Priority.Information, "Service started.");
 
             try
             {
@@ -257,7 +257,7 @@ namespace SelviVex.Win.LogProcessing
                         // Elapsed time is in whole minutes by integer division: 150000 ms gives 2
                         // min, anything under 60000 ms gives 0.
                         PublishDiagnostic(
-                            SelviVex.Diagnostics.Priority.Info, "Process called",
+                            SelviVex.Diagnostics.Priority.Information, "Process called",
                             "Process: " + availableProcessors[i].ToString() 
                                 + "; elapsed time: " + ((usage.ElapsedMilliseconds - lastElapsed) / 1000 / 60) + " min.",
                             false, 1);

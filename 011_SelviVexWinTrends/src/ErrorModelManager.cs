@@ -718,7 +718,7 @@ namespace SelviVex.Win.Trends {
 							}
 							break;
 						} // case PowerProgram
-					case ControlMode.Normal: {
+					case ControlMode.Manual: {
 							if ( _furnaceTap[CURR] != _furnaceTap[PREV]
 								 || _reactorTap[CURR] != _reactorTap[PREV]
 								 || _substatTap[CURR] != _substatTap[PREV] ) {
@@ -730,7 +730,7 @@ namespace SelviVex.Win.Trends {
 			} // if
 
 			if ( isNewNode || _stepsCount.Count == 0 ) {
-				Logger.Instance.Publish(Priority.Operation, TrendsReader.Instance.DateTimeUtcNow, "Win.Trends", "Step Changed event detected", ModeName + " @ " + _setpoint, false, TrendsReader.Instance.DiagnosticsTrace);
+				Logger.Instance.Publish(Priority.Notice, TrendsReader.Instance.DateTimeUtcNow, "Win.Trends", "Step Changed event detected", ModeName + " @ " + _setpoint, false, TrendsReader.Instance.DiagnosticsTrace);
 
 				_stepsCount.Add(0);
 				_stepsUpdates.Add(0);
@@ -770,13 +770,13 @@ namespace SelviVex.Win.Trends {
 						case ExtLoopRegulationMode.Voltage: {
 							name = "V"; break;
 						}
-						case ExtLoopRegulationMode.RWI: {
+						case ExtLoopRegulationMode.Rwi: {
 							name = "RWI"; break;
 						}
-						case ExtLoopRegulationMode.ActivePower: {
+						case ExtLoopRegulationMode.MW: {
 							name = "MW"; break;
 						}
-						case ExtLoopRegulationMode.PowerFactor: {
+						case ExtLoopRegulationMode.PF: {
 							name = "PF"; break;
 						}
 					} // switch 
@@ -794,7 +794,7 @@ namespace SelviVex.Win.Trends {
 						case IntLoopRegulationMode.Current: {
 							name += "I"; break;
 						}
-						case IntLoopRegulationMode.RWI: {
+						case IntLoopRegulationMode.Resistance: {
 							name += "R"; break;
 						}
 					} // switch              

@@ -170,7 +170,7 @@ namespace SelviVex.Win.Trends
                 catch (Exception ex)
                 {
                     if (DiagnosticsTrace)
-                        Logger.Instance.Publish(Priority.Warn, DateTimeUtcNow, "Win.Trends", ex);
+                        Logger.Instance.Publish(Priority.Warning, DateTimeUtcNow, "Win.Trends", ex);
                     if (client != null)
                         client.Close();
                     client = null;

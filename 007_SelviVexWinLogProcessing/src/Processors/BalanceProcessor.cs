@@ -192,7 +192,7 @@ namespace SelviVex.Win.LogProcessing.Processors
                                     // Cancellation is checked only after a heat succeeds; a heat
                                     // that throws goes straight to the catch and the loop
                                     // continues.
-                                    LogProcessing.PublishDiagnostic(SelviVex.Diagnostics.Priority.Info, this.Name + " cancelled.");
+                                    LogProcessing.PublishDiagnostic(SelviVex.Diagnostics.Priority.Information, this.Name + " cancelled.");
                                     break;
                                 }
 
@@ -203,7 +203,7 @@ namespace SelviVex.Win.LogProcessing.Processors
                                 // processed time or the counter. A later heat that succeeds still
                                 // moves that time past it.
                                 LogProcessing.PublishDiagnostic(
-                                    SelviVex.Diagnostics.Priority.MediumHigh,
+                                    SelviVex.Diagnostics.Priority.High,
                                     "Could not process Phase Balance",
                                     "Heat: " + row["Id"] + ". " + ex.Message + ". " + ex.StackTrace,
                                     false, 1);
@@ -212,13 +212,13 @@ namespace SelviVex.Win.LogProcessing.Processors
                         // dt.Count is the number of pending heats returned, not the number
                         // processed.
                         LogProcessing.PublishDiagnostic(
-                            SelviVex.Diagnostics.Priority.Info, "Balance Processor results.",
+                            SelviVex.Diagnostics.Priority.Information, "Balance Processor results.",
                             "Total records saved: " + totalRecordsSaved + " from " + dt.Count + " heats",
                             false, 1);
                     }
                     // lastHeatEndTime stays DateTime.MinValue when no heat advanced it.
                     LogProcessing.PublishDiagnostic(
-                        SelviVex.Diagnostics.Priority.Info,
+                        SelviVex.Diagnostics.Priority.Information,
                         "Balance Processor called",
                         "Balance. Last Heat End Time: " + lastHeatEndTime,
                         false, 1);

@@ -242,7 +242,7 @@ namespace SelviVex.Win.LogProcessing.Processors
                             else
                             {
                                 LogProcessing.PublishDiagnostic(
-                                    SelviVex.Diagnostics.Priority.Info, this.Method.ToString() + " did not passs filters",
+                                    SelviVex.Diagnostics.Priority.Information, this.Method.ToString() + " did not passs filters",
                                     message, false, 1);
                             }
 
@@ -252,7 +252,7 @@ namespace SelviVex.Win.LogProcessing.Processors
                             if (Convert.ToInt32(cycleTime.ElapsedMilliseconds) >= LogProcessing.MAX_PROC_TIME_USAGE)
                             {
                                 LogProcessing.PublishDiagnostic(
-                                    SelviVex.Diagnostics.Priority.Info,
+                                    SelviVex.Diagnostics.Priority.Information,
                                     this.Method.ToString() + " exceeded CPU time usage. This thread will be suspended a moment.");
                                 break;
                             }
@@ -261,7 +261,7 @@ namespace SelviVex.Win.LogProcessing.Processors
                             if (this._cancelled)
                             {
                                 LogProcessing.PublishDiagnostic(
-                                    SelviVex.Diagnostics.Priority.Info,
+                                    SelviVex.Diagnostics.Priority.Information,
                                     this.Method.ToString() + " cancelled.");
                                 break;
                             }
@@ -278,7 +278,7 @@ namespace SelviVex.Win.LogProcessing.Processors
                             );
                         }
                 LogProcessing.PublishDiagnostic(
-                        SelviVex.Diagnostics.Priority.Info,
+                        SelviVex.Diagnostics.Priority.Information,
                         this.Method.ToString() + " called",
                         " Last Heat processed: " + lastId + ", last Heat Start Time: " + lastFrom,
                         false, 1);

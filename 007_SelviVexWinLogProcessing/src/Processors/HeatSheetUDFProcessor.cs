@@ -123,7 +123,7 @@ namespace SelviVex.Win.LogProcessing.Processors
                 }
                 catch (Exception ex)
                 {
-                    Logger.Instance.Publish(ex);
+                    Logger.Instance.Publish(Priority.High, DateTime.UtcNow, ex);
                 }
 
                 // Results are written only when the service reports the stored UDF values as out
@@ -218,7 +218,7 @@ namespace SelviVex.Win.LogProcessing.Processors
                                 if (this._cancelled)
                                 {
                                     // Cancellation is seen only after a heat that did not throw.
-                                    LogProcessing.PublishDiagnostic(SelviVex.Diagnostics.Priority.Info, this.Name + " cancelled.");
+                                    LogProcessing.PublishDiagnostic(SelviVex.Diagnostics.Priority.Information, this.Name + " cancelled.");
                                     break;
                                 }
                             }
@@ -247,7 +247,7 @@ namespace SelviVex.Win.LogProcessing.Processors
                 int total = 0;
                 if (heats != null) total = heats.Count;
                 LogProcessing.PublishDiagnostic(
-                    SelviVex.Diagnostics.Priority.Info, this.Name + " Processor results.",
+                    SelviVex.Diagnostics.Priority.Information, this.Name + " Processor results.",
                     "Total heats saved: " + totalHeatsSaved + " out of " + total + " heats",
                     false, 1);
             }

@@ -18,12 +18,12 @@ namespace SelviVex.Data.Services
         private static readonly string[] Phased = { "MW", "Voltage", "Z", "RWI" };
 
         private readonly IBalanceRepository _balance;
-        private readonly ILogsRepository _heatLogs;
+        private readonly DataAccess.ILogsRepository _heatLogs;
         private readonly IHeatSheetRepository _heatSheets;
         private DateTime _startLastProcessedTime;
         private DateTime _endLastProcessedTime;
 
-        public BalanceService(IBalanceRepository balance, ILogsRepository heatLogs, IHeatSheetRepository heatSheets)
+        public BalanceService(IBalanceRepository balance, DataAccess.ILogsRepository heatLogs, IHeatSheetRepository heatSheets)
         {
             _balance = balance;
             _heatLogs = heatLogs;
