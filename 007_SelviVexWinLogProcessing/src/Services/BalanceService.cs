@@ -10,12 +10,14 @@ namespace SelviVex.Data.Services
     /// balance diagram by its current balance (X = phase 1 current, Y = phase 2 current, each in % of the three-phase
     /// mean, rounded to whole percent) under its tap combination, and there the MW, V, Z, RWI and RWIeu of each phase
     /// (in % of their three-phase mean; RWIeu from MW x V) are averaged. The points of a heat are merged with the
-    /// stored ones (weighted by their sample counts) through the balance repository's in-memory table, and the
+    /// stored ones of the same taps (weighted by their sample counts), and the balance
     /// repository's LastProcessedTime tracks the end of the last heat done.
     /// </summary>
     public class BalanceService : IDisposable
     {
         private static readonly string[] Phased = { "MW", "Voltage", "Z", "RWI" };
+        private static readonly string[] Stored = { "MW1", "MW2", "MW3", "V1", "V2", "V3", "Z1", "Z2", "Z3",
+            "RWI1", "RWI2", "RWI3", "RWIeu1", "RWIeu2", "RWIeu3" };
 
         private readonly IBalanceRepository _balance;
         private readonly DataAccess.ILogsRepository _heatLogs;
@@ -28,7 +30,6 @@ namespace SelviVex.Data.Services
             _balance = balance;
             _heatLogs = heatLogs;
             _heatSheets = heatSheets;
-            _balance.createInMemoryDB();
         }
 
         /// <summary>
@@ -150,18 +151,26 @@ namespace SelviVex.Data.Services
             foreach (double[] row in sums.Values)
                 for (int c = 0; c < width - 1; c++)
                     row[c] /= row[width - 1];
-            _balance.insertIntoMemoryDB(sums);
-            Dictionary<string, double[]> stored = _balance.GetBalanceRowsbyKeyAsDict();
-            foreach (KeyValuePair<string, double[]> old in stored)
+            HashSet<string> taps = new HashSet<string>();
+            foreach (string key in sums.Keys)
+                taps.Add(string.Join("|", key.Split('|'), 0, 3));
+            foreach (string tap in taps)
             {
-                // The stored key carries the numbers as the database gives them back (e.g. 100.0); match by value.
-                double[] row;
-                if (!sums.TryGetValue(NormalKey(old.Key), out row))
+                string[] t = tap.Split('|');
+                Table stored = _balance.GetBalance(Convert.ToInt32(t[0]), Convert.ToInt32(t[1]), Convert.ToInt32(t[2]));
+                if (stored == null)
                     continue;
-                double n = row[width - 1] + old.Value[width - 1];
-                for (int c = 0; c < width - 1; c++)
-                    row[c] = (row[c] * row[width - 1] + old.Value[c] * old.Value[width - 1]) / n;
-                row[width - 1] = n;
+                foreach (DataLine old in stored)
+                {
+                    double[] row;
+                    if (!sums.TryGetValue(NormalKey(tap + "|" + old["X"] + "|" + old["Y"]), out row))
+                        continue;
+                    double oldCount = Convert.ToDouble(old["Freq"]);
+                    double n = row[width - 1] + oldCount;
+                    for (int c = 0; c < width - 1; c++)
+                        row[c] = (row[c] * row[width - 1] + Convert.ToDouble(old[Stored[c]]) * oldCount) / n;
+                    row[width - 1] = n;
+                }
             }
             return _balance.SaveBalance(sums);
         }
@@ -192,7 +201,6 @@ namespace SelviVex.Data.Services
 
         public void Dispose()
         {
-            _balance.deleteInMemoryDB();
         }
     }
 }
