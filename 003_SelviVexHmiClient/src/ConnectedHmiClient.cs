@@ -4,12 +4,7 @@ using Kernel.Message;
 using SelviVex.LogPackage;
 using SelviVex.Data;
 using SelviVex.Diagnostics;
-using SelviVex.MaintenanceCommands;
-using SelviVex.MaintenancePopUp;
 using SelviVex.Model;
-using SelviVex.Modbus;
-using SelviVex.Util;
-using SelviVex.Alarms;
 
 namespace SelviVex.Hmi.Client
 {

@@ -3,7 +3,6 @@ using System.IO;
 using System.Xml.XPath;
 using Kernel.Message;
 using SelviVex.Model;
-using SelviVex.Util;
 
 namespace SelviVex.Hmi.Client
 {
@@ -163,6 +162,7 @@ namespace SelviVex.Hmi.Client
             Composite message = new Composite(string.Empty);
             switch (requestType)
             {
+                case HmiRequestType.Select:
                 case HmiRequestType.ModelRequest:
                     {
                         string path = (string)args[0];

@@ -10,8 +10,6 @@ using Kernel.Message;
 using SelviVex.Data;
 using SelviVex.Model;
 using SelviVex.Widgets.Data;
-using DigitArcPX3.Util.XmlMessages;
-using Kernel.Message.Collectors;
 using System.Threading;
 using System.Globalization;
 using SelviVex.Diagnostics;
