@@ -1,0 +1,87 @@
+// Stand-in for the regulator (see Program.cs): its Modbus TCP slave. The registers are those the objects map files
+// (DigitArcPX3ObjectsMap.xml, DigitArcPX3InputObjectsMap.xml beside the program) name; every second each "s" field
+// gets a value moving on a slow sine (scaled by its divisor), "m" fields a bit pattern that turns.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Xml;
+using Modbus.Data;
+using Modbus.Device;
+
+namespace Regulator
+{
+    internal sealed class ModbusService : IDisposable
+    {
+        private static readonly string[] MapFiles = { "DigitArcPX3ObjectsMap.xml", "DigitArcPX3InputObjectsMap.xml" };
+        private readonly TcpListener _listener;
+        private readonly DataStore _store = DataStoreFactory.CreateDefaultDataStore();
+        private readonly Timer _timer;
+        private readonly XmlDocument[] _maps;
+        private int _tick;
+
+        public ModbusService(IPAddress address, int port, RegulatorModels models)
+        {
+            _maps = new XmlDocument[MapFiles.Length];
+            for (int i = 0; i < MapFiles.Length; i++)
+            {
+                _maps[i] = new XmlDocument();
+                _maps[i].Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, MapFiles[i]));
+            }
+            Update(null);
+            _listener = new TcpListener(address, port);
+            _listener.Start();
+            ModbusTcpSlave slave = ModbusTcpSlave.CreateTcp(1, _listener);
+            slave.DataStore = _store;
+            new Thread(slave.Listen) { IsBackground = true, Name = "Regulator Modbus" }.Start();
+            _timer = new Timer(Update, null, 1000, 1000);
+        }
+
+        /// <summary>Register address of a map start address: the leading 4 of the holding-register range is dropped.</summary>
+        private static int Address(string startAddress)
+        {
+            return int.Parse(startAddress.TrimStart('4'), CultureInfo.InvariantCulture);
+        }
+
+        private void Update(object state)
+        {
+            int tick = Interlocked.Increment(ref _tick);
+            foreach (XmlDocument map in _maps)
+            {
+                foreach (XmlElement obj in map.DocumentElement.SelectNodes("object[string-length(@startAddress)>0]"))
+                {
+                    int address = Address(obj.GetAttribute("startAddress"));
+                    foreach (XmlNode node in obj.ChildNodes)
+                    {
+                        XmlElement field = node as XmlElement;
+                        if (field == null)
+                            continue;
+                        ushort value;
+                        if (field.GetAttribute("type") == "m")
+                            value = (ushort)(1 << (tick % 16));
+                        else
+                        {
+                            float div;
+                            if (!float.TryParse(field.GetAttribute("div"), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out div) || div == 0)
+                                div = 1;
+                            double physical = 50 + 40 * Math.Sin((tick + address) / 10.0);
+                            value = (ushort)(short)Math.Round(physical * div);
+                        }
+                        lock (_store)
+                            _store.HoldingRegisters[address + 1] = value;
+                        address++;
+                    }
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            if (_timer != null)
+                _timer.Dispose();
+            _listener.Stop();
+        }
+    }
+}

@@ -1,0 +1,37 @@
+// Stand-in for the regulator (a real-time controller, not in this repository). It commands and regulates nothing;
+// it lets the HMI (018 with 003) and the services (021, 020, 011) run on this machine:
+//  - the TCP message link (length-prefixed MessageHandler frames, served through 012 BaseHmiServer): log-on, model
+//    requests and selects answered from 004's default models, model updates kept, ActualVersion answered with a
+//    .tgz package of those models;
+//  - the time service on TCP 10001 that 003 TimeClient syncs with;
+//  - a Modbus TCP slave (stubs/Modbus) serving the registers the objects map files name, values changing over time.
+// Usage: mono Regulator.exe [--port 10000] [--time-port 10001] [--modbus-port 1502] ; everything on 127.0.0.1.
+using System;
+using System.Net;
+using System.Threading;
+
+namespace Regulator
+{
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            int port = 10000, timePort = 10001, modbusPort = 1502;
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
+                int value = int.Parse(args[i + 1]);
+                switch (args[i])
+                {
+                    case "--port": port = value; break;
+                    case "--time-port": timePort = value; break;
+                    case "--modbus-port": modbusPort = value; break;
+                    default: throw new ArgumentException("Unknown option " + args[i]);
+                }
+            }
+            RegulatorHost host = RegulatorHost.Start(IPAddress.Loopback, port, timePort, modbusPort);
+            Console.WriteLine("Regulator stand-in on 127.0.0.1: link {0}, time {1}, Modbus {2}", port, timePort, modbusPort);
+            Thread.Sleep(Timeout.Infinite);
+            GC.KeepAlive(host);
+        }
+    }
+}

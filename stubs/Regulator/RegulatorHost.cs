@@ -1,0 +1,90 @@
+// Stand-in for the regulator (see Program.cs): the three services together.
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Kernel.Message;
+
+namespace Regulator
+{
+    public sealed class RegulatorHost : IDisposable
+    {
+        private readonly TcpListener _listener;
+        private readonly Thread _acceptThread;
+        private readonly List<RegulatorSession> _sessions = new List<RegulatorSession>();
+        private readonly TimeService _time;
+        private readonly ModbusService _modbus;
+        private volatile bool _running = true;
+
+        public readonly RegulatorModels Models = new RegulatorModels();
+
+        private RegulatorHost(IPAddress address, int port, int timePort, int modbusPort)
+        {
+            _listener = new TcpListener(address, port);
+            _listener.Start();
+            _acceptThread = new Thread(Accept) { IsBackground = true, Name = "Regulator link" };
+            _acceptThread.Start();
+            if (timePort > 0)
+                _time = new TimeService(address, timePort);
+            if (modbusPort > 0)
+                _modbus = new ModbusService(address, modbusPort, Models);
+        }
+
+        public static RegulatorHost Start(IPAddress address, int port, int timePort, int modbusPort)
+        {
+            return new RegulatorHost(address, port, timePort, modbusPort);
+        }
+
+        private void Accept()
+        {
+            while (_running)
+            {
+                Socket client;
+                try
+                {
+                    client = _listener.AcceptSocket();
+                }
+                catch (SocketException)
+                {
+                    return;
+                }
+                RegulatorSession session = new RegulatorSession(client, this);
+                lock (_sessions)
+                {
+                    _sessions.RemoveAll(s => !s.IsActive);
+                    _sessions.Add(session);
+                }
+                session.Start();
+                // The regulator asks every new client to log on.
+                session.PostMessage(new Composite("LogonRequest"));
+            }
+        }
+
+        /// <summary>Sends a message to every logged-on client.</summary>
+        internal void Broadcast(Composite message)
+        {
+            lock (_sessions)
+            {
+                foreach (RegulatorSession session in _sessions)
+                    if (session.IsActive && session.LoggedOn)
+                        session.PostMessage(message);
+            }
+        }
+
+        public void Dispose()
+        {
+            _running = false;
+            _listener.Stop();
+            lock (_sessions)
+            {
+                foreach (RegulatorSession session in _sessions)
+                    session.Stop();
+            }
+            if (_time != null)
+                _time.Dispose();
+            if (_modbus != null)
+                _modbus.Dispose();
+        }
+    }
+}

@@ -1,0 +1,93 @@
+// Stand-in for the regulator (see Program.cs): the models it holds, built from 004's default models.
+using System;
+using System.IO;
+using ICSharpCode.SharpZipLib.GZip;
+using ICSharpCode.SharpZipLib.Tar;
+using Kernel.Message;
+using SelviVex.Model;
+
+namespace Regulator
+{
+    public sealed class RegulatorModels
+    {
+        public const string SystemVersion = "2.0.0";
+        public static readonly string RegulatorId = "STANDIN-" + Environment.MachineName;
+
+        private readonly Composite _root;
+
+        public RegulatorModels()
+        {
+            // The HMI's model without its edit copy: the default models, the exceptional ones and
+            // those the objects map names.
+            _root = DataModel.HmiModel;
+            _root.Remove(_root["Edit"]);
+        }
+
+        /// <summary>A copy of the model at a path, or null when there is none.</summary>
+        public FrameBase Get(string path)
+        {
+            lock (_root)
+            {
+                if (!_root.PathExist(path))
+                    return null;
+                FrameBase model = _root.GetValue(path) as FrameBase;
+                return model == null ? null : model.Copy();
+            }
+        }
+
+        /// <summary>Keeps a model sent for a path in place of the one held there.</summary>
+        public void Set(string path, FrameBase model)
+        {
+            lock (_root)
+            {
+                int dot = path.LastIndexOf('.');
+                Composite parent = dot < 0 ? _root : (Composite)_root.GetValue(path.Substring(0, dot));
+                string name = path.Substring(dot + 1);
+                model.Name = name;
+                if (parent.ContainsKey(name))
+                    parent[name] = model;
+                else
+                    parent.Add(name, model);
+            }
+        }
+
+        public void SetValue(string path, object value)
+        {
+            lock (_root)
+                _root.SetValue(path, value);
+        }
+
+        public object GetValue(string path)
+        {
+            lock (_root)
+                return _root.GetValue(path);
+        }
+
+        /// <summary>The actual version: a .tgz holding model/NAME.bin (MessageHandler bytes) for every top model.</summary>
+        public byte[] Package()
+        {
+            MemoryStream output = new MemoryStream();
+            using (GZipOutputStream gzip = new GZipOutputStream(output))
+            using (TarOutputStream tar = new TarOutputStream(gzip, System.Text.Encoding.UTF8))
+            {
+                lock (_root)
+                {
+                    foreach (FrameBase child in _root)
+                    {
+                        Composite model = child as Composite;
+                        if (model == null)
+                            continue;
+                        byte[] bytes = MessageHandler.Serialize(model);
+                        TarEntry entry = TarEntry.CreateTarEntry("model/" + model.Name + ".bin");
+                        entry.Size = bytes.Length;
+                        entry.ModTime = DateTime.UtcNow;
+                        tar.PutNextEntry(entry);
+                        tar.Write(bytes, 0, bytes.Length);
+                        tar.CloseEntry();
+                    }
+                }
+            }
+            return output.ToArray();
+        }
+    }
+}

@@ -1,0 +1,130 @@
+// Stand-in for the regulator (see Program.cs): one HMI or service connection on the message link.
+using System;
+using System.Net.Sockets;
+using Kernel.Message;
+using SelviVex.Diagnostics;
+using SelviVex.Hmi.Server;
+using SelviVex.Model;
+
+namespace Regulator
+{
+    internal sealed class RegulatorSession : BaseHmiServer
+    {
+        private readonly RegulatorHost _host;
+
+        public RegulatorSession(Socket client, RegulatorHost host) : base(client)
+        {
+            _host = host;
+        }
+
+        public bool LoggedOn { get; private set; }
+
+        public override void ProcessMessage(Composite message)
+        {
+            try
+            {
+                switch (message.Name)
+                {
+                    case "Logon":
+                    case "Login":
+                    case "RegulatorBlockLogon":
+                    case "PowerProgramsLogon":
+                        PostMessage(LogonResult(message));
+                        break;
+                    case "Ping":
+                        PostMessage(new Composite("PingResponse"));
+                        break;
+                    case "Select":
+                    case "ModelRequest":
+                        {
+                            string path = (string)message.Properties["Path"];
+                            FrameBase model = _host.Models.Get(path);
+                            if (model == null)
+                            {
+                                PostMessage(SpreadMsg("No model at " + path));
+                                break;
+                            }
+                            Composite answer = new Composite("DeliveryModel");
+                            answer.Properties.Add("Path", path);
+                            answer.Add("Model", model);
+                            PostMessage(answer);
+                        }
+                        break;
+                    case "UpdateModel":
+                    case "Save":
+                        {
+                            string path = (string)message.Properties["Path"];
+                            _host.Models.Set(path, message["Model"]);
+                            BroadcastModel(path);
+                        }
+                        break;
+                    case "SaveValue":
+                        {
+                            string path = (string)message.Properties["Path"];
+                            _host.Models.SetValue(path, message.Properties["Value"]);
+                            BroadcastModel(path.Split('.')[0]);
+                        }
+                        break;
+                    case "ActualVersionRequest":
+                    case "GetActualVersion":
+                    case "GetRunningVersion":
+                        {
+                            Composite answer = new Composite("ActualVersion");
+                            answer.Add("Version", new Binary { Memory = _host.Models.Package() });
+                            PostMessage(answer);
+                        }
+                        break;
+                    case "MessageReceived":
+                        break;
+                    default:
+                        Console.WriteLine("Regulator stand-in: request {0} taken, nothing to do", message.Name);
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                PostMessage(SpreadMsg(message.Name + ": " + ex.Message));
+            }
+        }
+
+        /// <summary>User from the request; the role is the UserRole whose name begins with it (Ope: Operator, Admin: Administrator).</summary>
+        private Composite LogonResult(Composite request)
+        {
+            string user = (string)request.Properties["UserName"];
+            string role = UserRole.Operator.ToString();
+            foreach (string name in Enum.GetNames(typeof(UserRole)))
+                if (!string.IsNullOrEmpty(user) && name.StartsWith(user, StringComparison.OrdinalIgnoreCase))
+                    role = name;
+            LoggedOn = true;
+            Composite result = new Composite(request.Name + "Result");
+            result.Properties.Add("Successful", true);
+            result.Properties.Add("User", user);
+            result.Properties.Add("Role", role);
+            result.Properties.Add("SystemVersion", RegulatorModels.SystemVersion);
+            result.Properties.Add("RegulatorId", RegulatorModels.RegulatorId);
+            result.Properties.Add("ProductType", 0);
+            result.Properties.Add("CPUType", "stand-in");
+            return result;
+        }
+
+        private void BroadcastModel(string path)
+        {
+            Composite answer = new Composite("ModelUpdated");
+            answer.Properties.Add("Path", path);
+            answer.Add("Model", _host.Models.Get(path));
+            _host.Broadcast(answer);
+        }
+
+        private static Composite SpreadMsg(string text)
+        {
+            Composite message = new Composite("SpreadMsg");
+            message.Properties.Add("Message", text);
+            return message;
+        }
+
+        public override void OnDiagnosticRaised(Priority proprity, string message, string innerdata, bool display, bool archive)
+        {
+            Console.WriteLine("Regulator stand-in: {0} {1}", message, innerdata);
+        }
+    }
+}
