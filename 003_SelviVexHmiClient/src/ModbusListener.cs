@@ -29,15 +29,15 @@ namespace SelviVex.Hmi.Client
         public ModbusListener()
         {
             _modelManager = ModelManager.Instance;
-            _serieCollection = SelviVex.Data.SerieCollection.Instance;
-            _serieHistCollection = SelviVex.Data.SerieHistCollection.Instance;
+            _serieCollection = SerieCollection.Instance;
+            _serieHistCollection = SerieHistCollection.Instance;
             _custom_map_display = new Dictionary<string, bool>();
 
             _custom_map_divisor = new Dictionary<string, string>();
             _custom_map_log = new Dictionary<string, bool>();
             // Expressions is shared with the series collection and is enumerated under its
             // ExpressionSyncObj.
-            _expressionSeries = SelviVex.Data.SerieCollection.Instance.Expresions;
+            _expressionSeries = SerieCollection.Instance.Expresions;
 
         }
 
@@ -820,7 +820,7 @@ namespace SelviVex.Hmi.Client
 
             try
             {
-                lock (SelviVex.Data.SerieCollection.Instance.ExpressionSyncObj)
+                lock (SerieCollection.Instance.ExpressionSyncObj)
                 {
                     foreach (string exprSerieName in _expressionSeries.Keys)
                     {
@@ -1105,8 +1105,8 @@ namespace SelviVex.Hmi.Client
         private bool _running;
 
         private ModelManager _modelManager;
-        SelviVex.Data.SerieCollection _serieCollection;
-        SelviVex.Data.SerieHistCollection _serieHistCollection;
+        SerieCollection _serieCollection;
+        SerieHistCollection _serieHistCollection;
 
         /// <summary>
         /// Key is the map register address, and the value is the raw 16-bit word from the last

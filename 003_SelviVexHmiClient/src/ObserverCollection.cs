@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using SelviVex.Widgets;
+using SelviVex.Widgets.Data;
 
 namespace SelviVex.Hmi.Client
 {
