@@ -346,7 +346,7 @@ namespace SelviVex.Hmi.Client
                 case HmiRequestType.UpdateModel:
                 case HmiRequestType.Save:
                     message.Properties.Add("Path", (string)args[0]);
-                    message.Add("Model", (FrameBase)args[1]);
+                    message.Add("Model", ((FrameBase)args[1]).Copy());
                     break;
                 case HmiRequestType.SaveValue:
                     message.Properties.Add("Path", (string)args[0]);
@@ -541,6 +541,9 @@ namespace SelviVex.Hmi.Client
         private static void ApplyModel(string path, FrameBase model)
         {
             ModelManager manager = ModelManager.Instance;
+            // The model travels as the message's child "Model"; its own name is the last segment
+            // of its path, which ReplaceModel reads.
+            model.Name = path.Substring(path.LastIndexOf('.') + 1);
             manager.ReplaceModel(path, model);
             if (manager.Contains("Edit." + path))
                 manager.CopyModel(path, "Edit." + path);

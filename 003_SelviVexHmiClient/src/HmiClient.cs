@@ -22,18 +22,14 @@ namespace SelviVex.Hmi.Client
         }
 
         /// <summary>
-        /// Puts another client (the offline one) in place of the current one, which is disconnected
-        /// and disposed.
+        /// Puts another client (the offline one) in place of the current one, which is disconnected.
         /// </summary>
         public static void SwitchMode(BaseHmiClient client)
         {
             BaseHmiClient old = _instance;
             _instance = client;
             if (old != null && !ReferenceEquals(old, client))
-            {
                 old.Disconnect();
-                old.Dispose();
-            }
         }
 
         public static bool IsOnLineMode

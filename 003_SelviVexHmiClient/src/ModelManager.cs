@@ -1264,8 +1264,9 @@ namespace SelviVex.Hmi.Client {
       // "C:\tmp2\x" is not accepted as inside "C:\tmp". The comparison ignores case because
       // Windows paths are case-insensitive.
       string basePath = Path.GetFullPath(baseDir + "\\");
-      if(!basePath.EndsWith("\\")) {
-        basePath += "\\";
+      // The full path may end with the platform's separator instead (Mono maps "\\" to "/").
+      if(!basePath.EndsWith("\\") && !basePath.EndsWith(Path.DirectorySeparatorChar.ToString())) {
+        basePath += Path.DirectorySeparatorChar;
       }
       return Path.GetFullPath(filePath).StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
     }

@@ -9,10 +9,10 @@ using System.Threading;
 using System.Timers;
 
 using SelviVex.Diagnostics;
-using Kernel;
 using Kernel.Message;
 
 using SelviVex.Win.ConfigurationCache.Properties;
+using HmiRequestType = SelviVex.Hmi.Client.HmiRequestType;
 
 #endregion
 

@@ -39,7 +39,10 @@ namespace Regulator
             _timer = new Timer(Update, null, 1000, 1000);
         }
 
-        /// <summary>Register address of a map start address: the leading 4 of the holding-register range is dropped.</summary>
+        /// <summary>
+        /// Register number of a map start address: the leading 4 of the holding-register range is dropped.
+        /// Numbers count from 1 (40001 is protocol offset 0), so number N is element N of the 1-based store.
+        /// </summary>
         private static int Address(string startAddress)
         {
             return int.Parse(startAddress.TrimStart('4'), CultureInfo.InvariantCulture);
@@ -70,7 +73,7 @@ namespace Regulator
                             value = (ushort)(short)Math.Round(physical * div);
                         }
                         lock (_store)
-                            _store.HoldingRegisters[address + 1] = value;
+                            _store.HoldingRegisters[address] = value;
                         address++;
                     }
                 }

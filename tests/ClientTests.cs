@@ -1,0 +1,177 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using ICSharpCode.SharpZipLib.GZip;
+using ICSharpCode.SharpZipLib.Tar;
+using Kernel.Message;
+using SelviVex.Hmi.Client;
+using SelviVex.Model;
+using Xunit;
+
+namespace SelviVex.Tests
+{
+    /// <summary>
+    /// The HMI client (003) on loopback: online against the regulator stand-in, offline from a configuration
+    /// file, the web-service proxies, and the configuration cache service (021). One class: HmiClient and
+    /// ModelManager are process-wide, so these run one after the other.
+    /// </summary>
+    public class ClientTests
+    {
+        private static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        private static bool WaitFor(Func<bool> condition, int seconds = 15)
+        {
+            for (int i = 0; i < seconds * 10; i++)
+            {
+                try { if (condition()) return true; } catch (Exception) { }
+                Thread.Sleep(100);
+            }
+            return false;
+        }
+
+        [Fact]
+        public void HmiClient_LogsOnToRegulator_SelectsAndSavesModel_ReadsModbus()
+        {
+            int port = FreePort(), modbusPort = FreePort();
+            using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(IPAddress.Loopback, port, 0, modbusPort))
+            {
+                regulator.Models.SetValue("GeneralSettings.Facility.CustomerName", "Loopback Steel");
+                HmiClient.RegulatorHost = "127.0.0.1";
+                HmiClient.RegulatorPort = port;
+                HmiClient.RegulatorModbusPort = modbusPort;
+                BaseHmiClient client = HmiClient.Instance;
+
+                Assert.True(client.Connect());
+                Assert.True(WaitFor(() => client.LoggedOn));
+                Assert.Equal("Operator", client.UserRole);
+
+                ModelManager.Instance.ResetSelectedPaths();
+                ModelManager.Instance.Select("GeneralSettings");
+                Assert.True(WaitFor(() => ModelManager.Instance.GetStringValue("GeneralSettings.Facility.CustomerName") == "Loopback Steel"));
+
+                // An edited model saved by the HMI is kept by the regulator.
+                ModelManager.Instance.SetValue("Edit.GeneralSettings.Facility.CustomerName", "Edited Steel");
+                ModelManager.Instance.SaveModel("Edit.GeneralSettings");
+                Assert.True(WaitFor(() => (string)regulator.Models.GetValue("GeneralSettings.Facility.CustomerName") == "Edited Steel"));
+
+                // The Modbus listener decodes the stand-in's registers into the model.
+                client.StartReading();
+                Assert.True(WaitFor(() => ModelManager.Instance.GetDoubleValue("RegStatus.ElectrodePhase1") > 0));
+                client.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void DisconnectedHmiClient_AnswersStartupSelectsFromConfigurationFile()
+        {
+            string[] names = { "DiagnosticsConfig", "VarsConfig", "GeneralSettings", "NetworkSettings" };
+            Composite defaults = DataModel.HmiModel;
+            ((Composite)defaults["GeneralSettings"]).SetValue("Facility.CustomerName", "Offline Steel");
+            string file = Path.Combine(Path.GetTempPath(), "client-test-config.tgz");
+            using (TarOutputStream tar = new TarOutputStream(new GZipOutputStream(File.Create(file)), Encoding.UTF8))
+            {
+                foreach (string name in names)
+                {
+                    byte[] bytes = MessageHandler.Serialize((Composite)defaults[name]);
+                    TarEntry entry = TarEntry.CreateTarEntry("model/" + name + ".bin");
+                    entry.Size = bytes.Length;
+                    tar.PutNextEntry(entry);
+                    tar.Write(bytes, 0, bytes.Length);
+                    tar.CloseEntry();
+                }
+            }
+
+            BaseHmiClient online = HmiClient.Instance;
+            HmiClient.SwitchMode(new DisconnectedHmiClient(new OffLineStartupModel { ConfigurationPath = file }));
+            try
+            {
+                Assert.True(HmiClient.Instance.IsOffLineMode);
+                Assert.True(WaitFor(() => HmiClient.Instance.LoggedOn));
+                var delivered = new System.Collections.Generic.List<string>();
+                HmiClient.Instance.ServerNotified += (s, e) => { if (e.Notice == "DeliveryModel") lock (delivered) delivered.Add(e.TagPath); };
+                ModelManager.Instance.ResetSelectedPaths();
+                foreach (string name in names)
+                    Assert.True(ModelManager.Instance.Select(name));
+                Assert.True(WaitFor(() => { lock (delivered) return delivered.Count == names.Length; }));
+                Assert.Equal("Offline Steel", ModelManager.Instance.GetStringValue("GeneralSettings.Facility.CustomerName"));
+            }
+            finally
+            {
+                HmiClient.SwitchMode(online);
+            }
+        }
+
+        [Fact]
+        public void WebClient_CallReachesSoapEndpoint()
+        {
+            int port = FreePort();
+            HttpListener http = new HttpListener();
+            http.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            http.Start();
+            string lastAction = null;
+            Thread server = new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext ctx = http.GetContext();
+                        string action = ctx.Request.Headers["SOAPAction"].Trim('"').Replace("http://tempuri.org/", "");
+                        lastAction = ctx.Request.Url.AbsolutePath + " " + action;
+                        string result = action == "Ping" ? "AAE=" : "/srv/selvivex/data";
+                        byte[] body = Encoding.UTF8.GetBytes(
+                            "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" +
+                            "<" + action + "Response xmlns=\"http://tempuri.org/\"><" + action + "Result>" + result + "</" + action + "Result></" + action + "Response>" +
+                            "</soap:Body></soap:Envelope>");
+                        ctx.Response.ContentType = "text/xml; charset=utf-8";
+                        ctx.Response.OutputStream.Write(body, 0, body.Length);
+                        ctx.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true };
+            server.Start();
+            try
+            {
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
+                Assert.Equal("/srv/selvivex/data", SelviVex.Hmi.Client.WebClient.Instance.GetDataDirectory());
+                Assert.Equal("/GeneralHmiSettings.asmx GetDataDirectory", lastAction);
+            }
+            finally
+            {
+                http.Stop();
+            }
+        }
+
+        [Fact]
+        public void ConfigurationCacheService_FillsCacheFromRegulator()
+        {
+            int port = FreePort();
+            using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(IPAddress.Loopback, port, 0, 0))
+            {
+                regulator.Models.SetValue("GeneralSettings.Facility.CustomerName", "Cached Steel");
+                SelviVex.Win.ConfigurationCache.Server.RegulatorHost = "127.0.0.1";
+                SelviVex.Win.ConfigurationCache.Server.RegulatorPort = port;
+                string cacheDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"..\..\Cache");
+
+                Assert.True(SelviVex.Win.ConfigurationCache.ConfigurationCache.Instance.Start());
+                using (var cache = new SelviVex.Data.DataAccess.ConfigurationCache(new SelviVex.Data.DataAccess.DataAccessContext(new[] { cacheDir })))
+                {
+                    Assert.True(WaitFor(() => (string)cache.GetModel("GeneralSettings").GetValue("Facility.CustomerName") == "Cached Steel", 30));
+                }
+                SelviVex.Win.ConfigurationCache.ConfigurationCache.Instance.Stop();
+            }
+        }
+    }
+}
