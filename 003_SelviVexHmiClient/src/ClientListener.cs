@@ -139,11 +139,11 @@ namespace SelviVex.Hmi.Client
 							            // any other disposed object is only logged.
 							            if (de.ObjectName.Contains("Socket"))
 							                throw;
-							            Logger.Instance.Publish(Priority.NOTICE, TimeClient.Instance.DateTimeUtcNow, "HMI.ClientListener", de, false, true);
+							            Logger.Instance.Publish(Priority.Notice, TimeClient.Instance.DateTimeUtcNow, "HMI.ClientListener", de, false, true);
 							        }
 							        catch (Exception ex)
 							        {
-							            Logger.Instance.Publish(Priority.NOTICE, TimeClient.Instance.DateTimeUtcNow, "HMI.ClientListener", ex, false, true);
+							            Logger.Instance.Publish(Priority.Notice, TimeClient.Instance.DateTimeUtcNow, "HMI.ClientListener", ex, false, true);
 							        }
 							    }
 							}
@@ -156,10 +156,10 @@ namespace SelviVex.Hmi.Client
                     if (ioEx.InnerException != null && ioEx.InnerException is SocketException)
                     {
                         if (DiagnosticsConfiguration.ArchiveDebug)
-                            Logger.Instance.Publish(Priority.DEBUG, TimeClient.Instance.DateTimeUtcNow, "HMI.ClientListener", ioEx.Message, false, true);
+                            Logger.Instance.Publish(Priority.Debug, TimeClient.Instance.DateTimeUtcNow, "HMI.ClientListener", ioEx.Message, false, true);
                     }
                     else if (DiagnosticsConfiguration.ArchiveNotice)
-                        Logger.Instance.Publish(Priority.NOTICE, TimeClient.Instance.DateTimeUtcNow, "HMI.ClientListener", ioEx.Message, false, true);
+                        Logger.Instance.Publish(Priority.Notice, TimeClient.Instance.DateTimeUtcNow, "HMI.ClientListener", ioEx.Message, false, true);
 					// Stop only disables both timers; the socket itself is left to whoever set
 					// Client.
 					Stop();
@@ -170,7 +170,7 @@ namespace SelviVex.Hmi.Client
 				{
 
                     if (DiagnosticsConfiguration.ArchiveDebug)
-                        Logger.Instance.Publish(Priority.DEBUG, TimeClient.Instance.DateTimeUtcNow, "HMI.ClientListener", sEx.Message, false, true);
+                        Logger.Instance.Publish(Priority.Debug, TimeClient.Instance.DateTimeUtcNow, "HMI.ClientListener", sEx.Message, false, true);
 
 					Stop();
 					if (TcpListeningStopped != null)
@@ -179,7 +179,7 @@ namespace SelviVex.Hmi.Client
                 catch (ObjectDisposedException dEx)
                 {
                     if (DiagnosticsConfiguration.ArchiveDebug)
-                        Logger.Instance.Publish(Priority.DEBUG, TimeClient.Instance.DateTimeUtcNow, "HMI.ClientListener", dEx.Message, false, true);
+                        Logger.Instance.Publish(Priority.Debug, TimeClient.Instance.DateTimeUtcNow, "HMI.ClientListener", dEx.Message, false, true);
 
                     Stop();
                     if (TcpListeningStopped != null)
@@ -188,7 +188,7 @@ namespace SelviVex.Hmi.Client
 				catch (Exception ex)
 				{
                     if (DiagnosticsConfiguration.ArchiveWarning)
-                        Logger.Instance.Publish(Priority.WARNING, TimeClient.Instance.DateTimeUtcNow, "HMI.ClientListener", ex, false, true);
+                        Logger.Instance.Publish(Priority.Warning, TimeClient.Instance.DateTimeUtcNow, "HMI.ClientListener", ex, false, true);
 					Stop();
 					if (TcpListeningStopped != null)
 						TcpListeningStopped(this, EventArgs.Empty);

@@ -37,7 +37,7 @@ namespace SelviVex.Hmi.Client
                     ModbusPort = HmiClient.RegulatorModbusPort,
                     UseWebServer = false,
                     WebServerIP = HmiClient.RegulatorHost,
-                    ProductType = ProductTypeEnum.DSubstation,
+                    ProductType = ProductTypeEnum.EAF_AC,
                     UserName = "Admin",
                     UserRole = "Administrator",
                     ConfigurationPath = string.Empty

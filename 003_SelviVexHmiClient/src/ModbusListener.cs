@@ -755,7 +755,7 @@ namespace SelviVex.Hmi.Client
                                         "HMI.ModbusListener",
                                         "Reading modbus",
                                         "Reading variable: " + varName + " > " +
-                                        exc.Message + ": " + exc.StackTrace, false);
+                                        exc.Message + ": " + exc.StackTrace, false, true);
                             }
 
                             //miramos si al final del ciclo se ha producido algún cambio en el número de colada
@@ -804,7 +804,7 @@ namespace SelviVex.Hmi.Client
                         Priority.Notice,
                         TimeClient.Instance.DateTimeUtcNow,
                         "HMI.ModbusListener",
-                        ex, false);
+                        ex, false, true);
                 }
             }
 
@@ -1020,7 +1020,7 @@ namespace SelviVex.Hmi.Client
                         Priority.Debug,
                         TimeClient.Instance.DateTimeUtcNow,
                         "HMI.ModbusListener",
-                        ex.Message, false);
+                        ex.Message, false, true);
             }
             catch (System.Net.Sockets.SocketException ex)
             {
@@ -1030,7 +1030,7 @@ namespace SelviVex.Hmi.Client
                         Priority.Debug,
                         TimeClient.Instance.DateTimeUtcNow,
                         "HMI.ModbusListener",
-                        ex.Message, false);
+                        ex.Message, false, true);
             }
             catch (Exception ex)
             {
@@ -1039,7 +1039,7 @@ namespace SelviVex.Hmi.Client
                         Priority.Warning,
                         TimeClient.Instance.DateTimeUtcNow,
                         "HMI.ModbusListener",
-                        ex, false);
+                        ex, false, true);
             }
 
             return false;
@@ -1178,7 +1178,7 @@ namespace SelviVex.Hmi.Client
                         TimeClient.Instance.DateTimeUtcNow,
                         "HMI.ModbusListener",
                         "Reading modbus variable could not be converted",
-                        varName + " of type " + datatype + " and raw value " + rawValue, true);
+                        varName + " of type " + datatype + " and raw value " + rawValue, true, true);
 
                 switch (datatype)
                 {

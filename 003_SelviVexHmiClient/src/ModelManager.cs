@@ -238,10 +238,10 @@ namespace SelviVex.Hmi.Client {
                 numericInput.NumericType = NumericType.Double;
               }
               else if (tvalue == typeof(System.Int32)) {
-                numericInput.NumericType = NumericType.Int;
+                numericInput.NumericType = NumericType.Integer;
               }
               else if (tvalue == typeof(System.UInt32)) {
-                numericInput.NumericType = NumericType.UInt;
+                numericInput.NumericType = NumericType.UInteger;
               }
               else if (tvalue == typeof(System.Int16)) {
                 numericInput.NumericType = NumericType.Short;
@@ -1081,7 +1081,7 @@ namespace SelviVex.Hmi.Client {
       string operShell = "Operation";
       int trackingShell = GetIntValue("TrackingShell");
       switch ((TrackingShell)trackingShell) {
-        case TrackingShell.None:
+        case TrackingShell.Auto:
           // With no tracked shell, the branch follows the physical shell number.
           operShell = GetBoolValue("PhysicalFrame.ShellNumber") ? "OperationShell2" : "Operation";
           break;

@@ -809,7 +809,7 @@ namespace SelviVex.Hmi.Client
 			// given for the condition parameter: the three phase limits are empty and both earth
 			// values are zero. The older-server fallback in GetHeatSheetListShell recognizes
 			// exactly this string.
-			return this.GetHeatSheetListShell(utcFrom, utcTo, "|||0|0", TrackingShell.Main);
+			return this.GetHeatSheetListShell(utcFrom, utcTo, "|||0|0", TrackingShell.Auto);
 		}
 
 		/// <summary>
@@ -821,7 +821,7 @@ namespace SelviVex.Hmi.Client
 		/// <returns>Expected xml or null.</returns>
 		public string GetHeatSheetList(DateTime utcFrom, DateTime utcTo, string condition)
 		{
-			return this.GetHeatSheetListShell(utcFrom, utcTo, condition, TrackingShell.Main);
+			return this.GetHeatSheetListShell(utcFrom, utcTo, condition, TrackingShell.Auto);
 		}
 
 		/// <summary>

@@ -313,7 +313,7 @@ namespace SelviVex.Win.ConfigurationCache
                 }
                 else
                 {
-                    Logger.Instance.Publish(Priority.Exception, DateTime.UtcNow, "ConfigurationCache.Server", ex, false, true);
+                    Logger.Instance.Publish(Priority.Error, DateTime.UtcNow, "ConfigurationCache.Server", ex, false, true);
                 }
             }
             return isConnected;
@@ -354,7 +354,7 @@ namespace SelviVex.Win.ConfigurationCache
             }
             catch (Exception ex)
             {
-                Logger.Instance.Publish(Priority.Exception, DateTime.UtcNow, "ConfigurationCache.Server", ex, false, true);
+                Logger.Instance.Publish(Priority.Error, DateTime.UtcNow, "ConfigurationCache.Server", ex, false, true);
             }
         }
         #endregion
