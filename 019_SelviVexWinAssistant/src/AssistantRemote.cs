@@ -9,6 +9,7 @@ using System.ServiceProcess;
 using Microsoft.Win32;
 using System.Globalization;
 using Kernel.Message;
+using ServiceController = SelviVex.Stubs.Windows.ServiceController;
 
 namespace SelviVex.Win.Assistant
 {
@@ -23,7 +24,7 @@ namespace SelviVex.Win.Assistant
 
 		public void Execute(string command, params object[] args)
 		{
-			string startDir = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory);
+			string startDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
 			startDir = Directory.GetParent(startDir).FullName;
 			startDir = Directory.GetParent(startDir).FullName;
 			_upgradeLogPath = Path.Combine(startDir, @"Win\Updater\Updater.log");
@@ -161,7 +162,7 @@ namespace SelviVex.Win.Assistant
 							}
 							logUpdaterFile(String.Format("psi.Arguments {0}", psi.Arguments));
 
-							Process proc = Process.Start(psi);
+							Process proc = Process.Start(SelviVex.Stubs.Windows.Shell.Here(psi));
 							bool waitResult = proc.WaitForExit(2000);
 							if (!waitResult)
 							{
@@ -387,7 +388,7 @@ namespace SelviVex.Win.Assistant
 
 		private static bool getUpdaterAssigned()
 		{
-			string startDir = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory);
+			string startDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
 			startDir = Directory.GetParent(startDir).FullName;
 			string updaterAssignedFilePath = Path.Combine(startDir, "UpdaterAssigned.txt");
 			int line = 0;

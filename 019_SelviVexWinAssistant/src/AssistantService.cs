@@ -12,7 +12,7 @@ namespace SelviVex.Win.Assistant
 	{
 		IpcServerChannel _serverCh;
 		private System.ComponentModel.IContainer components;
-		IpcClientChannel _clientCh = new IpcClientChannel();
+		IpcClientChannel _clientCh = new IpcClientChannel("ipc client", new BinaryClientFormatterSinkProvider());
 
 		public AssistantService()
 		{

@@ -3,6 +3,7 @@ using System.Timers;
 using System.ServiceProcess;
 using System.Security;
 using System.Collections.Generic;
+using ServiceController = SelviVex.Stubs.Windows.ServiceController;
 
 namespace SelviVex.Win.Assistant
 {
