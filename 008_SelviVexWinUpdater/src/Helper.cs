@@ -5,7 +5,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using System.Runtime.InteropServices;
 using System.ServiceProcess;
 using SelviVex.Diagnostics;
-using SelviVex.HMI.Server;
 
 namespace SelviVex.Win.Updater
 {

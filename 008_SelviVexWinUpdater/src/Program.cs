@@ -10,9 +10,8 @@ using System.ServiceProcess;
 using System.Text;
 using System.Threading;
 using ICSharpCode.SharpZipLib.Zip;
-using SelviVex.HMI.Server.Common.Management;
-using DigitArcPX3.Infrastructure.Communications;
 using SelviVex.Win.Ipc;
+using ServiceController = SelviVex.Stubs.Windows.ServiceController;
 
 namespace SelviVex.Win.Updater
 {
@@ -157,10 +156,10 @@ namespace SelviVex.Win.Updater
                             ServiceController px3AssistSrv = null;
                             try
                             {
-                                if (TryGetService("DigitARC PX3 Assistant", out px3AssistSrv))
+                                if (TryGetService("SelviFen PX3 Assistant", out px3AssistSrv))
                                     StopService(px3AssistSrv);
                                 else
-                                    Helper.WriteLog("DigitARC PX3 Assistant service not found");
+                                    Helper.WriteLog("SelviFen PX3 Assistant service not found");
                             }
                             catch (Exception e)
                             {
@@ -183,7 +182,7 @@ namespace SelviVex.Win.Updater
                             {
                                 try
                                 {
-                                    if (sC.DisplayName.Contains("DigitARC P"))
+                                    if (sC.DisplayName.Contains("SelviFen P"))
                                     {
                                         //Stop service Proxy and Trends only if are in upgrade file.
                                         if (sC.DisplayName.Contains("Proxy") && myZipFile.FindEntry("Win/Proxy/", true) < 0)
@@ -344,14 +343,14 @@ namespace SelviVex.Win.Updater
 
                             Thread.Sleep(5000);
 
-                            /* # This instruction will start all services with names containing "DigitARC P" # */
+                            /* # This instruction will start all services with names containing "SelviFen P" # */
                             services = ServiceController.GetServices();
                             Dictionary<string, string[]> map = GetServicesArgs();
                             foreach (ServiceController sC in services)
                             {
                                 try
                                 {
-                                    if (sC.DisplayName.Contains("DigitARC P") && sC.Status != ServiceControllerStatus.Running)
+                                    if (sC.DisplayName.Contains("SelviFen P") && sC.Status != ServiceControllerStatus.Running)
                                     {
                                         if (map.ContainsKey(sC.ServiceName))
                                             sC.Start(map[sC.ServiceName]);
@@ -579,7 +578,7 @@ namespace SelviVex.Win.Updater
                 else
                     proc.Arguments = upgradeID + " " + exitOnFailure + " >> " + Helper.LogPath;
 
-                Process p = Process.Start(proc);
+                Process p = Process.Start(SelviVex.Stubs.Windows.Shell.Here(proc));
                 p.WaitForExit();
                 return p.ExitCode;
             }

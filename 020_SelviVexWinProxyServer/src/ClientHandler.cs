@@ -1,7 +1,6 @@
 using System;
 using System.Net.Sockets;
 using System.Diagnostics;
-using SelviVex.CommonResources;
 using SelviVex.Diagnostics;
 
 namespace SelviVex.Win.ProxyServer

@@ -8,7 +8,6 @@ using System.IO;
 using System.Xml.XPath;
 using SelviVex.Diagnostics;
 using System.Globalization;
-using SelviVex.CommonResources;
 namespace SelviVex.Win.ProxyServer
 {
     /// <summary>

@@ -4,7 +4,6 @@ using System.Net.Sockets;
 using System.Threading;
 using SelviVex.Diagnostics;
 using System.Collections.Generic;
-using SelviVex.CommonResources;
 
 namespace SelviVex.Win.ProxyServer
 {

@@ -9,7 +9,7 @@ namespace SelviVex.Win.ProxyServer
         /// <summary>
         /// Two folders up from the executable's folder. ProxyService watches this folder.
         /// </summary>
-        internal static string ProxySettingsLocation = AppDomain.CurrentDomain.BaseDirectory + "..\\..\\Cache\\Other\\ProxySettings.bin";
+        internal static string ProxySettingsLocation = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "Cache", "Other", "ProxySettings.bin"));
 
         public static string[] ProxySettings
         {
@@ -73,7 +73,7 @@ namespace SelviVex.Win.ProxyServer
 
         /// <summary>
         /// Taken from the file's first line when the file exists; a read error keeps the default.
-        /// Without the file, the GARBETROHost setting is used.
+        /// Without the file, the DARCHost setting is used.
         /// </summary>
         public static string GARBETROHost
         {
@@ -105,7 +105,7 @@ namespace SelviVex.Win.ProxyServer
                 }
                 else
                 {
-                    retVal = Properties.Settings.Default.GARBETROHost;
+                    retVal = Properties.Settings.Default.DARCHost;
                 }
                 return retVal;
             }

@@ -11,7 +11,7 @@ namespace SelviVex.Win.ConnMgr
     {
         private System.ComponentModel.IContainer components = null;
         private IpcServerChannel _servercCh = new IpcServerChannel("ConnMgrChannel");
-        private IpcClientChannel _clientCh = new IpcClientChannel();
+        private IpcClientChannel _clientCh = new IpcClientChannel("ipc client", new BinaryClientFormatterSinkProvider());
 
         public ConnectionManagerService()
         {

@@ -44,7 +44,7 @@ namespace SelviVex.Win.ConnMgr
             // serviceInstaller
             // 
             serviceInstaller.Description = "Manages connections from HMIs and their messaging with local services.";
-            serviceInstaller.DisplayName = "DigitARC PX3 Connection Manager";
+            serviceInstaller.DisplayName = "SelviFen PX3 Connection Manager";
             serviceInstaller.ServiceName = "ConnectionManagerService";
             serviceInstaller.StartType = ServiceStartMode.Automatic;
 

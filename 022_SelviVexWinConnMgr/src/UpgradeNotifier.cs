@@ -83,9 +83,9 @@ namespace SelviVex.Win.ConnMgr
 
         private void PublishUpgradeLog()
         {
-            // BaseDirectory ends with a separator, so GetDirectoryName only strips it and the two
-            // GetParent calls climb two levels.
-            string appPath = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory);
+            // The separator BaseDirectory may end with is stripped, and the two GetParent calls
+            // climb two levels.
+            string appPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
             appPath = Directory.GetParent(appPath).FullName;        // Parent directory.
             appPath = Directory.GetParent(appPath).FullName;        // Application's directory.
 
