@@ -365,7 +365,7 @@ namespace SelviVex.Win.ProxyServer
                 Logger.Instance.Publish(
                     Priority.Information, TimeClient.Instance.DateTimeUtcNow, "Win.Proxy",
                     "Proxy server stopped");
-                Logger.Instance.ArchiveNow();
+                Logger.Instance.ArchiveNow(false);
             }
             #endregion View
         }

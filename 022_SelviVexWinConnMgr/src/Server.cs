@@ -72,7 +72,7 @@ namespace SelviVex.Win.ConnMgr
                                     {
                                         _objErrorHist = null;
                                         repeat = (++countRetial < 5); // try cycle again
-                                        OnDiagnosticRaised(Priority.Warn, err.Message,
+                                        OnDiagnosticRaised(Priority.Warning, err.Message,
                                             _thread.Name + " " + err.StackTrace, false, true);
                                     }
                                 }

@@ -143,11 +143,11 @@ namespace SelviVex.Win.ConnMgr
                                                                 upgradeLog;
                             _connMgr.PostMessage(message);
 
-                            Diagnostics.Logger.Instance.Publish(Diagnostics.Priority.INFO, DateTime.UtcNow, "Win.ConnMgr", "UpgradeLog sent to HMI.");
+                            Diagnostics.Logger.Instance.Publish(Diagnostics.Priority.Information, DateTime.UtcNow, "Win.ConnMgr", "UpgradeLog sent to HMI.");
                         }
                         catch (Exception ex)
                         {
-                            Diagnostics.Logger.Instance.Publish(Diagnostics.Priority.ERROR, DateTime.UtcNow, "Win.ConnMgr", ex);
+                            Diagnostics.Logger.Instance.Publish(Diagnostics.Priority.Error, DateTime.UtcNow, "Win.ConnMgr", ex);
                         }
                         finally
                         {
