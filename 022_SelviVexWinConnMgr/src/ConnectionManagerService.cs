@@ -59,6 +59,9 @@ namespace SelviVex.Win.ConnMgr
         //  by the service (e.g. triggering threads, timers) and the configuration data. 
         protected override void OnStop()
         {
+            // Stopping the listener raises ThreadStoped on its own thread; called from here, that
+            // handler must not run OnStop a second time there (it would interrupt and join itself).
+            ConnectionManager.Instance.ThreadStoped -= new EventHandler(ConnectionManager_ThreadStoped);
             ConnectionManager.Instance.Stop();
 
             // Upgrade notification

@@ -44,7 +44,7 @@ namespace SelviVex.Win.ConnMgr
         /// </summary>
         private UpgradeNotifier()
         {
-            _thread = new Thread(new ThreadStart(PublishUpgradeLog));
+            _thread = new Thread(() => { try { PublishUpgradeLog(); } catch (ThreadInterruptedException) { } });
             _thread.Name = "Upgrade Notifier";
         }
 
@@ -73,7 +73,8 @@ namespace SelviVex.Win.ConnMgr
             if (_thread.IsAlive)
             {
                 // Interrupt wakes the worker out of Thread.Sleep with ThreadInterruptedException,
-                // which ends the thread because nothing in it catches that exception.
+                // which the thread's start catches, so the thread ends (uncaught, it would end the
+                // whole service process).
                 _thread.Interrupt();
                 _running = false;
                 // Waits at most ten seconds, so the service stop is not blocked by a slow send.
