@@ -220,7 +220,7 @@ namespace SelviVex.Win.Assistant
 									string errorMessage = e.Message + Environment.NewLine + e.StackTrace;
 									logUpdaterFile(errorMessage);
 								}
-								proc = Process.Start(psi);
+								proc = Process.Start(SelviVex.Stubs.Windows.Shell.Here(psi));
 								proc.Close();
 								if (!File.Exists(upgradeLockFile))
 								{
