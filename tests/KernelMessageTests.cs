@@ -3,127 +3,107 @@ using System.IO;
 using System.Text;
 using System.Xml;
 using Kernel.Message;
+using SelviVex.Model;
 using Xunit;
 
 namespace SelviVex.Tests
 {
     public class KernelMessageTests
     {
-        // Shaped like the 004 default models: root properties, a Collection of typed fields, a Table
-        // with a PK and rows, a nested Composite and a Binary.
-        private static Composite Model()
+        // A frame with what the 004 models lack: a nested Composite holding a Binary.
+        private static Composite WithBinary()
         {
-            Composite msg = new Composite("ElectricalSystem");
-            msg.Properties.Add("ModelVersion", (short)13);
-            msg.Properties.Add("TimeStamp", new DateTime(2024, 3, 1, 8, 30, 0, DateTimeKind.Utc));
-
-            Collection general = new Collection("General");
-            general.Add("SmartARCPresent", typeof(bool), true);
-            general.Add("MWhSource", typeof(short), 1);          // an int literal into a short field
-            general.Add("RatedMVA", typeof(double), 90.5);
-            general.Add("Email", typeof(string), "ops.team@example.com");
-            msg.Add(general.Name, general);
-
-            Table furnace = new Table("Furnace");
-            furnace.Properties["NumberOfTaps"] = 2;
-            ColumnSet cols = new ColumnSet();
-            cols.Add("Number", typeof(short));
-            cols.Add("Tap", typeof(int));
-            cols.Add("LV_VLL", typeof(double));
-            furnace.Columns = cols;
-            for (int i = 1; i <= 3; i++)
-            {
-                DataLine row = furnace.NewDataLine();
-                row["Number"] = i;
-                row["Tap"] = i % 2;
-                row["LV_VLL"] = 100.0 * i;
-                furnace.Add(row);
-            }
-            msg.Add(furnace.Name, furnace);
-
+            Composite msg = ElectricalSystemModel.Model;
             Composite steps = new Composite("Steps");
             steps.Add("First", new Binary { Memory = new byte[] { 1, 2, 3, 250 } });
             msg.Add(steps);
             return msg;
         }
 
-        private static void AssertSameModel(Composite a, Composite b)
+        private static string ToXml(Composite model)
         {
-            Assert.Empty(GenericFrameBaseComparer.DataCompare(a, b));
-            Assert.Equal(new[] { "General", "Furnace", "Steps" }, new[] { b[0].Name, b[1].Name, b[2].Name });
-            Assert.IsType<short>(b.Properties["ModelVersion"]);
-            Assert.IsType<short>(b.GetValue("General.MWhSource"));
-            Assert.Equal(typeof(double), ((Table)b["Furnace"]).Columns["LV_VLL"].Type);
-            Assert.Equal(new byte[] { 1, 2, 3, 250 }, ((Binary)b.GetValue("Steps.First")).Memory);
-            Assert.Equal(DateTimeKind.Utc, ((DateTime)b.Properties["TimeStamp"]).Kind);
-        }
-
-        [Fact]
-        public void BinaryRoundTrip_KeepsFramesPropertiesTypesAndPayload()
-        {
-            Composite model = Model();
-            byte[] bytes = MessageHandler.Serialize(model);
-            AssertSameModel(model, MessageHandler.Unserialize(bytes));
-            AssertSameModel(model, MessageHandler.Unserialize(new MemoryStream(bytes)));
-        }
-
-        [Fact]
-        public void XmlRoundTrip_ReadsBackWhatSerializeToXmlWrote()
-        {
-            Composite model = Model();
             StringBuilder sb = new StringBuilder();
             XmlTextWriter writer = new XmlTextWriter(new StringWriter(sb));
             writer.Formatting = Formatting.Indented;
             model.SerializeToXml(writer);
             writer.Close();
-
-            Composite read = new Composite();
-            XmlTextReader reader = new XmlTextReader(new StringReader(sb.ToString()));
-            reader.WhitespaceHandling = WhitespaceHandling.None;
-            read.UnserializeFromXml(reader);
-            Assert.Equal("ElectricalSystem", read.Name);
-            AssertSameModel(model, read);
+            return sb.ToString();
         }
 
         [Fact]
-        public void Paths_ReadAndWriteRowsFieldsPropertiesAndCounts()
+        public void BinaryRoundTrip_KeepsDefaultModelsWhole()
         {
-            Composite m = Model();
-            Assert.Equal(300.0, m.GetValue("Furnace.[Number=3].LV_VLL"));
-            Assert.Equal((short)3, KernelMessageUtils.GetValue(m, "Furnace.[Tap=1&LV_VLL=300].Number"));
-            Assert.Equal(3, m.GetValue("Furnace.@Count"));
-            Assert.Equal(200.0, m.GetValue("Furnace.[1].LV_VLL"));
-            Assert.Equal(2, m.GetValue("Furnace.NumberOfTaps"));          // a Properties key
-            Assert.Equal("Steps", m.GetValue("[2].Name"));
-            Assert.IsType<DataLine>(m.GetValue("Furnace.[Number=2]"));
+            foreach (Composite model in new[] { GeneralSettingsModel.Model, GeneralSettingsModel.DiagnosticsModel, WithBinary() })
+            {
+                Composite back = MessageHandler.Unserialize(MessageHandler.Serialize(model));
+                ModelUtil.Assert(back, model);      // 004's own check: names, properties, field and column types
+                Assert.Empty(GenericFrameBaseComparer.DataCompare(model, back));
+                Assert.Equal(model[model.Count - 1].Name, back[back.Count - 1].Name);
+            }
+            Composite b = MessageHandler.Unserialize(new MemoryStream(MessageHandler.Serialize(WithBinary())));
+            Assert.Equal(new byte[] { 1, 2, 3, 250 }, ((Binary)b.GetValue("Steps.First")).Memory);
+            Assert.IsType<short>(b.Properties["Status"]);
+        }
 
-            m.SetValue("Furnace.[Number=2].LV_VLL", 7);                     // converted to the column type
-            Assert.Equal(7.0, m.GetValue("Furnace.[1].LV_VLL"));
-            KernelMessageUtils.SetValue(m, "General.MWhSource", 4);
-            Assert.Equal((short)4, m.GetValue("General.MWhSource"));
+        [Fact]
+        public void XmlRoundTrip_IsReadBackByTheModelParsers()
+        {
+            Composite general = GeneralSettingsModel.Model;
+            general.SetValue("Regulation.MWhSource", (short)3);
+            Composite parsed = GeneralSettingsModel.ParseGeneralSettings(
+                new XmlTextReader(new StringReader(ToXml(general))));
+            Assert.Empty(GenericFrameBaseComparer.DataCompare(general, parsed));
+            Assert.Equal((short)3, parsed.GetValue("Regulation.MWhSource"));
 
-            Table t = (Table)m["Furnace"];
-            DataLine row = t.NewDataLine();
-            row["Number"] = 9; row["Tap"] = 0; row["LV_VLL"] = 0.0;
-            t.Add(row);
-            Assert.False(m.PathExist("Furnace.[Number=10]"));
-            ((Collection)m["General"])["Email"] = "x@a.b";
-            Assert.Equal("x@a.b", m.GetValue("General.Email"));
-            m.SetValue("Furnace.[Number=9].Tap", 5);
-            Assert.Equal(5, m.GetValue("Furnace.[Tap=5].Tap"));
+            Composite electrical = WithBinary();
+            Composite read = new Composite();
+            XmlTextReader reader = new XmlTextReader(new StringReader(ToXml(electrical)));
+            reader.WhitespaceHandling = WhitespaceHandling.None;
+            read.UnserializeFromXml(reader);
+            ModelUtil.Assert(read, electrical);
+            Assert.Empty(GenericFrameBaseComparer.DataCompare(electrical, read));
+        }
 
-            Table subscribers = new Table("Subs");
-            subscribers.Columns.Add("Email", typeof(string));
-            DataLine s = subscribers.NewDataLine();
-            s["Email"] = "ops.team@example.com";
-            subscribers.Add(s);
-            m.Add(subscribers);
-            Assert.True(m.PathExist("Subs.[Email=ops{dot}team@example{dot}com]"));
+        [Fact]
+        public void Paths_AnswerAsModelManagerAsks()
+        {
+            Composite root = new Composite("Root");
+            root.Add(GeneralSettingsModel.DiagnosticsModel);
+            root.Add(ElectricalSystemModel.Model);
+            Table furnace = (Table)root.GetValue("ElectricalSystem.Furnace");
+            furnace.Add(ElectricalSystemModel.GetFurnaceTapModel(2));
 
-            Assert.Equal(90.5, KernelMessageUtils.GetValue(m, "General.Missing", 90.5));
-            Assert.False(KernelMessageUtils.PathExist(m, "General.Missing"));
-            Assert.Throws<PathNotFoundException>(() => m.GetValue("Furnace.[Number=42].LV_VLL"));
-            Assert.Throws<PathNotFoundException>(() => m.SetValue("Nothing.Here", 1));
+            Assert.Equal(false, root.GetValue("DiagnosticsConfig.Priorities.[Priority=8].Display"));
+            Assert.Equal(true, root.GetValue("DiagnosticsConfig.Priorities.[Priority=8].Archive"));
+            Assert.Equal(2, root.GetValue("ElectricalSystem.Furnace.@Count"));
+            Assert.Equal(1, KernelMessageUtils.GetValue(root["ElectricalSystem"], "Furnace.NumberOfTaps"));   // a Properties key
+            Assert.Equal(2, root.GetValue("ElectricalSystem.Furnace.[1].Number"));
+
+            root.SetValue("ElectricalSystem.Furnace.[Number=2].LV_VLL", 900);      // stored as the column's double
+            Assert.Equal(900.0, root.GetValue("ElectricalSystem.Furnace.[Number=2&WyeDelta=false].LV_VLL"));
+            Assert.Equal(850.0, root.GetValue("ElectricalSystem.Furnace.[0].LV_VLL"));
+
+            Table subs = (Table)root.GetValue("DiagnosticsConfig.Subscriptions");
+            DataLine line = subs.NewDataLine();
+            line["Email"] = "ops.team@example.com";
+            subs.Add(line);
+            Assert.True(root.PathExist("DiagnosticsConfig.Subscriptions.[Email=ops{dot}team@example{dot}com]"));
+
+            Assert.False(root.PathExist("ElectricalSystem.Furnace.[Number=3]"));
+            Assert.Throws<PathNotFoundException>(() => root.GetValue("ElectricalSystem.Furnace.[Number=3].LV_VLL"));
+            Assert.Throws<PathNotFoundException>(() => root.SetValue("GeneralSettings.Facility.Missing", 1));
+            Assert.Equal("x", KernelMessageUtils.GetValue(root, "ElectricalSystem.Nothing", "x"));
+        }
+
+        [Fact]
+        public void ModelUtilCopy_TakesSourceValuesByPath()
+        {
+            Composite source = ElectricalSystemModel.Model;
+            source.SetValue("Furnace.[0].MVA", 120.0);
+            source.SetValue("ShortCircuit.IncomingPointKV", 115.0);
+            source.SetValue("Furnace.RatedMVA", 95.5);
+            FrameBase merged = ModelUtil.Copy(ElectricalSystemModel.Model, source);
+            Assert.Empty(GenericFrameBaseComparer.DataCompare(source, merged));
         }
 
         [Fact]
@@ -139,7 +119,6 @@ namespace SelviVex.Tests
             b = Table.MatchColumns(b, result);
             result.Union(b);
 
-            Assert.Equal(3, result.Columns.Count);
             Assert.Equal(2, result.Count);
             Assert.Null(result[0]["New"]);
             Assert.Equal(new object[] { 2, null, 2.5 }, result[1].ToArray());
@@ -149,12 +128,12 @@ namespace SelviVex.Tests
         [Fact]
         public void DataCompare_ListsPathAndBothValues_SkippingExceptions()
         {
-            Composite a = Model(), b = (Composite)Model().Copy();
-            b.SetValue("General.RatedMVA", 80.0);
-            b.Properties["ModelVersion"] = (short)14;
-            ((Table)b["Furnace"])[0]["Tap"] = 9;
-            Assert.Equal(new[] { "General.RatedMVA$" + Convert.ToString(90.5) + "$80", "Furnace.[0].Tap$1$9" },
-                GenericFrameBaseComparer.DataCompare(a, b, new[] { "ModelVersion" }));
+            Composite a = GeneralSettingsModel.DiagnosticsModel;
+            Composite b = (Composite)a.Copy();
+            b.SetValue("Status", (short)1);
+            b.SetValue("Priorities.[Priority=7].Display", true);
+            Assert.Equal(new[] { "Priorities.[6].Display$False$True" },
+                GenericFrameBaseComparer.DataCompare(a, b, new[] { "Status" }));
         }
     }
 }

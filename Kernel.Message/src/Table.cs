@@ -33,8 +33,9 @@ namespace Kernel.Message {
       return line;
     }
 
-    public void Add(DataLine line) { _rows.Add(line); }
-    public void Insert(int index, DataLine line) { _rows.Insert(index, line); }
+    /// <summary>Adds the row, bound to this table's columns (a row made elsewhere keeps its values by name).</summary>
+    public void Add(DataLine line) { line.Columns = _columns; _rows.Add(line); }
+    public void Insert(int index, DataLine line) { line.Columns = _columns; _rows.Insert(index, line); }
     public void Remove(DataLine line) { _rows.Remove(line); }
     public void RemoveAt(int index) { _rows.RemoveAt(index); }
     public void Clear() { _rows.Clear(); }
@@ -55,6 +56,14 @@ namespace Kernel.Message {
       foreach (Column c in reference.Columns)
         if (!target._columns.Contains(c.Name)) target._columns.Add(new Column(c.Name, c.Type));
       return target;
+    }
+
+    /// <summary>Writes this table to the stream in the form Unserialize(Stream) reads (for the side
+    /// that sends tables as bytes, such as the web services).</summary>
+    public void Serialize(Stream stream) {
+      BinaryWriter w = new BinaryWriter(stream);
+      BinaryCodec.WriteFrame(w, this);
+      w.Flush();
     }
 
     /// <summary>Replaces this table with the one read from the stream (a Table frame of the
