@@ -43,6 +43,13 @@ namespace SelviVex.Tests
             Composite b = MessageHandler.Unserialize(new MemoryStream(MessageHandler.Serialize(WithBinary())));
             Assert.Equal(new byte[] { 1, 2, 3, 250 }, ((Binary)b.GetValue("Steps.First")).Memory);
             Assert.IsType<short>(b.Properties["Status"]);
+
+            // .NET Remoting carries a Composite with the BinaryFormatter (022 ConnMgrRemote).
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            MemoryStream ms = new MemoryStream();
+            formatter.Serialize(ms, WithBinary());
+            ms.Position = 0;
+            Assert.Empty(GenericFrameBaseComparer.DataCompare(WithBinary(), (Composite)formatter.Deserialize(ms)));
         }
 
         [Fact]

@@ -29,9 +29,10 @@ namespace Kernel.Message {
 
     public bool IsRunning { get { return false; } }
 
+    /// <summary>Appends the child under that name (its Name becomes the name). Names may repeat (steps
+    /// are reached by position); a look-up by name finds the first.</summary>
     public void Add(string name, FrameBase item) {
       if (item == null) throw new ArgumentNullException("item");
-      if (IndexOf(name) >= 0) throw new ArgumentException("A frame named '" + name + "' already exists in '" + Name + "'");
       if (item.Name != name) item.Name = name;
       _children.Add(item);
     }
