@@ -10,7 +10,7 @@ namespace Kernel.Message {
   [Serializable]
   public class Column {
     public Column(string name, DataType type) : this(name, ToType(type)) {}
-    public Column(string name, Type type) {
+    internal Column(string name, Type type) {
       if (name == null) throw new ArgumentNullException("name");
       Name = name;
       Type = type ?? typeof(object);

@@ -27,8 +27,6 @@ namespace Kernel.Message {
 
     public int Count { get { return _children.Count; } }
 
-    public bool IsRunning { get { return false; } }
-
     /// <summary>Appends the child under that name (its Name becomes the name). Names may repeat (steps
     /// are reached by position); a look-up by name finds the first.</summary>
     public void Add(string name, FrameBase item) {

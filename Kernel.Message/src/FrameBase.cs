@@ -31,14 +31,11 @@ namespace Kernel.Message {
     public abstract FrameBase Copy();
 
     public virtual object Clone() { return Copy(); }
-
-    public override string ToString() { return GetType().Name + " " + Name; }
   }
 
   [Serializable]
   public class Binary : FrameBase {
     public Binary() {}
-    public Binary(string name) : base(name) {}
     public byte[] Memory { get; set; }
 
     public override FrameBase Copy() {

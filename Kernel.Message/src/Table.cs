@@ -110,7 +110,7 @@ namespace Kernel.Message {
   public class Collection : FrameBase {
     private readonly DataLine _line = new DataLine();
 
-    public Collection() { _line.Columns = new ColumnSet(); }
+    internal Collection() { _line.Columns = new ColumnSet(); }
     public Collection(string name) : base(name) { _line.Columns = new ColumnSet(); }
 
     /// <summary>Adds a field of the given type; the value is converted to it where it can be.
