@@ -137,6 +137,7 @@ namespace SelviVex.Tests
         {
             Composite a = GeneralSettingsModel.DiagnosticsModel;
             Composite b = (Composite)a.Copy();
+            Assert.Same(a[0], ((Composite)a.Clone())[0]);   // ModelManager renames live children through a clone
             b.SetValue("Status", (short)1);
             b.SetValue("Priorities.[Priority=7].Display", true);
             Assert.Equal(new[] { "Priorities.[6].Display$False$True" },

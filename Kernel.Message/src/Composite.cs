@@ -78,6 +78,14 @@ namespace Kernel.Message {
       return copy;
     }
 
+    /// <summary>A new Composite with copied properties holding the same child frames.</summary>
+    public override object Clone() {
+      Composite clone = new Composite();
+      clone.Properties = Properties.Copy();
+      clone._children.AddRange(_children);
+      return clone;
+    }
+
     public IEnumerator<FrameBase> GetEnumerator() { return _children.GetEnumerator(); }
     IEnumerator IEnumerable.GetEnumerator() { return _children.GetEnumerator(); }
   }

@@ -30,6 +30,8 @@ namespace Kernel.Message {
     /// <summary>Deep copy of the frame, its properties and everything under it.</summary>
     public abstract FrameBase Copy();
 
+    /// <summary>A copy of the frame; a Composite's clone holds the same child frames (ModelManager renumbers
+    /// charges while iterating a clone of their parent and renames the live children through it).</summary>
     public virtual object Clone() { return Copy(); }
   }
 
