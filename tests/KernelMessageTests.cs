@@ -103,13 +103,21 @@ namespace SelviVex.Tests
         }
 
         [Fact]
-        public void ModelUtilCopy_TakesSourceValuesByPath()
+        public void ModelUtilCopy_TakesSourceValuesByKeyedPaths()
         {
-            Composite source = ElectricalSystemModel.Model;
-            source.SetValue("Furnace.[0].MVA", 120.0);
-            source.SetValue("ShortCircuit.IncomingPointKV", 115.0);
-            source.SetValue("Furnace.RatedMVA", 95.5);
-            FrameBase merged = ModelUtil.Copy(ElectricalSystemModel.Model, source);
+            // ModelUtil walks keyed rows as "Priorities.[Priority=8].Display" and
+            // "Subscriptions.[Email=ops.team@example.com].Issue1" (a raw '.' inside the brackets).
+            Composite source = GeneralSettingsModel.DiagnosticsModel, target = GeneralSettingsModel.DiagnosticsModel;
+            foreach (Composite m in new[] { source, target })
+            {
+                Table subs = (Table)m["Subscriptions"];
+                DataLine line = subs.NewDataLine();
+                line["Email"] = "ops.team@example.com";
+                line["Issue1"] = m == source ? "Overcurrent" : "";
+                subs.Add(line);
+            }
+            source.SetValue("Priorities.[Priority=8].Display", true);
+            FrameBase merged = ModelUtil.Copy(target, source);
             Assert.Empty(GenericFrameBaseComparer.DataCompare(source, merged));
         }
 

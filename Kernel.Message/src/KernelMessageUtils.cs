@@ -22,16 +22,18 @@ namespace Kernel.Message {
       return TryGet(model, path, out result) ? result : defaultValue;
     }
 
+    /// <summary>False for a missing path, and for one that can't be read as a path.</summary>
     public static bool PathExist(FrameBase model, string path) {
       object result;
-      return TryGet(model, path, out result);
+      try { return TryGet(model, path, out result); }
+      catch (InvalidPathException) { return false; }
     }
 
     /// <summary>Sets the value at an existing path: a field, a column, a Properties key, a child
     /// frame (the value being a FrameBase) or a row (a DataLine).</summary>
     public static void SetValue(FrameBase model, string path, object value) {
-      string[] segments = (path ?? string.Empty).Split('.');
-      int last = segments.Length - 1;
+      List<string> segments = Split(path ?? string.Empty);
+      int last = segments.Count - 1;
       while (last >= 0 && segments[last].Length == 0) last--;
       if (last < 0) throw new InvalidPathException("No path to set");
       object parent = model;
@@ -84,11 +86,25 @@ namespace Kernel.Message {
     internal static bool TryGet(FrameBase model, string path, out object result) {
       result = model;
       if (string.IsNullOrEmpty(path)) return true;
-      foreach (string segment in path.Split('.')) {
+      foreach (string segment in Split(path)) {
         if (segment.Length == 0) continue;
         if (!Step(result, segment, out result)) return false;
       }
       return true;
+    }
+
+    /// <summary>Splits on the dots outside brackets, so a row criterion may hold a raw '.' as well as "{dot}".</summary>
+    private static List<string> Split(string path) {
+      List<string> segments = new List<string>();
+      int depth = 0, start = 0;
+      for (int i = 0; i < path.Length; i++) {
+        char c = path[i];
+        if (c == '[') depth++;
+        else if (c == ']' && depth > 0) depth--;
+        else if (c == '.' && depth == 0) { segments.Add(path.Substring(start, i - start)); start = i + 1; }
+      }
+      segments.Add(path.Substring(start));
+      return segments;
     }
 
     private static string Unescape(string s) { return s.Replace("{dot}", "."); }
