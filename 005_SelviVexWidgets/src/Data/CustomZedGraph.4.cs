@@ -13,17 +13,6 @@ namespace SelviVex.Widgets.Data
 
     #region CustomZedGraph
 
-    #region AxisType
-
-    public enum AxisType
-    {
-        Linear,
-        Ordinal,
-        LinearAsOrdinal,
-        DateAsOrdinal
-    }
-
-    #endregion
 
     #endregion
 
@@ -35,23 +24,6 @@ namespace SelviVex.Widgets.Data
 
     public partial class CustomZedGraph : Control
     {
-        #region Class CustomZoomState
-
-        /// <summary>
-        /// Wraps a ZedGraph ZoomState so callers can save and restore a zoom level through
-        /// LastZoomState without handling ZedGraph types directly.
-        /// </summary>
-        public class CustomZoomState
-        {
-            public ZoomState Value { get; private set; }
-
-            public CustomZoomState(ZoomState zs)
-            {
-                Value = zs;
-            }
-        }
-
-        #endregion
 
         #region Properties
 
@@ -232,10 +204,10 @@ namespace SelviVex.Widgets.Data
 
                     using (Graphics g = _zedGraph.CreateGraphics())
                     {
-                        // ExplicitCol stacks the panes in one column, so all charts share the
+                        // SingleColumn stacks the panes in one column, so all charts share the
                         // horizontal time axis width. The layout must be recomputed after any pane
                         // is added or removed.
-                        _zedGraph.MasterPane.SetLayout(g, PaneLayout.ExplicitCol);
+                        _zedGraph.MasterPane.SetLayout(g, PaneLayout.SingleColumn);
                     }
 
                     // Recomputes scales for the new pane set before it is repainted.
