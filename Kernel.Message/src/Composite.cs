@@ -4,10 +4,13 @@ using System.Collections.Generic;
 using System.Xml;
 
 namespace Kernel.Message {
-  /// <summary>A tree node: named FrameBase children kept in insertion order.</summary>
+  /// <summary>A tree node: FrameBase children kept in insertion order under the key they were added with (a
+  /// later change of a child's Name property does not move it: CommLibraryGenerator renames children for a while
+  /// and still reaches them by their key).</summary>
   [Serializable]
   public class Composite : FrameBase, IEnumerable<FrameBase> {
     private readonly List<FrameBase> _children = new List<FrameBase>();
+    private readonly List<string> _keys = new List<string>();
 
     public Composite() {}
     public Composite(string name) : base(name) {}
@@ -17,9 +20,9 @@ namespace Kernel.Message {
       get { int i = IndexOf(name); return i < 0 ? null : _children[i]; }
       set {
         int i = IndexOf(name);
-        if (value == null) { if (i >= 0) _children.RemoveAt(i); return; }
+        if (value == null) { if (i >= 0) { _children.RemoveAt(i); _keys.RemoveAt(i); } return; }
         if (value.Name != name) value.Name = name;
-        if (i < 0) _children.Add(value); else _children[i] = value;
+        if (i < 0) { _children.Add(value); _keys.Add(name); } else _children[i] = value;
       }
     }
 
@@ -33,9 +36,10 @@ namespace Kernel.Message {
       if (item == null) throw new ArgumentNullException("item");
       if (item.Name != name) item.Name = name;
       _children.Add(item);
+      _keys.Add(name);
     }
 
-    internal void AddChild(FrameBase item) { _children.Add(item); }
+    internal void AddChild(FrameBase item) { _children.Add(item); _keys.Add(item.Name); }
 
     internal void SetAt(int index, FrameBase item) { _children[index] = item; }
 
@@ -44,15 +48,18 @@ namespace Kernel.Message {
       Add(item.Name, item);
     }
 
-    public void Remove(FrameBase item) { _children.Remove(item); }
+    public void Remove(FrameBase item) {
+      int i = _children.IndexOf(item);
+      if (i >= 0) { _children.RemoveAt(i); _keys.RemoveAt(i); }
+    }
 
     public bool ContainsKey(string name) { return IndexOf(name) >= 0; }
 
-    public void Clear() { _children.Clear(); }
+    public void Clear() { _children.Clear(); _keys.Clear(); }
 
     private int IndexOf(string name) {
-      for (int i = 0; i < _children.Count; i++)
-        if (string.Equals(_children[i].Name, name, StringComparison.Ordinal)) return i;
+      for (int i = 0; i < _keys.Count; i++)
+        if (string.Equals(_keys[i], name, StringComparison.Ordinal)) return i;
       return -1;
     }
 
@@ -69,12 +76,15 @@ namespace Kernel.Message {
       Properties = read.Properties;
       _children.Clear();
       _children.AddRange(read._children);
+      _keys.Clear();
+      _keys.AddRange(read._keys);
     }
 
     public override FrameBase Copy() {
       Composite copy = new Composite();
       copy.Properties = Properties.Copy();
       foreach (FrameBase child in _children) copy._children.Add(child.Copy());
+      copy._keys.AddRange(_keys);
       return copy;
     }
 
@@ -83,6 +93,7 @@ namespace Kernel.Message {
       Composite clone = new Composite();
       clone.Properties = Properties.Copy();
       clone._children.AddRange(_children);
+      clone._keys.AddRange(_keys);
       return clone;
     }
 
