@@ -31,7 +31,7 @@ namespace SelviVex.Win.LogProcessing
         /// <summary>
         /// Gets the path to the directory where the Cache files are stored.
         /// </summary>
-        public static string ConfigurationCacheDir = System.AppDomain.CurrentDomain.BaseDirectory + @"..\..\Cache";
+        public static string ConfigurationCacheDir = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, @"..\..\Cache");
 
         #endregion
 
