@@ -3,7 +3,6 @@ using System.IO;
 using System.Xml.XPath;
 using Kernel.Message;
 using SelviVex.Model;
-using SelviVex.Util;
 
 namespace SelviVex.Hmi.Client
 {
@@ -38,7 +37,7 @@ namespace SelviVex.Hmi.Client
                     ModbusPort = HmiClient.RegulatorModbusPort,
                     UseWebServer = false,
                     WebServerIP = HmiClient.RegulatorHost,
-                    ProductType = ProductTypeEnum.DSubstation,
+                    ProductType = ProductTypeEnum.EAF_AC,
                     UserName = "Admin",
                     UserRole = "Administrator",
                     ConfigurationPath = string.Empty
@@ -163,6 +162,7 @@ namespace SelviVex.Hmi.Client
             Composite message = new Composite(string.Empty);
             switch (requestType)
             {
+                case HmiRequestType.Select:
                 case HmiRequestType.ModelRequest:
                     {
                         string path = (string)args[0];

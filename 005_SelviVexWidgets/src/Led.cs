@@ -6,14 +6,6 @@ using System.Drawing.Drawing2D;
 
 namespace SelviVex.Widgets
 {
-    public enum LedColor
-    {
-        Red,
-        Green,
-        Amber,
-        RedGreen,
-        GreenRed
-    }
     /// <summary>
     /// A round lamp drawn as a diagonal gradient. Active picks the lit or dim colours, and
     /// BlinkActive toggles them on a 250 ms timer.
@@ -165,7 +157,10 @@ namespace SelviVex.Widgets
                     else
                         return Color.Red;
                 default:
-                    return Color.Lime;
+                    // The other colours are named after the lit colour; Off and unnamed ones stay dark.
+                    Color named = Color.FromName(_color.ToString());
+                    if (!named.IsKnownColor) return Color.DimGray;
+                    return _showOn ? named : ControlPaint.Dark(named);
             }
         }
         /// <summary>

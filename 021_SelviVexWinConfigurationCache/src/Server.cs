@@ -9,10 +9,10 @@ using System.Threading;
 using System.Timers;
 
 using SelviVex.Diagnostics;
-using Kernel;
 using Kernel.Message;
 
 using SelviVex.Win.ConfigurationCache.Properties;
+using HmiRequestType = SelviVex.Hmi.Client.HmiRequestType;
 
 #endregion
 
@@ -313,7 +313,7 @@ namespace SelviVex.Win.ConfigurationCache
                 }
                 else
                 {
-                    Logger.Instance.Publish(Priority.Exception, DateTime.UtcNow, "ConfigurationCache.Server", ex, false, true);
+                    Logger.Instance.Publish(Priority.Error, DateTime.UtcNow, "ConfigurationCache.Server", ex, false, true);
                 }
             }
             return isConnected;
@@ -354,7 +354,7 @@ namespace SelviVex.Win.ConfigurationCache
             }
             catch (Exception ex)
             {
-                Logger.Instance.Publish(Priority.Exception, DateTime.UtcNow, "ConfigurationCache.Server", ex, false, true);
+                Logger.Instance.Publish(Priority.Error, DateTime.UtcNow, "ConfigurationCache.Server", ex, false, true);
             }
         }
         #endregion

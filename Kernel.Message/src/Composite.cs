@@ -27,11 +27,10 @@ namespace Kernel.Message {
 
     public int Count { get { return _children.Count; } }
 
-    public bool IsRunning { get { return false; } }
-
+    /// <summary>Appends the child under that name (its Name becomes the name). Names may repeat (steps
+    /// are reached by position); a look-up by name finds the first.</summary>
     public void Add(string name, FrameBase item) {
       if (item == null) throw new ArgumentNullException("item");
-      if (IndexOf(name) >= 0) throw new ArgumentException("A frame named '" + name + "' already exists in '" + Name + "'");
       if (item.Name != name) item.Name = name;
       _children.Add(item);
     }
@@ -77,6 +76,14 @@ namespace Kernel.Message {
       copy.Properties = Properties.Copy();
       foreach (FrameBase child in _children) copy._children.Add(child.Copy());
       return copy;
+    }
+
+    /// <summary>A new Composite with copied properties holding the same child frames.</summary>
+    public override object Clone() {
+      Composite clone = new Composite();
+      clone.Properties = Properties.Copy();
+      clone._children.AddRange(_children);
+      return clone;
     }
 
     public IEnumerator<FrameBase> GetEnumerator() { return _children.GetEnumerator(); }
