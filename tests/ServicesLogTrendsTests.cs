@@ -1,10 +1,19 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Ipc;
+using System.Threading;
 using System.Linq;
 using Kernel.Message;
+using Modbus.Data;
+using Modbus.Device;
 using SelviVex.Data.DataAccess;
 using SelviVex.Data.Entities;
 using SelviVex.Model;
+using SelviVex.Win.Ipc;
 using SelviVex.Win.LogProcessing;
 using SelviVex.Win.LogProcessing.Processors;
 using Xunit;
@@ -13,10 +22,72 @@ namespace SelviVex.Tests
 {
     /// <summary>
     /// 007 LogProcessing's processors over heat sheets and two-second logs made for the run (SQLite, as 001 keeps
-    /// them).
+    /// them); 011 Trends started as the service manager starts it (OnStart with its arguments) against a Modbus slave that
+    /// plays the regulator, asked over its IPC channel as ConnMgr asks it.
     /// </summary>
     public class ServicesLogTrendsTests
     {
+        const string Map =
+            "<DigitArcPX3ModbusMap>" +
+            "<object name=\"RegStatus\" startAddress=\"40001\" logged=\"y\">" +
+            "<field type=\"s\" div=\"1\">RegStatus.RegulationMode</field><field type=\"s\" div=\"1\">RegStatus.ExtMultiplier</field>" +
+            "<field type=\"s\" div=\"1\">RegStatus.IntMultiplier</field><field type=\"s\" div=\"1\">RegStatus.PwrProgCharge</field>" +
+            "<field type=\"s\" div=\"10\">RegStatus.ChargeMWH</field><field type=\"s\" div=\"1\">PhysicalFrame.EndOfHeat</field>" +
+            "</object>" +
+            "<object name=\"ErrorHistogram\" startAddress=\"40010\">" +
+            "<field type=\"s\" div=\"1\">ErrorHistogram.Sequence</field><field type=\"s\" div=\"1\">ErrorHistogram.Count</field>" +
+            "<field type=\"s\" div=\"1\">ErrorHistogram.Phase1.Bin3</field><field type=\"s\" div=\"100\">ErrorHistogram.Phase1.MeanError</field>" +
+            "</object></DigitArcPX3ModbusMap>";
+
+        [Fact]
+        public void Trends_AnswersErrorHistogramAndChargeMwh_FromTheRegulatorsRegisters()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var slave = ModbusTcpSlave.CreateTcp(1, listener);
+            slave.DataStore = DataStoreFactory.CreateDefaultDataStore();
+            var regs = slave.DataStore.HoldingRegisters;
+            regs[1] = 1; regs[2] = 1; regs[3] = 1;   // current mode, multipliers
+            regs[4] = 2;                             // charge 2
+            regs[5] = 425;                           // 42.5 MWh
+            regs[10] = 1; regs[11] = 10;             // histogram block 1 of 10 samples
+            regs[12] = 7; regs[13] = 150;            // Phase1: 7 in bin 3, mean error 1.5
+            slave.Listen();
+
+            string map = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DigitArcPX3ObjectsMap.xml");
+            File.WriteAllText(map, Map);
+            Assembly trends = Assembly.Load("SelviVex.Win.Trends");
+            object service = Activator.CreateInstance(trends.GetType("SelviVex.Win.Trends.TrendsService"), true);
+            MethodInfo onStart = service.GetType().GetMethod("OnStart", BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo onStop = service.GetType().GetMethod("OnStop", BindingFlags.Instance | BindingFlags.NonPublic);
+            var client = new IpcClientChannel("TrendsTestClient", new BinaryClientFormatterSinkProvider());
+            ChannelServices.RegisterChannel(client, false);
+            try
+            {
+                onStart.Invoke(service, new object[] { new[] { "-h", "127.0.0.1", "-mp", ((IPEndPoint)listener.LocalEndpoint).Port.ToString(), "-notrace" } });
+                Thread.Sleep(1500);
+                regs[6] = 1;                         // end of heat
+                Thread.Sleep(1500);
+
+                var remote = (IRemoteObj)Activator.GetObject(typeof(IRemoteObj), "ipc://TrendsServiceChannel/RemoteObject");
+                Composite histogram = MessageHandler.Unserialize((byte[])remote.Query("AccumErrorHistogram", new object[] { false }));
+                Assert.Equal(7, histogram.GetValue("Heat.Phase1.Bin3"));
+                Assert.Equal(7, histogram.GetValue("Charge2.Phase1.Bin3"));
+                Assert.Equal(1.5, (double)histogram.GetValue("Heat.Phase1.MeanError"), 6);
+
+                Composite charges = MessageHandler.Unserialize((byte[])remote.Query("RequestChargesMWH", new object[] { false }));
+                Assert.Equal(42.5, (double)charges.GetValue("Model.Charge2"), 6);
+                Assert.Equal(150.0, (double)charges.GetValue("Model.Charge3"), 6);
+            }
+            finally
+            {
+                onStop.Invoke(service, null);
+                ChannelServices.UnregisterChannel(client);
+                listener.Stop();
+                File.Delete(map);
+            }
+        }
+
         // Two-second log fields, in sample order; every value a 16-bit word.
         static readonly string[] LogFields =
         {
