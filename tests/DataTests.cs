@@ -42,6 +42,10 @@ namespace SelviVex.Tests
             Assert.Contains("CGeneralSettings::CGeneralSettings()", cpp);
             Assert.Contains("COMMLIBRARY_CGENERALSETTINGS_H", header);
             Assert.True(File.Exists(Path.Combine(dir, "include", "GeneralSettings.h")));
+
+            // AdvancedControl has repeated inner structures, which the generator renames while it recurses.
+            AdvancedControlModel.GenerateCode(dir, true, true, true, false);
+            Assert.True(File.Exists(Path.Combine(dir, "src", "CAdvancedControl.cpp")));
         }
     
         private static DataAccessContext Ctx(string dir)
