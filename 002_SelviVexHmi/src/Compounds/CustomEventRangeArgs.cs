@@ -5,7 +5,6 @@ using SelviVex.Diagnostics;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Grouping;
 using System.Windows.Forms;
-using SelviVex.Hmi.OfflineArchiverService;
 
 
 namespace SelviVex.Hmi.Compounds

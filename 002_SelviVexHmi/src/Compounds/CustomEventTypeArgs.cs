@@ -1,7 +1,6 @@
 using System;
 using WCF = SelviVex.Hmi.Client;
 using Syncfusion.Windows.Forms.Grid.Grouping;
-using SelviVex.Hmi.OfflineArchiverService;
 
 using SelviVex.Diagnostics;
 using Syncfusion.Windows.Forms.Grid;

@@ -8,7 +8,6 @@ namespace SelviVex.Hmi.Compounds {
 
   using ZedGraph;
 
-  using SelviVex.Core.Diagnostics;
   using SelviVex.Domain;
   using SelviVex.Hmi.Dialogs;
   using SelviVex.Hmi.Client;

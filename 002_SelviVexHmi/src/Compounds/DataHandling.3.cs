@@ -11,8 +11,6 @@ using Syncfusion.Windows.Forms.Tools;
 using SelviVex.Hmi.Client;
 using SelviVex.Widgets.Data;
 
-using SelviVex.Data.Common;
-using SelviVex.Common;
 using SelviVex.Widgets;
 using ZedGraph;
 using SelviVex.Hmi.Properties;

@@ -3,7 +3,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using SelviVex.Widgets;
-using SelviVex.Widgets.Common;
 #endregion
 
 namespace SelviVex.Hmi.Compounds

@@ -10,16 +10,13 @@ using ZedGraph;
 using SelviVex.Domain;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Dialogs;
-using SelviVex.Hmi.Shared;
 using SelviVex.Hmi.Models;
 using SelviVex.Model;
-using SelviVex.Model.Data;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using SelviVex.Diagnostics;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using SelviVex.Containers;
 using SelviVex.LogPackage;
 using System.Linq;
 

@@ -7,7 +7,6 @@ using System.Drawing;
 using SelviVex.Data;
 using SelviVex.Data.Entities;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.Messages;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Grouping;

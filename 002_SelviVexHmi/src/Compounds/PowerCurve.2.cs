@@ -20,7 +20,6 @@ namespace SelviVex.Hmi.Compounds {
     using Wow = SelviVex.Hmi.Dialogs.PowerCurvePreferencesModel;
     using NCalc;
 
-    using SelviVex.Hmi.ExportImport.Excel;
 
     #endregion
 	

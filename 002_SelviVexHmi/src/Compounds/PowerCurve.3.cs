@@ -4,15 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 
-using SelviVex.Widgets.Grid;
-using SelviVex.Widgets.Grid.PageBarButtons;
-using SelviVex.Widgets.Grid.SearchBarButtons;
 using ZedGraph;
 using Syncfusion.Windows.Forms.Grid;
-using SelviVex.Widgets.Grid.SettingsBarButtons;
 using SelviVex.Model;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Tools;
 using SelviVex.Widgets;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Dialogs;

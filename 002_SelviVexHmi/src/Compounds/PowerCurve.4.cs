@@ -7,13 +7,10 @@ using Syncfusion.Windows.Forms.Grid;
 using System.Linq;
 
 using SelviVex.Data;
-using DigitArcPX3.Datasets;
 using SelviVex.Diagnostics;
 using SelviVex.Domain;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.Controls;
 using SelviVex.Hmi.Dialogs;
-using SelviVex.Model.Helpers;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 

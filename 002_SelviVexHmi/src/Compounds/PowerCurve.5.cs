@@ -9,7 +9,6 @@ using SelviVex.Widgets.Data;
 using SelviVex.Hmi.Client;
 using SelviVex.Model;
 using SelviVex.Domain;
-using SelviVex.Data.Facades;
 using SelviVex.Diagnostics;
 
 namespace SelviVex.Hmi.Compounds

@@ -7,9 +7,7 @@ namespace SelviVex.Hmi.Compounds {
     using SelviVex.Domain;
     using SynapticEffect.Forms;
     using System;
-    using SelviVex.Widgets.Ranges;
     using SelviVex.Hmi.Compounds;
-    using SelviVex.Hmi.Compounds.PowerCurveChartConfiguration;
 
     using ZedGraph;
 

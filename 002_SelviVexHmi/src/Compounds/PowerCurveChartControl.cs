@@ -6,14 +6,12 @@ using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.Data;
 using SelviVex.Hmi.Dialogs;
 using SelviVex.Hmi.Models.PowerCurves;
 using SelviVex.Hmi.Properties;
 using SelviVex.Widgets.Data;
 using ZedGraph;
 using SelviVex.Diagnostics;
-using SelviVex.Hmi.Client.XopOperationModes;
 
 namespace SelviVex.Hmi.Compounds {
     public partial class PowerCurveChartControl : UserControl {

@@ -5,12 +5,10 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using ZedGraph;
-using SelviVex.Data.Enumparam;
 using SelviVex.Diagnostics;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Dialogs;
 using SelviVex.Hmi.Models.PowerCurves;
-using SelviVex.Hmi.ObjectModel;
 using SelviVex.Hmi.Properties;
 using SelviVex.Widgets;
 

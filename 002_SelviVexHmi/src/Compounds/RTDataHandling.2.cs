@@ -5,13 +5,9 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using DigitArcPX3.Common.Elements;
-using SelviVex.Domain.GeneralSetup.PidStructure.Interface;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Dialogs;
 using SelviVex.Hmi.Properties;
-using SelviVex.Hmi.SeriesCollections.Filters;
-using SelviVex.Model.Control;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 

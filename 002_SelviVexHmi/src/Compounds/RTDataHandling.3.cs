@@ -6,12 +6,8 @@ using System.Windows.Forms;
 
 using Kernel.Message;
 
-using SelviVex.Data.FrontEnd.Classes;
 
-using SelviVex.Data.Frontend.Services;
-using SelviVex.Domain.Base.Enum;
 using SelviVex.Widgets;
-using SelviVex.Widgets.Common;
 using SelviVex.Widgets.Data;
 
 using ZedGraph;

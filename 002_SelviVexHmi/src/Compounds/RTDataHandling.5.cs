@@ -9,14 +9,12 @@ using Kernel;
 using ZedGraph;
 using SynapticEffect.Forms;
 using SelviVex.Data;
-using SelviVex.Domain.Bna;
 using SelviVex.Diagnostics;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Properties;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Data.Filter;
 using SelviVex.LogPackage;
 
 namespace SelviVex.Hmi.Compounds

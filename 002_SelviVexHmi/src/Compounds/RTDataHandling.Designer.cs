@@ -1,7 +1,5 @@
-using SelviVex.Domain.Model;
 using SelviVex.Hmi;
 using SelviVex.Model;
-using SelviVex.Model.Descriptor;
 using System;
 using System.Windows.Forms;
 using SelviVex.Data;
@@ -14,18 +12,8 @@ using SelviVex.Widgets.Data;
 using SelviVex.Widgets;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Grid;
-using SelviVex.Widgets.Chart;
-using SelviVex.Hmi.MyNetwork;
-using SelviVex.Data.Client.HttpRetrieve;
-using SelviVex.Data.Client;
 using SelviVex.LogPackage;
 using SelviVex.Diagnostics;
-using SelviVex.Data.Client.Common;
-using SelviVex.Hmi.Infrastructure;
-using SelviVex.Hmi.Infrastructure.UserDesigns;
-using SelviVex.Widgets.HMI;
-using SelviVex.Hmi.Compounds.Charts;
-using SelviVex.Widgets.Display;
 using Syncfusion.Grouping;
 using Kernel.Message;
 

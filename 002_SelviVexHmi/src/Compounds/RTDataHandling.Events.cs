@@ -6,25 +6,17 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
 using Selvifen.Message;
-using SelviVex.HMI.DataManager.Client;
-using SelviVex.HMI.DataManager.Client.Storage;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Models;
 using SelviVex.Model;
-using SelviVex.Data.Model;
-using SelviVex.Data.Model.Chart;
 using SelviVex.Domain;
-using SelviVex.Domain.Model.Factories;
 using SelviVex.Diagnostics;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Localization;
-using SelviVex.Widgets.Tabs;
 
 using ZedGraph;
 
 using SynapticEffect.Forms;
-using SelviVex.Domain.Model;
 using System.IO.Compression;
 
 namespace SelviVex.Hmi.Compounds

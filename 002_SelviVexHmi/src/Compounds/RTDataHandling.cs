@@ -11,7 +11,6 @@ using System.Drawing.Drawing2D;
 using SelviVex.Domain;
 using System.Globalization;
 using Kernel.Message;
-using Kernel.EMS.NoCAL;
 using SelviVex.Model;
 using System.Collections;
 using SelviVex.Diagnostics;

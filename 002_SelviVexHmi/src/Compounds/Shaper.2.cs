@@ -14,8 +14,6 @@ using Kernel.Message;
 using Messages = SelviVex.Hmi.Properties.Messages;
 using System.Globalization;
 using SelviVex.Domain;
-using SelviVex.Domain.Settings;
-using SelviVex.Diagnostics.CyclingLoggerLog;
 using Table = Kernel.Message.Table;
 
 #endregion

@@ -9,7 +9,6 @@ namespace SelviVex.Hmi.Dialogs
    using System.Windows.Forms;
    using System.Xml.XPath;
 
-   using SelviVex.Data.Model;
    using SelviVex.Diagnostics;
    using SelviVex.Domain;
    using SelviVex.Model;
@@ -17,9 +16,7 @@ namespace SelviVex.Hmi.Dialogs
    using SelviVex.Widgets.Data;
 
    using SelviVex.Hmi.Client;
-   using SelviVex.Hmi.Generic;
    using SelviVex.Hmi.Properties;
-   using SelviVex.LogPackage.GenericPackageFile;
 
    using Kernel.Message;
 

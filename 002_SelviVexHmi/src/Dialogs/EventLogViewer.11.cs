@@ -7,38 +7,14 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml.XPath;
 
-using DigitArcPX3.Client;
 using SelviVex.Hmi.Compounds;
-using SelviVex.HMI.Widgets;
-using SelviVex.Hmi.Solver;
 using SelviVex.Model;
 using Kernel.Message;
 using EventLogEntry = Kernel.Message.Composite;
 using EventLogRootPack = Kernel.Message.Composite;
-using DigitArcPX3.DspDiag;
-using SelviVex.Hmi.Tools;
 using SelviVex.Hmi.Client;
-using SelviVex.Model.Modules.Base;
-using SelviVex.Model.Modules.LogicModules.TIMER;
 using GUIPROCLIB.SLDeviceConnection;
-using SelviVex.Data.Queries;
-using SelviVex.Model.Modules.HoldingModules.HOLDINGMODULE;
-using SelviVex.Model.Modules.ExportedModules.ExportedOutput;
-using SelviVex.Model.Modules.MeasurementModules.MEASUREMENT;
-using SelviVex.Model.Modules.ExportedModules.ExportedInput;
-using SelviVex.Model.Modules.ExportedModules.ExportedOutputLogical;
-using SelviVex.Model.Modules.ExportedModules.ExportedInputLogical;
-using SelviVex.Model.Modules.Operands;
-using SelviVex.Model.Modules.ExportedModules.ExportedInputAnalog;
-using SelviVex.Model.Modules.ExportedModules.ExportedOutputAnalog;
-using SelviVex.Model.Modules.SystemModules.BLKFDLGTSRG;
-using SelviVex.Model.Modules.ProtectionModules.VoltageModules.FUV;
-using SelviVex.Domain.Dtos.Server;
-using DigitArcPX3.DspDiag.DomainDtos;
-using DigitArcPX3.Client.Network;
 using SelviVex.Widgets;
-using SelviVex.Domain.Dtos.Server.Documents;
-using SelviVex.HMI.Client.Clients;
 using SelviVex.Diagnostics;
 
 namespace SelviVex.Hmi.Dialogs

@@ -8,12 +8,10 @@ using NCalc;
 
 using ZedGraph;
 
-using SelviVex.LogPackage.Basics;
 using SelviVex.Domain;
 using SelviVex.LogPackage;
 using SelviVex.Model;
 using SelviVex.Data;
-using SelviVex.Hmi.Reporting;
 using SelviVex.Hmi.Client;
 using SelviVex.Widgets;
 

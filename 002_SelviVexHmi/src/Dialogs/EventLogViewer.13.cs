@@ -5,28 +5,14 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
-using SelviVex.Client.Files;
-using SelviVex.Completion.Commands;
 using SelviVex.Diagnostics;
-using SelviVex.FileTransfer;
-using SelviVex.FileTransfer.Handles;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.CommandProcessing;
 using SelviVex.Hmi.Compounds;
-using SelviVex.Hmi.HmiDispatcherTable;
-using SelviVex.Hmi.IHM.Configuration;
 using SelviVex.Hmi.Properties;
-using SelviVex.Hmi.Security;
-using SelviVex.Messages;
 using SelviVex.Model;
-using SelviVex.Model.Commands;
-using SelviVex.Model.DataObjects;
-using SelviVex.Protection.PowerNetwork;
 using SelviVex.Widgets;
-using SelviVex.Widgets.Chart;
 using SelviVex.Widgets.Data;
 using Kernel.Message;
-using SelviVex.Domain.Data;
 using Syncfusion.Windows.Forms.Grid;
 
 namespace SelviVex.Hmi.Dialogs

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using Kernel.Message;
 using SelviVex.Hmi.Compounds;
-using SelviVex.Hmi.Reportile;
 using SelviVex.Widgets;
 using SelviVex.Hmi.Properties;
 using System.Globalization;
@@ -15,12 +14,6 @@ using System.Linq;
 using NCalc;
 using Expression = NCalc.Expression;
 using SelviVex.Model;
-using DigitArcPX3.Framework.Packaging;
-using SelviVex.Hmi.DataBinding;
-using SelviVex.Diagnostics.Model;
-using SelviVex.Widgets.KeypadCommonsLogic;
-using DigitArcPX3.Framework.Diagnostics;
-using DigitArcPX3.Framework.Domain;
 
 namespace SelviVex.Hmi.Dialogs
 {

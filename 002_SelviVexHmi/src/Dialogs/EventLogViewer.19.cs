@@ -1,8 +1,6 @@
 using System;
 using System.Globalization;
 using System.Windows.Forms;
-using SelviVex.Data.CaldonModels;
-using DigitArcPX3.DataAccess;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Model;

@@ -10,27 +10,21 @@ using SelviVex.Hmi.Properties;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Export;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using SelviVex.Domain.Obis;
 using System.Drawing.Imaging;
 using ZedGraph;
-using SelviVex.Model.Dialogs;
-using SelviVex.Widgets.TitleMenu;
 using Syncfusion.GridExcelConverter;
 using SelviVex.Domain;
 using DigitARCPX3.LogNS;
 using Syncfusion.Shared;
 using SelviVex.LogPackage;
 using Kernel.Message;
-using SelviVex.Data.Client;
 using System.Net.Mail;
 using Syncfusion.Grouping;
 using SynapticEffect.Forms;
 using NCalc;
 using ICSharpCode.SharpZipLib.Zip;
-using SelviVex.LogPackage.PackLogs;
 using System.Runtime.Serialization.Formatters.Soap;
 
 namespace SelviVex.Hmi.Dialogs

@@ -10,19 +10,13 @@ using System.Globalization;
 using System.Media;
 using System.Collections;
 
-using SelviVex.DataLayer;
 using SelviVex.Domain;
-using SelviVex.Kernel.Diagnostics;
-using SelviVex.Presentation.Services;
-using SelviVex.Presentation;
 using SelviVex.Hmi;
 using SelviVex.Hmi.Compounds;
-using SelviVex.Hmi.Services;
 using SelviVex.Hmi.Dialogs;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Grid;
 
 using ZedGraph;
 #endregion

@@ -14,8 +14,6 @@ using SynapticEffect.Forms;
 using CommonUtilities;
 using ICSharpCode.SharpZipLib.Zip;
 using SelviVex.Diagnostics;
-using SelviVex.HMI.Report;
-using SelviVex.HMI.RemoteClientSession;
 
 using System.Runtime.Serialization.Formatters.Soap;
 
@@ -26,7 +24,6 @@ using Syncfusion.XlsIO;
 using ZedGraph;
 
 using KernelMessage = SelviVex.Diagnostics.KernelMessage;
-using SelviVex.HMI.commun_dialogs;
 using Syncfusion.GridHelperClasses;
 
 namespace SelviVex.Hmi.Dialogs

@@ -18,11 +18,9 @@ using System.Globalization;
 using SelviVex.Model;
 using SelviVex.Domain;
 using ZedGraph;
-using DigitArcPX3.ModelHelper;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using System.Xml;
-using DigitArcPX3.ApplicationLog;
 using System.Resources;
 
 namespace SelviVex.Hmi.Dialogs

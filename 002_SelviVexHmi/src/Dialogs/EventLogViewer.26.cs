@@ -35,7 +35,6 @@ using Syncfusion.Windows.Forms.Diagram.Controls;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Runtime.Serialization.Formatters.Soap;
 using ICSharpCode.SharpZipLib.Core;
-using SelviVex.Widgets.Utilities;
 #endregion
 
 namespace SelviVex.Hmi.Dialogs

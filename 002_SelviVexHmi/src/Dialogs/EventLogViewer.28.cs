@@ -10,7 +10,6 @@ using System.Data;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Data.Assignment;
 using SelviVex.Hmi.Common;
 
 using SynapticEffect;

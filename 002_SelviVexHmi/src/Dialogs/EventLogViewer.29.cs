@@ -10,9 +10,6 @@ using SelviVex.Data;
 using SelviVex.Hmi;
 using SelviVex.Hmi.Dialogs;
 using SelviVex.Widgets;
-using SelviVex.Model.Oneshot;
-using SelviVex.Domain.Pms;
-using SelviVex.Controller.Pms;
 using ZedGraph;
 using KM = SelviVex.Hmi.Client.KernelMessage;
 using Syncfusion.Windows.Forms.Grid;
@@ -21,7 +18,6 @@ using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Client;
 using System.Text;
 using DA.Signal.Log;
-using SelviVex.HMI.Client.Controls;
 #endregion
 namespace SelviVex.Hmi.Dialogs
 {

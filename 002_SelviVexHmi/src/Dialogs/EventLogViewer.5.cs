@@ -8,15 +8,12 @@ using System.Threading;
 using System.Windows.Forms;
 
 using SelviVex.Data;
-using SelviVex.Data.Domain;
 using SelviVex.Diagnostics;
 using SelviVex.Domain;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Models;
 using SelviVex.Hmi.Properties;
 using SelviVex.Model;
-using DigitArcPX3.Service.WCF;
-using DigitArcPX3.Utility;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 
@@ -26,7 +23,6 @@ using Serie = SelviVex.Widgets.Data.Serie;
 using NCalc;
 
 using ZedGraph;
-using SelviVex.Data.Domain.Enums;
 
 using SylaRo.Message.Service;
 using SylaRo.Message.Client;

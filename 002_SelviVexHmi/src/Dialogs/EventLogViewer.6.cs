@@ -2,22 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SelviVex.Domain;
-using SelviVex.HMI.Enums;
 using SelviVex.Widgets.Data;
 using SelviVex.Model;
 using SelviVex.Hmi.Properties;
 using SelviVex.Data;
 using System.Globalization;
-using SelviVex.Diagnostics.Registration;
-using DigitArcPX3.Utils;
-using SelviVex.Diagnostics.Trace;
 using SelviVex.Widgets;
 using ZedGraph;
 using SelviVex.Data;
 using SelviVex.LogPackage;
 using Syncfusion.Windows.Forms.Tools;
-using SelviVex.HMI.Client.View;
-using SelviVex.HMI.Popup;
 
 namespace SelviVex.Hmi.Dialogs
 {

@@ -14,7 +14,6 @@ using ZedGraph;
 using SelviVex.Widgets.Data;
 using Kernel.Message;
 using JupiterOnlineHelp;
-using SelviVex.Widgets.Data.CustomZedGraph;
 using System.Xml.Serialization;
 using System.IO.Compression;
 using BigEndian;

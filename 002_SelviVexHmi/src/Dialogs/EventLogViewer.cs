@@ -13,14 +13,10 @@ using System.Reflection;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using SelviVex.Hmi.Compounds;
-using SelviVex.Hmi.Controllers;
-using SelviVex.Hmi.Data;
 using SelviVex.Model;
 using SelviVex.Hmi.Client;
-using SelviVex.Widgets.Forms;
 using SelviVex.Diagnostics;
 using SYNOLIO.CommonUtilities;
-using DigitArcPX3.Client.Kernel.Events;
 using Kernel.Message;
 
 using NCalc;
@@ -29,7 +25,6 @@ using Msg = Kernel.Message;
 using One;
 
 using ExpressionVarConfig = SelviVex.Domain.ExpressionVarConfig;
-using SelviVex.Diagnostics.Client;
 
 namespace SelviVex.Hmi.Dialogs
 {

@@ -11,14 +11,11 @@ using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.GraphPlot;
 using StringDisplay = SelviVex.Widgets.Data.StringDisplay;
 using Hmi.Consts;
 using Hmi.Util;
 
 using Kernel.Message;
-using Kernel.Message.Util;
-using Kernel.Validation.Services;
 
 using ZedGraph;
 
@@ -34,7 +31,6 @@ using System.Threading;
 
 using Hmi.Model;
 
-using LogPackage;
 
 
 

@@ -5,18 +5,11 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using SelviVex.Domain.DataTypes.ControlStates;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Widgets;
-using SelviVex.Hmi.Client.SystemServices.DataServices;
 using SelviVex.Widgets.Data;
 using DevExpress.XtraEditors;
 using SelviVex.HMI;
-using SelviVex.SharedData.Domain.DataTypes;
-using SelviVex.Domain.DataTypes.API;
-using SelviVex.HMI.Generic16Channels;
-using SelviVex.Domain.DataTypes;
-using SelviVex.Hmi.Compounds.Variables;
 
 namespace SelviVex.Hmi.Dialogs
 {

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Windows.Forms;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds;
-using SelviVex.Hmi.Report3P;
 using SelviVex.Model;
 using SelviVex.Widgets;
 

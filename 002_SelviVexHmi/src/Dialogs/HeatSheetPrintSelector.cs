@@ -6,7 +6,6 @@ namespace SelviVex.Hmi.Dialogs
 	using System.ComponentModel;
 
 	using SelviVex.Widgets;
-	using SelviVex.Domain.Reporting;
 
 	/// <summary>
 	/// Lets the user toggle heat sheet sections. The result is a flag set held in Selection.

@@ -11,7 +11,6 @@ namespace SelviVex.Hmi.Dialogs
 
 	using SelviVex.Widgets;
 	using SelviVex.Hmi.Compounds;
-	using SelviVex.Hmi.Compounds.ControlPanel;
 
 	/// <summary>
 	/// Modal picker that returns a variable Id in SelectedVar. Buttons are keyed by Id and sorted

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using SelviVex.Data;
-using SelviVex.Domain.Iec;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Hmi.Properties;

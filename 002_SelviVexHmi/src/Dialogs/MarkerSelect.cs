@@ -11,23 +11,8 @@ using System.Drawing.Drawing2D;
 
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Hmi.Client.Communication;
 using SelviVex.Data;
 using SelviVex.Domain;
-using SelviVex.Domain.ParameterManipulation;
-using SelviVex.Hmi.Symbols.Graphics;
-using SelviVex.Hmi.Symbols.eLearning;
-using SelviVex.Hmi.View;
-using SelviVex.Hmi.ISColor;
-using SelviVex.ClientServer;
-using SelviVex.Configurations;
-using SelviVex.Model.Definitions;
-using SelviVex.Widgets.Graph;
-using SelviVex.Store.DbStreamModel;
-using SelviVex.Diagnostics.PX3XMLProtocol;
-using SelviVex.HMI.Tracking;
-using SelviVex.Store.impexp;
-using SelviVex.HMI.Tracking.StraightSlot;
 using SelviVex.HMI;
 using Syncfusion.Drawing;
 using Syncfusion.GridConverter;
@@ -35,12 +20,6 @@ using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Tools;
-using SelviVex.Domain.Events;
-using SelviVex.Domain.Sensors.Rolling;
-using SelviVex.Domain.Actuators;
-using SelviVex.Domain.Actuators.Heating;
-using SelviVex.Domain.Rolling;
-using SelviVex.Domain.Manager;
 #endregion
 
 namespace SelviVex.Hmi.Dialogs

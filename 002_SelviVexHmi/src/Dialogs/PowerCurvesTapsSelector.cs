@@ -12,7 +12,6 @@ using SelviVex.Data;
 using SelviVex.Domain;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Properties;
-using DigitArcPX3.Messaging;
 using SelviVex.Widgets;
 
 using SelviVex.Diagnostics;

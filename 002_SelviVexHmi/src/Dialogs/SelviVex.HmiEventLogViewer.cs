@@ -11,7 +11,6 @@ using SelviVex.Data;
 using SelviVex.Diagnostics;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds;
-using SelviVex.Hmi.Controls;
 using SelviVex.Hmi.Properties;
 using SelviVex.Model;
 using SelviVex.Widgets;

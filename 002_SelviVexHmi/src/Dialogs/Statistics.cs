@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SelviVex.Domain;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Graphics;
 using SelviVex.Hmi.Client;
 using ZedGraph;
 using System.Drawing;

@@ -3,7 +3,6 @@ using SelviVex.Model;
 using SelviVex.Hmi.Client;
 using NCalc;
 using System;
-using SelviVex.Widgets.Services;
 using SelviVex.Widgets;
 using System.Xml.Linq;
 using SelviVex.Diagnostics;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SelviVex.Model;
 using SelviVex.Diagnostics;
-using SelviVex.Widgets.Services;
 using SelviVex.Widgets;
 
 namespace SelviVex.Hmi.Models {

@@ -3,7 +3,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using SelviVex.Widgets;
-using SelviVex.Data.DataModel;
 using SelviVex.Domain;
 using SelviVex.Diagnostics;
 using SelviVex.Hmi.Client;

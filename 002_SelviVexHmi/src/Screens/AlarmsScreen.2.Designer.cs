@@ -1,21 +1,13 @@
 #region Using
 using System;
-using SelviVex.Widgets.WidgetStates;
-using SelviVex.Hmi.Enums;
-using SelviVex.Hmi.Widgets;
 using SelviVex.Hmi.Client;
 using System.Timers;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using SelviVex.Hmi.Controllers;
-using SelviVex.Hmi.Model;
 using SelviVex.Domain;
 using SelviVex.Data;
-using SelviVex.Hmi.Views;
-using SelviVex.Hmi.Client.Events;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Graphics;
 namespace SelviVex.Hmi.Screens
 {
 #endregion

@@ -7,9 +7,7 @@ using System.ComponentModel;
 
 using SynapticEffect.Forms;
 
-using SelviVex.Utilities;
 using SelviVex.Data;
-using SelviVex.Data.Extensions;
 using SelviVex.Domain;
 using SelviVex.Hmi;
 using SelviVex.Widgets;

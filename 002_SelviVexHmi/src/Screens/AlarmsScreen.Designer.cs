@@ -7,8 +7,6 @@ namespace SelviVex.Hmi.Screens
     using SelviVex.Hmi.Client;
     using SelviVex.Hmi.Compounds;
     using SelviVex.Model;
-    using DigitArcPX3.Services.ServiceAdapter;
-    using DigitArcPX3.Services.ServiceInterface;
     using SelviVex.Widgets;
     using SelviVex.Widgets.Data;
 

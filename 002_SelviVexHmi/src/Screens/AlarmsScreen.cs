@@ -5,24 +5,12 @@ using System.Globalization;
 using System.Windows.Forms;
 using System.Linq;
 
-using DigitArcPX3.Client.Data;
-using DigitArcPX3.Client;
 using SelviVex.Data;
 using SelviVex.Diagnostics;
-using SelviVex.Domain.TypeDefinition.Tuples;
-using SelviVex.Domain.TypeDefinition;
-using DigitArcPX3.Enums;
-using DigitArcPX3.Exceptions;
-using DigitArcPX3.Exceptions.Exceptions;
-using SelviVex.HMI.Client.Validation;
-using SelviVex.Hmi.Extensions;
-using SelviVex.Hmi.Helpers;
-using SelviVex.Hmi.Logging;
 using SelviVex.Hmi.Screens;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Data.Tuples;
 
 namespace SelviVex.Hmi.Screens
 {

@@ -14,7 +14,6 @@ using SelviVex.Diagnostics;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds.ConfigurationControl;
 using SelviVex.Hmi.Dialogs;
-using SelviVex.Hmi.Models.ConfigurationControl;
 using SelviVex.Hmi.Properties;
 using SelviVex.Model;
 using SelviVex.Widgets;

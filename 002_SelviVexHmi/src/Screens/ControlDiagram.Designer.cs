@@ -4,18 +4,10 @@ using System.ComponentModel;
 using SelviVex.Domain;
 using SelviVex.Model;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Interfaces;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using NCalc;
-using DigitArcPX3.Client_Test;
 using System.Drawing;
-using SelviVex.Widgets.Item;
-using SelviVex.Hmi.Client.Services;
-using SelviVex.Hmi.Services;
 using ArcherTop.WinForms.RichToolTipBalloon;
-using SelviVex.Widgets.Miscellaneous;
-using SelviVex.Hmi.Schedule.Engine;
-using DigitArcPX3.Message;
 
 namespace SelviVex.Hmi.Screens
 {

@@ -5,7 +5,6 @@ namespace SelviVex.Hmi.Screens
     using System.Windows.Forms;
     using SelviVex.Hmi.Client;
     using SelviVex.Hmi.Compounds;
-    using SelviVex.Hmi.Screens.Style;
     using SelviVex.Model;
     using SelviVex.Widgets.Data;
     using SelviVex.Hmi.Properties;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DigitArcPX3.Core;
 using SelviVex.Data;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Common;

@@ -1,23 +1,15 @@
 using System;
 using System.Windows.Forms;
 using SelviVex.Widgets.Data;
-using DigitArcPX3.Framework.Diagnostics;
 using System.ComponentModel;
 using SelviVex.Data;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds.ElectricalSystem;
-using SelviVex.Hmi.Client.Map;
-using DigitArcPX3.Framework.Awareness;
-using DigitArcPX3.Infrastructure.Compounds;
-using DigitArcPX3.Infrastructure.ReportGenerator;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Widgets;
 
 using System.Web;
 using DigitARCPX3.CommonTypes;
-using DigitArcPX3.Framework.Domain;
-using SelviVex.Hmi.Client.Local;
-using DigitArcPX3.Messages;
 
 namespace SelviVex.Hmi.Screens
 {

@@ -9,14 +9,10 @@ using System.Globalization;
 using System.Xml.Serialization;
 using System.Threading;
 
-using Kernel.EventManager;
 using Kernel.Message;
 
 using SelviVex.Hmi.Client;
-using DigitArcPX3.Communication.WebServices;
 using SelviVex.Diagnostics;
-using SelviVex.Domain.ClassDiagram;
-using SelviVex.Hmi.ClassDiagram.TableConfig;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;

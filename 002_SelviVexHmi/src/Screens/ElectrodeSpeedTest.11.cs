@@ -10,7 +10,6 @@ using SelviVex.Diagnostics;
 using System.Threading;
 using ZedGraph;
 using System.Globalization;
-using SelviVex.Hmi.Helpers;
 using System.ComponentModel;
 using SelviVex.Model;
 using System.Drawing.Imaging;

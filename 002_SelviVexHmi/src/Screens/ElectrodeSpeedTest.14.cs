@@ -7,11 +7,7 @@ using System.IO.Ports;
 using System.Text;
 using System.Web;
 using System.Windows.Forms;
-using SelviVex.Common;
-using SelviVex.Common.Communication;
 using SelviVex.Data;
-using SelviVex.Data.Widgets.ColumnChooser;
-using SelviVex.Diagnostics.Asserts;
 using SelviVex.Domain;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
@@ -19,13 +15,9 @@ using MessageParameters=SelviVex.Message.MessageParameters;
 using ZedGraph;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
-using SelviVex.Domain.Patterns;
 using SelviVex.Hmi.Common;
-using SelviVex.HMI.Widgets;
 using SelviVex.Hmi.Common;
 using SelviVex.Hmi.Screens;
-using SelviVex.Widgets.Grid.Columns;
-using SelviVex.Data.Consumer;
 using Selvifen.ARCProBootStrap;
 
 namespace SelviVex.Hmi.Screens

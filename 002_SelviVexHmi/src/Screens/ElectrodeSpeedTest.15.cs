@@ -5,19 +5,13 @@ using System.Text;
 using System.Windows.Forms;
 
 using SelviVex.Data;
-using SelviVex.Hmi.Reports;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Graph;
 using System.Runtime.Serialization.Formatters.Soap;
-using SelviVex.Calculators.Helpers;
 using SelviVex.Domain;
-using SelviVex.Hmi.Devices;
 using SelviVex.Hmi.Client;
-using Kernel.Message.Commands;
 using Kernel.Message;
-using SelviVex.Calculators;
 
 /// <summary>
 /// Electrode Speed Test.

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SelviVex.Data;
 using SelviVex.Model;
 using SelviVex.Widgets;
-using SelviVex.Widgets.ScreenGeneration;
 using SelviVex.LogPackage;
 using SynapticEffect.Forms;
 using Syncfusion.Grouping;

@@ -6,13 +6,10 @@ using System.Collections.Generic;
 using SelviVex.Data;
 using SelviVex.Model;
 using SelviVex.Domain;
-using SelviVex.Hmi.Db;
 using SelviVex.Diagnostics;
 using SelviVex.Hmi.Common;
 using SelviVex.Hmi.Server;
 
-using SelviVex.UserProfiles;
-using SelviVex.Widgets.Printing;
 using SelviVex.Widgets.Data;
 
 using System.Xml.Serialization;

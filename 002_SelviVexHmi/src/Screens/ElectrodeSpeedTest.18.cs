@@ -4,7 +4,6 @@ namespace SelviVex.Hmi.Screens
     using Base;
     using Client.ScreenManager;
     using SelviVex.Data;
-    using SelviVex.HMI.UserControls;
     using SelviVex.Model;
     using tExpressApp;
     using tExpressApp.DigitArcPX3.New;

@@ -7,7 +7,6 @@ using SelviVex.Data;
 using SelviVex.Widgets;
 using Syncfusion.Windows.Forms.Grid;
 using System.Windows.Forms;
-using SelviVex.Widgets.Configuration;
 using SelviVex.Domain;
 using SelviVex.Widgets.Data;
 using SynapticEffect.Forms;

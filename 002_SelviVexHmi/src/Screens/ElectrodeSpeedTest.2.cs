@@ -17,7 +17,6 @@ using SelviVex.Model;
 
 // PRIVADO
 using CommonUtilities;
-using SelviVex.Hmi.Screens.Logs.PredefinedReports;
 using SelviVex.Diagnostics;
 
 using System.Xml;

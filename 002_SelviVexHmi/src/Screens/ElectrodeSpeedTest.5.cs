@@ -17,7 +17,6 @@ using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using SelviVex.Model;
 using SelviVex.Domain;
-using SelviVex.Widgets.ColorGrid;
 using SelviVex.Hmi.Client;
 
 #endregion

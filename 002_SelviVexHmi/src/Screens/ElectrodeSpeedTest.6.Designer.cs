@@ -8,7 +8,6 @@ using Syncfusion.Windows.Forms.Chart;
 using SelviVex.Widgets;
 using Syncfusion.Grouping;
 using SelviVex.Hmi.Client;
-using Kernel.DrawingTools;
 using Syncfusion.Windows.Forms.Diagram;
 using ZedGraph;
 using DevExpress.XtraEditors;

@@ -12,7 +12,6 @@ using SelviVex.Widgets;
 using SelviVex.Data.Services;
 using SelviVex.Diagnostics;
 using System.Collections.Generic;
-using SelviVex.Widgets.Grid;
 using SelviVex.Widgets.Data;
 using System.Drawing.Imaging;
 using System.IO;
@@ -20,7 +19,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Formatters.Soap;
-using SelviVex.Model.ModelShare; 
 
 namespace SelviVex.Hmi.Screens
 {

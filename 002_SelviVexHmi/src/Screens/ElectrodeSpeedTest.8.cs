@@ -9,7 +9,6 @@ using Kernel.Message;
 using SelviVex.Data;
 using SelviVex.Model;
 
-using SelviVex.Diagnostics.Client;
 
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
@@ -17,19 +16,15 @@ using ZedGraph;
 
 using SelviVex.Hmi.Dialogs;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.Login;
 using SelviVex.Hmi.Screens;
 using SelviVex.Hmi.Properties;
 
 using Point = System.Drawing.Point;
 using Label = SelviVex.Widgets.Label;
 
-using LogPackage;
-using SelviVex.Domain.Parameters;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using SelviVex.Widgets.ZedGraphUtil;
 
 namespace SelviVex.Hmi.Screens
 {

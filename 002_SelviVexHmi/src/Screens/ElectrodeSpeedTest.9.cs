@@ -4,21 +4,13 @@ using System.Windows.Forms;
 
 using Kernel.Message;
 
-using DigitArcPX3.Utils;
 using SelviVex.Model;
 using SelviVex.Widgets;
-using SelviVex.Widgets.ZedGraph;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Data.CustomZedGraph;
-using SelviVex.Widgets.Localization;
-using SelviVex.Widgets.Authentication;
 using SelviVex.Diagnostics;
-using SelviVex.Diagnostics.Winforms;
 using SelviVex.Hmi.Screens;
 using SelviVex.Hmi.Client;
-using DigitArcPX3.Persistence;
 using SelviVex.LogPackage;
-using SelviVex.Hmi.Helpers;
 
 using Syncfusion.GridConverter.Excel.Design;
 using Syncfusion.GridConverter.PdfConverter;

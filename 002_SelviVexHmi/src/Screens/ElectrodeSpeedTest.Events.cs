@@ -4,7 +4,6 @@ using SelviVex.Data;
 using SelviVex.Diagnostics;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Dialogs;
-using SelviVex.Hmi.Log;
 using SelviVex.Hmi.Properties;
 using SelviVex.Model;
 using SelviVex.Widgets;

@@ -22,7 +22,6 @@ using Syncfusion.Windows.Forms.Tools;
 
 using SelviVex.Hmi.Properties;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.Utils;
 using SelviVex.Widgets;
 using SelviVex.Model;
 using SelviVex.Widgets.Data;

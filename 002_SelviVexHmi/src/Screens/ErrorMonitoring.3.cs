@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using NCalc;
 using Syncfusion.Tools.Windows;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.Widgets.Data;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using DigitArcPX3.ErrorManagement;
-using SelviVex.Domain.Data;
 using SelviVex.Hmi.Dialogs;
 
 namespace SelviVex.Hmi.Screens

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using ZedGraph;
 using SelviVex.Domain;
-using SelviVex.Hmi.Helper;
 using SelviVex.Widgets;
 using SelviVex.Model;
 using SelviVex.Data;

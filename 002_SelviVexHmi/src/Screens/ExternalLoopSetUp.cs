@@ -9,14 +9,9 @@ using System.Drawing.Drawing2D;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 
-using DigitArcPX3.Communication;
 using SelviVex.Model;
 
-using DigitArcPX3.WidgetGallery.Data;
-using DigitArcPX3.ModelEdit;
-using DigitArcPX3.HMIClasses;
 using ZedGraph;
-using DigitArcPX3.Communication.Configuration.Settings;
 using SelviVex.LogPackage;
 
 namespace SelviVex.Hmi.Screens

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SelviVex.Domain.Data;
 using SelviVex.Hmi.Client.Properties;
 
 namespace SelviVex.Hmi.Screens

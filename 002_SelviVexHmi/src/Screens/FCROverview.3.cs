@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SelviVex.Hmi.Client.Controls;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using SelviVex.Data;
 using SelviVex.Domain;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.Screens.Properties;
 using SelviVex.Model;
-using SelviVex.Widgets.Messaging;
 using Kernel.Message;
 
 namespace SelviVex.Hmi.Screens

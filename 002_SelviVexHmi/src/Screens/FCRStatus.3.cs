@@ -6,10 +6,8 @@ namespace SelviVex.Hmi.Screens
     using System.Drawing;
     using System.Windows.Forms;
 
-    using SelviVex.Hmi.Diagnostics.Fcrdiagnostics;
     using SelviVex.Widgets;
 
-    using Kernel.Hmi;
 
     #endregion
 

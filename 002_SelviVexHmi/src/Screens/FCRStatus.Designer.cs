@@ -2,9 +2,7 @@
 
 using System.ComponentModel;
 using System.Windows.Forms;
-using SelviVex.Hmi.Log;
 using SelviVex.Widgets;
-using SelviVex.Hmi.Domain;
 
 #endregion Using Directives
 

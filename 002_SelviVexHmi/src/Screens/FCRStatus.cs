@@ -1,15 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using SelviVex.Data.Definitions.Alarms;
-using SelviVex.Data.Definitions.BatchDefinition;
-using SelviVex.Data.Definitions.General;
-using SelviVex.Data.Interfaces.PhysicalElements;
-using SelviVex.Domain.Commands.Checkers;
-using SelviVex.Domain.Devices;
-using SelviVex.Domain.Enumerations.Common;
-using SelviVex.Domain.Enumerations.PlcData;
 using SelviVex.Hmi.Client;
-using DigitArcPX3.Resources.Resources;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using Syncfusion.Windows.Forms.Grid;

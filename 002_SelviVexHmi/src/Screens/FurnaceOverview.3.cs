@@ -13,7 +13,6 @@ using SelviVex.Domain;
 using Log = Kernel.Message.Log;
 using LogLevel = Kernel.Message.Log.LogLevel;
 using System.Xml.Serialization;
-using SelviVex.Domain.Enumerators;
 using SynapticEffect.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using System.Data.SqlClient;

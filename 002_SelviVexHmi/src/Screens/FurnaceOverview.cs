@@ -10,7 +10,6 @@ using SelviVex.Hmi.Properties;
 using Kernel.Message;
 using SelviVex.Hmi.Compounds;
 using System.Linq;
-using SelviVex.Hmi.HeatsPickers;
 using System.Globalization;
 
 namespace SelviVex.Hmi.Screens

@@ -10,12 +10,9 @@ using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using Kernel.Message;
-using SelviVex.Hmi.DataModel;
-using SelviVex.Domain.Entities;
 using CommonUtilities;
 using CommonUtilities.Entities.Controller;
 using CommonUtilities.Entities.VME;
-using SelviVex.Hmi.VMEConfigurationTool;
 
 namespace SelviVex.Hmi.Screens
 {

@@ -3,26 +3,13 @@ using System.Windows.Forms;
 
 using SelviVex.Data;
 using SelviVex.Hmi.Client;
-using DigitArcPX3.Device;
 using SelviVex.Widgets;
-using SelviVex.Data.Acquisition;
-using SelviVex.Data.Acquisition.Channel;
 using SelviVex.Diagnostics;
 using SelviVex.Domain;
-using SelviVex.Diagnostics.Events;
-using SelviVex.Widgets.Picture.Axis;
-using SelviVex.Diagnostics.Alarms;
 using SelviVex.Hmi;
-using SelviVex.Data.Recipe;
-using DigitArcPX3.Log;
 using SelviVex.Hmi.Client;
-using DigitArcPX3.Configurations;
-using SelviVex.Data.Acquisition.Store;
 using SelviVex.Widgets.Data;
 using SelviVex.Model;
-using SelviVex.Widgets.Theme;
-using SelviVex.Widgets.Theme.WidgetStyle;
-using DigitArcPX3.Configurations.Theme;
 
 namespace SelviVex.Hmi.Screens
 {

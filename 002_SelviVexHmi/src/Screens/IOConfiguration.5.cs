@@ -11,27 +11,15 @@ using System.Xml.Serialization;
 using SelviVex.Data;
 using SelviVex.Diagnostics;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.DataServices;
 using SelviVex.Model;
 using SelviVex.Widgets;
-using Kernel.ApplicationConfiguration;
-using Kernel.Communication.Serial;
 
 using Syncfusion.Windows.Forms.Grid;
 
 using Syncfusion.Grid;
 using Syncfusion.Grid.Grouping;
-using SelviVex.Hmi.Messages;
-using DigitArcPX3.Client.Library;
-using Kernel.DiagnosticLog;
-using SelviVex.Domain.Alarms;
-using SelviVex.Domain.DynamicQueue;
-using DigitArcPX3.Hardware;
 using Common.Virtual.ModbusServers;
-using DigitArcPX3.Common.Virtual.ModbusServers.Slaves;
 using Kernel.Message;
-using SelviVex.Model.Common;
-using SelviVex.Hmi.Common.Control;
 using Device = SelviVex.Domain.Alarms.Device;
 
 #endregion

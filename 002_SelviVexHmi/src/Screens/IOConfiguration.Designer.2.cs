@@ -1,13 +1,9 @@
-using DigitArcPX3.Framework;
-using SelviVex.Hmi.Proxies;
 using POLARIS.Framework.Kernel;
 using DA = POLARIS.Framework.Kernel.DataAccess;
 using System.Windows.Forms;
 using System;
-using SelviVex.Widgets.UI;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Charting;
 using System.Collections.Generic;
 using SelviVex.Domain;
 using SelviVex.Hmi.Client;

@@ -1,19 +1,9 @@
 #region Using directives
 
 using SelviVex.Data;
-using SelviVex.Data.Companions;
-using SelviVex.Data.DataStructures;
 using SelviVex.Domain;
 using SelviVex.Hmi.Compounds;
-using SelviVex.Hmi.Data.Errorlog;
-using SelviVex.HMI.Data.ErrorViewer;
-using SelviVex.Hmi.Events;
-using SelviVex.Hmi.Views;
-using SelviVex.HMI.Visitors;
-using DigitArcPX3.LogViewerPackage;
 using SelviVex.Model;
-using SelviVex.Model.Calculations;
-using DigitArcPX3.Utilities;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using Syncfusion.Windows.Forms.Tools;
@@ -27,9 +17,6 @@ using Data = SelviVex.Model.Data;
 using Point = System.Drawing.Point;
 using FontStyle = System.Drawing.FontStyle;
 using Style = System.Drawing.Font;
-using SelviVex.Data.GroupPersistence;
-using SelviVex.HMI.Data.DynamicQueue;
-using SelviVex.HMI.Data.CyclesViewer;
 
 #endregion Using directives
 

@@ -8,12 +8,8 @@ using System.Resources;
 using System.Windows.Forms;
 
 using SelviVex.Widgets.Data;
-using DigitArcPX3.Shared;
 using System.Drawing.Drawing2D;
-using DigitArcPX3.Kernel.Streaming.Messages;
-using DigitArcPX3.Kernel.Hmi.Sequences;
 using SelviVex.Diagnostics;
-using DigitArcPX3.Kernel;
 using SelviVex.LogPackage;
 
 

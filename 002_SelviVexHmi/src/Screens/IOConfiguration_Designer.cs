@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using SelviVex.Hmi.Widgets;
 using SelviVex.Widgets;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Tools;

@@ -13,7 +13,6 @@ namespace SelviVex.Hmi.Screens
     using SelviVex.Model;
     using SelviVex.Widgets;
     using SelviVex.Widgets.Data;
-    using SelviVex.Widgets.FlatUI;
     using Kernel.Message;
 
     public partial class IntegralBlock : BaseScreen, IView

@@ -2,20 +2,13 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Globalization;
-using SelviVex.Data.DataBaseManager;
-using SelviVex.Data.Repositories;
 using SelviVex.Domain;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Properties;
-using SelviVex.Model.Equipment;
-using SelviVex.Model.Segments;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using System.Data.Common;
-using SelviVex.Model.Shared.Metadata;
-using SelviVex.Domain.Equipment;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.Classes;
 
 namespace SelviVex.Hmi.Screens
 {

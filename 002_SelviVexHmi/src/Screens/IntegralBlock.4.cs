@@ -8,8 +8,6 @@ using System.Drawing.Drawing2D;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Hmi.Common;
 using SelviVex.Hmi.Screens;
-using SelviVex.Domain.Mappings;
-using SelviVex.Model.Data;
 
 namespace SelviVex.Hmi.Screens
 {

@@ -3,15 +3,11 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Forms;
 using Kernel.Message;
-using Kernel.Message.Interface;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.Config;
-using SelviVex.Hmi.Controls.Dialogs;
 using SelviVex.Hmi.Dialogs;
-using SelviVex.Hmi.EventLogReport;
 using SelviVex.Hmi.Properties;
 
 namespace SelviVex.Hmi.Screens

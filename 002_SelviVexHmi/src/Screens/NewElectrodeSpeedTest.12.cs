@@ -1,7 +1,6 @@
 #region Using Directives
 
 using SelviVex.Widgets;
-using Kernel.Base;
 using Kernel.Message;
 using NCalc;
 using System;
@@ -11,7 +10,6 @@ using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using SelviVex.Data;
-using SelviVex.Data.DataApi;
 using SelviVex.Diagnostics;
 using SelviVex.Hmi.Client;
 using SelviVex.Model;

@@ -17,7 +17,6 @@ using SelviVex.LogPackage;
 using System.Configuration;
 using System.Runtime.Serialization.Formatters.Soap;
 using Kernel.Message;
-using Kernel.Message.Data;
 
 using Syncfusion.Drawing;
 using CommonUtilities;

@@ -11,24 +11,17 @@ using ZedGraph;
 
 using SelviVex.Data;
 using SelviVex.Domain;
-using SelviVex.Domain.Types;
-using SelviVex.Domain.Variables;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Diagram;
-using SelviVex.Widgets.Diagram.Shapes;
 
 using Kernel.Message;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Dialogs;
-using DigitArcPX3.PackageLog;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Hmi.Common;
-using SelviVex.Hmi.Notifications;
 using System.Runtime.Serialization;
 
 using SelviVex.Diagnostics;
-using SelviVex.Hmi.PX3Alarms;
 using SelviVex.Model;
 
 #endregion

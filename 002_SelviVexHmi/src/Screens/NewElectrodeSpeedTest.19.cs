@@ -4,11 +4,8 @@ namespace SelviVex.Hmi.Screens
     using System.Drawing;
     using System.Windows.Forms;
     using SelviVex.Domain;
-    using SelviVex.Domain.Enums;
     using SelviVex.Widgets;
-    using SelviVex.Widgets.Chart;
     using SelviVex.Widgets.Data;
-    using SelviVex.Widgets.DatabaseEvents;
     using SelviVex.Hmi.Client;
 
     public partial class NewElectrodeSpeedTest : BaseScreen, IView

@@ -6,22 +6,17 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 
-using DigitArcPX3.Resources;
 using SelviVex.Data;
 using SelviVex.Widgets;
 using SelviVex.Model;
 
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Forms;
-using DigitArcPX3.Kernel;
 
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.Client.WPAControlService;
 using NCalc;
 using ZedGraph;
 
 using SelviVex.Diagnostics;
-using SelviVex.Diagnostics.SpeedTest;
 
 
 

@@ -1,20 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SelviVex.Hmi.Delegates;
-using SelviVex.Hmi.Repository;
-using SelviVex.Hmi.Screens.Views;
-using SelviVex.Hmi.Utility;
 using SelviVex.Model;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Forms;
-using SelviVex.Logging;
-using SelviVex.Hmi.Controls;
 using Screen = SelviVex.Model.Screen;
-using SelviVex.ADO;
 using SelviVex.Hmi.Properties;
 using System.Resources;
-using SelviVex.Hmi.Controls.Dialogs;
 using Syncfusion.Windows.Forms;
 
 namespace SelviVex.Hmi.Screens

@@ -7,9 +7,7 @@ using System.Globalization;
 
 using SelviVex.Diagnostics;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.Screens.Properties;
 using SelviVex.Domain;
-using DigitArcPX3.Framework;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
@@ -21,7 +19,6 @@ using System.Threading;
 using PhaseState = SelviVex.Model.PhaseState;
 using RegionState = SelviVex.Model.RegionState;
 
-using SelviVex.Widgets.Util;
 
 namespace SelviVex.Hmi.Screens
 {

@@ -11,7 +11,6 @@ using Syncfusion.Windows.Forms.Grid.Grouping;
 
 using SelviVex.Model;
 using SelviVex.Data;
-using SelviVex.Data.Client;
 using SelviVex.Domain;
 using SelviVex.Hmi.Client;
 using SelviVex.Widgets;

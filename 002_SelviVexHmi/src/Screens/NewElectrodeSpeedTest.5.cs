@@ -11,17 +11,12 @@ using SelviVex.Data;
 using SelviVex.Diagnostics;
 using SelviVex.Hmi;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.DataUI;
-using SelviVex.Hmi.Messages;
-using SelviVex.Hmi.UI;
-using DigitArcPX3.ModlerComponent;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using Kernel.Message;
 using SelviVex.Hmi.Screens;
 using SelviVex.Model;
 using SelviVex.LogPackage;
-using Kernel.Drawing.Diagrams;
 using System.ComponentModel;
 using System.Windows.Forms;
 

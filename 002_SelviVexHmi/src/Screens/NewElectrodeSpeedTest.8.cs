@@ -7,13 +7,10 @@ using System.Windows.Forms;
 using SelviVex.Diagnostics;
 using SelviVex.Hmi;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.Controls;
 using SelviVex.Hmi.Properties;
 using SelviVex.Model;
 using SelviVex.Widgets;
-using SelviVex.Widgets.Commands;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Util;
 using ZedGraph;
 using Kernel.Message;
 

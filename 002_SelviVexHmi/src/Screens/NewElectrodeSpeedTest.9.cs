@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using SelviVex.Diagnostics;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Properties;
-using SelviVex.Hmi.ReportCommon;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;

@@ -1,4 +1,3 @@
-using Kernel.Diagnostics;
 using Syncfusion.Diagram;
 using Syncfusion.Windows.Forms.Tools;
 using System;
@@ -9,12 +8,9 @@ using System.Windows.Forms;
 using SelviVex.Data;
 using SelviVex.Domain;
 using SelviVex.Hmi.Client;
-using DigitArcPX3.ImmutableExceptions;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.ObjectDiagram;
 using NCalc;
-using DigitArcPX3.Diagram.BusinessEntities;
 using Kernel.Message;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;

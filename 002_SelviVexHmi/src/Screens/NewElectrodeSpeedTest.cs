@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using Syncfusion.Drawing;
 
-using Kernel.GlobalizationToolKit;
 using Kernel.Message;
 
 using CommonUtilities;
@@ -18,17 +17,13 @@ using SelviVex.Domain;
 using SelviVex.Hmi;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds;
-using SelviVex.Hmi.ControlTypes;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Hmi.Theme;
 
 using ZedGraph;
 using Syncfusion.Windows.Forms.Tools;
 using System.Runtime.CompilerServices;
-using Kernel.Message.Enums;
-using Kernel.Message.Interfaces;
 using ICSharpCode.SharpZipLib.Zip;
 using HMI;
 

@@ -12,9 +12,7 @@ using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using ICSharpCode.SharpZipLib.Zip;
 using Kernel;
-using Kernel.Exceptions;
 using Kernel.Message;
-using LogPackage;
 using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 

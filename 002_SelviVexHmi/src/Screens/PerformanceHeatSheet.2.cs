@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using SelviVex.Domain;
 using SelviVex.Diagnostics;
 using SelviVex.Hmi.Dialogs;
-using SelviVex.Hmi.Widgets;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using SelviVex.Hmi.Client;

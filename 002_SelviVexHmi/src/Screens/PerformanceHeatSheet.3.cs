@@ -21,7 +21,6 @@ using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Hmi.Compounds.PerformanceHeatSheet;
 using SelviVex.Hmi.Dialogs;
-using SelviVex.Hmi.Presentation;
 using SelviVex.Hmi.Properties;
 using SelviVex.Model;
 using SelviVex.Widgets;

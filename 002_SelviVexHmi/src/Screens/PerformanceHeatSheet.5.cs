@@ -12,7 +12,6 @@ using SelviVex.Data;
 using SelviVex.Diagnostics;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Properties;
-using SelviVex.Hmi.Util;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SelviVex.Data;
-using DigitArcPX3.Framework;
 using SelviVex.Hmi.Client;
 using SelviVex.Domain;
 using SelviVex.Diagnostics;

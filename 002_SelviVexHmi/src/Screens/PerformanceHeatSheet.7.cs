@@ -7,17 +7,13 @@ using System.Windows.Forms;
 using Syncfusion.Drawing;
 using SynapticEffect.Data;
 using SelviVex.Data;
-using SelviVex.Data.DataUtilities;
 using SelviVex.Diagnostics;
-using DigitArcPX3.DataView;
 using SelviVex.Domain;
 using DevExpress.XtraPrinting;
 using NCalc;
 using Syncfusion.Windows.Forms.Grid;
-using SelviVex.HMI.Screens.DataGridSettings;
 using Kernel.Message;
 using SelviVex.Widgets.Data;
-using SelviVex.Data.WakeUpClient;
 
 namespace SelviVex.Hmi.Screens
 {

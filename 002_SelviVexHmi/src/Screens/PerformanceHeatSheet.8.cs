@@ -13,19 +13,13 @@ using Syncfusion.GridConverter;
 using Syncfusion.GridConverter.Pdf;
 using ZedGraph;
 using SelviVex.Data;
-using SelviVex.Data.Enumerations;
-using SelviVex.Data.Providers;
 using SelviVex.Domain;
 using SelviVex.Hmi.Compounds;
-using SelviVex.Hmi.Providers;
-using SelviVex.Model.Analysis;
-using SelviVex.Model.Furnace;
 using SelviVex.Widgets;
 using SelviVex.Diagnostics;
 using SelviVex.LogPackage;
 using SelviVex.Hmi.Client;
 
-using SelviVex.Hmi.OldAlarmsHeatSheet;
 
 namespace SelviVex.Hmi.Screens
 {

@@ -2,11 +2,9 @@ using System;
 using System.ComponentModel;
 
 using SelviVex.Diagnostics;
-using SelviVex.Model.Report;
 using SelviVex.Widgets;
 using Kernel.Message;
 using SelviVex.Widgets.Data;
-using SelviVex.LogPackage.Contract;
 using SelviVex.Hmi.Client;
 using System.Xml;
 using System.Web;
@@ -14,12 +12,10 @@ using System.Xml.XPath;
 using System.IO;
 using System.Drawing;
 using System.Collections.Generic;
-using SelviVex.Hmi.Converters;
 using SelviVex.Hmi.Common;
 using SelviVex.Hmi.Dialogs;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using SelviVex.Data;
-using SelviVex.Hmi.ChartAdapters;
 
 
 using SelviVex.Hmi.Properties;
@@ -27,12 +23,7 @@ using Syncfusion.Windows.Forms.Diagram;
 using System.Windows.Forms;
 using System.Linq;
 using SelviVex.LogPackage;
-using SelviVex.Domain.Services;
-using SelviVex.Diagnostics.Container;
-using SelviVex.Data.Persisters;
-using DigitArcPX3.Common.Utils;
 using System.Xml.Linq;
-using SelviVex.Model.Entities;
 
 namespace SelviVex.Hmi.Screens
 {

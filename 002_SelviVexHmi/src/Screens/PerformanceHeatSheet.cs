@@ -2,14 +2,10 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Hmi.Const;
 using SelviVex.Hmi.Compounds.PerformanceHeatSheet;
-using SelviVex.Hmi.DataAccess;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Diagnostics;
 using System.Collections.Generic;
-using SelviVex.Data.Const;
-using SelviVex.Model.Config;
 
 
 namespace SelviVex.Hmi.Screens

@@ -11,12 +11,10 @@ using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds.PerformanceHeatSheet;
 using SelviVex.Hmi.Dialogs;
 using SelviVex.Hmi.Properties;
-using DigitArcPX3.Messaging;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using ZedGraph;
-using SelviVex.Model.HeatSheet;
 using SelviVex.Hmi.Compounds;
 using System.Globalization;
 using SelviVex.Domain;
@@ -25,7 +23,6 @@ using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.GridExcelConverter;
 using Syncfusion.GroupingGridExcelConverter;
-using SelviVex.Hmi.Common.Logging;
 #endregion
 
 namespace SelviVex.Hmi.Screens

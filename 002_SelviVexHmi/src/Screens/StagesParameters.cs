@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SelviVex.Hmi.Two;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using SelviVex.Hmi.Compounds;

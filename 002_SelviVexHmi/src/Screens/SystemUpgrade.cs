@@ -7,11 +7,8 @@ using System.IO;
 using System.Globalization;
 using System.Windows.Forms;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.Client.Descriptors.SystemStateDescriptors;
 using SelviVex.Hmi.Properties;
 using SelviVex.Widgets;
-using SelviVex.Widgets.Status;
-using SelviVex.Widgets.Trends;
 using ICSharpCode.SharpZipLib.Zip;
 using SelviVex.Diagnostics;
 

@@ -8,10 +8,8 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using ZedGraph;
 using SelviVex.Hmi.Models.Balance;
-using SelviVex.Hmi.Domain.Balance;
 using SelviVex.Hmi.Dialogs;
 using SelviVex.Widgets.Data;
-using SelviVex.Hmi.Domain;
 using SelviVex.Widgets.CustomZedGraph;
 
 namespace SelviVex.Hmi.Compounds.Balance

@@ -1,4 +1,3 @@
-using SelviVex.Hmi.Controls;
 using SelviVex.Widgets;
 using Syncfusion.Windows.Forms.Grid;
 using SelviVex.Hmi.Models.PowerCurves;
