@@ -435,9 +435,9 @@ namespace SelviVex.Hmi
 			this._blinkAlarmButton = !this._blinkAlarmButton;
 
 			// At the 501 ms timer interval, 7200 ticks are about 3607 s, roughly an hour. Only
-			// priorities below Info stop on their own; Info and later keep blinking until the
+			// priorities below Information stop on their own; Information and later keep blinking until the
 			// button is used.
-			if ((++_ticksCount >= 7200) && (_lastPriority < Priority.Info))   // stop button blinking after about an hour
+			if ((++_ticksCount >= 7200) && (_lastPriority < Priority.Information))   // stop button blinking after about an hour
 			{
 				this.StopBlinkAlarmButton();
 			}
@@ -719,19 +719,17 @@ namespace SelviVex.Hmi
 						switch (p)
 						{
 							case Priority.Error:
+							case Priority.Critical:
 							case Priority.Fatal:
 								this.btnAlarms.BackColor = this._blinkColor = Color.Red;
 								this.btnAlarms.BackColor2 = Color.DarkRed;
 								break;
-							case Priority.Retryable:
-							case Priority.Out:
+							case Priority.Warning:
+							case Priority.Notice:
 								this.btnAlarms.BackColor = this._blinkColor = Color.Gold;
 								this.btnAlarms.BackColor2 = Color.DarkOrange;
 								break;
-							case Priority.Info:
-							case Priority.Start:
-							case Priority.Stop:
-							case Priority.Loss:
+							case Priority.Information:
 								this.btnAlarms.BackColor = this._blinkColor = Color.LimeGreen;
 								this.btnAlarms.BackColor2 = Color.DarkGreen;
 								break;

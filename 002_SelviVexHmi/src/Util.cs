@@ -1325,7 +1325,7 @@ namespace SelviVex.Hmi
                     }
                     else
                     {
-                        Logger.Instance.Publish(Priority.NotFound, TimeClient.Instance.DateTimeUtcNow, "HMI.Util", "Serie do not exist in the series collection",
+                        Logger.Instance.Publish(Priority.Warning, TimeClient.Instance.DateTimeUtcNow, "HMI.Util", "Serie do not exist in the series collection",
                             serieName + ". StackTrace: " + Environment.StackTrace);
                     }
                 }
@@ -1353,7 +1353,7 @@ namespace SelviVex.Hmi
                     }
                     else
                     {
-                        Logger.Instance.Publish(Priority.NotFound, TimeClient.Instance.DateTimeUtcNow, "HMI.Util", "Serie do not exist in the RT series collection",
+                        Logger.Instance.Publish(Priority.Warning, TimeClient.Instance.DateTimeUtcNow, "HMI.Util", "Serie do not exist in the RT series collection",
                             serieName + ". StackTrace: " + Environment.StackTrace);
                     }
                 }
