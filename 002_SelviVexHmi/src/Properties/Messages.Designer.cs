@@ -136,7 +136,7 @@ namespace SelviVex.Hmi.Properties
         /// <summary>Looks up a localized string similar to Delete charge {0} of profile {1}?.</summary>
         internal static string DeleteCharge { get { return ResourceManager.GetString("DeleteCharge", resourceCulture); } }
 
-        /// <summary>Looks up a localized string similar to Delete the connection {0}?.</summary>
+        /// <summary>Looks up a localized string similar to Delete this connection setup?.</summary>
         internal static string DeleteConnectionSetup { get { return ResourceManager.GetString("DeleteConnectionSetup", resourceCulture); } }
 
         /// <summary>Looks up a localized string similar to Delete regulator version: {0}.</summary>
