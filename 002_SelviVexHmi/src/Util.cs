@@ -1657,7 +1657,7 @@ namespace SelviVex.Hmi
         /// <summary>
         /// Depth-first; returns the first match, or null.
         /// </summary>
-        public static Group FindGroup(Syncfusion.Grouping.GroupsInDetailsCollection collGroups,
+        public static Syncfusion.Grouping.Group FindGroup(Syncfusion.Grouping.GroupsInDetailsCollection collGroups,
             KeyValuePair<int, string> kvp)
         {
             foreach (Syncfusion.Grouping.Group group in collGroups)
