@@ -15,8 +15,6 @@ using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using SelviVex.Diagnostics;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.Controls;
 using SelviVex.LogPackage;
 using System.Linq;
 

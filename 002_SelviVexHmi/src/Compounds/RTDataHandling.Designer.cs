@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using SelviVex.Data;
 using SelviVex.Domain;
-using System.Runtime.Serialization.Formatters.Soap;
 using ZedGraph;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Core;

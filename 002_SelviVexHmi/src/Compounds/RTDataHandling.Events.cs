@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
-using Selvifen.Message;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Models;
 using SelviVex.Model;

@@ -13,7 +13,6 @@ using Kernel.Message;
 using EventLogEntry = Kernel.Message.Composite;
 using EventLogRootPack = Kernel.Message.Composite;
 using SelviVex.Hmi.Client;
-using GUIPROCLIB.SLDeviceConnection;
 using SelviVex.Widgets;
 using SelviVex.Diagnostics;
 

@@ -5,8 +5,6 @@ using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Model;
 using SelviVex.Widgets;
-using CommonKernel;
-using DigitARCPX3.BasicUtilities;
 using SelviVex.Hmi.Properties;
 using SelviVex.Widgets.Data;
 using SYNOLIO.CommonUtilities;

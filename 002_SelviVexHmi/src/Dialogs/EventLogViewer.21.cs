@@ -14,10 +14,7 @@ using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using System.Drawing.Imaging;
 using ZedGraph;
-using Syncfusion.GridExcelConverter;
 using SelviVex.Domain;
-using DigitARCPX3.LogNS;
-using Syncfusion.Shared;
 using SelviVex.LogPackage;
 using Kernel.Message;
 using System.Net.Mail;
@@ -25,7 +22,6 @@ using Syncfusion.Grouping;
 using SynapticEffect.Forms;
 using NCalc;
 using ICSharpCode.SharpZipLib.Zip;
-using System.Runtime.Serialization.Formatters.Soap;
 
 namespace SelviVex.Hmi.Dialogs
 {

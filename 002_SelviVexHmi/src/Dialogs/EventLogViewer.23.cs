@@ -4,27 +4,18 @@ using System.Windows.Forms;
 
 using SelviVex.Data;
 using SelviVex.Model;
-using System.Data.SqlServerCe;
-using Syncfusion.Grid;
-using Syncfusion.Collections;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraEditors.Controls;
 using NCalc;
 using SynapticEffect.Forms;
 using CommonUtilities;
 using ICSharpCode.SharpZipLib.Zip;
 using SelviVex.Diagnostics;
 
-using System.Runtime.Serialization.Formatters.Soap;
 
 using System.Data.SqlClient;
 using System.Management;
-using Syncfusion.GridExcelConverter;
-using Syncfusion.XlsIO;
 using ZedGraph;
 
 using KernelMessage = SelviVex.Diagnostics.KernelMessage;
-using Syncfusion.GridHelperClasses;
 
 namespace SelviVex.Hmi.Dialogs
 {

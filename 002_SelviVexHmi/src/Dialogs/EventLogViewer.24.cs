@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Grid.Grouping;

@@ -21,7 +21,6 @@ using SelviVex.Hmi.Properties;
 using SelviVex.Hmi.Compounds;
 using System.IO;
 using CommonUtilities;
-using Syncfusion.Drawing;
 
 
 namespace SelviVex.Hmi.Dialogs

@@ -28,12 +28,10 @@ using System.Xml;
 using System.Xml.XPath;
 using System.IO;
 using System.Diagnostics;
-using Syncfusion.Diagram;
 using Syncfusion.Windows.Forms.Diagram;
 using Syncfusion.Windows.Forms.Diagram.Controls;
 
 using ICSharpCode.SharpZipLib.Zip;
-using System.Runtime.Serialization.Formatters.Soap;
 using ICSharpCode.SharpZipLib.Core;
 #endregion
 

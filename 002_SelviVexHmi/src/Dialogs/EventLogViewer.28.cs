@@ -13,9 +13,6 @@ using SelviVex.Widgets.Data;
 using SelviVex.Hmi.Common;
 
 using SynapticEffect;
-using SynapticEffect.Messages;
-using SynapticEffect.Reflection;
-using SynapticEffect.Resources;
 
 namespace SelviVex.Hmi.Dialogs
 {

@@ -17,7 +17,6 @@ using Syncfusion.Windows.Forms.Grid.Grouping;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Client;
 using System.Text;
-using DA.Signal.Log;
 #endregion
 namespace SelviVex.Hmi.Dialogs
 {

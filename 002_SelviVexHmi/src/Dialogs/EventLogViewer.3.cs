@@ -8,8 +8,6 @@ using System.Media;
 using System.Windows.Forms;
 
 using CommonUtilities;
-using CommonUtilities.Class;
-using CommonUtilities.Constants;
 
 using SelviVex.Diagnostics;
 using SelviVex.Domain;
@@ -19,16 +17,12 @@ using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using Kernel.Message;
-using SolidPhoenix.Browser.Controls.ScalesConfiguration;
-using Structures;
-using Structures.DigitArc;
 using ZedGraph;
 
 
 using SynapticEffect.Forms;
 using SelviVex.Hmi.Models;
 using GenericVarsManager = SelviVex.Model.GenericVarsManager;
-using Structures.CommsHMI;
 using ActiWindows = Kernel.ActiWindows;
 using TimeRange = SolidLibrary.TimeHandling.TimeRange;
 

@@ -24,11 +24,6 @@ using NCalc;
 
 using ZedGraph;
 
-using SylaRo.Message.Service;
-using SylaRo.Message.Client;
-using SylaRo.Message.Client.EventArguments;
-using SylaRo.Message.Common;
-using SylaRo.Message;
 
 namespace SelviVex.Hmi.Dialogs
 {

@@ -13,10 +13,8 @@ using SelviVex.Widgets;
 using ZedGraph;
 using SelviVex.Widgets.Data;
 using Kernel.Message;
-using JupiterOnlineHelp;
 using System.Xml.Serialization;
 using System.IO.Compression;
-using BigEndian;
 
 
 namespace SelviVex.Hmi.Dialogs

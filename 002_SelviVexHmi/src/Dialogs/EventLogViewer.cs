@@ -22,7 +22,6 @@ using Kernel.Message;
 using NCalc;
 
 using Msg = Kernel.Message;
-using One;
 
 using ExpressionVarConfig = SelviVex.Domain.ExpressionVarConfig;
 

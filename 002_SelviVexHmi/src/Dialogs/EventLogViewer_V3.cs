@@ -12,8 +12,6 @@ using SelviVex.Hmi.Compounds;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using StringDisplay = SelviVex.Widgets.Data.StringDisplay;
-using Hmi.Consts;
-using Hmi.Util;
 
 using Kernel.Message;
 
@@ -21,15 +19,12 @@ using ZedGraph;
 
 using DevExpress.Utils;
 
-using Syncfusion.GridConverter;
-using Syncfusion.GridExcelConverter;
 
 using SynapticEffect.Forms;
 
 using ICSharpCode.SharpZipLib.Zip;
 using System.Threading;
 
-using Hmi.Model;
 
 
 

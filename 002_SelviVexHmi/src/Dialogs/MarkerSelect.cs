@@ -14,8 +14,6 @@ using SelviVex.Widgets.Data;
 using SelviVex.Data;
 using SelviVex.Domain;
 using SelviVex.HMI;
-using Syncfusion.Drawing;
-using Syncfusion.GridConverter;
 using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;

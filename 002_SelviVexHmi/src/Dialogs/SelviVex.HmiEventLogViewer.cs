@@ -17,7 +17,6 @@ using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using SelviVex.Hmi.Client;
 using Kernel.Message;
-using LogHandler;
 using ZedGraph;
 using SelviVex.Hmi;
 using Microsoft.Win32;
