@@ -11,13 +11,7 @@ namespace SelviVex.Hmi.Compounds
 
     public delegate void SelectedItemHandler(IConfigurationItem item);
 
-    public delegate void ConfigurationNavigateHandler(object sender, ConfigurationNavigateEventArg e);
-
     public delegate void ConfigurationViewStateChangedHandler(object sender, ConfigurationViewStateEventArg e);
-
-    public delegate void CompareConfigurationsEventHandler(object sender, CpuChangedDisclaimer.CompareConfigurationsEventArgs e);
-
-    public delegate void OpenConfigurationEventHandler(object sender, CpuChangedDisclaimer.OpenConfigurationEventArgs e);
 
     /// <summary>
     /// Values are powers of two, so states read like bit positions, though the enum carries no
@@ -34,7 +28,11 @@ namespace SelviVex.Hmi.Compounds
         ViewContent = 64u,
         CompareRevisions = 128u,
         MargeRevision = 256u,
-        LoadRevision = 512u
+        LoadRevision = 512u,
+        LoadModel = 1024u,
+        DeleteModel = 2048u,
+        CreateModel = 4096u,
+        CompareRevisionWithModel = 8192u
     }
 
     public enum ConfigurationViews

@@ -1,0 +1,83 @@
+using System;
+using System.ComponentModel;
+using Kernel.Message;
+using SelviVex.Hmi.Client;
+
+namespace SelviVex.Hmi.Compounds
+{
+    /// <summary>
+    /// Loads a heat sheet from the web services in the background: RequestPreview is raised first (a
+    /// listener may cancel), HeatSheetLoaded when it is done, with the heat sheet Composite as the
+    /// response's result (null when none was found or the server is not connected).
+    /// </summary>
+    public class HeatSheetLoader
+    {
+        private readonly BackgroundWorker _worker = new BackgroundWorker();
+
+        public event ResponseLoadedHandler HeatSheetLoaded;
+        public event RequestPreviewHandler RequestPreview;
+
+        public HeatSheetLoader()
+        {
+            _worker.WorkerSupportsCancellation = true;
+            _worker.DoWork += Worker_DoWork;
+            _worker.RunWorkerCompleted += Worker_RunWorkerCompleted;
+        }
+
+        /// <summary>Loads the heat sheet of a heat number.</summary>
+        public void RequestHeatSheet(long heatId, bool useUDF)
+        {
+            LoaderRequest request = new LoaderRequest(_worker);
+            request.Parameters["heatId"] = heatId;
+            request.Parameters["useUDF"] = useUDF;
+            Start(request);
+        }
+
+        /// <summary>Loads the heat sheet next to (nextHeat) or before a UTC time.</summary>
+        public void RequestHeatSheet(DateTime utcTime, bool nextHeat, bool useUDF)
+        {
+            LoaderRequest request = new LoaderRequest(_worker);
+            request.Parameters["time"] = utcTime;
+            request.Parameters["nextHeat"] = nextHeat;
+            request.Parameters["useUDF"] = useUDF;
+            Start(request);
+        }
+
+        private void Start(LoaderRequest request)
+        {
+            if (RequestPreview != null)
+            {
+                LoaderRequestEventArg args = new LoaderRequestEventArg(request);
+                RequestPreview(this, args);
+                if (args.Cancel)
+                    return;
+            }
+            request.DoRequest();
+        }
+
+        private static void Worker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            LoaderRequest request = (LoaderRequest)e.Argument;
+            Composite heatSheet = null;
+            if (WebClient.Instance.Connected)
+            {
+                bool useUDF = (bool)request.Parameters["useUDF"];
+                if (request.Parameters.ContainsKey("heatId"))
+                    heatSheet = WebClient.Instance.LoadHeatSheet((long)request.Parameters["heatId"], useUDF);
+                else
+                    heatSheet = WebClient.Instance.LoadHeatSheet((DateTime)request.Parameters["time"], useUDF, (bool)request.Parameters["nextHeat"]);
+            }
+            e.Result = new LoaderResponse(request, heatSheet);
+        }
+
+        private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Cancelled)
+                return;
+            // A failed load is answered like a heat that was not found: a response without result.
+            IResponse response = e.Error == null ? (IResponse)e.Result : new LoaderResponse(null);
+            if (HeatSheetLoaded != null)
+                HeatSheetLoaded(this, new LoaderResponseEvenArg(response));
+        }
+    }
+}
