@@ -342,13 +342,13 @@ namespace SelviVex.Hmi
                 case ExtLoopRegulationMode.Voltage:
                     text = Properties.Resources.VoltageSymbol;
                     break;
-                case ExtLoopRegulationMode.PowerFactor:
+                case ExtLoopRegulationMode.PF:
                     text = Properties.Resources.PFSymbol;
                     break;
                 case ExtLoopRegulationMode.MW:
                     text = Properties.Resources.MWSymbol;
                     break;
-                case ExtLoopRegulationMode.RWI:
+                case ExtLoopRegulationMode.Rwi:
                     text = Properties.Resources.RWISymbol;
                     break;
             }
@@ -405,7 +405,7 @@ namespace SelviVex.Hmi
                 case ControlMode.PowerProgram:
                     return "PP";
 
-                case ControlMode.SmartARC:
+                case ControlMode.SmartArc:
                     return "SA";
 
                 default:
@@ -431,7 +431,7 @@ namespace SelviVex.Hmi
                     return "Timer";
                 case ControlMode.PowerProgram:
                     return contracted ? Properties.Resources.ContracPowerProgram : Properties.Resources.PowerProgram;
-                case ControlMode.SmartARC:
+                case ControlMode.SmartArc:
                     return "SmartARC";
                 case ControlMode.Simulation:
                     return "Simulation";
@@ -453,25 +453,25 @@ namespace SelviVex.Hmi
             {
                 switch ((SelviVex.Model.PhaseState)status)
                 {
-                    case SelviVex.Model.PhaseState.Stopped:
+                    case SelviVex.Model.PhaseState.NoAction:
                         dply.SetStringToDisplay(Properties.Resources.Stopped);
                         break;
-                    case SelviVex.Model.PhaseState.Auto:
+                    case SelviVex.Model.PhaseState.Regulating:
                         dply.SetStringToDisplay(Properties.Resources.Auto);
                         break;
-                    case SelviVex.Model.PhaseState.AutoLower:
+                    case SelviVex.Model.PhaseState.AutoLowerLowering:
                         dply.SetStringToDisplay(Properties.Resources.AutoLower);
                         break;
-                    case SelviVex.Model.PhaseState.AutoLowerTS:
+                    case SelviVex.Model.PhaseState.AutoLowerTouchingScrap:
                         dply.SetStringToDisplay(Properties.Resources.AutoLowerTS);
                         break;
-                    case SelviVex.Model.PhaseState.EOC:
+                    case SelviVex.Model.PhaseState.EndOfCharge:
                         dply.SetStringToDisplay(Properties.Resources.EOC);
                         break;
-                    case SelviVex.Model.PhaseState.CaveIn:
+                    case SelviVex.Model.PhaseState.CaveInDetected:
                         dply.SetStringToDisplay(Properties.Resources.CaveIn);
                         break;
-                    case SelviVex.Model.PhaseState.ShaftCaveIn:
+                    case SelviVex.Model.PhaseState.DoubleCaveIn:
                         dply.SetStringToDisplay(Properties.Resources.ShaftCaveIn);
                         break;
                     case SelviVex.Model.PhaseState.ManualLower:
@@ -486,19 +486,19 @@ namespace SelviVex.Hmi
                     case SelviVex.Model.PhaseState.MasterRaise:
                         dply.SetStringToDisplay(Properties.Resources.MasterRaise);
                         break;
-                    case SelviVex.Model.PhaseState.Trip:
+                    case SelviVex.Model.PhaseState.TripOccurred:
                         dply.SetStringToDisplay(Properties.Resources.Trip);
                         break;
-                    case SelviVex.Model.PhaseState.TestStart:
+                    case SelviVex.Model.PhaseState.IdentificationStart:
                         dply.SetStringToDisplay(Properties.Resources.TestStart);
                         break;
-                    case SelviVex.Model.PhaseState.Testing:
+                    case SelviVex.Model.PhaseState.IdentificationInProgress:
                         dply.SetStringToDisplay(Properties.Resources.Testing);
                         break;
-                    case SelviVex.Model.PhaseState.Success:
+                    case SelviVex.Model.PhaseState.IdentificationSucceeded:
                         dply.SetStringToDisplay(Properties.Resources.TestSucceeded);
                         break;
-                    case SelviVex.Model.PhaseState.Failure:
+                    case SelviVex.Model.PhaseState.IdentificationFailed:
                         dply.SetStringToDisplay(Properties.Resources.TestFailed);
                         break;
                     case SelviVex.Model.PhaseState.Disconnecting:
@@ -570,11 +570,11 @@ namespace SelviVex.Hmi
                     return 100;
                 case ExtLoopRegulationMode.Voltage:
                     return 10;
-                case ExtLoopRegulationMode.PowerFactor:
+                case ExtLoopRegulationMode.PF:
                     return 10000;
                 case ExtLoopRegulationMode.MW:
                     return 100;
-                case ExtLoopRegulationMode.RWI:
+                case ExtLoopRegulationMode.Rwi:
                     return 10;
             }
 
@@ -1669,7 +1669,7 @@ namespace SelviVex.Hmi
 
                 if (group.Groups != null)
                 {
-                    Group retGroup = FindGroup(group.Groups, kvp);
+                    Syncfusion.Grouping.Group retGroup = FindGroup(group.Groups, kvp);
                     if (retGroup != null)
                         return retGroup;
                 }

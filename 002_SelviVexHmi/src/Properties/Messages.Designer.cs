@@ -46,6 +46,12 @@ namespace SelviVex.Hmi.Properties
         /// <summary>Looks up a localized string similar to Ask restore factory defaults..</summary>
         internal static string AskRestoreFactoryDefaults { get { return ResourceManager.GetString("AskRestoreFactoryDefaults", resourceCulture); } }
 
+        /// <summary>Looks up a localized string similar to Auto tune error..</summary>
+        internal static string AutoTuneError { get { return ResourceManager.GetString("AutoTuneError", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Auto tune fail..</summary>
+        internal static string AutoTuneFail { get { return ResourceManager.GetString("AutoTuneFail", resourceCulture); } }
+
         /// <summary>Looks up a localized string similar to Backup all configuration versions: {0}.</summary>
         internal static string BackupAllConfigurationVersions { get { return ResourceManager.GetString("BackupAllConfigurationVersions", resourceCulture); } }
 
@@ -181,6 +187,9 @@ namespace SelviVex.Hmi.Properties
         /// <summary>Looks up a localized string similar to Error opening file: {0}.</summary>
         internal static string ErrorOpeningFile { get { return ResourceManager.GetString("ErrorOpeningFile", resourceCulture); } }
 
+        /// <summary>Looks up a localized string similar to Error Pdf report creation..</summary>
+        internal static string ErrorPdfReportCreation { get { return ResourceManager.GetString("ErrorPdfReportCreation", resourceCulture); } }
+
         /// <summary>Looks up a localized string similar to Error pencil set not loaded..</summary>
         internal static string ErrorPencilSetNotLoaded { get { return ResourceManager.GetString("ErrorPencilSetNotLoaded", resourceCulture); } }
 
@@ -222,6 +231,9 @@ namespace SelviVex.Hmi.Properties
 
         /// <summary>Looks up a localized string similar to Export in progress..</summary>
         internal static string ExportInProgress { get { return ResourceManager.GetString("ExportInProgress", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Export power curve..</summary>
+        internal static string ExportPowerCurve { get { return ResourceManager.GetString("ExportPowerCurve", resourceCulture); } }
 
         /// <summary>Looks up a localized string similar to Export profile..</summary>
         internal static string ExportProfile { get { return ResourceManager.GetString("ExportProfile", resourceCulture); } }
@@ -364,6 +376,9 @@ namespace SelviVex.Hmi.Properties
         /// <summary>Looks up a localized string similar to Max controls in panel..</summary>
         internal static string MaxControlsInPanel { get { return ResourceManager.GetString("MaxControlsInPanel", resourceCulture); } }
 
+        /// <summary>Looks up a localized string similar to Max user curve reached: {0}.</summary>
+        internal static string MaxUserCurveReached { get { return ResourceManager.GetString("MaxUserCurveReached", resourceCulture); } }
+
         /// <summary>Looks up a localized string similar to Modbus connection.</summary>
         internal static string ModbusConnection { get { return ResourceManager.GetString("ModbusConnection", resourceCulture); } }
 
@@ -412,6 +427,9 @@ namespace SelviVex.Hmi.Properties
         /// <summary>Looks up a localized string similar to No test result available..</summary>
         internal static string NoTestResultAvailable { get { return ResourceManager.GetString("NoTestResultAvailable", resourceCulture); } }
 
+        /// <summary>Looks up a localized string similar to No time span defined..</summary>
+        internal static string NoTimeSpanDefined { get { return ResourceManager.GetString("NoTimeSpanDefined", resourceCulture); } }
+
         /// <summary>Looks up a localized string similar to Not available operation in web server..</summary>
         internal static string NotAvailableOperationInWebServer { get { return ResourceManager.GetString("NotAvailableOperationInWebServer", resourceCulture); } }
 
@@ -454,6 +472,12 @@ namespace SelviVex.Hmi.Properties
         /// <summary>Looks up a localized string similar to Point could not be added..</summary>
         internal static string PointCouldNotBeAdded { get { return ResourceManager.GetString("PointCouldNotBeAdded", resourceCulture); } }
 
+        /// <summary>Looks up a localized string similar to Power curve wrong base variable value: {0}.</summary>
+        internal static string PowerCurveWrongBaseVariableValue { get { return ResourceManager.GetString("PowerCurveWrongBaseVariableValue", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Power curves invalid given tap combination..</summary>
+        internal static string PowerCurvesInvalidGivenTapCombination { get { return ResourceManager.GetString("PowerCurvesInvalidGivenTapCombination", resourceCulture); } }
+
         /// <summary>Looks up a localized string similar to Preferences not restored..</summary>
         internal static string PreferencesNotRestored { get { return ResourceManager.GetString("PreferencesNotRestored", resourceCulture); } }
 
@@ -480,6 +504,9 @@ namespace SelviVex.Hmi.Properties
 
         /// <summary>Looks up a localized string similar to Save user defined search error..</summary>
         internal static string SaveUserDefinedSearchError { get { return ResourceManager.GetString("SaveUserDefinedSearchError", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Secondary mechanical stress..</summary>
+        internal static string SecondaryMechanicalStress { get { return ResourceManager.GetString("SecondaryMechanicalStress", resourceCulture); } }
 
         /// <summary>Looks up a localized string similar to See diagnostics..</summary>
         internal static string SeeDiagnostics { get { return ResourceManager.GetString("SeeDiagnostics", resourceCulture); } }

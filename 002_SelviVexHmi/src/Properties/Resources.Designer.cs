@@ -37,6 +37,9 @@ namespace SelviVex.Hmi.Properties
         /// <summary>Looks up a localized string similar to Abnormal vn.</summary>
         internal static string AbnormalVn { get { return ResourceManager.GetString("AbnormalVn", resourceCulture); } }
 
+        /// <summary>Looks up a localized string similar to Action mode LCP.</summary>
+        internal static string ActionModeLCP { get { return ResourceManager.GetString("ActionModeLCP", resourceCulture); } }
+
         /// <summary>Looks up a localized string similar to Actual phase sequence.</summary>
         internal static string ActualPhaseSequence { get { return ResourceManager.GetString("ActualPhaseSequence", resourceCulture); } }
 
@@ -133,6 +136,9 @@ namespace SelviVex.Hmi.Properties
         /// <summary>Looks up a localized string similar to Comparing .</summary>
         internal static string Comparing_ { get { return ResourceManager.GetString("Comparing_", resourceCulture); } }
 
+        /// <summary>Looks up a localized string similar to Connect.</summary>
+        internal static string Connect { get { return ResourceManager.GetString("Connect", resourceCulture); } }
+
         /// <summary>Looks up a localized string similar to Contrac power program.</summary>
         internal static string ContracPowerProgram { get { return ResourceManager.GetString("ContracPowerProgram", resourceCulture); } }
 
@@ -193,11 +199,17 @@ namespace SelviVex.Hmi.Properties
         /// <summary>Looks up a localized string similar to Duration.</summary>
         internal static string Duration { get { return ResourceManager.GetString("Duration", resourceCulture); } }
 
+        /// <summary>Looks up a localized string similar to Dynamic LCP.</summary>
+        internal static string DynamicLCP { get { return ResourceManager.GetString("DynamicLCP", resourceCulture); } }
+
         /// <summary>Looks up a localized string similar to EOC.</summary>
         internal static string EOC { get { return ResourceManager.GetString("EOC", resourceCulture); } }
 
         /// <summary>Looks up a localized string similar to Edit.</summary>
         internal static string Edit { get { return ResourceManager.GetString("Edit", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Edit charts.</summary>
+        internal static string EditCharts { get { return ResourceManager.GetString("EditCharts", resourceCulture); } }
 
         /// <summary>Looks up a localized string similar to Edit event description caption title.</summary>
         internal static string EditEventDescriptionCaptionTitle { get { return ResourceManager.GetString("EditEventDescriptionCaptionTitle", resourceCulture); } }
@@ -294,6 +306,9 @@ namespace SelviVex.Hmi.Properties
 
         /// <summary>Looks up a localized string similar to Half cycle.</summary>
         internal static string HalfCycle { get { return ResourceManager.GetString("HalfCycle", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Has no data: {0}.</summary>
+        internal static string HasNoData { get { return ResourceManager.GetString("HasNoData", resourceCulture); } }
 
         /// <summary>Looks up a localized string similar to Heat.</summary>
         internal static string Heat { get { return ResourceManager.GetString("Heat", resourceCulture); } }
@@ -400,6 +415,9 @@ namespace SelviVex.Hmi.Properties
         /// <summary>Looks up a localized string similar to LCP.</summary>
         internal static string LCP { get { return ResourceManager.GetString("LCP", resourceCulture); } }
 
+        /// <summary>Looks up a localized string similar to LCP furnace.</summary>
+        internal static string LCPFurnace { get { return ResourceManager.GetString("LCPFurnace", resourceCulture); } }
+
         /// <summary>Looks up a localized string similar to LCP logic.</summary>
         internal static string LCPLogic { get { return ResourceManager.GetString("LCPLogic", resourceCulture); } }
 
@@ -441,6 +459,9 @@ namespace SelviVex.Hmi.Properties
 
         /// <summary>Looks up a localized string similar to Low cylinder pressure.</summary>
         internal static string LowCylinderPressure { get { return ResourceManager.GetString("LowCylinderPressure", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Low cylinder pressure setup.</summary>
+        internal static string LowCylinderPressureSetup { get { return ResourceManager.GetString("LowCylinderPressureSetup", resourceCulture); } }
 
         /// <summary>Looks up a localized string similar to MTD.</summary>
         internal static string MTD { get { return ResourceManager.GetString("MTD", resourceCulture); } }
@@ -522,6 +543,9 @@ namespace SelviVex.Hmi.Properties
 
         /// <summary>Looks up a localized string similar to NCC ramps LMF.</summary>
         internal static string NCCRampsLMF { get { return ResourceManager.GetString("NCCRampsLMF", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to NCC status.</summary>
+        internal static string NCCStatus { get { return ResourceManager.GetString("NCCStatus", resourceCulture); } }
 
         /// <summary>Looks up a localized string similar to Neutral current.</summary>
         internal static string NeutralCurrent { get { return ResourceManager.GetString("NeutralCurrent", resourceCulture); } }
@@ -706,6 +730,9 @@ namespace SelviVex.Hmi.Properties
         /// <summary>Looks up a localized string similar to Reactor tap.</summary>
         internal static string ReactorTap { get { return ResourceManager.GetString("ReactorTap", resourceCulture); } }
 
+        /// <summary>Looks up a localized string similar to Reactor tap SP.</summary>
+        internal static string ReactorTapSP { get { return ResourceManager.GetString("ReactorTapSP", resourceCulture); } }
+
         /// <summary>Looks up a localized string similar to Real.</summary>
         internal static string Real { get { return ResourceManager.GetString("Real", resourceCulture); } }
 
@@ -820,6 +847,9 @@ namespace SelviVex.Hmi.Properties
         /// <summary>Looks up a localized string similar to Slack cable.</summary>
         internal static string SlackCable { get { return ResourceManager.GetString("SlackCable", resourceCulture); } }
 
+        /// <summary>Looks up a localized string similar to Slack cable setup.</summary>
+        internal static string SlackCableSetup { get { return ResourceManager.GetString("SlackCableSetup", resourceCulture); } }
+
         /// <summary>Looks up a localized string similar to Smart arc number.</summary>
         internal static string SmartArcNumber { get { return ResourceManager.GetString("SmartArcNumber", resourceCulture); } }
 
@@ -864,6 +894,9 @@ namespace SelviVex.Hmi.Properties
 
         /// <summary>Looks up a localized string similar to Substation tap.</summary>
         internal static string SubstationTap { get { return ResourceManager.GetString("SubstationTap", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Substation tap SP.</summary>
+        internal static string SubstationTapSP { get { return ResourceManager.GetString("SubstationTapSP", resourceCulture); } }
 
         /// <summary>Looks up a localized string similar to System.</summary>
         internal static string System { get { return ResourceManager.GetString("System", resourceCulture); } }
