@@ -44,7 +44,7 @@ namespace SelviVex.Win.ConnMgr
         /// </summary>
         private UpgradeNotifier()
         {
-            _thread = new Thread(new ThreadStart(PublishUpgradeLog));
+            _thread = new Thread(() => { try { PublishUpgradeLog(); } catch (ThreadInterruptedException) { } });
             _thread.Name = "Upgrade Notifier";
         }
 
@@ -73,7 +73,8 @@ namespace SelviVex.Win.ConnMgr
             if (_thread.IsAlive)
             {
                 // Interrupt wakes the worker out of Thread.Sleep with ThreadInterruptedException,
-                // which ends the thread because nothing in it catches that exception.
+                // which the thread's start catches, so the thread ends (uncaught, it would end the
+                // whole service process).
                 _thread.Interrupt();
                 _running = false;
                 // Waits at most ten seconds, so the service stop is not blocked by a slow send.
@@ -83,9 +84,9 @@ namespace SelviVex.Win.ConnMgr
 
         private void PublishUpgradeLog()
         {
-            // BaseDirectory ends with a separator, so GetDirectoryName only strips it and the two
-            // GetParent calls climb two levels.
-            string appPath = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory);
+            // The separator BaseDirectory may end with is stripped, and the two GetParent calls
+            // climb two levels.
+            string appPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
             appPath = Directory.GetParent(appPath).FullName;        // Parent directory.
             appPath = Directory.GetParent(appPath).FullName;        // Application's directory.
 
@@ -143,11 +144,11 @@ namespace SelviVex.Win.ConnMgr
                                                                 upgradeLog;
                             _connMgr.PostMessage(message);
 
-                            Diagnostics.Logger.Instance.Publish(Diagnostics.Priority.INFO, DateTime.UtcNow, "Win.ConnMgr", "UpgradeLog sent to HMI.");
+                            Diagnostics.Logger.Instance.Publish(Diagnostics.Priority.Information, DateTime.UtcNow, "Win.ConnMgr", "UpgradeLog sent to HMI.");
                         }
                         catch (Exception ex)
                         {
-                            Diagnostics.Logger.Instance.Publish(Diagnostics.Priority.ERROR, DateTime.UtcNow, "Win.ConnMgr", ex);
+                            Diagnostics.Logger.Instance.Publish(Diagnostics.Priority.Error, DateTime.UtcNow, "Win.ConnMgr", ex);
                         }
                         finally
                         {
