@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using SelviVex.Diagnostics;
 using SelviVex.Data.DataAccess;
-using SelviVex.Hmi.Client.ConfigurationManagerService;
+using SelviVex.Win.ConfigurationCache.ConfigurationManagerService;
 using HmiRequestType = SelviVex.Hmi.Client.HmiRequestType;
 using SelviVex.LogPackage;
 using System.Threading;

@@ -562,6 +562,7 @@ namespace SelviVex.Win.ConfigurationCache
                     }
                     return;
                 case HmiRequestType.StoreModelRequest:
+                case HmiRequestType.ConfigurationClientRequest:     // the automatic backup: version, description, "Save"
                     message.Properties.Add("Version", args[0]);                         //Model
                     message.Properties.Add("Description", args[1]);                     //Description
                     // The third argument is optional and is passed on only when given.

@@ -14,6 +14,14 @@ namespace Regulator
         public static readonly string RegulatorId = "STANDIN-" + Environment.MachineName;
 
         private readonly Composite _root;
+        private readonly System.Collections.Generic.List<StoredVersion> _versions = new System.Collections.Generic.List<StoredVersion>();
+
+        private sealed class StoredVersion
+        {
+            public string CodeName;
+            public string Description;
+            public byte[] Package;
+        }
 
         public RegulatorModels()
         {
@@ -61,6 +69,18 @@ namespace Regulator
         {
             lock (_root)
                 return _root.GetValue(path);
+        }
+
+        /// <summary>Keeps the actual version as a stored version; returns its code name.</summary>
+        public string StoreVersion(string description)
+        {
+            byte[] package = Package();
+            lock (_versions)
+            {
+                string codeName = string.Format("V{0:0000}", _versions.Count + 1);
+                _versions.Add(new StoredVersion { CodeName = codeName, Description = description, Package = package });
+                return codeName;
+            }
         }
 
         /// <summary>The actual version: a .tgz holding model/NAME.bin (MessageHandler bytes) for every top model.</summary>

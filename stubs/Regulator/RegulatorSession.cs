@@ -74,6 +74,21 @@ namespace Regulator
                             PostMessage(answer);
                         }
                         break;
+                    case "ConfigurationClientRequest":
+                    case "StoreModelRequest":
+                    case "StoreVersion":
+                    case "CSM_StoreActualVersion":
+                        {
+                            // A backup of the models as they are now, kept under a new code name.
+                            string description = message.Properties.ContainsKey("Description") ? Convert.ToString(message.Properties["Description"]) : string.Empty;
+                            Composite answer = new Composite("VersionStored");
+                            answer.Properties.Add("Successful", true);
+                            string codeName = _host.Models.StoreVersion(description);
+                            answer.Properties.Add("CodeName", codeName);
+                            PostMessage(answer);
+                            Console.WriteLine("Regulator stand-in: version {0} stored ({1})", codeName, description);
+                        }
+                        break;
                     case "MessageReceived":
                         break;
                     default:
