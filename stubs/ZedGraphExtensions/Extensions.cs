@@ -23,11 +23,13 @@ namespace ZedGraph
         internal IPointEditor PointEditor;
         internal IGraphObjectEditor LineObjEditor, BoxObjEditor, TextObjEditor, ArrowObjEditor;
         internal string EditingUserCurve;
-        internal GraphStatistics Statistics = new GraphStatistics();
+        internal GraphStatistics Statistics;
         internal bool AllowDetachTimespan, ShowCurvesPointsValues;
         internal Point DragStartPt;
         internal bool Selecting;
         internal Ruler DraggedRuler;
+        internal CurveItem DraggedCurve;
+        internal int DraggedIndex;
         internal RangeSelectionEventHandler RangeSelectionEvent;
         internal Action<ZedGraphControl, Rectangle> PreZoomEvent;
         internal Action<ZedGraphControl, GraphPane, CurveItem, int, object> PointCustomEditEvent;
@@ -39,12 +41,18 @@ namespace ZedGraph
         private ControlState(ZedGraphControl c)
         {
             _c = c;
+            Statistics = new GraphStatistics(c);
             // ZedGraphControl raises Paint before it draws its panes: the extras go in first.
             c.Paint += (s, e) => { foreach (GraphPane p in c.MasterPane.PaneList) PaneExtras.Ensure(p); };
             c.MouseDownEvent += MouseDown;
             c.MouseMoveEvent += MouseMove;
             c.MouseUpEvent += MouseUp;
             c.DoubleClickEvent += DoubleClick;
+            c.ContextMenuBuilder += (s, menu, pt, state) =>
+            {
+                if (AllowDetachTimespan)
+                    menu.Items.Add("Detach timespan", null, (o, e) => DetachTimespan?.Invoke(c, EventArgs.Empty));
+            };
         }
 
         internal bool IsRangeAction { get { return ClickAction == ClickAction.RangeSelection || ClickAction == ClickAction.SelectRange || ClickAction == ClickAction.Range || ClickAction == ClickAction.Statistics; } }
@@ -57,13 +65,31 @@ namespace ZedGraph
             if (pane == null) return false;
             int i;
             foreach (Axis a in PaneExtras.Axes(pane))
-                if (a.Scale.FindNearestRuler(pane, a, e.Location, out i)) { DraggedRuler = a.Scale.Rulers[i]; return true; }
+                if (a.Scale.FindNearestRuler(pane, a, e.Location, out i) && a.Scale.Rulers[i].Editable) { DraggedRuler = a.Scale.Rulers[i]; return true; }
             if (IsRangeAction) { Selecting = true; return true; }
+            if (IsEditAction)
+            {
+                CurveItem curve; int index;
+                if (pane.FindNearestPoint(e.Location, out curve, out index) && curve is UserItem && Near(pane, curve, index, e.Location))
+                {
+                    DraggedCurve = curve; DraggedIndex = index;
+                    return true;
+                }
+            }
             return false;
+        }
+
+        internal bool IsEditAction { get { return ClickAction == ClickAction.EditCurve || ClickAction == ClickAction.EditUserCurve || ClickAction == ClickAction.AddEditDataPoint; } }
+
+        private static bool Near(GraphPane pane, CurveItem curve, int index, Point pt)
+        {
+            PointF p = pane.GeneralTransform(curve.Points[index].X, curve.Points[index].Y, CoordType.AxisXYScale);
+            return Math.Abs(p.X - pt.X) <= 5 && Math.Abs(p.Y - pt.Y) <= 5;
         }
 
         private bool MouseMove(ZedGraphControl sender, MouseEventArgs e)
         {
+            foreach (GraphPane p in sender.MasterPane.PaneList) p.MousePt = e.Location;
             if (DraggedRuler == null) return false;
             GraphPane pane = sender.MasterPane.FindChartRect(e.Location);
             if (pane == null) return true;
@@ -82,13 +108,35 @@ namespace ZedGraph
                 RulerEvent?.Invoke(sender, r);
                 return true;
             }
-            if (!Selecting) return false;
+            if (DraggedCurve != null)
+            {
+                CurveItem curve = DraggedCurve; DraggedCurve = null;
+                GraphPane p = sender.MasterPane.FindChartRect(e.Location);
+                if (p == null) return true;
+                double x, y;
+                p.ReverseTransform(e.Location, out x, out y);
+                if (Math.Abs(e.X - DragStartPt.X) > 2 || Math.Abs(e.Y - DragStartPt.Y) > 2)
+                    PointCustomEditEvent?.Invoke(sender, p, curve, DraggedIndex, new PointPair(x, y));
+                return true;
+            }
+            if (!Selecting)
+            {
+                if (e.Button == MouseButtons.Left && IsEditAction && !string.IsNullOrEmpty(EditingUserCurve)
+                    && Math.Abs(e.X - DragStartPt.X) <= 2 && Math.Abs(e.Y - DragStartPt.Y) <= 2)
+                {
+                    GraphPane p = sender.MasterPane.FindChartRect(e.Location);
+                    if (p != null) PointCustomEditEvent?.Invoke(sender, p, p.CurveList[EditingUserCurve], -1, (PointF)e.Location);
+                }
+                return false;
+            }
             Selecting = false;
             GraphPane pane = sender.MasterPane.FindChartRect(DragStartPt) ?? sender.GraphPane;
-            double x1, x2, y;
-            pane.ReverseTransform(DragStartPt, out x1, out y);
-            pane.ReverseTransform(e.Location, out x2, out y);
-            Statistics.RangeSelection = new RangeSelection(pane, x1, x2);
+            RangeSelection range = sender.MasterPane.Range;
+            range.Pane = pane;
+            range.Pt1 = DragStartPt;
+            range.Pt2 = e.Location;
+            Statistics.RangeSelection = range;
+            sender.Invalidate();
             Trigger(sender);
             return true;
         }
@@ -106,6 +154,30 @@ namespace ZedGraph
                     if (RulerEditor != null && RulerEditor.Edit(a.Scale, r) == DialogResult.OK) sender.Invalidate();
                     return true;
                 }
+            object nearest; int idx;
+            using (Graphics g = sender.CreateGraphics())
+                if (pane.FindNearestObject(e.Location, g, out nearest, out idx) && nearest is GraphObj && !(nearest is PaneExtras))
+                {
+                    IGraphObjectEditor editor = nearest is TextObj ? TextObjEditor : nearest is ArrowObj ? ArrowObjEditor
+                        : nearest is LineObj ? LineObjEditor : nearest is BoxObj ? BoxObjEditor : null;
+                    if (editor != null)
+                    {
+                        if (editor.Edit((GraphObj)nearest) == DialogResult.OK) sender.Invalidate();
+                        return true;
+                    }
+                }
+            CurveItem curve; int index;
+            if (PointEditor != null && pane.FindNearestPoint(e.Location, out curve, out index) && Near(pane, curve, index, e.Location))
+            {
+                PointPair newPt;
+                if (PointEditor.Edit(curve.Label.Text, curve.Points[index], out newPt) == DialogResult.OK)
+                {
+                    if (PointCustomEditEvent != null) PointCustomEditEvent(sender, pane, curve, index, newPt);
+                    else if (curve.Points is IPointListEdit) ((IPointListEdit)curve.Points)[index] = newPt;
+                    sender.Invalidate();
+                }
+                return true;
+            }
             return false;
         }
 
@@ -116,14 +188,18 @@ namespace ZedGraph
     }
 
     /// <summary>State per scale, axis, pane, curve and symbol.</summary>
-    internal class ScaleState2 { internal RulerList Rulers = new RulerList(); internal bool ShowCurvesColorStamp = true; }
+    internal class ScaleState2 { internal RulerList Rulers = new RulerList(); internal bool ShowCurvesColorStamp; }
     internal class PaneState { internal ColorAxis ZColorAxis; internal bool HideCursorLine; internal Point MousePt; }
     internal class LineObjState { internal bool IsSmooth; internal float SmoothTension = 0.5f; }
     internal class SymbolState { internal bool LastSymbolNormalDraw; internal CreateSymbolPath CreateSymbolHandler; }
-    internal class MasterState { internal RangeSelection Range; }
+    internal class MasterState
+    {
+        internal static readonly List<WeakReference> Known = new List<WeakReference>();
+        internal RangeSelection Range;
+    }
 
-    /// <summary>Makes a path of a custom symbol of a curve point.</summary>
-    public delegate System.Drawing.Drawing2D.GraphicsPath CreateSymbolPath(Graphics g, PointF center, float size, int index);
+    /// <summary>Makes the path of a curve's custom symbol for the pane being drawn (centred on 0,0, scaled by the symbol's size).</summary>
+    public delegate System.Drawing.Drawing2D.GraphicsPath CreateSymbolPath(Graphics g, GraphPane pane);
 
     internal static class Tables
     {
@@ -194,6 +270,7 @@ namespace ZedGraph
             public void TriggerRangeSelectionEvent(bool force)
             {
                 ControlState s = ControlState.Of(c);
+                if (s.Statistics.RangeSelection != null) s.Statistics.Calculate();
                 if (force || s.Statistics.RangeSelection != null) s.Trigger(c);
             }
 
@@ -309,6 +386,7 @@ namespace ZedGraph
                 }
             }
             public bool HideCursorLine { get { return Tables.Panes.GetOrCreateValue(pane).HideCursorLine; } set { Tables.Panes.GetOrCreateValue(pane).HideCursorLine = value; } }
+            /// <summary>Where the pointer last moved over the control that shows the pane.</summary>
             public Point MousePt { get { return Tables.Panes.GetOrCreateValue(pane).MousePt; } set { Tables.Panes.GetOrCreateValue(pane).MousePt = value; } }
         }
 
@@ -317,10 +395,16 @@ namespace ZedGraph
             public RulerList Rulers { get { return Tables.Scales.GetOrCreateValue(scale).Rulers; } }
             public bool ShowCurvesColorStamp { get { return Tables.Scales.GetOrCreateValue(scale).ShowCurvesColorStamp; } set { Tables.Scales.GetOrCreateValue(scale).ShowCurvesColorStamp = value; } }
 
-            /// <summary>Index of the ruler of this scale within 4 pixels of mousePt, in the pane that holds the scale.</summary>
+            /// <summary>Index of the ruler of this scale within 4 pixels of mousePt, in the drawn pane that holds the scale.</summary>
             public bool FindNearestRuler(Point mousePt, out int index)
             {
                 index = -1;
+                foreach (GraphPane pane in PaneExtras.KnownPanes())
+                {
+                    if (!pane.Chart.Rect.Contains(mousePt)) continue;
+                    foreach (Axis a in PaneExtras.Axes(pane))
+                        if (a.Scale == scale) return scale.FindNearestRuler(pane, a, mousePt, out index);
+                }
                 return false;
             }
 
@@ -330,6 +414,7 @@ namespace ZedGraph
                 RulerList rulers = scale.Rulers;
                 for (int i = 0; i < rulers.Count; i++)
                 {
+                    if (!rulers[i].IsVisible) continue;
                     float pix = scale.Transform(rulers[i].Value);
                     float d = axis is XAxis || axis is X2Axis ? Math.Abs(mousePt.X - pix) : Math.Abs(mousePt.Y - pix);
                     if (d <= 4) { index = i; return true; }
@@ -364,7 +449,25 @@ namespace ZedGraph
 
         extension(MasterPane master)
         {
-            public RangeSelection Range { get { return Tables.Masters.GetOrCreateValue(master).Range; } set { Tables.Masters.GetOrCreateValue(master).Range = value; } }
+            /// <summary>The selected X range of the chart (shaded on its pane while visible).</summary>
+            public RangeSelection Range
+            {
+                get
+                {
+                    if (Tables.Masters.GetOrCreateValue(master).Range == null) master.Range = new RangeSelection();
+                    return Tables.Masters.GetOrCreateValue(master).Range;
+                }
+                set
+                {
+                    MasterState s;
+                    if (!Tables.Masters.TryGetValue(master, out s))
+                    {
+                        s = Tables.Masters.GetOrCreateValue(master);
+                        lock (MasterState.Known) MasterState.Known.Add(new WeakReference(master));
+                    }
+                    s.Range = value;
+                }
+            }
 
             /// <summary>The scale under mousePt: the X scale of the pane whose chart holds the point.</summary>
             public Scale FindScale(Point mousePt)

@@ -8,16 +8,43 @@ using System.Drawing.Drawing2D;
 
 namespace ZedGraph
 {
-    internal class PaneExtras : GraphObj
+    internal class PaneExtras : GraphObj, ICloneable
     {
         private PaneExtras() : base(0, 0, CoordType.ChartFraction) { ZOrder = ZOrder.A_InFront; IsClippedToChartRect = false; }
         private PaneExtras(PaneExtras rhs) : base(rhs) { }
 
-        /// <summary>Puts the extras object into the pane's objects unless it is there.</summary>
+        private static readonly List<WeakReference> Known = new List<WeakReference>();
+
+        /// <summary>Puts the extras object (and the symbol hook behind the curves) into the pane's objects unless they are there.</summary>
         internal static void Ensure(GraphPane pane)
         {
             foreach (GraphObj o in pane.GraphObjList) if (o is PaneExtras) return;
             pane.GraphObjList.Add(new PaneExtras());
+            pane.GraphObjList.Add(new SymbolHook());
+            lock (Known)
+            {
+                Known.RemoveAll(w => !w.IsAlive);
+                Known.Add(new WeakReference(pane));
+            }
+        }
+
+        /// <summary>Panes that have been given the extras.</summary>
+        internal static List<GraphPane> KnownPanes()
+        {
+            var l = new List<GraphPane>();
+            lock (Known) foreach (var w in Known) { var p = w.Target as GraphPane; if (p != null) l.Add(p); }
+            return l;
+        }
+
+        /// <summary>Master panes known to hold this pane (those whose Range was set).</summary>
+        private static IEnumerable<MasterPane> RangeOwners(GraphPane pane)
+        {
+            lock (MasterState.Known)
+                foreach (var w in MasterState.Known)
+                {
+                    MasterPane m = w.Target as MasterPane;
+                    if (m != null && m.PaneList.Contains(pane)) yield return m;
+                }
         }
 
         internal static IEnumerable<Axis> Axes(GraphPane pane)
@@ -40,21 +67,75 @@ namespace ZedGraph
                 foreach (Ruler r in a.Scale.Rulers)
                 {
                     if (!r.IsVisible || r.Value < Math.Min(a.Scale.Min, a.Scale.Max) || r.Value > Math.Max(a.Scale.Min, a.Scale.Max)) continue;
-                    float pix = a.Scale.Transform(r.Value);
-                    using (Pen p = new Pen(r.Line.Color, r.Line.Width * scaleFactor) { DashStyle = r.Line.Style })
-                    {
-                        if (isX) g.DrawLine(p, pix, chart.Top, pix, chart.Bottom);
-                        else g.DrawLine(p, chart.Left, pix, chart.Right, pix);
-                    }
-                    if (!string.IsNullOrEmpty(r.Text))
-                        using (var b = new SolidBrush(r.Line.Color))
-                        using (var f = new Font("Tahoma", 8f * scaleFactor))
-                            g.DrawString(r.Text, f, b, isX ? pix + 2 : chart.Left + 2, isX ? chart.Top + 2 : pix - 12);
+                    DrawRuler(g, pane, r, isX, a is Y2Axis, a.Scale.Transform(r.Value), chart, scaleFactor);
                 }
             }
+            MasterState ms;
+            foreach (var entry in RangeOwners(pane))
+                if (Tables.Masters.TryGetValue(entry, out ms) && ms.Range != null && ms.Range.IsVisible && (ms.Range.Pane ?? entry.PaneList[0]) == pane
+                    && ms.Range.Pt1 != ms.Range.Pt2)
+                {
+                    float a = Math.Max(chart.Left, Math.Min(chart.Right, ms.Range.Pt1.X)), b = Math.Max(chart.Left, Math.Min(chart.Right, ms.Range.Pt2.X));
+                    using (var br = new SolidBrush(Color.FromArgb(50, Color.Orange)))
+                        g.FillRectangle(br, Math.Min(a, b), chart.Top, Math.Abs(b - a), chart.Height);
+                }
+            foreach (Axis a in Axes(pane))
+                if (!(a is XAxis) && a.IsVisible && a.Scale.ShowCurvesColorStamp) DrawColorStamps(g, pane, a, chart, scaleFactor);
             PaneState ps;
             if (Tables.Panes.TryGetValue(pane, out ps) && ps.ZColorAxis != null && ps.ZColorAxis.IsVisible)
                 DrawColorAxis(g, pane, ps.ZColorAxis, chart, scaleFactor);
+        }
+
+        /// <summary>The ruler's line across the chart, its symbol at the scale's edge and its label.</summary>
+        private static void DrawRuler(Graphics g, GraphPane pane, Ruler r, bool isX, bool right, float pix, RectangleF chart, float scaleFactor)
+        {
+            if (r.ShowLine && r.Line.IsVisible)
+                using (Pen p = new Pen(r.Line.Color, r.Line.Width * scaleFactor) { DashStyle = r.Line.Style })
+                {
+                    if (isX) g.DrawLine(p, pix, chart.Top, pix, chart.Bottom);
+                    else g.DrawLine(p, chart.Left, pix, chart.Right, pix);
+                }
+            float sx = isX ? pix : (right ? chart.Right : chart.Left), sy = isX ? chart.Top : pix;
+            if (r.Symbol != null && r.Symbol.IsVisible && r.Symbol.Type != SymbolType.None)
+                using (var path = r.Symbol.Type == SymbolType.UserDefined ? null : r.Symbol.MakePath(g, scaleFactor))
+                    if (path != null)
+                    {
+                        var state = g.Save();
+                        g.SmoothingMode = SmoothingMode.AntiAlias;
+                        g.TranslateTransform(sx, sy);
+                        if (isX) g.RotateTransform(180);
+                        using (var b = new SolidBrush(r.Symbol.Fill.Color)) g.FillPath(b, path);
+                        using (var p = new Pen(r.Symbol.Border.Color, r.Symbol.Border.Width)) g.DrawPath(p, path);
+                        g.Restore(state);
+                    }
+            if (r.IsLabelVisible && !string.IsNullOrEmpty(r.TooltipTitle))
+            {
+                Font f = r.LabelFont ?? new Font("Tahoma", 8f * scaleFactor);
+                SizeF size = g.MeasureString(r.TooltipTitle, f);
+                var box = new RectangleF(isX ? pix + r.LabelGap : chart.Left + r.LabelGap, isX ? chart.Top + r.LabelGap : pix - size.Height - r.LabelGap, size.Width, size.Height);
+                using (var b = new SolidBrush(r.LabelBackColor)) g.FillRectangle(b, box);
+                if (r.LabelBorder != null && r.LabelBorder.IsVisible)
+                    using (var p = new Pen(r.LabelBorder.Color, r.LabelBorder.Width)) g.DrawRectangle(p, box.X, box.Y, box.Width, box.Height);
+                using (var b = new SolidBrush(r.LabelForeColor)) g.DrawString(r.TooltipTitle, f, b, box.Location);
+                if (r.LabelFont == null) f.Dispose();
+            }
+        }
+
+        /// <summary>A small square in each colour of the curves on the axis, stacked inside the chart next to the axis top.</summary>
+        private static void DrawColorStamps(Graphics g, GraphPane pane, Axis a, RectangleF chart, float scaleFactor)
+        {
+            bool y2 = a is Y2Axis;
+            int n = 0;
+            float size = 8 * scaleFactor;
+            foreach (CurveItem c in pane.CurveList)
+            {
+                if (!c.IsVisible || c.IsY2Axis != y2) continue;
+                Axis own = y2 ? (Axis)pane.Y2AxisList[Math.Min(c.YAxisIndex, pane.Y2AxisList.Count - 1)] : pane.YAxisList[Math.Min(c.YAxisIndex, pane.YAxisList.Count - 1)];
+                if (own != a) continue;
+                float x = y2 ? chart.Right - size - 2 : chart.Left + 2;
+                using (var b = new SolidBrush(c.Color)) g.FillRectangle(b, x, chart.Top + 2 + n * (size + 2), size, size);
+                n++;
+            }
         }
 
         /// <summary>Bars of the distribution of the curves' values on the axis, along the chart's edge next to the axis.</summary>
@@ -121,5 +202,32 @@ namespace ZedGraph
         public override bool PointInBox(PointF pt, PaneBase pane, Graphics g, float scaleFactor) { return false; }
         public override void GetCoords(PaneBase pane, Graphics g, float scaleFactor, out string shape, out string coords) { shape = "rect"; coords = "0,0,0,0"; }
         public PaneExtras Clone() { return new PaneExtras(this); }
+        object ICloneable.Clone() { return Clone(); }
+    }
+
+    /// <summary>Sets the custom symbols of the pane's curves (Symbol.CreateSymbolHandler) just before the curves are drawn.</summary>
+    internal class SymbolHook : GraphObj, ICloneable
+    {
+        internal SymbolHook() : base(0, 0, CoordType.ChartFraction) { ZOrder = ZOrder.E_BehindCurves; IsClippedToChartRect = false; }
+        private SymbolHook(SymbolHook rhs) : base(rhs) { }
+
+        public override void Draw(Graphics g, PaneBase pb, float scaleFactor)
+        {
+            GraphPane pane = pb as GraphPane;
+            if (pane == null) return;
+            foreach (CurveItem c in pane.CurveList)
+            {
+                LineItem line = c as LineItem;
+                SymbolState s;
+                if (line == null || !Tables.Symbols.TryGetValue(line.Symbol, out s) || s.CreateSymbolHandler == null) continue;
+                line.Symbol.Type = SymbolType.UserDefined;
+                line.Symbol.UserSymbol = s.CreateSymbolHandler(g, pane);
+            }
+        }
+
+        public override bool PointInBox(PointF pt, PaneBase pane, Graphics g, float scaleFactor) { return false; }
+        public override void GetCoords(PaneBase pane, Graphics g, float scaleFactor, out string shape, out string coords) { shape = "rect"; coords = "0,0,0,0"; }
+        public SymbolHook Clone() { return new SymbolHook(this); }
+        object ICloneable.Clone() { return Clone(); }
     }
 }
