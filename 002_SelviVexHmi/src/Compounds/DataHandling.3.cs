@@ -13,6 +13,7 @@ using SelviVex.Widgets.Data;
 
 using SelviVex.Widgets;
 using ZedGraph;
+using AxisType = SelviVex.Widgets.Data.AxisType;
 using SelviVex.Hmi.Properties;
 using SelviVex.Hmi.Dialogs;
 
@@ -107,9 +108,9 @@ namespace SelviVex.Hmi.Compounds
                         bool wasHistogram = _mode == ChartType.Histogram;
 
                         _mode = ChartType.Scatter;
-                        graphCustomTrendings.CurvesRendering = CurvesRendering.XY;
+                        graphCustomTrendings.CurvesRendering = CurvesRendering.Symbols;
                         graphCustomTrendings.RightAutoScroll = false;
-                        graphCustomTrendings.XAxisType = AxisType.Value;
+                        graphCustomTrendings.XAxisType = AxisType.Linear;
                         graphCustomTrendings.XTickValuesFormat = "0.###";
 
                         // The fourth argument is false for all four pencils here. The variables
@@ -174,7 +175,7 @@ namespace SelviVex.Hmi.Compounds
                         // Switch to Trend
                         _mode = ChartType.Trend;
                         graphCustomTrendings.XAxisName = string.Empty;
-                        graphCustomTrendings.CurvesRendering = CurvesRendering.Curves;
+                        graphCustomTrendings.CurvesRendering = CurvesRendering.Line;
                         // Auto-scroll and X autoscale are mutually exclusive. Both follow
                         // btnAutoScale, so only one of them is active at a time.
                         graphCustomTrendings.RightAutoScroll = btnAutoScale.Checked == false;
@@ -206,7 +207,7 @@ namespace SelviVex.Hmi.Compounds
                 case ChartType.Histogram:
                     // Drag-select is not kept in histogram mode. The combo is invalidated so it
                     // repaints to reflect the changed click action.
-                    if (graphCustomTrendings.ClickAction == ClickAction.Drag_Select)
+                    if (graphCustomTrendings.ClickAction == ClickAction.Statistics)
                     {
                         graphCustomTrendings.ClickAction = ClickAction.None;
                         cmbChartType.Invalidate();
@@ -235,8 +236,8 @@ namespace SelviVex.Hmi.Compounds
                     // Switch all Pencil to Histogram
                     _mode = ChartType.Histogram;
                     graphCustomTrendings.XAxisName = string.Empty;
-                    graphCustomTrendings.CurvesRendering = CurvesRendering.Bars;
-                    graphCustomTrendings.XAxisType = AxisType.Value;
+                    graphCustomTrendings.CurvesRendering = CurvesRendering.Histogram;
+                    graphCustomTrendings.XAxisType = AxisType.Linear;
                     graphCustomTrendings.RightAutoScroll = false;
                     graphCustomTrendings.XTickValuesFormat = "0.0";
                     // A histogram always autoscales X and never has its scaling applied, so
@@ -299,9 +300,9 @@ namespace SelviVex.Hmi.Compounds
                     bool wasHistogramXY = _mode == ChartType.Histogram;
 
                     _mode = ChartType.XYColor;
-                    graphCustomTrendings.CurvesRendering = CurvesRendering.XYC;
+                    graphCustomTrendings.CurvesRendering = CurvesRendering.SymbolsZValue;
                     graphCustomTrendings.RightAutoScroll = false;
-                    graphCustomTrendings.XAxisType = AxisType.Value;
+                    graphCustomTrendings.XAxisType = AxisType.Linear;
                     graphCustomTrendings.XTickValuesFormat = "0.###";
 
                     SelectVariable(pencil1XYC, 1, false);
@@ -314,7 +315,7 @@ namespace SelviVex.Hmi.Compounds
                     // the selected pencil-3 phase at the maximum. If no phase is checked, the
                     // maximum is Color.Empty.
                     pencil3XYC.AdditionalData.MinRangeColor = graphCustomTrendings.ZColorAxisScaleMinColor =
-                        SelviVex.Common.Util.InvertColor(graphCustomTrendings.BackColor);
+                        SelviVex.Hmi.Util.InvertColor(graphCustomTrendings.BackColor);
 
                     pencil3XYC.AdditionalData.MaxRangeColor = graphCustomTrendings.ZColorAxisScaleMaxColor =
                         rdbPencil3Ph1.Checked ? rdbPencil3Ph1.ForeColor : rdbPencil3Ph2.Checked ? rdbPencil3Ph2.ForeColor :
@@ -736,9 +737,9 @@ namespace SelviVex.Hmi.Compounds
                 /// Won't be able to draw selection box until this event fires again,
                 /// and user clicks once more
                 ClickAction currentClickAction = (ClickAction)cmbClickAction.SelectedIndex;
-                if (currentClickAction == ClickAction.Drag_Select)
+                if (currentClickAction == ClickAction.Statistics)
                 {
-                    graphCustomTrendings.InnerZedGraph.RangeSelectionEvent -= new ZedGraph.ZedGraphControl.RangeSelectionEventHandler(RangeSelected);
+                    graphCustomTrendings.InnerZedGraph.RangeSelectionEvent -= new ZedGraph.RangeSelectionEventHandler(RangeSelected);
                     Statistics.DisposeStatistics(graphCustomTrendings);
                 }
                 // A condition with the same variable, phase and comparison is rejected with a
@@ -764,9 +765,9 @@ namespace SelviVex.Hmi.Compounds
             ClickAction currentClickAction = (ClickAction)cmbClickAction.SelectedIndex;
             // Drag-select is torn down as in adding a condition, even when nothing is selected for
             // removal.
-            if (currentClickAction == ClickAction.Drag_Select)
+            if (currentClickAction == ClickAction.Statistics)
             {
-                graphCustomTrendings.InnerZedGraph.RangeSelectionEvent -= new ZedGraph.ZedGraphControl.RangeSelectionEventHandler(RangeSelected);
+                graphCustomTrendings.InnerZedGraph.RangeSelectionEvent -= new ZedGraph.RangeSelectionEventHandler(RangeSelected);
                 Statistics.DisposeStatistics(graphCustomTrendings);
             }
             if (lstConditions.SelectedItems.Count > 0)

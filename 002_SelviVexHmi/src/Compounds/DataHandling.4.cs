@@ -332,7 +332,7 @@ namespace SelviVex.Hmi.Compounds
                 graphCustomTrendings.RightAutoScroll = false;
                 graphCustomTrendings.XAxisScaleAuto = true;
             }
-            else if (_mode == ChartType.Trending)
+            else if (_mode == ChartType.Trend)
             {
                 graphCustomTrendings.RightAutoScroll = true;
             }
@@ -349,7 +349,7 @@ namespace SelviVex.Hmi.Compounds
             // Autoscale is offered only when not zoomed, and never for histogram, scatter or
             // XY-colour charts.
             btnAutoScale.Enabled = !graphCustomTrendings.Zoomed && _mode != ChartType.Histogram && _mode != ChartType.Scatter && _mode != ChartType.XYColor;
-            if (_mode == ChartType.Trending)
+            if (_mode == ChartType.Trend)
             {
                 // While zoomed, trending stops auto-scrolling so the zoomed window stays put.
                 graphCustomTrendings.RightAutoScroll = !graphCustomTrendings.Zoomed;

@@ -78,10 +78,10 @@ namespace SelviVex.Hmi.Compounds
             string varname2 = (varName.Length >= 3) ? varName[2] : string.Empty;
             string varname3 = (varName.Length >= 4) ? varName[3] : string.Empty;
 
-            SelviVex.Hmi.Client.ModelManager.Instance.Unsubscribe(dply1);
-            SelviVex.Hmi.Client.ModelManager.Instance.Unsubscribe(dply2);
-            SelviVex.Hmi.Client.ModelManager.Instance.Unsubscribe(dply3);
-            SelviVex.Hmi.Client.ModelManager.Instance.Unsubscribe(dply4);
+            SelviVex.Hmi.Client.ModelManager.Instance.Unsubscribe((SelviVex.Widgets.Data.IDataDisplay)dply1);
+            SelviVex.Hmi.Client.ModelManager.Instance.Unsubscribe((SelviVex.Widgets.Data.IDataDisplay)dply2);
+            SelviVex.Hmi.Client.ModelManager.Instance.Unsubscribe((SelviVex.Widgets.Data.IDataDisplay)dply3);
+            SelviVex.Hmi.Client.ModelManager.Instance.Unsubscribe((SelviVex.Widgets.Data.IDataDisplay)dply4);
             // Dply4 is never subscribed, so it is zeroed here rather than left showing a value
             // from the previous variable.
             dply4.Value = 0;
@@ -164,9 +164,9 @@ namespace SelviVex.Hmi.Compounds
                         }
                     }
 
-                    SelviVex.Hmi.Client.ModelManager.Instance.Subscribe(dply1);
-                    SelviVex.Hmi.Client.ModelManager.Instance.Subscribe(dply2);
-                    SelviVex.Hmi.Client.ModelManager.Instance.Subscribe(dply3);
+                    SelviVex.Hmi.Client.ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dply1);
+                    SelviVex.Hmi.Client.ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dply2);
+                    SelviVex.Hmi.Client.ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dply3);
 
                     dply1.Visible = dply2.Visible = dply3.Visible = true;
                     dply4.Visible = true;
@@ -226,7 +226,7 @@ namespace SelviVex.Hmi.Compounds
                         }
                     }
 
-                    SelviVex.Hmi.Client.ModelManager.Instance.Subscribe(dply1);
+                    SelviVex.Hmi.Client.ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dply1);
                 }
             }
 
@@ -415,7 +415,7 @@ namespace SelviVex.Hmi.Compounds
                 // Curves in other modes fall through with no action.
                 if (_threePhaseView && ckb.Text == ckbPencil1Ph2.Text)
                 {
-                    if (_mode == SelviVex.Hmi.ChartType.Standard)
+                    if (_mode == SelviVex.Hmi.ChartType.Trend)
                     {
                         if (ckb.Checked)
                             graphCustomTrendings.ShowCurveSec1(varPath, ckb.ForeColor, yAxisName);
@@ -440,7 +440,7 @@ namespace SelviVex.Hmi.Compounds
                 }
                 else if (_threePhaseView && ckb.Text == ckbPencil1Ph3.Text)
                 {
-                    if (_mode == SelviVex.Hmi.ChartType.Standard)
+                    if (_mode == SelviVex.Hmi.ChartType.Trend)
                     {
                         if (ckb.Checked)
                             graphCustomTrendings.ShowCurveSec2(varPath, ckb.ForeColor, yAxisName);

@@ -36,7 +36,7 @@ namespace SelviVex.Hmi.Compounds
 
                     // The frequency filter is applied only in Trending mode. Other modes keep
                     // whatever filter value the axis already had.
-                    if(_mode == ChartType.Trending)
+                    if(_mode == ChartType.Trend)
                     {
                         graphCustomTrendings.YAxisFreqFilter = pencil1.FreqFilter;
                     }
@@ -49,7 +49,7 @@ namespace SelviVex.Hmi.Compounds
                         graphCustomTrendings.YAxisScaleMaxSec1 = pencil1.MaxValue;
                         graphCustomTrendings.YAxisScaleAutoSec1 = pencil1.Auto;
                         
-                        if(_mode == ChartType.Trending)
+                        if(_mode == ChartType.Trend)
                         {
                             graphCustomTrendings.YAxisFreqFilterSec1 = pencil1.FreqFilter;
                         }
@@ -58,7 +58,7 @@ namespace SelviVex.Hmi.Compounds
                         graphCustomTrendings.YAxisScaleMaxSec2 = pencil1.MaxValue;
                         graphCustomTrendings.YAxisScaleAutoSec2 = pencil1.Auto;
                         
-                        if(_mode == ChartType.Trending)
+                        if(_mode == ChartType.Trend)
                         {
                             graphCustomTrendings.YAxisFreqFilterSec2 = pencil1.FreqFilter;
                         }
@@ -80,7 +80,7 @@ namespace SelviVex.Hmi.Compounds
                     graphCustomTrendings.YAxis2ScaleMin = pencil2.MinValue;
                     graphCustomTrendings.YAxis2ScaleAuto = pencil2.Auto;
 
-                    if(_mode == ChartType.Trending)
+                    if(_mode == ChartType.Trend)
                     {
                         graphCustomTrendings.YAxis2FreqFilter = pencil2.FreqFilter;
                     }
@@ -91,7 +91,7 @@ namespace SelviVex.Hmi.Compounds
                         graphCustomTrendings.YAxis2ScaleMaxSec1 = pencil2.MaxValue;
                         graphCustomTrendings.YAxis2ScaleAutoSec1 = pencil2.Auto;
 
-                        if(_mode == ChartType.Trending)
+                        if(_mode == ChartType.Trend)
                         {
                             graphCustomTrendings.YAxis2FreqFilterSec1 = pencil2.FreqFilter;
                         }
@@ -100,7 +100,7 @@ namespace SelviVex.Hmi.Compounds
                         graphCustomTrendings.YAxis2ScaleMaxSec2 = pencil2.MaxValue;
                         graphCustomTrendings.YAxis2ScaleAutoSec2 = pencil2.Auto;
 
-                        if(_mode == ChartType.Trending)
+                        if(_mode == ChartType.Trend)
                         {
                             graphCustomTrendings.YAxis2FreqFilterSec2 = pencil2.FreqFilter;
                         }
@@ -112,7 +112,7 @@ namespace SelviVex.Hmi.Compounds
             // the Y2 axis in Trending mode.
             if(pencil3 != null)
             {
-                if(_mode == ChartType.Trending)
+                if(_mode == ChartType.Trend)
                 {
                     graphCustomTrendings.Y2AxisFreqFilter = pencil3.FreqFilter;
                 }
@@ -168,7 +168,7 @@ namespace SelviVex.Hmi.Compounds
                     graphCustomTrendings.Y2AxisScaleMaxSec1 = pencil3.MaxValue;
                     graphCustomTrendings.Y2AxisScaleAutoSec1 = pencil3.Auto;
 
-                    if(_mode == ChartType.Trending)
+                    if(_mode == ChartType.Trend)
                     {
                         graphCustomTrendings.Y2AxisFreqFilterSec1 = pencil3.FreqFilter;
                     }
@@ -176,7 +176,7 @@ namespace SelviVex.Hmi.Compounds
                     graphCustomTrendings.Y2AxisScaleMinSec2 = pencil3.MinValue;
                     graphCustomTrendings.Y2AxisScaleMaxSec2 = pencil3.MaxValue;
                     graphCustomTrendings.Y2AxisScaleAutoSec2 = pencil3.Auto;
-                    if(_mode == ChartType.Trending)
+                    if(_mode == ChartType.Trend)
                     {
                         graphCustomTrendings.Y2AxisFreqFilterSec2 = pencil3.FreqFilter;
                     }
@@ -189,7 +189,7 @@ namespace SelviVex.Hmi.Compounds
                 graphCustomTrendings.Y2Axis2ScaleMax = pencil4.MaxValue;
                 graphCustomTrendings.Y2Axis2ScaleMin = pencil4.MinValue;
                 graphCustomTrendings.Y2Axis2ScaleAuto = pencil4.Auto;
-                if(_mode == ChartType.Trending)
+                if(_mode == ChartType.Trend)
                 {
                     graphCustomTrendings.Y2Axis2FreqFilter = pencil4.FreqFilter;
                 }
@@ -199,7 +199,7 @@ namespace SelviVex.Hmi.Compounds
                     graphCustomTrendings.Y2Axis2ScaleMinSec1 = pencil4.MinValue;
                     graphCustomTrendings.Y2Axis2ScaleMaxSec1 = pencil4.MaxValue;
                     graphCustomTrendings.Y2Axis2ScaleAutoSec1 = pencil4.Auto;
-                    if(_mode == ChartType.Trending)
+                    if(_mode == ChartType.Trend)
                     {
                         graphCustomTrendings.Y2Axis2FreqFilterSec1 = pencil4.FreqFilter;
                     }
@@ -207,7 +207,7 @@ namespace SelviVex.Hmi.Compounds
                     graphCustomTrendings.Y2Axis2ScaleMinSec2 = pencil4.MinValue;
                     graphCustomTrendings.Y2Axis2ScaleMaxSec2 = pencil4.MaxValue;
                     graphCustomTrendings.Y2Axis2ScaleAutoSec2 = pencil4.Auto;
-                    if(_mode == ChartType.Trending)
+                    if(_mode == ChartType.Trend)
                     {
                         graphCustomTrendings.Y2Axis2FreqFilterSec2 = pencil4.FreqFilter;
                     }

@@ -33,7 +33,7 @@ namespace SelviVex.Hmi.Compounds
             if (_lastClickActionIndex == (int)clickAction) return;
             if (clickAction == ClickAction.Statistics)
             {
-                if (_mode == ChartType.Trending)
+                if (_mode == ChartType.Trend)
                 {                  
                     graphCustomTrendings.Range.IsEditable = true;
                     #region Obtengo los límites de dibujado y los asigno al range
@@ -590,7 +590,7 @@ namespace SelviVex.Hmi.Compounds
             }
             catch (Exception ex)
             {
-                Logger.Instance.Publish(Priority.Normal, TimeClient.Instance.DateTimeUtcNow, "HMI.DataHandling.TimeFilter", ex);
+                Logger.Instance.Publish(Priority.Medium, TimeClient.Instance.DateTimeUtcNow, "HMI.DataHandling.TimeFilter", ex);
                 MessagePopup.Show(string.Format(Hmi.Properties.Messages.FilterTimeInvalidSelection, index1, index2, timestamps != null ? timestamps.Length : 0));
                 return;
             }
@@ -678,9 +678,9 @@ namespace SelviVex.Hmi.Compounds
             #region Mientras el Auto escalamiento se mantenga activado, haga lo más necesario en la transición
             // Auto scroll and auto x-scale are only on while the chart is in trending mode with
             // auto scale checked.
-            graphCustomTrendings.RightAutoScroll = (_mode == ChartType.Trending &&
+            graphCustomTrendings.RightAutoScroll = (_mode == ChartType.Trend &&
                 (bool)btnAutoScale.Checked == true);
-            graphCustomTrendings.XAxisScaleAuto = (_mode == ChartType.Trending &&
+            graphCustomTrendings.XAxisScaleAuto = (_mode == ChartType.Trend &&
                 (bool)btnAutoScale.Checked == true);
             #endregion Mientras el Auto escalamiento se mantenga activado, haga lo más necesario en la transición
             if (graphCustomTrendings.RightAutoScroll)

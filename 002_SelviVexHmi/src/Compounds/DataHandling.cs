@@ -266,7 +266,7 @@ namespace SelviVex.Hmi.Compounds
       }
       cmbChartType.SelectedIndex = 0;
       // Se guardan los valores para el Click Action de los cursores del grafico.
-      foreach (ClickAction ca in ClickAction.GetValue())
+      foreach (ClickAction ca in (ClickAction[])Enum.GetValues(typeof(ClickAction)))
       {
         if (ca != ClickAction.ZoomIn && ca != ClickAction.ZoomIn)
           this.cmbClickAction.Items.Add(ca);

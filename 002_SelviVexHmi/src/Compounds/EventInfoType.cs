@@ -149,7 +149,7 @@ namespace SelviVex.Hmi.Compounds
                     eventInfo.QNXName = strValue;
 
                     strValue = xpNodeItorEventType.Current.GetAttribute("WinName", string.Empty);
-                    string name = SelviVex.Hmi.Compounds.Util.Translate(strValue);
+                    string name = SelviVex.Hmi.Util.Translate(strValue);
                     // Falls back to the raw WinName when Translate gives null or empty, so
                     // EventName is empty only if WinName is.
                     eventInfo.EventName = string.IsNullOrEmpty(name) ? strValue : name;

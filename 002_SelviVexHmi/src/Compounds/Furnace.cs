@@ -53,13 +53,13 @@ namespace SelviVex.Hmi.Compounds
             electrode.Top = Convert.ToInt32(limitedValue * ScreenManager.Instance.ScaleFactor.Height);
             switch (phase)
             {
-                case RegulatorPhase.P1:
+                case RegulatorPhase.Phase1:
                     electrode.Left = Convert.ToInt32((_eletctrodeCenter - _eletctrodeSeparation) * ScreenManager.Instance.ScaleFactor.Width);
                     break;
-                case RegulatorPhase.P2:
+                case RegulatorPhase.Phase2:
                     electrode.Left = Convert.ToInt32((_eletctrodeCenter) * ScreenManager.Instance.ScaleFactor.Width);
                     break;
-                case RegulatorPhase.P3:
+                case RegulatorPhase.Phase3:
                     electrode.Left = Convert.ToInt32((_eletctrodeCenter + _eletctrodeSeparation) * ScreenManager.Instance.ScaleFactor.Width);
                     break;
             }
@@ -79,19 +79,19 @@ namespace SelviVex.Hmi.Compounds
         {
             // The mapped value is rounded to a whole unit before clamping.
             adjustPosition(Convert.ToInt32(Convert.ToDouble(dplyElectrodePositionPh1.Value) * _multiplier + _offset),
-                          electrode1, RegulatorPhase.P1);
+                          electrode1, RegulatorPhase.Phase1);
         }
 
         private void dplyElectrodePositionPh2_ValueChanged(object sender, EventArgs e)
         {
             adjustPosition(Convert.ToInt32(Convert.ToDouble(dplyElectrodePositionPh2.Value) * _multiplier + _offset),
-                           electrode2, RegulatorPhase.P2);
+                           electrode2, RegulatorPhase.Phase2);
         }
 
         private void dplyElectrodePositionPh3_ValueChanged(object sender, EventArgs e)
         {
             adjustPosition(Convert.ToInt32(Convert.ToDouble(dplyElectrodePositionPh3.Value) * _multiplier + _offset),
-                          electrode3, RegulatorPhase.P3);
+                          electrode3, RegulatorPhase.Phase3);
         }
 
         private void Furnace_Load(object sender, EventArgs e)

@@ -140,7 +140,7 @@ namespace SelviVex.Hmi
                     long id = Convert.ToInt64(heat.GetAttribute("Id"), Inv);
                     if (_skip.Contains(SkipKey(id, start)))
                         continue;
-                    TimeStampSerie.Add(SelviVex.Widgets.CustomZedGraph.CustomZedGraph.DateTimeToCustomFormat(TimeClient.Instance.ToLocalTime(start)));
+                    TimeStampSerie.Add(SelviVex.Widgets.Data.CustomZedGraph.DateTimeToCustomFormat(TimeClient.Instance.ToLocalTime(start)));
                     HeatNumberSerie.Add(id);
                     for (int i = 2; i < fields.Count; i++)
                     {

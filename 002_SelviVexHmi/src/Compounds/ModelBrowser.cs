@@ -257,7 +257,7 @@ namespace SelviVex.Hmi.Compounds
             }
             catch (Exception ex)
             {
-                Logger.Instance.Publish(Priority.HIGH, TimeClient.Instance.DateTimeUtcNow, ex, false, true);
+                Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, ex, false, true);
             }
         }
 
@@ -324,7 +324,7 @@ namespace SelviVex.Hmi.Compounds
             }
             catch (Exception ex)
             {
-                Logger.Instance.Publish(Priority.HIGH, TimeClient.Instance.DateTimeUtcNow, ex, false, true);
+                Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, ex, false, true);
             }
         }
 

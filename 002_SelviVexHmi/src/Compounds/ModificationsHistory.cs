@@ -179,7 +179,7 @@ namespace SelviVex.Hmi.Compounds
                         // Column 0 is overwritten with local, culture-formatted text, which
                         // changes the caller's array. The original DateTime goes into Tag so that
                         // sorting does not depend on the display format.
-                        item[0] = Client.Util.ToLocalTime(modTimeStamp).ToString(CultureInfo.CurrentCulture);
+                        item[0] = SelviVex.Hmi.Util.ToLocalTime(modTimeStamp).ToString(CultureInfo.CurrentCulture);
 
                         ListViewItem lvItem = new ListViewItem(item);
                         lvItem.Tag = modTimeStamp;

@@ -166,10 +166,10 @@ namespace SelviVex.Hmi.Compounds
         /// </summary>
         private void rdbACFrequency_Click(object sender, EventArgs e)
         {
-            ACFrequency freq = ACFrequency.Hz60;
+            ACFrequency freq = ACFrequency.Freq60Hz;
             if (this.rdb50Hz.Checked)
             {
-                freq = ACFrequency.Hz50;
+                freq = ACFrequency.Freq50Hz;
             }
             ModelManager.Instance.SetValue(dplyACFrequency.DataSourcePath, (int)freq);
             DataInputIOConfig_ValueChangedUI(sender, e);
@@ -183,10 +183,10 @@ namespace SelviVex.Hmi.Compounds
         {
             switch ((ACFrequency)dplyACFrequency.Value)
             {
-                case ACFrequency.Hz50:
+                case ACFrequency.Freq50Hz:
                     rdb50Hz.Checked = true;
                     break;
-                case ACFrequency.Hz60:
+                case ACFrequency.Freq60Hz:
                     rdb60Hz.Checked = true;
                     break;
             }
@@ -285,7 +285,7 @@ namespace SelviVex.Hmi.Compounds
         /// </summary>
         private void rdbSpareChannel_Click(object sender, EventArgs e)
         {
-            RegulatorPhase phase = RegulatorPhase.None;
+            RegulatorPhase phase = RegulatorPhase.Undefined;
             if (rdbSpareChannelPhase1.Checked)
             {
                 phase = RegulatorPhase.Phase1;
@@ -321,7 +321,7 @@ namespace SelviVex.Hmi.Compounds
                 case RegulatorPhase.Phase3:
                     rdbSpareChannelPhase3.Checked = true;
                     break;
-                case RegulatorPhase.None:
+                case RegulatorPhase.Undefined:
                     rdbSpareChannelUnused.Checked = true;
                     break;
             }
@@ -363,7 +363,7 @@ namespace SelviVex.Hmi.Compounds
         /// </summary>
         private void rdbSpareProportional_Click(object sender, EventArgs e)
         {
-            RegulatorPhase phase = RegulatorPhase.None;
+            RegulatorPhase phase = RegulatorPhase.Undefined;
             if (rdbSpareProportionalPhase1.Checked)
             {
                 phase = RegulatorPhase.Phase1;
@@ -396,7 +396,7 @@ namespace SelviVex.Hmi.Compounds
                 case RegulatorPhase.Phase3:
                     rdbSpareProportionalPhase3.Checked = true;
                     break;
-                case RegulatorPhase.None:
+                case RegulatorPhase.Undefined:
                     rdbSpareProportionalUnused.Checked = true;
                     break;
             }
@@ -434,7 +434,7 @@ namespace SelviVex.Hmi.Compounds
         /// </summary>
         private void rdbSpareBlocking_Click(object sender, EventArgs e)
         {
-            RegulatorPhase phase = RegulatorPhase.None;
+            RegulatorPhase phase = RegulatorPhase.Undefined;
             if (rdbSpareBlockingPhase1.Checked)
             {
                 phase = RegulatorPhase.Phase1;
@@ -467,7 +467,7 @@ namespace SelviVex.Hmi.Compounds
                 case RegulatorPhase.Phase3:
                     rdbSpareBlockingPhase3.Checked = true;
                     break;
-                case RegulatorPhase.None:
+                case RegulatorPhase.Undefined:
                     rdbSpareBlockingUnused.Checked = true;
                     break;
             }
@@ -504,7 +504,7 @@ namespace SelviVex.Hmi.Compounds
         /// </summary>
         private void rdbSpareFastRaise_Click(object sender, EventArgs e)
         {
-            RegulatorPhase phase = RegulatorPhase.None;
+            RegulatorPhase phase = RegulatorPhase.Undefined;
             if (rdbSpareFastRaisePhase1.Checked)
             {
                 phase = RegulatorPhase.Phase1;
@@ -537,7 +537,7 @@ namespace SelviVex.Hmi.Compounds
                 case RegulatorPhase.Phase3:
                     rdbSpareFastRaisePhase3.Checked = true;
                     break;
-                case RegulatorPhase.None:
+                case RegulatorPhase.Undefined:
                     rdbSpareFastRaiseUnused.Checked = true;
                     break;
             }

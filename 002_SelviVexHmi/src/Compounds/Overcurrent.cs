@@ -715,16 +715,16 @@ namespace SelviVex.Hmi.Compounds
             {
                 try
                 {
-                    ModelManager.Instance.Subscribe(dplyCurrentPhase1);
-                    ModelManager.Instance.Subscribe(dplyCurrentPhase2);
-                    ModelManager.Instance.Subscribe(dplyCurrentPhase3);
+                    ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dplyCurrentPhase1);
+                    ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dplyCurrentPhase2);
+                    ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dplyCurrentPhase3);
 
                     // The tap display subscribes only when a tap path was set before Load, so
                     // setting TapDataSourcePath later has no effect.
                     if (!string.IsNullOrEmpty(_baseTapPath))
                     {
                         dplyActualTap.DataSourcePath = _baseTapPath;
-                        ModelManager.Instance.Subscribe(dplyActualTap);
+                        ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dplyActualTap);
                     }
 
                     ScreenManager.SetShortNamePhaseLabels(ckbPhase1, ckbPhase2, ckbPhase3);
@@ -1209,7 +1209,7 @@ namespace SelviVex.Hmi.Compounds
                 }
                 catch (Exception ex)
                 {
-                    Logger.Instance.Publish(Priority.ApplicationError, TimeClient.Instance.DateTimeUtcNow, ex);
+                    Logger.Instance.Publish(Priority.Error, TimeClient.Instance.DateTimeUtcNow, ex);
                 }
             }
         }

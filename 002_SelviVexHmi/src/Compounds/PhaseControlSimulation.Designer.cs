@@ -1123,14 +1123,14 @@ namespace SelviVex.Hmi.Compounds {
             this.btnStepDuration.Format = "0";
             this.btnStepDuration.MaxValue = "8000";
             this.btnStepDuration.Name = "btnStepDuration";
-            this.btnStepDuration.NumericType = SelviVex.Widgets.Data.NumericType.Int32;
+            this.btnStepDuration.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
             // 
             // btnStepPosition
             // 
             resources.ApplyResources(this.btnStepPosition, "btnStepPosition");
             this.btnStepPosition.Format = "0";
             this.btnStepPosition.Name = "btnStepPosition";
-            this.btnStepPosition.NumericType = SelviVex.Widgets.Data.NumericType.Int32;
+            this.btnStepPosition.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
             // 
             // btnStepAmplitude
             // 
@@ -1372,7 +1372,7 @@ namespace SelviVex.Hmi.Compounds {
             this.graphSimulation.PointValueFormat = "0.####";
             this.graphSimulation.RightAutoScroll = false;
             this.graphSimulation.ShowCurvesColorStamp = true;
-            this.graphSimulation.ThreePhaseLayout = ZedGraph.PaneLayout.ThreeRows;
+            this.graphSimulation.ThreePhaseLayout = ZedGraph.PaneLayout.SingleColumn;
             this.toolTipPoint.SetToolTip(this.graphSimulation, resources.GetString("graphSimulation.ToolTip"));
             this.graphSimulation.XAxisType = SelviVex.Widgets.Data.AxisType.Linear;
             this.graphSimulation.XTickValuesFormat = "0.#";

@@ -11,6 +11,7 @@ using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 
 using ZedGraph;
+using AxisType = SelviVex.Widgets.Data.AxisType;
 
 namespace SelviVex.Hmi.Compounds
 {
@@ -85,7 +86,7 @@ namespace SelviVex.Hmi.Compounds
                     bool histogramModeScatter = _mode == ChartType.Histogram;
                     _mode = ChartType.Scatter;
 
-                    graphCustomTrendings.CurvesRendering = CurvesRendering.Scatter;
+                    graphCustomTrendings.CurvesRendering = CurvesRendering.Symbols;
                     graphCustomTrendings.RightAutoScroll = false;
                     graphCustomTrendings.XAxisType = AxisType.Linear;
                     graphCustomTrendings.XTickValuesFormat = "0.###";
@@ -135,7 +136,7 @@ namespace SelviVex.Hmi.Compounds
                     _mode = ChartType.Trend;
                     graphCustomTrendings.XAxisName = string.Empty;
 
-                    graphCustomTrendings.CurvesRendering = CurvesRendering.Lines;
+                    graphCustomTrendings.CurvesRendering = CurvesRendering.Line;
                     // Auto scroll and auto scale are opposites: the view scrolls with new data
                     // only while manual scaling is selected.
                     graphCustomTrendings.RightAutoScroll = !btnAutoScale.Checked;
@@ -185,7 +186,7 @@ namespace SelviVex.Hmi.Compounds
                     _mode = ChartType.Histogram;
                     graphCustomTrendings.XAxisName = string.Empty;
 
-                    graphCustomTrendings.CurvesRendering = CurvesRendering.VerticalBar;
+                    graphCustomTrendings.CurvesRendering = CurvesRendering.Histogram;
                     graphCustomTrendings.XAxisType = AxisType.Linear;
                     graphCustomTrendings.RightAutoScroll = false;
                     graphCustomTrendings.XTickValuesFormat = "0.0";
@@ -242,7 +243,7 @@ namespace SelviVex.Hmi.Compounds
                     bool histogramModeXYColor = _mode == ChartType.Histogram;
                     _mode = ChartType.XYColor;
 
-                    graphCustomTrendings.CurvesRendering = CurvesRendering.XYColor;
+                    graphCustomTrendings.CurvesRendering = CurvesRendering.SymbolsZValue;
                     graphCustomTrendings.RightAutoScroll = false;
                     graphCustomTrendings.XAxisType = AxisType.Linear;
                     graphCustomTrendings.XTickValuesFormat = "0.###";
@@ -622,7 +623,7 @@ namespace SelviVex.Hmi.Compounds
                 ClickAction clickAction = (ClickAction)cmbClickAction.SelectedIndex;
                 if (clickAction == ClickAction.RangeSelection)
                 {
-                    graphCustomTrendings.InnerZedGraph.RangeSelectionEvent -= new ZedGraphControl.RangeSelectionEventHandler(RangeSelected);
+                    graphCustomTrendings.InnerZedGraph.RangeSelectionEvent -= new RangeSelectionEventHandler(RangeSelected);
                     Dialogs.Statistics.DisposeStatistics(graphCustomTrendings);
                 }
                 // A condition with the same variable, phase and test is refused with a beep and
@@ -650,7 +651,7 @@ namespace SelviVex.Hmi.Compounds
             // open range statistics.
             if (clickAction == ClickAction.RangeSelection)
             {
-                graphCustomTrendings.InnerZedGraph.RangeSelectionEvent -= new ZedGraphControl.RangeSelectionEventHandler(RangeSelected);
+                graphCustomTrendings.InnerZedGraph.RangeSelectionEvent -= new RangeSelectionEventHandler(RangeSelected);
                 Dialogs.Statistics.DisposeStatistics(graphCustomTrendings);
             }
             if (lstConditions.SelectedItems.Count > 0)

@@ -415,7 +415,7 @@ namespace SelviVex.Hmi.Compounds {
             } else {
                 // Unchecking autoscale restores right auto-scroll only for timestamp charts; other
                 // modes keep scrolling off.
-                if (_mode == ChartType.Timestamp)
+                if (_mode == ChartType.Trend)
                 {
                     this.graphCustomTrendings.RightAutoScroll = true;
                 }
@@ -431,7 +431,7 @@ namespace SelviVex.Hmi.Compounds {
             // Autoscale is offered only while unzoomed and never for histogram, scatter or
             // XY-colour charts.
             this.btnAutoScale.Enabled = !this.graphCustomTrendings.Zoomed && _mode != ChartType.Histogram && _mode != ChartType.Scatter && !(_mode == ChartType.XYColor);
-            if (_mode == ChartType.Timestamp) {
+            if (_mode == ChartType.Trend) {
                 this.graphCustomTrendings.RightAutoScroll = !this.graphCustomTrendings.Zoomed;
                 if (this.graphCustomTrendings.Zoomed) {
                     // When zoomed, milliseconds are appended to the seconds field, e.g. "HH:mm:ss"

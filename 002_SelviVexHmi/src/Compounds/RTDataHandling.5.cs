@@ -179,10 +179,10 @@ namespace SelviVex.Hmi.Compounds
 
             // Unsubscribe all four displays before their paths are cleared or replaced, so no
             // display keeps receiving values for the old variable.
-            ModelManager.Instance.Unsubscribe(dplyP1Ph1_);
-            ModelManager.Instance.Unsubscribe(dplyP1Ph2_);
-            ModelManager.Instance.Unsubscribe(dplyP1Ph3_);
-            ModelManager.Instance.Unsubscribe(dplyP1A_);
+            ModelManager.Instance.Unsubscribe((SelviVex.Widgets.Data.IDataDisplay)dplyP1Ph1_);
+            ModelManager.Instance.Unsubscribe((SelviVex.Widgets.Data.IDataDisplay)dplyP1Ph2_);
+            ModelManager.Instance.Unsubscribe((SelviVex.Widgets.Data.IDataDisplay)dplyP1Ph3_);
+            ModelManager.Instance.Unsubscribe((SelviVex.Widgets.Data.IDataDisplay)dplyP1A_);
 
             // The average display gets no subscription. Its value is reset here so it does not
             // keep a stale number.
@@ -289,9 +289,9 @@ namespace SelviVex.Hmi.Compounds
 
                 // Only the phase displays subscribe. The average display receives no model updates
                 // here.
-                ModelManager.Instance.Subscribe(dplyP1Ph1_);
-                ModelManager.Instance.Subscribe(dplyP1Ph2_);
-                ModelManager.Instance.Subscribe(dplyP1Ph3_);
+                ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dplyP1Ph1_);
+                ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dplyP1Ph2_);
+                ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dplyP1Ph3_);
 
                 dplyP1Ph1_.Visible = dplyP1Ph2_.Visible = dplyP1Ph3_.Visible = true;
                 dplyP1A_.Visible = true;
@@ -361,7 +361,7 @@ namespace SelviVex.Hmi.Compounds
             }
             
             // Subscribe last, after DataSourcePath holds the new L1 path.
-            ModelManager.Instance.Subscribe(dplyP1Ph1_);
+            ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dplyP1Ph1_);
         }
 
         /// <summary>
@@ -564,7 +564,7 @@ namespace SelviVex.Hmi.Compounds
                 // and phase 3 to secondary pane 2.
                 if (_threePhaseView && ckb.Text == ckbPencil1Ph2.Text)
                 {
-                    if (_mode == ChartType.RealTime)
+                    if (_mode == ChartType.Trend)
                     {
                         if (ckb.Checked)
                             graphCustomTrendings.ShowCurveSec1(path, ckb.ForeColor, yAxisName);
@@ -586,7 +586,7 @@ namespace SelviVex.Hmi.Compounds
                 }
                 else if (_threePhaseView && ckb.Text == ckbPencil1Ph3.Text)
                 {
-                    if (_mode == ChartType.RealTime)
+                    if (_mode == ChartType.Trend)
                     {
                         if (ckb.Checked)
                             graphCustomTrendings.ShowCurveSec2(path, ckb.ForeColor, yAxisName);

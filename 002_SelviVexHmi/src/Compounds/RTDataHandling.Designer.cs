@@ -38,19 +38,19 @@ namespace SelviVex.Hmi.Compounds
                     graphCustomTrendings.YAxisScaleMin = pencil1.MinValue;
                     graphCustomTrendings.YAxisScaleAuto = pencil1.Auto;
 
-                    if (_mode == ChartType.Harmonic) graphCustomTrendings.YAxisFreqFilter = pencil1.FreqFilter;
+                    if (_mode == ChartType.Trend) graphCustomTrendings.YAxisFreqFilter = pencil1.FreqFilter;
 
                     if (_threePhaseView)
                     {
                         graphCustomTrendings.YAxisScaleMinSec1 = pencil1.MinValue;
                         graphCustomTrendings.YAxisScaleMaxSec1 = pencil1.MaxValue;
                         graphCustomTrendings.YAxisScaleAutoSec1 = pencil1.Auto;
-                        if (_mode == ChartType.Harmonic) graphCustomTrendings.YAxisFreqFilterSec1 = pencil1.FreqFilter;
+                        if (_mode == ChartType.Trend) graphCustomTrendings.YAxisFreqFilterSec1 = pencil1.FreqFilter;
 
                         graphCustomTrendings.YAxisScaleMinSec2 = pencil1.MinValue;
                         graphCustomTrendings.YAxisScaleMaxSec2 = pencil1.MaxValue;
                         graphCustomTrendings.YAxisScaleAutoSec2 = pencil1.Auto;
-                        if (_mode == ChartType.Harmonic) graphCustomTrendings.YAxisFreqFilterSec2 = pencil1.FreqFilter;
+                        if (_mode == ChartType.Trend) graphCustomTrendings.YAxisFreqFilterSec2 = pencil1.FreqFilter;
                     }
                 }
             }
@@ -69,26 +69,26 @@ namespace SelviVex.Hmi.Compounds
                     graphCustomTrendings.YAxis2ScaleMin = pencil2.MinValue;
                     graphCustomTrendings.YAxis2ScaleAuto = pencil2.Auto;
 
-                    if (_mode == ChartType.Harmonic) graphCustomTrendings.YAxis2FreqFilter = pencil2.FreqFilter;
+                    if (_mode == ChartType.Trend) graphCustomTrendings.YAxis2FreqFilter = pencil2.FreqFilter;
 
                     if (_threePhaseView)
                     {
                         graphCustomTrendings.YAxis2ScaleMinSec1 = pencil2.MinValue;
                         graphCustomTrendings.YAxis2ScaleMaxSec1 = pencil2.MaxValue;
                         graphCustomTrendings.YAxis2ScaleAutoSec1 = pencil2.Auto;
-                        if (_mode == ChartType.Harmonic) graphCustomTrendings.YAxis2FreqFilterSec1 = pencil2.FreqFilter;
+                        if (_mode == ChartType.Trend) graphCustomTrendings.YAxis2FreqFilterSec1 = pencil2.FreqFilter;
 
                         graphCustomTrendings.YAxis2ScaleMinSec2 = pencil2.MinValue;
                         graphCustomTrendings.YAxis2ScaleMaxSec2 = pencil2.MaxValue;
                         graphCustomTrendings.YAxis2ScaleAutoSec2 = pencil2.Auto;
-                        if (_mode == ChartType.Harmonic) graphCustomTrendings.YAxis2FreqFilterSec2 = pencil2.FreqFilter;
+                        if (_mode == ChartType.Trend) graphCustomTrendings.YAxis2FreqFilterSec2 = pencil2.FreqFilter;
                     }
                 }
             }
 
             if (pencil3 != null)
             {
-                if (_mode == ChartType.Harmonic) graphCustomTrendings.Y2AxisFreqFilter = pencil3.FreqFilter;
+                if (_mode == ChartType.Trend) graphCustomTrendings.Y2AxisFreqFilter = pencil3.FreqFilter;
 
                 if (_mode == ChartType.XYColor)
                 {
@@ -114,12 +114,12 @@ namespace SelviVex.Hmi.Compounds
                     graphCustomTrendings.Y2AxisScaleMinSec1 = pencil3.MinValue;
                     graphCustomTrendings.Y2AxisScaleMaxSec1 = pencil3.MaxValue;
                     graphCustomTrendings.Y2AxisScaleAutoSec1 = pencil3.Auto;
-                    if (_mode == ChartType.Harmonic) graphCustomTrendings.Y2AxisFreqFilterSec1 = pencil3.FreqFilter;
+                    if (_mode == ChartType.Trend) graphCustomTrendings.Y2AxisFreqFilterSec1 = pencil3.FreqFilter;
 
                     graphCustomTrendings.Y2AxisScaleMinSec2 = pencil3.MinValue;
                     graphCustomTrendings.Y2AxisScaleMaxSec2 = pencil3.MaxValue;
                     graphCustomTrendings.Y2AxisScaleAutoSec2 = pencil3.Auto;
-                    if (_mode == ChartType.Harmonic) graphCustomTrendings.Y2AxisFreqFilterSec2 = pencil3.FreqFilter;
+                    if (_mode == ChartType.Trend) graphCustomTrendings.Y2AxisFreqFilterSec2 = pencil3.FreqFilter;
                 }
             }
 
@@ -128,19 +128,19 @@ namespace SelviVex.Hmi.Compounds
                 graphCustomTrendings.Y2Axis2ScaleMax = pencil4.MaxValue;
                 graphCustomTrendings.Y2Axis2ScaleMin = pencil4.MinValue;
                 graphCustomTrendings.Y2Axis2ScaleAuto = pencil4.Auto;
-                if (_mode == ChartType.Harmonic) graphCustomTrendings.Y2Axis2FreqFilter = pencil4.FreqFilter;
+                if (_mode == ChartType.Trend) graphCustomTrendings.Y2Axis2FreqFilter = pencil4.FreqFilter;
 
                 if (_threePhaseView)
                 {
                     graphCustomTrendings.Y2Axis2ScaleMinSec1 = pencil4.MinValue;
                     graphCustomTrendings.Y2Axis2ScaleMaxSec1 = pencil4.MaxValue;
                     graphCustomTrendings.Y2Axis2ScaleAutoSec1 = pencil4.Auto;
-                    if (_mode == ChartType.Harmonic) graphCustomTrendings.Y2Axis2FreqFilterSec1 = pencil4.FreqFilter;
+                    if (_mode == ChartType.Trend) graphCustomTrendings.Y2Axis2FreqFilterSec1 = pencil4.FreqFilter;
 
                     graphCustomTrendings.Y2Axis2ScaleMinSec2 = pencil4.MinValue;
                     graphCustomTrendings.Y2Axis2ScaleMaxSec2 = pencil4.MaxValue;
                     graphCustomTrendings.Y2Axis2ScaleAutoSec2 = pencil4.Auto;
-                    if (_mode == ChartType.Harmonic) graphCustomTrendings.Y2Axis2FreqFilterSec2 = pencil4.FreqFilter;
+                    if (_mode == ChartType.Trend) graphCustomTrendings.Y2Axis2FreqFilterSec2 = pencil4.FreqFilter;
                 }
             }
         }

@@ -257,12 +257,9 @@ namespace SelviVex.Hmi.Compounds
             }
             cmbChartType.SelectedIndex = 0;
 
-            // The two PX3_SAME_* actions are left out of the list, so combo indices do not line up
-            // with the full ClickAction list.
-            foreach (ClickAction action in ClickAction.GetValue())
+            foreach (ClickAction action in (ClickAction[])Enum.GetValues(typeof(ClickAction)))
             {
-                if (action != ClickAction.PX3_SAME_FILE_AS_ZEDGRAPH && action != ClickAction.PX3_SAME_LIST_AS_ZEDGRAPH)
-                    cmbClickAction.Items.Add(action);
+                cmbClickAction.Items.Add(action);
             }
             // The default click action is the second entry in the filtered list, and it is
             // remembered as the last chosen index.

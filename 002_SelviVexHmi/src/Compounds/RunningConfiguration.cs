@@ -47,11 +47,11 @@ namespace SelviVex.Hmi.Compounds
                 new EventHandler(SystemConfigurationController_VersionActionIgnoredChanged);
 
             // Register to the model to get updated information.
-            ModelManager.Instance.Subscribe(dplyBaseVersion);
-            ModelManager.Instance.Subscribe(dplyDateModified);
-            ModelManager.Instance.Subscribe(dplyDescription);
-            ModelManager.Instance.Subscribe(dhModified);
-            ModelManager.Instance.Subscribe(dhVersion);
+            ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dplyBaseVersion);
+            ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dplyDateModified);
+            ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dplyDescription);
+            ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dhModified);
+            ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dhVersion);
         }
 
         #endregion

@@ -118,7 +118,7 @@ namespace SelviVex.Hmi.Compounds
             }
             catch(Exception eX)
             {
-                Logger.Instance.Publish(Priority.Emergency, TimeClient.Instance.DateTimeUtcNow, "Shaper Gains", Hmi.Properties.Messages.AutoTuneError, eX);
+                Logger.Instance.Publish(Priority.Fatal, TimeClient.Instance.DateTimeUtcNow, "Shaper Gains", Hmi.Properties.Messages.AutoTuneError, eX);
                 MessagePopup.Show(Hmi.Properties.Messages.AutoTuneFail);
             }
             

@@ -124,7 +124,7 @@ namespace SelviVex.Hmi.Dialogs
 
         private void dplyNumber_Click(object sender, EventArgs e)
         {
-            KeypadResult result = new KeypadResult(DialogResult.None, 0);
+            KeypadResult result = new KeypadResult(DialogResult.None, "0");
 
             result = Keypad.CaptureDouble(double.MinValue, double.MaxValue);
             if(result.DialogResult == DialogResult.OK)

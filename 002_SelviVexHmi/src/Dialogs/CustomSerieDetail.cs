@@ -6,6 +6,8 @@ using System.Text.RegularExpressions;
 using SelviVex.Hmi.Properties;
 using SelviVex.Widgets;
 
+using ExpressionVarConfig = SelviVex.Hmi.ExpressionVarConfig;
+
 namespace SelviVex.Hmi.Dialogs
 {
     /// <summary>

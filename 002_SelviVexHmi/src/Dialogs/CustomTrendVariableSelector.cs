@@ -94,7 +94,7 @@ namespace SelviVex.Hmi.Dialogs
 
 			switch ((ExtLoopRegulationMode)regulationModelExtLoop)
 			{
-				case ExtLoopRegulationMode.Off:
+				case ExtLoopRegulationMode.None:
 					this.dplyExternalMode.Value = Resources.None;
 					break;
 
@@ -106,15 +106,15 @@ namespace SelviVex.Hmi.Dialogs
 					this.dplyExternalMode.Value = Resources.Voltage;
 					break;
 
-				case ExtLoopRegulationMode.PowerFactor:
+				case ExtLoopRegulationMode.PF:
 					this.dplyExternalMode.Value = Resources.PowerFactor;
 					break;
 
-				case ExtLoopRegulationMode.Real:
+				case ExtLoopRegulationMode.MW:
 					this.dplyExternalMode.Value = Resources.RealPower;
 					break;
 
-				case ExtLoopRegulationMode.RWI:
+				case ExtLoopRegulationMode.Rwi:
 					this.dplyExternalMode.Value = "RWI";
 					break;
 			}

@@ -16,7 +16,7 @@ namespace SelviVex.Hmi.Dialogs
         /// <summary>
         /// Defaults apply when the parameterless constructor is used: Average over 1000 ticks.
         /// </summary>
-        private GroupAggregationFunction _groupAggregationFunction = GroupAggregationFunction.Average;
+        private GroupAggregationFunction _groupAggregationFunction = GroupAggregationFunction.Avg;
         private Int64 _intervalTicks = 1000;
 
         public DataGroupingConfig() { }

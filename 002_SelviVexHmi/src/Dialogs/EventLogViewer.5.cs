@@ -705,7 +705,7 @@ namespace SelviVex.Hmi.Dialogs
 			}
 			catch(Exception exp)
 			{
-				Logger.Instance.Publish(Priority.Normal, TimeClient.Instance.DateTimeUtcNow, "EventLogViewer", exp);
+				Logger.Instance.Publish(Priority.Medium, TimeClient.Instance.DateTimeUtcNow, "EventLogViewer", exp);
 
 				MessagePopup.Show(string.Format(Messages.FilterTimeInvalidSelection, iminIdx, imaxIdx,
 					timeStamps != null ? timeStamps.Length : 0));

@@ -84,7 +84,7 @@ namespace SelviVex.Hmi.Dialogs
             resources.ApplyResources(this.graphGTValveResp, "graphGTValveResp");
             this.graphGTValveResp.ClickAction = ZedGraph.ClickAction.Zoom;
             this.graphGTValveResp.ClickZoom = true;
-            this.graphGTValveResp.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.SolidColor;
+            this.graphGTValveResp.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.Line;
             this.graphGTValveResp.DragZoom = false;
             this.graphGTValveResp.IsXYColorBlur = false;
             this.graphGTValveResp.MaxUserCurvePts = int.MaxValue;

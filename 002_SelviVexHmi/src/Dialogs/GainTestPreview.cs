@@ -63,7 +63,7 @@ namespace SelviVex.Hmi.Dialogs
                 graphGTValveResp.YAxisScaleAuto = true;
                 graphGTValveResp.InnerZedGraph.IsShowHScrollBar = false;
                 graphGTValveResp.InnerZedGraph.IsShowVScrollBar = false;
-                graphGTValveResp.CurvesRendering = CurvesRendering.SolidColor;
+                graphGTValveResp.CurvesRendering = CurvesRendering.Line;
                 graphGTValveResp.ClickAction = ZedGraph.ClickAction.NoTouch;
                 graphGTValveResp.ClickZoom = false;
 

@@ -251,7 +251,6 @@ namespace SelviVex.Hmi.Dialogs
 			{
 				if (e.Cancel) { break; }	// action is cancelled
                 DataSet inner = PowerCurveService.GetPowerCurveDataSet(
-                                                                    _preferences,
                                                                     Convert.ToInt32(row["FurnaceTap"]),
                                                                     Convert.ToInt32(row["ReactorTap"]),
                                                                     Convert.ToInt32(row["SubstationTap"]));

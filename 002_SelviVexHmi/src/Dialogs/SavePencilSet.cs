@@ -90,10 +90,10 @@ namespace SelviVex.Hmi.Dialogs {
       // A new set starts with the localized default name until the operator enters one through
       // btnName.
       dplyName.Value = SelviVex.Hmi.Properties.Resources.Untitled;
-      dplyP1.Value = p1.VariableName;
-      dplyP2.Value = p2.VariableName;
-      dplyP3.Value = p3.VariableName;
-      dplyP4.Value = p4.VariableName;
+      dplyP1.Value = p1.Variable;
+      dplyP2.Value = p2.Variable;
+      dplyP3.Value = p3.Variable;
+      dplyP4.Value = p4.Variable;
 
       // The chart type name is appended to the designer text of the label, not substituted for it.
       lblChartMode.Text += " " + Util.GetChartTypeName (mode);

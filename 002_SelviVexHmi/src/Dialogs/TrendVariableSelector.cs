@@ -75,7 +75,7 @@ namespace SelviVex.Hmi.Dialogs
                 case  IntLoopRegulationMode.Current:
                     dplyInternalMode.Value = Resources.Current;
                     break;
-                case  IntLoopRegulationMode.ArcResistance:
+                case  IntLoopRegulationMode.Resistance:
                     dplyInternalMode.Value = Resources.Resistance;
                     break;
 
@@ -94,13 +94,13 @@ namespace SelviVex.Hmi.Dialogs
                 case ExtLoopRegulationMode.Voltage:
                     dplyExternalMode.Value = Resources.Voltage;
                     break;
-                case ExtLoopRegulationMode.PowerFactor:
+                case ExtLoopRegulationMode.PF:
                     dplyExternalMode.Value = Resources.PowerFactor;
                     break;
-                case ExtLoopRegulationMode.Power:
+                case ExtLoopRegulationMode.MW:
                     dplyExternalMode.Value = Resources.RealPower;
                     break;
-                case ExtLoopRegulationMode.RWI:
+                case ExtLoopRegulationMode.Rwi:
                     dplyExternalMode.Value = "RWI";
                     break;
             }
@@ -884,9 +884,9 @@ namespace SelviVex.Hmi.Dialogs
 
             UpdateLMF();
 
-            ModelManager.Instance.Subscribe(this.ckbElectrodePositionPresent);
-            ModelManager.Instance.Subscribe(this.ckbElectrodeSpeedPresent);
-            ModelManager.Instance.Subscribe(this.dataHolderDrivesBased);
+            ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)this.ckbElectrodePositionPresent);
+            ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)this.ckbElectrodeSpeedPresent);
+            ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)this.dataHolderDrivesBased);
             LoadUserPreferences();
             // The cancel caption is captured here, before edit mode renames it to Restore.
             // btnCancel_Click compares against it to tell whether edit mode is active.

@@ -72,7 +72,7 @@ namespace SelviVex.Hmi.Dialogs
           graphTrends.XTickValuesFormat = CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
           break;
         case ChartType.Scatter:
-          graphTrends.CurvesRendering = CurvesRendering.XY;
+          graphTrends.CurvesRendering = CurvesRendering.Symbols;
           graphTrends.XAxisType = AxisType.Linear;
           graphTrends.XTickValuesFormat = "0.###";
           btnAutoScale.Enabled = false;
@@ -84,7 +84,7 @@ namespace SelviVex.Hmi.Dialogs
           btnAutoScale.Enabled = false;
           break;
         case ChartType.XYColor:
-          graphTrends.CurvesRendering = CurvesRendering.XYColor;
+          graphTrends.CurvesRendering = CurvesRendering.SymbolsZValue;
           graphTrends.XAxisType = AxisType.Linear;
           graphTrends.XTickValuesFormat = "0.###";
           break;

@@ -95,7 +95,7 @@ namespace SelviVex.Hmi.Dialogs {
                result = viewer.ShowDialog();
             }
             catch (Exception ex) {
-               Logger.Instance.Publish(Priority.HighestPriority, TimeClient.Instance.DateTimeUtcNow,
+               Logger.Instance.Publish(Priority.Fatal, TimeClient.Instance.DateTimeUtcNow,
                                        "VersionDiffViewer.ShowDiff", ex);
                result = DialogResult.None;
             }
@@ -166,13 +166,13 @@ namespace SelviVex.Hmi.Dialogs {
          }
          catch (NullReferenceException ex) {
             _working = false;
-            Logger.Instance.Publish(Priority.HighestPriority, TimeClient.Instance.DateTimeUtcNow,
+            Logger.Instance.Publish(Priority.Fatal, TimeClient.Instance.DateTimeUtcNow,
                                     "HMI.VersionsDiffViewer", ex.Message,
                                     "ProcessMessage(" + message.Name + ")", true, true);
          }
          catch (Exception ex) {
             _working = false;
-            Logger.Instance.Publish(Priority.HighestPriority, TimeClient.Instance.DateTimeUtcNow,
+            Logger.Instance.Publish(Priority.Fatal, TimeClient.Instance.DateTimeUtcNow,
                                     "HMI.VersionsDiffViewer", ex.Message,
                                     "ProcessMessage(" + message.Name + ")", true, true);
          }
@@ -357,7 +357,7 @@ namespace SelviVex.Hmi.Dialogs {
             catch (Exception ex) {
                // A failure on one model is logged and the loop goes on with the next. That model
                // adds no progress, and the final ReportProgress(100) fills the gap.
-               Logger.Instance.Publish(Priority.MaximumPriority,
+               Logger.Instance.Publish(Priority.Fatal,
                                        TimeClient.Instance.DateTimeUtcNow, "HMI.VersionsDiffViewer",
                                        Resources.Comparing_ + modelName, ex);
             }

@@ -171,7 +171,7 @@ namespace SelviVex.Hmi.Compounds.PowerCurves
                         catch (Exception ex)
                         {
                             SelviVex.Widgets.MessagePopup.Show(Properties.Resources.Error, Properties.Messages.CouldNotLoadChartPreferences);
-                            Diagnostics.Logger.Instance.Publish(Diagnostics.Priority.ERROR, Client.TimeClient.Instance.DateTimeUtcNow, "Power Curves - Chart Preferences", ex);
+                            Diagnostics.Logger.Instance.Publish(Diagnostics.Priority.Error, Client.TimeClient.Instance.DateTimeUtcNow, "Power Curves - Chart Preferences", ex);
                         }
                     }
                 }
