@@ -187,7 +187,7 @@ namespace SelviVex.Hmi.Compounds
 		private Widgets.CustomGroupBox customGroupBox5;
 		private Diagram diagSingleLine;
 		private Widgets.CustomGroupBox customGroupBox6;
-		private Model modelDiagSingleLine;
+		private Syncfusion.Windows.Forms.Diagram.Model modelDiagSingleLine;
         /// <summary>
         /// checkBoxDisplay5 ("Enable CT") and checkBoxDisplay4 ("Enable Rogowski") both bind to
         /// RogowskyCoilsSensitivity.Active, so they always show the same state.

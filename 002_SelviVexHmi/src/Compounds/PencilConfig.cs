@@ -73,6 +73,15 @@ namespace SelviVex.Hmi
             get { return _additionalData == null; }
         }
 
+        /// <summary>A copy, additional data included.</summary>
+        public PencilConfig Clone()
+        {
+            PencilConfig copy = (PencilConfig)MemberwiseClone();
+            if (_additionalData != null)
+                copy._additionalData = _additionalData.Clone();
+            return copy;
+        }
+
         public override string ToString()
         {
             string text = string.Join(";", new string[] {
@@ -104,8 +113,8 @@ namespace SelviVex.Hmi
         /// <summary>What a pencil shows beyond its variable: phases, average, colours and lines.</summary>
         public class PencilAdditionalData
         {
-            private readonly DashStyle[] _styles = { DashStyle.Solid, DashStyle.Solid, DashStyle.Solid, DashStyle.Solid };
-            private readonly float[] _widths = { 1, 1, 1, 1 };
+            private DashStyle[] _styles = { DashStyle.Solid, DashStyle.Solid, DashStyle.Solid, DashStyle.Solid };
+            private float[] _widths = { 1, 1, 1, 1 };
 
             public bool Phase1 { get; set; }
             public bool Phase2 { get; set; }
@@ -145,6 +154,14 @@ namespace SelviVex.Hmi
                 ColorTitle = Color.Black;
                 MinRangeColor = Color.Blue;
                 MaxRangeColor = Color.Red;
+            }
+
+            public PencilAdditionalData Clone()
+            {
+                PencilAdditionalData copy = (PencilAdditionalData)MemberwiseClone();
+                copy._styles = (DashStyle[])_styles.Clone();
+                copy._widths = (float[])_widths.Clone();
+                return copy;
             }
 
             private static string ColorText(Color c)

@@ -257,7 +257,7 @@ namespace SelviVex.Hmi.Compounds
                             // numbers are already equal, the selection is moved to the running
                             // profile. Otherwise the user's edits to another profile stay on
                             // screen.
-                            if (!Enum.IsDefined(typeof(ProfileStatus), this.dplyStatus.Value) || (ProfileStatus)this.dplyStatus.Value != ProfileStatus.Modified || this._runningProfile == this.SelectedProfileId)
+                            if (!Enum.IsDefined(typeof(ProfileStatus), this.dplyStatus.Value) || (ProfileStatus)this.dplyStatus.Value != ProfileStatus.Unsaved || this._runningProfile == this.SelectedProfileId)
                             {
                                 this.SelectedProfileId = value;
                             }
@@ -392,10 +392,10 @@ namespace SelviVex.Hmi.Compounds
                 switch (status)
                 {
                     case ProfileStatus.Saved:
-                        ModelManager.Instance.SetValue(_profilePath + ".Status", (int)ProfileStatus.Modified);
+                        ModelManager.Instance.SetValue(_profilePath + ".Status", (int)ProfileStatus.Unsaved);
                         break;
-                    case ProfileStatus.SavedAndSet:
-                        ModelManager.Instance.SetValue(_profilePath + ".Status", (int)ProfileStatus.ModifiedAndSet);
+                    case ProfileStatus.Set:
+                        ModelManager.Instance.SetValue(_profilePath + ".Status", (int)ProfileStatus.SetAndUnsaved);
                         break;
                 }
             }
@@ -681,11 +681,11 @@ namespace SelviVex.Hmi.Compounds
                 // the model.
                 switch (status)
                 {
-                    case ProfileStatus.Modified:
-                        status = ProfileStatus.ModifiedAndSet;
+                    case ProfileStatus.Unsaved:
+                        status = ProfileStatus.SetAndUnsaved;
                         break;
                     case ProfileStatus.Saved:
-                        status = ProfileStatus.SavedAndSet;
+                        status = ProfileStatus.Set;
                         break;
                 }
             }
@@ -704,16 +704,16 @@ namespace SelviVex.Hmi.Compounds
                     dplyStatus.SetStringToDisplay(Messages.StatusSaved);
                     this.btnSave.Enabled = this.btnRestore.Enabled = this.btnDiff.Enabled = false;
                     break;
-                case ProfileStatus.SavedAndSet:
+                case ProfileStatus.Set:
                     dplyStatus.SetStringToDisplay(Messages.StatusSavedAndSet);
                     this.btnSave.Enabled = this.btnRestore.Enabled = this.btnDiff.Enabled = false;
                     break;
-                case ProfileStatus.Modified:
+                case ProfileStatus.Unsaved:
                     dplyStatus.SetStringToDisplay(Messages.StatusModified);
                     this.btnSave.Enabled = this.btnRestore.Enabled = this.btnDiff.Enabled = true;
                     PerformUpdateDataInputsState();
                     break;
-                case ProfileStatus.ModifiedAndSet:
+                case ProfileStatus.SetAndUnsaved:
                     dplyStatus.SetStringToDisplay(Messages.StatusModifiedAndSet);
                     this.btnSave.Enabled = this.btnRestore.Enabled = this.btnDiff.Enabled = true;
                     PerformUpdateDataInputsState();
@@ -850,12 +850,12 @@ namespace SelviVex.Hmi.Compounds
             {
                 case ProfileStatus.New:
                 case ProfileStatus.Saved:
-                    ModelManager.Instance.SetValue(pathToStatus, (int)ProfileStatus.Modified);
+                    ModelManager.Instance.SetValue(pathToStatus, (int)ProfileStatus.Unsaved);
                     break;
-                case ProfileStatus.SavedAndSet:
-                    ModelManager.Instance.SetValue(pathToStatus, (int)ProfileStatus.ModifiedAndSet);
+                case ProfileStatus.Set:
+                    ModelManager.Instance.SetValue(pathToStatus, (int)ProfileStatus.SetAndUnsaved);
                     break;
-                case ProfileStatus.ModifiedAndSet:
+                case ProfileStatus.SetAndUnsaved:
                     break;
             }
             PerformUpdateDataInputsState();

@@ -8,6 +8,8 @@ using SelviVex.Widgets.Data;
 
 using ZedGraph;
 
+using Label = System.Windows.Forms.Label;
+
 namespace SelviVex.Hmi.Dialogs
 {
     /// <summary>

@@ -22,8 +22,8 @@ namespace SelviVex.Hmi.Dialogs
     {
         #region Fields. (6)
 
-        private List<LogPackage> _availableHeatLogs = new List<LogPackage>();
-        private List<LogPackage> _availableWaveLogs = new List<LogPackage>();
+        private List<SelviVex.LogPackage.LogPackage> _availableHeatLogs = new List<SelviVex.LogPackage.LogPackage>();
+        private List<SelviVex.LogPackage.LogPackage> _availableWaveLogs = new List<SelviVex.LogPackage.LogPackage>();
         private List<float[]> _availableHeatLogsCoords = new List<float[]>();
         private List<float[]> _availableWaveLogsCoords = new List<float[]>();
         private bool _crossedZero = false;
@@ -57,7 +57,7 @@ namespace SelviVex.Hmi.Dialogs
         {
             DateTime utcEndTime = utcStartTime.Add(eventDuration);
             //Get the packages list that are within a 1-minute range of the selected time, whether before or after
-            List<LogPackage> availableLogs = new List<LogPackage>();
+            List<SelviVex.LogPackage.LogPackage> availableLogs = new List<SelviVex.LogPackage.LogPackage>();
             string retval;
             StringReader logPackageStream;
             XPathDocument logPackageDoc;
@@ -239,7 +239,7 @@ namespace SelviVex.Hmi.Dialogs
                     bool anyPackageAvailable = false;
                     // The record type is chosen from the wave checkbox, which MouseDown sets from
                     // the panel that was clicked.
-                    List<LogPackage> availableLogs = _availableWaveLogs;
+                    List<SelviVex.LogPackage.LogPackage> availableLogs = _availableWaveLogs;
                     if (!(chbIsWaveType as CheckBox).Checked)
                     {
                         availableLogs = _availableHeatLogs;

@@ -9,7 +9,7 @@ using SelviVex.Hmi.Compounds;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using DevExpress.XtraEditors;
-using SelviVex.HMI;
+using SelviVex.Hmi;
 
 namespace SelviVex.Hmi.Dialogs
 {

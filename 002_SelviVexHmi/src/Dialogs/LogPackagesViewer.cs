@@ -10,6 +10,8 @@ using ZedGraph;
 using SelviVex.Hmi.Properties;
 using System.Drawing;
 
+using Label = System.Windows.Forms.Label;
+
 namespace SelviVex.Hmi.Dialogs
 {
     /// <summary>

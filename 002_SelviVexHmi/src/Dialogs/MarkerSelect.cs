@@ -13,7 +13,7 @@ using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using SelviVex.Data;
 using SelviVex.Domain;
-using SelviVex.HMI;
+using SelviVex.Hmi;
 using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;

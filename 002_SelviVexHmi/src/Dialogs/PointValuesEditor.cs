@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZedGraph;
 
+using Label = System.Windows.Forms.Label;
+
 namespace SelviVex.Hmi.Dialogs
 {
 	/// <summary>

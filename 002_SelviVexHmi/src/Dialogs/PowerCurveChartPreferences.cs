@@ -11,6 +11,7 @@ namespace SelviVex.Hmi.Dialogs
     using SelviVex.Hmi.Properties;
     using SelviVex.Widgets;
     using ZedGraph;
+    using Label = System.Windows.Forms.Label;
     using System.ComponentModel;
     using System.Linq;
 
