@@ -6,8 +6,6 @@ using System.Text.RegularExpressions;
 using SelviVex.Hmi.Properties;
 using SelviVex.Widgets;
 
-using ExpressionVarConfig = SelviVex.Hmi.ExpressionVarConfig;
-
 namespace SelviVex.Hmi.Dialogs
 {
     /// <summary>
@@ -16,11 +14,11 @@ namespace SelviVex.Hmi.Dialogs
     /// </summary>
     public class CustomSerieDetailEventArgs : EventArgs
     {
-        public ExpressionVarConfig VarConfig { get; private set; }
+        public SelviVex.Hmi.ExpressionVarConfig VarConfig { get; private set; }
         public bool Valid { get; set; }
         public string Message { get; set; }
 
-        public CustomSerieDetailEventArgs(ExpressionVarConfig varConfig)
+        public CustomSerieDetailEventArgs(SelviVex.Hmi.ExpressionVarConfig varConfig)
         {
             Valid = true;
             this.VarConfig = varConfig;
@@ -33,9 +31,9 @@ namespace SelviVex.Hmi.Dialogs
     public class CustomSerieDetailDialogResult
     {
         public DialogResult DialogResult { get; private set; }
-        public ExpressionVarConfig ExpressionVarConfig { get; private set; }
+        public SelviVex.Hmi.ExpressionVarConfig ExpressionVarConfig { get; private set; }
 
-        public CustomSerieDetailDialogResult(DialogResult res, ExpressionVarConfig exp)
+        public CustomSerieDetailDialogResult(DialogResult res, SelviVex.Hmi.ExpressionVarConfig exp)
         {
             DialogResult = res;
             ExpressionVarConfig = exp;
@@ -86,11 +84,11 @@ namespace SelviVex.Hmi.Dialogs
         /// Builds a new configuration from the cached fields on every read, with the format fixed
         /// at "0.00". The span is only ever set from the configuration that was passed in.
         /// </summary>
-        public ExpressionVarConfig VarConfig
+        public SelviVex.Hmi.ExpressionVarConfig VarConfig
         {
             get
             {
-                var expConf = new ExpressionVarConfig(
+                var expConf = new SelviVex.Hmi.ExpressionVarConfig(
                     _id, _max, _min, _span, "0.00", _expression);
                 return expConf;
             }
@@ -113,7 +111,7 @@ namespace SelviVex.Hmi.Dialogs
 		/// the expression editor to open. With a null exp the fields keep their defaults: zero
 		/// limits and a null name and expression.
 		/// </summary>
-		public CustomSerieDetail(ExpressionVarConfig exp, object seriesSource)
+		public CustomSerieDetail(SelviVex.Hmi.ExpressionVarConfig exp, object seriesSource)
             :this()
         {
             _seriesSource = seriesSource;            
@@ -131,7 +129,7 @@ namespace SelviVex.Hmi.Dialogs
         /// Each chained assignment keeps the widget and the cached field in step, since VarConfig
         /// reads only the fields.
         /// </summary>
-        private void UpdateView(ExpressionVarConfig exp)
+        private void UpdateView(SelviVex.Hmi.ExpressionVarConfig exp)
         {
             dplyName.Value = _id = exp.Id;
             dplyExpression.Value = _expression = exp.ExpressionValue;
@@ -225,7 +223,7 @@ namespace SelviVex.Hmi.Dialogs
         /// </summary>
         private void dplyLimit_Click(object sender, EventArgs e)
         {
-            var keyboardResult = new KeypadResult(DialogResult.None, 0d);
+            var keyboardResult = new KeypadResult(DialogResult.None, "0");
             // The keypad itself allows any double; these handlers never check the -10000..10000
             // range set on the widgets.
             keyboardResult = Keypad.CaptureDouble(double.MinValue, double.MaxValue);
