@@ -313,7 +313,7 @@ namespace SelviVex.Win.ConfigurationCache
                 }
                 else
                 {
-                    Logger.Instance.Publish(Priority.Exception, DateTime.UtcNow, "ConfigurationCache.Server", ex, false, true);
+                    Logger.Instance.Publish(Priority.Error, DateTime.UtcNow, "ConfigurationCache.Server", ex, false, true);
                 }
             }
             return isConnected;
@@ -354,7 +354,7 @@ namespace SelviVex.Win.ConfigurationCache
             }
             catch (Exception ex)
             {
-                Logger.Instance.Publish(Priority.Exception, DateTime.UtcNow, "ConfigurationCache.Server", ex, false, true);
+                Logger.Instance.Publish(Priority.Error, DateTime.UtcNow, "ConfigurationCache.Server", ex, false, true);
             }
         }
         #endregion
@@ -562,6 +562,7 @@ namespace SelviVex.Win.ConfigurationCache
                     }
                     return;
                 case HmiRequestType.StoreModelRequest:
+                case HmiRequestType.ConfigurationClientRequest:     // the automatic backup: version, description, "Save"
                     message.Properties.Add("Version", args[0]);                         //Model
                     message.Properties.Add("Description", args[1]);                     //Description
                     // The third argument is optional and is passed on only when given.
