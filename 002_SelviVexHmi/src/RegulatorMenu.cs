@@ -85,7 +85,7 @@ namespace SelviVex.Hmi
            
             ProductTypeEnum productType = HmiClient.Instance.ProductType;
             // OnShown runs after Load, so LMF hiding here comes after UpdateLMF.
-            if (productType == ProductTypeEnum.LMF)
+            if (productType == ProductTypeEnum.LMF_AC || productType == ProductTypeEnum.LMF_DC)
             {
                 btnAdvancedControl.Visible = false;
                 btnStagesParameters.Visible = false;
@@ -114,7 +114,7 @@ namespace SelviVex.Hmi
         {
             if (!DesignMode)
             {
-                IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF;
+                IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.LMF_DC;
                 if (IsLMF)
                 {
                     UpdateLMF();

@@ -272,7 +272,8 @@ namespace SelviVex.Hmi
             {
                 className = name;
             }
-            if (className == "FurnaceOverview" && HmiClient.Instance.ProductType == ProductTypeEnum.LMF)
+            ProductTypeEnum product = HmiClient.Instance.ProductType;
+            if (className == "FurnaceOverview" && (product == ProductTypeEnum.LMF_AC || product == ProductTypeEnum.LMF_DC))
             {
                 className = "FurnaceOverviewLMF";
             }
