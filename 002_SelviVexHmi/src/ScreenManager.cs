@@ -295,6 +295,8 @@ namespace SelviVex.Hmi
 
         private bool Show(string name, object tag)
         {
+            // The main screen is made first, so that a screen not available is told in its status header.
+            MainScreen main = MainScreen;
             Type type = GetScreenType(name);
             if (type == null)
             {
@@ -311,7 +313,7 @@ namespace SelviVex.Hmi
                 }
                 ScaleScreen(screen);
                 screen.Visible = false;
-                MainScreen.Body.Controls.Add(screen);
+                main.Body.Controls.Add(screen);
                 screen.Dock = DockStyle.Fill;
                 _screens.Add(type.Name, screen);
             }

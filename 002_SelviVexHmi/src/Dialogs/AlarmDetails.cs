@@ -300,12 +300,11 @@ namespace SelviVex.Hmi.Dialogs
                     case Priority.Notice:
                         item.ForeColor = Color.FromArgb(0xff, 0xc8, 0x00);
                         break;
-                    case Priority.Info:
-                    case Priority.Update:
+                    case Priority.Information:
                         item.ForeColor = Color.LimeGreen;
                         break;
                     case Priority.Debug:
-                    case Priority.Verbose:
+                    case Priority.Trace:
                         item.ForeColor = Color.LightSkyBlue;
                         break;
                 }
