@@ -350,7 +350,7 @@ namespace SelviVex.Hmi.Screens
                 case RegulatorPhase.Phase3:
                     this.rdbPhase3.Checked = true;
                     break;
-                case RegulatorPhase.None:
+                case RegulatorPhase.Undefined:
                     this.rdbAllPhases.Checked = true;
                     break;
             }
@@ -466,17 +466,17 @@ namespace SelviVex.Hmi.Screens
             // For example, profile 2 gives the status path "Edit.CaveIn.Profile2.Status".
             string editProfileStatusPath = string.Format(CultureInfo.InvariantCulture, this._baseEditPath + ".Profile{0}.Status", selectedProfileId); 
 
-            ProfileStatus status = (ProfileStatus)Util.GetIntValue(editProfileStatusPath);
+            ProfileStatus status = (ProfileStatus)Hmi.Util.GetIntValue(editProfileStatusPath);
 
-            // Only Current and Selected move to their modified forms. Any other status, including
+            // Only Saved and Set move to their unsaved forms. Any other status, including
             // one already modified, is left unchanged, so repeated edits write nothing more.
             switch (status)
             {
-                case ProfileStatus.Current:
-                    Client.ModelManager.Instance.SetValue(editProfileStatusPath, (int)ProfileStatus.Modified);
+                case ProfileStatus.Saved:
+                    Client.ModelManager.Instance.SetValue(editProfileStatusPath, (int)ProfileStatus.Unsaved);
                     break;
-                case ProfileStatus.Selected:
-                    Client.ModelManager.Instance.SetValue(editProfileStatusPath, (int)ProfileStatus.Selected_Modified);
+                case ProfileStatus.Set:
+                    Client.ModelManager.Instance.SetValue(editProfileStatusPath, (int)ProfileStatus.SetAndUnsaved);
                     break;
             }
         }
@@ -733,7 +733,7 @@ namespace SelviVex.Hmi.Screens
             {
                 // Low and medium frequency products show overcurrent wording in place of cave-in
                 // wording.
-                this.IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LowMediumFrequency;
+                this.IsLMF = (HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.LMF_DC);
 
                 if (this.IsLMF)
                 {
@@ -781,9 +781,9 @@ namespace SelviVex.Hmi.Screens
             {
                 // The ratio is taken from the furnace transformer entry for the current tap, e.g.
                 // tap 7 reads "ElectricalSystem.Furnace.[Number=7].HV_VLL".
-                int actualTap = Util.GetIntValue("TapStatus.FurnaceTapActual");
-                double hv = Util.GetDoubleValue("ElectricalSystem.Furnace.[Number=" + actualTap + "].HV_VLL");
-                double lv = Util.GetDoubleValue("ElectricalSystem.Furnace.[Number=" + actualTap + "].LV_VLL");
+                int actualTap = Hmi.Util.GetIntValue("TapStatus.FurnaceTapActual");
+                double hv = Hmi.Util.GetDoubleValue("ElectricalSystem.Furnace.[Number=" + actualTap + "].HV_VLL");
+                double lv = Hmi.Util.GetDoubleValue("ElectricalSystem.Furnace.[Number=" + actualTap + "].LV_VLL");
                 double ratio=1;
 
                 if (useActualRatio)

@@ -252,7 +252,7 @@ namespace SelviVex.Hmi.Screens
       if (!DesignMode)
       {
         // The product type is read only at load time, and only outside the designer.
-        IsLMF = (HmiClient.Instance.ProductType == ProductTypeEnum.ElasticPowerController);
+        IsLMF = ((HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.LMF_DC));
 
         if (IsLMF)
         {

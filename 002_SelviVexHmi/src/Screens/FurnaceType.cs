@@ -119,7 +119,7 @@ namespace SelviVex.Hmi.Screens
             btnElectrodeSpeedFilterHz.Text = lblElectrodeSpeedFilterHz.Text;
 
             // This goes through the property so the labels are set during construction.
-            IsLMF = (HmiClient.Instance.ProductType == ProductTypeEnum.LMF);
+            IsLMF = ((HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.LMF_DC));
 
             btnOffsetClampMin.Text = Resources.ClampMinimum;
             btnOffsetClampMax.Text = Resources.ClampMaximum;

@@ -51,7 +51,7 @@ namespace SelviVex.Hmi.Screens
             {
                 // The product type is read once, on the first load only. Outside design mode it
                 // hides the max-charges row for liquid metal furnaces.
-                IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LiquidMetalFurnace;
+                IsLMF = (HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.LMF_DC);
                 if (IsLMF)
                 {
                     UpdateLMF();

@@ -747,7 +747,7 @@ namespace SelviVex.Hmi.Screens
             ProfileStatus status = (ProfileStatus)SelviVex.Hmi.Client.ModelManager.Instance.GetIntValue(statusPath);
             // For a profile that is not selected, the recomputed centers are not counted as
             // pending edits.
-            if (status == ProfileStatus.EditableNotSelected)
+            if (status == ProfileStatus.Saved)
             {
                 btnInputCenterFilter1.HasChange = false;
                 btnInputCenterFilter2.HasChange = false;
@@ -772,18 +772,16 @@ namespace SelviVex.Hmi.Screens
             ProfileStatus status = (ProfileStatus)SelviVex.Hmi.Client.ModelManager.Instance.GetIntValue(statusPath);
             switch (status)
             {
-                case ProfileStatus.EditableAndRunning:
-                // Both editable-and-running and editable-not-selected move to
-                // EditableAndRunningModified. EditableSelected moves to
-                // EditableNotSelectedModified. This mapping is what the code writes.
-                case ProfileStatus.EditableNotSelected:
-                    SelviVex.Hmi.Client.ModelManager.Instance.SetValue(statusPath, (int)ProfileStatus.EditableAndRunningModified);
+                case ProfileStatus.New:
+                // New and Saved move to Unsaved; Set moves to SetAndUnsaved.
+                case ProfileStatus.Saved:
+                    SelviVex.Hmi.Client.ModelManager.Instance.SetValue(statusPath, (int)ProfileStatus.Unsaved);
                     break;
-                case ProfileStatus.EditableSelected:
-                    SelviVex.Hmi.Client.ModelManager.Instance.SetValue(statusPath, (int)ProfileStatus.EditableNotSelectedModified);
+                case ProfileStatus.Set:
+                    SelviVex.Hmi.Client.ModelManager.Instance.SetValue(statusPath, (int)ProfileStatus.SetAndUnsaved);
                     break;
-                case ProfileStatus.EditableAndRunningModified:
-                case ProfileStatus.EditableNotSelectedModified:
+                case ProfileStatus.Unsaved:
+                case ProfileStatus.SetAndUnsaved:
                     break;
             }
         }
@@ -1021,7 +1019,7 @@ namespace SelviVex.Hmi.Screens
             catch (Exception ex)
             {
                 // Worker failures are logged here rather than surfacing on the UI thread.
-                Logger.Instance.Publish(Priority.NORMAL, SelviVex.Hmi.Client.TimeClient.Instance.DateTimeUtcNow, "HMI.IOFilters", ex, true, true);
+                Logger.Instance.Publish(Priority.Medium, SelviVex.Hmi.Client.TimeClient.Instance.DateTimeUtcNow, "HMI.IOFilters", ex, true, true);
             }
         }
 

@@ -348,7 +348,7 @@ namespace SelviVex.Hmi.Screens
 
                 integralGraph1.BasePath = path;
                 integralGraph2.BasePath = path;
-                IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF;
+                IsLMF = (HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.LMF_DC);
                 UpdateLMF();
             }
             else

@@ -72,9 +72,9 @@ namespace SelviVex.Hmi.Screens
 
             //Subscribe itself at start up to the variables it needs when it is visible
             ModelManager.Instance.Subscribe(components);
-            ModelManager.Instance.Subscribe(dplyFilteredPressure1);
-            ModelManager.Instance.Subscribe(dplyFilteredPressure2);
-            ModelManager.Instance.Subscribe(dplyFilteredPressure3);
+            ModelManager.Instance.Subscribe((IDataDisplay)dplyFilteredPressure1);
+            ModelManager.Instance.Subscribe((IDataDisplay)dplyFilteredPressure2);
+            ModelManager.Instance.Subscribe((IDataDisplay)dplyFilteredPressure3);
 
             ScreenManager.Instance.PhaseLabelsChanged += ScreenManager_PhaseLabelsChanged;
             // Called once straight away so the labels and button texts show the current phase
@@ -508,14 +508,14 @@ namespace SelviVex.Hmi.Screens
             ProfileStatus profStatus = (ProfileStatus)ModelManager.Instance.GetValue(p);
             switch (profStatus)
             {
-                case ProfileStatus.Validated:
-                case ProfileStatus.Downloaded:
+                case ProfileStatus.New:
+                case ProfileStatus.Saved:
                     {
-                        ModelManager.Instance.SetValue(p, (int)ProfileStatus.Modified);
+                        ModelManager.Instance.SetValue(p, (int)ProfileStatus.Unsaved);
                     }
                     break;
                 //an invalid profile goes back to saved
-                case ProfileStatus.Invalid:
+                case ProfileStatus.Reset:
                     ModelManager.Instance.SetValue(p, (int)ProfileStatus.Saved);
                     break;
             }
@@ -602,9 +602,9 @@ namespace SelviVex.Hmi.Screens
             // Removes the subscriptions made in the constructor, along with the screen's own.
             ModelManager.Instance.Unsubscribe(this);
             ModelManager.Instance.Unsubscribe(components);
-            ModelManager.Instance.Unsubscribe(dplyFilteredPressure1);
-            ModelManager.Instance.Unsubscribe(dplyFilteredPressure2);
-            ModelManager.Instance.Unsubscribe(dplyFilteredPressure3);
+            ModelManager.Instance.Unsubscribe((IDataDisplay)dplyFilteredPressure1);
+            ModelManager.Instance.Unsubscribe((IDataDisplay)dplyFilteredPressure2);
+            ModelManager.Instance.Unsubscribe((IDataDisplay)dplyFilteredPressure3);
         }
 
         #endregion
@@ -838,7 +838,7 @@ namespace SelviVex.Hmi.Screens
             {
                 // The product type is read only at run time. Under the designer, the LMF titles
                 // are never applied.
-                IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF_LCP;
+                IsLMF = (HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.LMF_DC);
                 if (IsLMF)
                     UpdateLMF();
             }

@@ -225,7 +225,7 @@ namespace SelviVex.Hmi.Screens
             // Skipped at design time, where the HMI client is not available.
             if (!DesignMode)
             {
-                IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF;
+                IsLMF = (HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.LMF_DC);
                 if (IsLMF)
                     UpdateLMF();
             }

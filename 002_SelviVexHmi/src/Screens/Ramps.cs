@@ -862,20 +862,20 @@ namespace SelviVex.Hmi.Screens
             int selectedProfileId = profileSelector.SelectedProfileId;
             string profileStatusPath = string.Format(CultureInfo.InvariantCulture, _baseEditPath + ".Profile{0}.Status", selectedProfileId);
 
-            // The status is read fresh on each edit. Draft and Modified already hold their value,
+            // The status is read fresh on each edit. Unsaved and SetAndUnsaved already hold their value,
             // and any other status is left unchanged.
             ProfileStatus profileStatus = (ProfileStatus)Client.ModelManager.Instance.GetValue(profileStatusPath);
 
             switch (profileStatus)
             {
-                // An edit to an inactive or default profile turns it into a Draft.
-                case ProfileStatus.Inactive:
-                case ProfileStatus.Default:
-                    Client.ModelManager.Instance.SetValue(profileStatusPath, (int)ProfileStatus.Draft);
+                // An edit to a new or saved profile turns it Unsaved.
+                case ProfileStatus.New:
+                case ProfileStatus.Saved:
+                    Client.ModelManager.Instance.SetValue(profileStatusPath, (int)ProfileStatus.Unsaved);
                     break;
-                // An edit to the running (active) profile marks it Modified rather than Draft.
-                case ProfileStatus.Active:
-                    Client.ModelManager.Instance.SetValue(profileStatusPath, (int)ProfileStatus.Modified);
+                // An edit to the running (set) profile marks it SetAndUnsaved.
+                case ProfileStatus.Set:
+                    Client.ModelManager.Instance.SetValue(profileStatusPath, (int)ProfileStatus.SetAndUnsaved);
                     break;
             }
         }
@@ -915,8 +915,8 @@ namespace SelviVex.Hmi.Screens
             CustomLabel[] refine = new CustomLabel[] { lblRefine };
 
             Dictionary<HeatStage, CustomLabel[]> stageLabels = new Dictionary<HeatStage, CustomLabel[]>();
-            stageLabels.Add(HeatStage.BoreIn, boreIn);
-            stageLabels.Add(HeatStage.MeltDown, melt);
+            stageLabels.Add(HeatStage.Bore, boreIn);
+            stageLabels.Add(HeatStage.Melt, melt);
             stageLabels.Add(HeatStage.Refine, refine);
 
             foreach (var item in stageLabels)
@@ -1454,7 +1454,7 @@ namespace SelviVex.Hmi.Screens
             {
                 // The product type is applied again on every paint, so an LMF value set from
                 // ckbTestLMF holds only until the next repaint.
-                IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF;
+                IsLMF = (HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.LMF_DC);
                 UpdateLMF();
             }
         }
