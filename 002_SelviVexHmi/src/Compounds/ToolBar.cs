@@ -1,4 +1,4 @@
-// ToolBar: the Save / Restore / Undo / Import / Export / Diff bar of a configuration screen for the one model it
+// ToolBar: the Save / Restore / Undo / Import / Export bar of a configuration screen for the one model it
 // names by BasePath ("Edit.X"). No copy is in the tree; written from its callers (the configuration screens) and from
 // its sibling ProfileSelector, which does the same for a numbered profile.
 using System;
@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using System.Xml;
 using Kernel.Message;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.Dialogs;
 using SelviVex.Hmi.Properties;
 using SelviVex.Model;
 using SelviVex.Widgets;
@@ -42,7 +41,6 @@ namespace SelviVex.Hmi.Compounds
         private readonly CustomButton btnUndo = new CustomButton();
         private readonly CustomButton btnImport = new CustomButton();
         private readonly CustomButton btnExport = new CustomButton();
-        private readonly CustomButton btnDiff = new CustomButton();
 
         public ToolBar()
         {
@@ -59,7 +57,6 @@ namespace SelviVex.Hmi.Compounds
             AddButton(btnUndo, "Undo", btnUndo_Click);
             AddButton(btnImport, Resources.Import, btnImport_Click);
             AddButton(btnExport, "Export", btnExport_Click);
-            AddButton(btnDiff, "Diff", btnDiff_Click);
             btnUndo.Enabled = false;
             gpbToolBar.Controls.Add(pnlButtons);
             Controls.Add(gpbToolBar);
@@ -177,11 +174,6 @@ namespace SelviVex.Hmi.Compounds
             }
         }
 
-        private void btnDiff_Click(object sender, EventArgs e)
-        {
-            ModelDiffViewer.Show(Title, _basePath);
-        }
-
         private void btnExport_Click(object sender, EventArgs e)
         {
             // With Shift held the edited model is exported, otherwise the saved one.
@@ -217,7 +209,6 @@ namespace SelviVex.Hmi.Compounds
 
         private void btnImport_Click(object sender, EventArgs e)
         {
-            bool blindImport = Control.ModifierKeys == Keys.Shift;
             ToolBarImportEventArg args = new ToolBarImportEventArg();
             if (PreImportButtonPressed != null)
             {
@@ -250,13 +241,7 @@ namespace SelviVex.Hmi.Compounds
                     MessagePopup.Show(Messages.InvalidModelFile);
                     return;
                 }
-                DialogResult result = DialogResult.Yes;
-                if (!blindImport)
-                {
-                    result = ModelDiffViewer.ShowDialog(Title, _basePath, imported, Resources.Import);
-                }
-                if (result == DialogResult.Yes &&
-                    ConfirmDialog.Ask(ConfirmationType.YesNo,
+                if (ConfirmDialog.Ask(ConfirmationType.YesNo,
                         string.Format(CultureInfo.InvariantCulture, Messages.ImportContinue, Title),
                         Resources.Import) == DialogResult.Yes)
                 {
@@ -310,19 +295,19 @@ namespace SelviVex.Hmi.Compounds
                 case ModelStatus.New:
                     dplyStatus.SetStringToDisplay(Messages.StatusNew);
                     btnSave.Enabled = true;
-                    btnRestore.Enabled = btnDiff.Enabled = false;
+                    btnRestore.Enabled = false;
                     break;
                 case ModelStatus.Saved:
                     dplyStatus.SetStringToDisplay(Messages.StatusSaved);
-                    btnSave.Enabled = btnRestore.Enabled = btnDiff.Enabled = false;
+                    btnSave.Enabled = btnRestore.Enabled = false;
                     break;
                 case ModelStatus.Unsaved:
                     dplyStatus.SetStringToDisplay(Messages.StatusModified);
-                    btnSave.Enabled = btnRestore.Enabled = btnDiff.Enabled = true;
+                    btnSave.Enabled = btnRestore.Enabled = true;
                     break;
                 case ModelStatus.Reset:
                     dplyStatus.SetStringToDisplay(Messages.StatusReset);
-                    btnSave.Enabled = btnRestore.Enabled = btnDiff.Enabled = true;
+                    btnSave.Enabled = btnRestore.Enabled = true;
                     if (ResetRequested != null)
                     {
                         ResetRequested(this, EventArgs.Empty);
