@@ -4,6 +4,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using SelviVex.Hmi.Client;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 
@@ -37,6 +38,17 @@ namespace SelviVex.Hmi.Screens
             btnDelete.Size = new Size(90, 36);
             btnDelete.Click += btnDelete_Click;
             Controls.Add(btnDelete);
+            // The screen builds its rows after it has subscribed itself, so each row binds its own displays.
+            ModelManager.Instance.Subscribe(this);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                ModelManager.Instance.Unsubscribe(this);
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>The subscribed address (the row's key).</summary>

@@ -1,0 +1,147 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Kernel.Message;
+using SelviVex.Hmi.Client;
+using SelviVex.Hmi.Compounds;
+using SelviVex.Hmi.Screens;
+using SelviVex.Model;
+using SelviVex.Widgets;
+using SelviVex.Widgets.Data;
+using Xunit;
+using ToolBar = SelviVex.Hmi.Compounds.ToolBar;
+
+namespace SelviVex.Tests
+{
+    /// <summary>
+    /// The setup screens of the HMI (002 Screens that RegulatorMenu opens) against the ModelManager, which starts
+    /// holding 004's default model.
+    /// </summary>
+    [Collection("WinForms")]
+    public class HmiScreensSetupTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Types keys on the keypad as soon as it opens (it is modal), then clicks the input.</summary>
+        private static void EnterOnKeypad(NumericInput input, params string[] keys)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Keypad k = Application.OpenForms.OfType<Keypad>().FirstOrDefault(f => f.Visible);
+                if (k == null) return;
+                t.Stop();
+                foreach (string key in keys)
+                    k.Controls.OfType<CustomButton>().First(b => (string)b.Tag == key).PerformClick();
+            };
+            t.Start();
+            Click(input);
+        }
+
+        [Fact]
+        public void StagesParameters_ChargeEditReachesTheModelAndMarksItUnsaved()
+        {
+            using (var screen = new StagesParameters())
+            {
+                screen.BindData();
+                screen.BindData();
+                ModelManager.Instance.SetValue("Edit.StagesParameters.Status", (short)ModelStatus.Saved);
+                var charge3 = Field<FlowLayoutPanel>(screen, "fpnlChargesMWh").Controls.OfType<MWhStages>().Single(s => s.Charge == 3);
+                var refine = charge3.Controls.OfType<NumericInput>().Single(i => i.DataSourcePath.Contains("MWhRefine"));
+                Assert.Equal(25.0, refine.DoubleValue);
+
+                EnterOnKeypad(refine, "1", "2", "Enter");
+
+                Assert.Equal(12.0, ModelManager.Instance.GetDoubleValue("Edit.StagesParameters.MWhRefine.Charge3"));
+                Assert.Equal(ModelStatus.Unsaved, Field<ToolBar>(screen, "toolBar1").Status);
+            }
+        }
+
+        [Fact]
+        public void PressureControl_SetpointEditReachesTheModel()
+        {
+            using (var screen = new PressureControl())
+            {
+                screen.BindData();
+                screen.BindData();
+                var setpoint = Field<NumericInput>(screen, "btnSpPhase2");
+                Assert.Equal("Edit.BackPressureControl", Field<ToolBar>(screen, "toolBar1").BasePath);
+
+                EnterOnKeypad(setpoint, "7", "Enter");
+
+                Assert.Equal(7.0, Convert.ToDouble(ModelManager.Instance.GetValue("Edit.BackPressureControl.SetpointPhase2")));
+                Assert.Equal(ModelStatus.Unsaved, Field<ToolBar>(screen, "toolBar1").Status);
+            }
+        }
+
+        [Fact]
+        public void DiagnosticsConfig_ShowsARowPerSubscription()
+        {
+            using (var screen = new DiagnosticsConfig())
+            {
+                ModelManager.Instance.AddItem(ModelItemType.Property, "Edit.DiagnosticsConfig.Subscriptions", "op@plant.example");
+                screen.BindData();
+                screen.BindData();
+                var rows = Field<FlowLayoutPanel>(screen, "fpnlSubs").Controls.OfType<DiagnosticsSubscription>().ToList();
+                Assert.Contains(rows, r => r.Email == "op@plant.example");
+            }
+        }
+
+        [Fact]
+        public void SpecialVariables_GridIsBuiltFromTheXmlAndWrittenBack()
+        {
+            using (var screen = new SpecialVariables())
+            {
+                screen.XML = "<SpecialVariables><Gain Type=\"Double\" Description=\"d\"><Value>1</Value><Value>2</Value></Gain></SpecialVariables>";
+                screen.BindData();
+                var grid = Field<DataGridView>(screen, "dataGridViewSpecialVariables");
+                DataGridViewRow row = grid.Rows[0];
+                Assert.Equal("Gain", row.Cells["dcolName"].Value);
+                Assert.Equal("1,2", row.Cells["dcolValues"].Value);
+
+                row.Cells["dcolValues"].Value = "3, 4";
+                Click(Field<CustomButton>(screen, "btnGenerate"));
+
+                string xml = Field<TextBox>(screen, "txtXml").Text;
+                Assert.Contains("<Value>3</Value>", xml);
+                Assert.Contains("<Value>4</Value>", xml);
+                Assert.Contains("Type=\"Double\"", xml);
+            }
+        }
+
+        [Fact]
+        public void ToolBar_ImportTakesTheFileOfItsModelAndRefusesAnother()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                Composite exported = (Composite)((Composite)ModelManager.Instance.GetValue("Edit.StagesParameters")).Copy();
+                exported.SetValue("MWhBoreIn.Charge5", 9.5);
+                ToolBar.ExportModel(exported, file);
+                using (var bar = new ToolBar { BasePath = "Edit.StagesParameters" })
+                {
+                    ModelManager.Instance.SetValue("Edit.StagesParameters.Status", (short)ModelStatus.Saved);
+                    bar.ImportModel(ToolBar.ReadModel(file, (Composite)ModelManager.Instance.GetValue("Edit.StagesParameters")));
+                    Assert.Equal(9.5, ModelManager.Instance.GetDoubleValue("Edit.StagesParameters.MWhBoreIn.Charge5"));
+                    Assert.Equal(ModelStatus.Unsaved, bar.Status);
+                }
+                Assert.Throws<InvalidModelException>(() =>
+                    ToolBar.ReadModel(file, (Composite)ModelManager.Instance.GetValue("Edit.FurnaceType")));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
