@@ -18,10 +18,12 @@ namespace SelviVex.Hmi.Server
 
 		protected Thread _thread;
 		protected volatile bool _running;
+		private readonly string _id;
 
 		public BaseHmiServer(Socket client)
 		{
 			_client = client;
+			_id = client.RemoteEndPoint.ToString();	// kept: a closed socket has no remote end point
 
 		    _thread = new Thread(Process);
 		    _thread.Name = "(Client: "+client.RemoteEndPoint.ToString()+")";
@@ -34,7 +36,7 @@ namespace SelviVex.Hmi.Server
 
         public string Id
         {
-            get { return _client.RemoteEndPoint.ToString(); }
+            get { return _id; }
         }
 
         public void Start()
