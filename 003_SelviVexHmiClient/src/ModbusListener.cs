@@ -29,15 +29,15 @@ namespace SelviVex.Hmi.Client
         public ModbusListener()
         {
             _modelManager = ModelManager.Instance;
-            _serieCollection = SelviVex.Data.SerieCollection.Instance;
-            _serieHistCollection = SelviVex.Data.SerieHistCollection.Instance;
+            _serieCollection = SerieCollection.Instance;
+            _serieHistCollection = SerieHistCollection.Instance;
             _custom_map_display = new Dictionary<string, bool>();
 
             _custom_map_divisor = new Dictionary<string, string>();
             _custom_map_log = new Dictionary<string, bool>();
             // Expressions is shared with the series collection and is enumerated under its
             // ExpressionSyncObj.
-            _expressionSeries = SelviVex.Data.SerieCollection.Instance.Expresions;
+            _expressionSeries = SerieCollection.Instance.Expresions;
 
         }
 
@@ -755,7 +755,7 @@ namespace SelviVex.Hmi.Client
                                         "HMI.ModbusListener",
                                         "Reading modbus",
                                         "Reading variable: " + varName + " > " +
-                                        exc.Message + ": " + exc.StackTrace, false);
+                                        exc.Message + ": " + exc.StackTrace, false, true);
                             }
 
                             //miramos si al final del ciclo se ha producido algún cambio en el número de colada
@@ -804,7 +804,7 @@ namespace SelviVex.Hmi.Client
                         Priority.Notice,
                         TimeClient.Instance.DateTimeUtcNow,
                         "HMI.ModbusListener",
-                        ex, false);
+                        ex, false, true);
                 }
             }
 
@@ -820,7 +820,7 @@ namespace SelviVex.Hmi.Client
 
             try
             {
-                lock (SelviVex.Data.SerieCollection.Instance.ExpressionSyncObj)
+                lock (SerieCollection.Instance.ExpressionSyncObj)
                 {
                     foreach (string exprSerieName in _expressionSeries.Keys)
                     {
@@ -1020,7 +1020,7 @@ namespace SelviVex.Hmi.Client
                         Priority.Debug,
                         TimeClient.Instance.DateTimeUtcNow,
                         "HMI.ModbusListener",
-                        ex.Message, false);
+                        ex.Message, false, true);
             }
             catch (System.Net.Sockets.SocketException ex)
             {
@@ -1030,7 +1030,7 @@ namespace SelviVex.Hmi.Client
                         Priority.Debug,
                         TimeClient.Instance.DateTimeUtcNow,
                         "HMI.ModbusListener",
-                        ex.Message, false);
+                        ex.Message, false, true);
             }
             catch (Exception ex)
             {
@@ -1039,7 +1039,7 @@ namespace SelviVex.Hmi.Client
                         Priority.Warning,
                         TimeClient.Instance.DateTimeUtcNow,
                         "HMI.ModbusListener",
-                        ex, false);
+                        ex, false, true);
             }
 
             return false;
@@ -1105,8 +1105,8 @@ namespace SelviVex.Hmi.Client
         private bool _running;
 
         private ModelManager _modelManager;
-        SelviVex.Data.SerieCollection _serieCollection;
-        SelviVex.Data.SerieHistCollection _serieHistCollection;
+        SerieCollection _serieCollection;
+        SerieHistCollection _serieHistCollection;
 
         /// <summary>
         /// Key is the map register address, and the value is the raw 16-bit word from the last
@@ -1178,7 +1178,7 @@ namespace SelviVex.Hmi.Client
                         TimeClient.Instance.DateTimeUtcNow,
                         "HMI.ModbusListener",
                         "Reading modbus variable could not be converted",
-                        varName + " of type " + datatype + " and raw value " + rawValue, true);
+                        varName + " of type " + datatype + " and raw value " + rawValue, true, true);
 
                 switch (datatype)
                 {

@@ -10,8 +10,6 @@ using Kernel.Message;
 using SelviVex.Data;
 using SelviVex.Model;
 using SelviVex.Widgets.Data;
-using DigitArcPX3.Util.XmlMessages;
-using Kernel.Message.Collectors;
 using System.Threading;
 using System.Globalization;
 using SelviVex.Diagnostics;
@@ -240,10 +238,10 @@ namespace SelviVex.Hmi.Client {
                 numericInput.NumericType = NumericType.Double;
               }
               else if (tvalue == typeof(System.Int32)) {
-                numericInput.NumericType = NumericType.Int;
+                numericInput.NumericType = NumericType.Integer;
               }
               else if (tvalue == typeof(System.UInt32)) {
-                numericInput.NumericType = NumericType.UInt;
+                numericInput.NumericType = NumericType.UInteger;
               }
               else if (tvalue == typeof(System.Int16)) {
                 numericInput.NumericType = NumericType.Short;
@@ -1083,7 +1081,7 @@ namespace SelviVex.Hmi.Client {
       string operShell = "Operation";
       int trackingShell = GetIntValue("TrackingShell");
       switch ((TrackingShell)trackingShell) {
-        case TrackingShell.None:
+        case TrackingShell.Auto:
           // With no tracked shell, the branch follows the physical shell number.
           operShell = GetBoolValue("PhysicalFrame.ShellNumber") ? "OperationShell2" : "Operation";
           break;
@@ -1266,8 +1264,9 @@ namespace SelviVex.Hmi.Client {
       // "C:\tmp2\x" is not accepted as inside "C:\tmp". The comparison ignores case because
       // Windows paths are case-insensitive.
       string basePath = Path.GetFullPath(baseDir + "\\");
-      if(!basePath.EndsWith("\\")) {
-        basePath += "\\";
+      // The full path may end with the platform's separator instead (Mono maps "\\" to "/").
+      if(!basePath.EndsWith("\\") && !basePath.EndsWith(Path.DirectorySeparatorChar.ToString())) {
+        basePath += Path.DirectorySeparatorChar;
       }
       return Path.GetFullPath(filePath).StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
     }

@@ -26,7 +26,7 @@ namespace SelviVex.Data.Properties {
         public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("DigitArcPX3.Data.Properties.ShortCircuitVariables", typeof(ShortCircuitVariables).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("SelviVex.Data.Properties.ShortCircuitVariables", typeof(ShortCircuitVariables).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
@@ -44,6 +44,15 @@ namespace SelviVex.Data.Properties {
             }
             set {
                 resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   The logo at the top of each report page: a blank image (no image is in the tree).
+        /// </summary>
+        public static System.Drawing.Bitmap LogoAMI_2018 {
+            get {
+                return new System.Drawing.Bitmap(76, 32);
             }
         }
         

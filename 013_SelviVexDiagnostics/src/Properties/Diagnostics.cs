@@ -8,7 +8,6 @@ using System.Web.Services.Protocols;
 using System.Reflection;
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
-using DigitArcPX3.Security;
 namespace SelviVex.Diagnostics.Properties {
     [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0"),
     CompilerGenerated]
@@ -60,7 +59,7 @@ namespace SelviVex.Diagnostics {
         }
 
         public static string Translate(string message) {
-            ResourceManager m_rm = new ResourceManager("DigitArcPX3.Diagnostics.Messages", Assembly.GetExecutingAssembly());
+            ResourceManager m_rm = new ResourceManager("SelviVex.Diagnostics.Messages", Assembly.GetExecutingAssembly());
             string dummyKeyId = message.Replace(' ', '_');
             string translatedText = m_rm.GetString(dummyKeyId);
             return translatedText;
@@ -70,11 +69,11 @@ namespace SelviVex.Diagnostics {
             PublishDiagnostic(priority, message, string.Empty, false, 1);
         }
 
-        public static void PublishDiagnostic(Priority priority, string message, Exception ex, bool display, int count) {
+        public static void PublishDiagnostic(Priority priority, string message, Exception ex, bool display = false, int count = 1) {
             PublishDiagnostic(priority, message, ex.Message + ": " + ex.StackTrace, display, count);
         }
 
-        public static void PublishDiagnostic(Priority priority, string message, string innerData, bool display, int count) {
+        public static void PublishDiagnostic(Priority priority, string message, string innerData, bool display = false, int count = 1) {
             Logger.Instance.Publish(priority, DateTime.UtcNow, Process.GetCurrentProcess().ProcessName.Replace("DigitArcPX3.", ""), message, innerData, display, true, count);
         }
     }
