@@ -21,16 +21,17 @@ namespace SelviVex.Tests
     [Collection("Services")]
     public class ServicesTests
     {
-        private const BindingFlags Instance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
         [Fact]
         public void ConnMgr_AnswersServicesInfoRequest_ThroughTheAssistantsIpcChannel()
         {
-            // The Assistant as its service starts (AssistantServiceChannel), the ConnMgr gateway on 10002.
-            var assistant = (ServiceBase)Activator.CreateInstance(
-                typeof(AssistantRemote).Assembly.GetType("SelviVex.Win.Assistant.AssistantService"), true);
-            typeof(ServiceBase).GetMethod("OnStart", Instance).Invoke(assistant, new object[] { new string[0] });
-            ConnectionManager.Instance.Start();
+            // Each service started as its process starts it, in an AppDomain of its own (own remoting channels and
+            // objects): the Assistant on AssistantServiceChannel, ConnMgr on 10002 and ConnMgrChannel.
+            AppDomain assistantDomain = AppDomain.CreateDomain("AssistantService", null, AppDomain.CurrentDomain.SetupInformation);
+            AppDomain connMgrDomain = AppDomain.CreateDomain("ConnectionManagerService", null, AppDomain.CurrentDomain.SetupInformation);
+            var assistant = (ServiceDomain)assistantDomain.CreateInstanceAndUnwrap(typeof(ServiceDomain).Assembly.FullName, typeof(ServiceDomain).FullName);
+            var connMgr = (ServiceDomain)connMgrDomain.CreateInstanceAndUnwrap(typeof(ServiceDomain).Assembly.FullName, typeof(ServiceDomain).FullName);
+            assistant.Start(typeof(AssistantRemote).Assembly.GetName().Name, "SelviVex.Win.Assistant.AssistantService");
+            connMgr.Start(typeof(ConnectionManager).Assembly.GetName().Name, "SelviVex.Win.ConnMgr.ConnectionManagerService");
             try
             {
                 using (TcpClient hmi = Connect(10002, 20))
@@ -46,8 +47,10 @@ namespace SelviVex.Tests
             }
             finally
             {
-                ConnectionManager.Instance.Stop();
-                typeof(ServiceBase).GetMethod("OnStop", Instance).Invoke(assistant, null);
+                connMgr.Stop();
+                assistant.Stop();
+                AppDomain.Unload(connMgrDomain);
+                AppDomain.Unload(assistantDomain);
             }
         }
 
@@ -267,6 +270,24 @@ namespace SelviVex.Tests
             Directory.CreateDirectory(to);
             foreach (string file in Directory.GetFiles(from))
                 File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+        }
+    }
+
+    /// <summary>Starts and stops a service (its OnStart/OnStop) inside the AppDomain this object lives in.</summary>
+    public class ServiceDomain : MarshalByRefObject
+    {
+        private const BindingFlags Instance = BindingFlags.Instance | BindingFlags.NonPublic;
+        private ServiceBase _service;
+
+        public void Start(string assembly, string type)
+        {
+            _service = (ServiceBase)Activator.CreateInstance(Assembly.Load(assembly).GetType(type), true);
+            typeof(ServiceBase).GetMethod("OnStart", Instance).Invoke(_service, new object[] { new string[0] });
+        }
+
+        public void Stop()
+        {
+            typeof(ServiceBase).GetMethod("OnStop", Instance).Invoke(_service, null);
         }
     }
 }
