@@ -28,7 +28,7 @@ namespace SelviVex.Tests
     public class ServicesLogTrendsTests
     {
         const string Map =
-            "<DigitArcPX3ModbusMap>" +
+            "<SelviVexModbusMap>" +
             "<object name=\"RegStatus\" startAddress=\"40001\" logged=\"y\">" +
             "<field type=\"s\" div=\"1\">RegStatus.RegulationMode</field><field type=\"s\" div=\"1\">RegStatus.ExtMultiplier</field>" +
             "<field type=\"s\" div=\"1\">RegStatus.IntMultiplier</field><field type=\"s\" div=\"1\">RegStatus.PwrProgCharge</field>" +
@@ -37,7 +37,7 @@ namespace SelviVex.Tests
             "<object name=\"ErrorHistogram\" startAddress=\"40010\">" +
             "<field type=\"s\" div=\"1\">ErrorHistogram.Sequence</field><field type=\"s\" div=\"1\">ErrorHistogram.Count</field>" +
             "<field type=\"s\" div=\"1\">ErrorHistogram.Phase1.Bin3</field><field type=\"s\" div=\"100\">ErrorHistogram.Phase1.MeanError</field>" +
-            "</object></DigitArcPX3ModbusMap>";
+            "</object></SelviVexModbusMap>";
 
         [Fact]
         public void Trends_AnswersErrorHistogramAndChargeMwh_FromTheRegulatorsRegisters()
@@ -54,7 +54,7 @@ namespace SelviVex.Tests
             regs[12] = 7; regs[13] = 150;            // Phase1: 7 in bin 3, mean error 1.5
             slave.Listen();
 
-            string map = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DigitArcPX3ObjectsMap.xml");
+            string map = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelviFenPX3ObjectsMap.xml");
             File.WriteAllText(map, Map);
             Assembly trends = Assembly.Load("SelviVex.Win.Trends");
             object service = Activator.CreateInstance(trends.GetType("SelviVex.Win.Trends.TrendsService"), true);

@@ -18,7 +18,7 @@ namespace SelviVex.Tests
         const double Increment = 1000.0 / 120.0; // 120 Hz, as DetectCrossArc assumes
 
         const string Definition =
-            "<DigitArcPX3ModbusMap>" +
+            "<SelviVexModbusMap>" +
             "<object name=\"IOFrame\" startAddress=\"40001\" logged=\"y\">" +
             "<field type=\"s\" div=\"1\">IOFrame.MVARTot</field>" +
             "<field type=\"s\" div=\"1\">IOFrame.Current1</field><field type=\"s\" div=\"1\">IOFrame.Current2</field><field type=\"s\" div=\"1\">IOFrame.Current3</field>" +
@@ -32,7 +32,7 @@ namespace SelviVex.Tests
             "</object>" +
             "<object name=\"RegStatus\" startAddress=\"40030\" logged=\"y\">" +
             "<field type=\"s\" div=\"1\">RegStatus.RegulationMode</field><field type=\"s\" div=\"1\">RegStatus.ExtMultiplier</field><field type=\"s\" div=\"1\">RegStatus.IntMultiplier</field>" +
-            "</object></DigitArcPX3ModbusMap>";
+            "</object></SelviVexModbusMap>";
 
         /// <summary>Samples of one phase group: currents, voltages and reactances of the three phases.</summary>
         static void Rows(BinaryWriter w, int count, double[] i, double[] v, double[] x)

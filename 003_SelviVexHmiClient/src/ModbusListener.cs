@@ -155,13 +155,13 @@ namespace SelviVex.Hmi.Client
         public static string OutputsMapFile
         {
 
-            get { return AppDomain.CurrentDomain.BaseDirectory + "\\DigitArcPX3ObjectsMap.xml"; }
+            get { return AppDomain.CurrentDomain.BaseDirectory + "\\SelviFenPX3ObjectsMap.xml"; }
         }
 
         public static string InputsMapFile
         {
 
-            get { return AppDomain.CurrentDomain.BaseDirectory + "\\DigitArcPX3InputObjectsMap.xml"; }
+            get { return AppDomain.CurrentDomain.BaseDirectory + "\\SelviFenPX3InputObjectsMap.xml"; }
         }
 
         /// <summary>
@@ -1053,7 +1053,7 @@ namespace SelviVex.Hmi.Client
 
         #region Private fields
 
-        public const string MapRootNode = "/DigitArcPX3ModbusMap";
+        public const string MapRootNode = "/SelviVexModbusMap";
 
         // Number of registers read for each package
         private const ushort NumRegistersToRead = 120;

@@ -14,8 +14,8 @@ namespace SelviVex.Model
 		{
 		}
 
-		public const string MapFile = "DigitArcPX3ObjectsMap.xml";
-		public const string MapRootNode = "/DigitArcPX3ModbusMap";
+		public const string MapFile = "SelviFenPX3ObjectsMap.xml";
+		public const string MapRootNode = "/SelviVexModbusMap";
 
 		public static object GetDefaultValue(string datatype)
 		{

@@ -15,7 +15,7 @@ using SelviVex.Model;
 namespace SelviVex.Win.Trends
 {
     /// <summary>
-    /// Reads the regulator's values through Modbus TCP, as the objects map (DigitArcPX3ObjectsMap.xml beside the
+    /// Reads the regulator's values through Modbus TCP, as the objects map (SelviFenPX3ObjectsMap.xml beside the
     /// program) places them: every field of an object with a startAddress takes one holding register, scaled by its
     /// "div". Each scan keeps the words of the logged objects (the last hour) for the trends request, feeds the error
     /// histogram (the ErrorHistogram.* fields, taken when their Sequence changes) and the charge MWh monitor

@@ -1,5 +1,5 @@
 // Stand-in for the regulator (see Program.cs): its Modbus TCP slave. The registers are those the objects map files
-// (DigitArcPX3ObjectsMap.xml, DigitArcPX3InputObjectsMap.xml beside the program) name; every second each "s" field
+// (SelviFenPX3ObjectsMap.xml, SelviFenPX3InputObjectsMap.xml beside the program) name; every second each "s" field
 // gets a value moving on a slow sine (scaled by its divisor), "m" fields a bit pattern that turns.
 using System;
 using System.Globalization;
@@ -15,7 +15,7 @@ namespace Regulator
 {
     internal sealed class ModbusService : IDisposable
     {
-        private static readonly string[] MapFiles = { "DigitArcPX3ObjectsMap.xml", "DigitArcPX3InputObjectsMap.xml" };
+        private static readonly string[] MapFiles = { "SelviFenPX3ObjectsMap.xml", "SelviFenPX3InputObjectsMap.xml" };
         private readonly TcpListener _listener;
         private readonly DataStore _store = DataStoreFactory.CreateDefaultDataStore();
         private readonly Timer _timer;
