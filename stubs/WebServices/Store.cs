@@ -1,0 +1,45 @@
+// Stand-in for the server PC's SOAP web services (not in this repository): the data folder behind them. Each
+// store is one of 001's repositories on its own sub-folder of the folder given to the program.
+using System;
+using System.IO;
+using SelviVex.Data.DataAccess;
+
+namespace WebServices
+{
+    public sealed class Store : IDisposable
+    {
+        public readonly string BasePath;
+        public readonly IHeatSheetRepository HeatSheets;
+        public readonly ILogsRepository StandardLogs;
+        public readonly ILogsRepository WaveLogs;
+        public readonly IModificationHistoryRepository History;
+        public readonly IOvercurrentRepository Overcurrent;
+        public readonly IUserPreferencesRepository Preferences;
+        public readonly ConfigurationCache Configuration;
+
+        public Store(string basePath)
+        {
+            BasePath = Path.GetFullPath(basePath);
+            HeatSheets = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, Ctx("HeatSheets"));
+            StandardLogs = RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, LogRepositoryType.Standard, Ctx("HeatLogs"));
+            WaveLogs = RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, LogRepositoryType.Wave, Ctx("WaveLogs"));
+            History = RepositoryFactory.CreateModificationHistoryRepository(DataSourceType.SQLite, Ctx("ModificationHistory"));
+            Overcurrent = RepositoryFactory.CreateOvercurrentRepository(DataSourceType.SQLite, Ctx("Overcurrent"));
+            Preferences = RepositoryFactory.CreateUserPreferencesRepository(Ctx("UserPreferences"));
+            Configuration = new ConfigurationCache(Ctx("ConfigurationCache"));
+        }
+
+        /// <summary>Context of one sub-folder (created if missing).</summary>
+        public DataAccessContext Ctx(string folder)
+        {
+            string dir = Path.Combine(BasePath, folder);
+            Directory.CreateDirectory(dir);
+            return new DataAccessContext(dir);
+        }
+
+        public void Dispose()
+        {
+            Configuration.Dispose();
+        }
+    }
+}
