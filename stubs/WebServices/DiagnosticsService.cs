@@ -82,8 +82,8 @@ namespace WebServices
                 {
                     while (r.Read())
                     {
-                        list.Add(string.Join("$", r.GetString(0), ((Priority)r.GetInt32(1)).ToString(), r.GetString(2), r.GetString(3), r.GetString(4),
-                            (r.GetInt32(5) != 0).ToString()));
+                        list.Add(string.Join("$", r.GetString(0), ((Priority)r.GetInt32(1)).ToString(), Convert.ToString(r.GetValue(2)), Convert.ToString(r.GetValue(3)),
+                            Convert.ToString(r.GetValue(4)), (r.GetInt32(5) != 0).ToString()));
                     }
                 }
             }

@@ -85,7 +85,7 @@ namespace WebServices
                         // The text ASP.NET gives for an unknown web method; WebClient looks for it to fall back
                         // to an older call.
                         status = 500;
-                        body = Fault("soap:Client", "Server did not recognize the value of HTTP Header SOAPAction: " + ctx.Request.Headers["SOAPAction"] + ".");
+                        body = Fault("soap:Client", "Server did not recognize the value of HTTP Header SOAPAction: " + (ctx.Request.Headers["SOAPAction"] ?? string.Empty).Trim('"') + ".");
                     }
                     else
                     {
