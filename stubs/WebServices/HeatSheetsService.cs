@@ -1,6 +1,6 @@
 // Stand-in for the server PC's SOAP web services (not in this repository): HeatSheets.asmx. The heat sheets,
-// their list between two dates, error histograms and alarm/UDF definitions come from 001's SQLite heat-sheet
-// repository. Operations not served here answer as an unknown web method, and WebClient falls back to the
+// their lists and queries, error histograms, alarm/UDF definitions and UDF values come from 001's SQLite heat-sheet
+// repository and HeatSheetUDFService, the balance from 001's balance repository. Operations not served here answer as an unknown web method, and WebClient falls back to the
 // older ones it knows.
 using System;
 using System.Collections.Generic;
@@ -9,6 +9,8 @@ using System.IO;
 using System.Text;
 using Kernel.Message;
 using SelviVex.Data.DataAccess;
+using SelviVex.Data.Entities;
+using SelviVex.Data.Services;
 
 namespace WebServices
 {
@@ -76,13 +78,149 @@ namespace WebServices
             {
                 foreach (DataLine l in t)
                 {
-                    if (trackingShell == 0 || Convert.ToInt32(l["ShellNumber"]) == trackingShell - 1)
+                    if (OnShell(l, trackingShell))
                     {
                         heats.Add(l);
                     }
                 }
             }
             return ListXml(heats);
+        }
+
+        public string GetListWithConditionsShell(DateTime utcFrom, DateTime utcTo, string condition, bool shellNumber)
+        {
+            return GetListWithConditionsShellTracking(utcFrom, utcTo, condition, shellNumber ? 2 : 1);
+        }
+
+        public string GetListShell(DateTime utcFrom, DateTime utcTo, bool shellNumber)
+        {
+            return GetListWithConditionsShellTracking(utcFrom, utcTo, NoCondition, shellNumber ? 2 : 1);
+        }
+
+        public string GetListByIdShell(string heatId, bool shellNumber)
+        {
+            List<DataLine> heats = HeatsById(long.Parse(heatId, CultureInfo.InvariantCulture));
+            return ListXml(heats.FindAll(l => OnShell(l, shellNumber ? 2 : 1)));
+        }
+
+        public byte[] GetNextPreviousHeatSheet(DateTime utcStartTime, bool nextHeat)
+        {
+            return GetNextPreviousHeatSheetShell(utcStartTime, nextHeat, 0);
+        }
+
+        /// <summary>The heat starting first after utcStartTime (nextHeat) or last before it, within a year.</summary>
+        public byte[] GetNextPreviousHeatSheetShell(DateTime utcStartTime, bool nextHeat, int trackingShell)
+        {
+            Table t = nextHeat
+                ? Repo.GetHeatsTable(ListSelect, utcStartTime, utcStartTime.AddYears(1))
+                : Repo.GetHeatsTable(ListSelect, utcStartTime.AddYears(-1), utcStartTime.AddDays(1));
+            DataLine found = null;
+            foreach (DataLine l in t ?? new Table())
+            {
+                DateTime start = Time(l["StartTime"]);
+                if (!OnShell(l, trackingShell) || (nextHeat ? start <= utcStartTime : start >= utcStartTime))
+                    continue;
+                if (found == null || (nextHeat ? start < Time(found["StartTime"]) : start > Time(found["StartTime"])))
+                    found = l;
+            }
+            return found == null ? null : Repo.GetHeatSheetBuffer(Convert.ToInt64(found["Id"], CultureInfo.InvariantCulture), Time(found["StartTime"]));
+        }
+
+        /// <summary>The sheet with its UDF table, worked out by 001's HeatSheetUDFService (and saved) when out of date.</summary>
+        public byte[] GetHeatSheetWithUDF(string heatId, DateTime utcStartTime)
+        {
+            Composite sheet = Repo.GetHeatSheet(long.Parse(heatId, CultureInfo.InvariantCulture), utcStartTime);
+            HeatSheetUDFService udf = new HeatSheetUDFService(Repo, _store.StandardLogs);
+            HeatUDFDefinitionCollection definitions = udf.UDFDefinitions;
+            if (udf.HeatSheetUDFOutOfDate(sheet, definitions))
+            {
+                Repo.SaveHeatUDF(sheet, true, DateTime.UtcNow, udf.ProcessHeatSheetUDF(sheet, definitions));
+            }
+            return MessageHandler.Serialize(sheet);
+        }
+
+        public byte[] GetHeatSheetsTable(DateTime utcFrom, DateTime utcTo)
+        {
+            return OvercurrentService.TableBytes(Repo.GetHeatsTable(utcFrom, utcTo));
+        }
+
+        public string[] GetHeatSheetsAvailableFields()
+        {
+            List<string> fields = new List<string>();
+            for (int i = 0; i < Repo.Fields.GetLength(0); i++)
+            {
+                fields.Add(Repo.Fields[i, 0]);
+            }
+            return fields.ToArray();
+        }
+
+        public string QueryHeatSheetsWithSubKey(DateTime utcFrom, DateTime utcTo, string[] fieldsToRetrieve, string subKey)
+        {
+            return QueryHeatSheetsWithSubKeyShell(utcFrom, utcTo, fieldsToRetrieve, subKey, 0);
+        }
+
+        /// <summary>
+        /// The asked heat-sheet columns of the heats ending in [utcFrom, utcTo), one &lt;HeatSheet&gt; each with a
+        /// column per attribute (times as yyyyMMddTHHmmssZ). Only names of the heat table are taken; 001's list
+        /// query holds the "Main" rows, so other sub keys are not served.
+        /// </summary>
+        public string QueryHeatSheetsWithSubKeyShell(DateTime utcFrom, DateTime utcTo, string[] fieldsToRetrieve, string subKey, int trackingShell)
+        {
+            if (!string.IsNullOrEmpty(subKey) && subKey != "Main")
+            {
+                throw new NotSupportedException("The stand-in queries the Main heat sheets only.");
+            }
+            List<string> columns = new List<string>(GetHeatSheetsAvailableFields());
+            List<string> asked = new List<string>();
+            StringBuilder select = new StringBuilder("Coalesce(`ShellNumber`, 0) ShellNumber");
+            foreach (string f in fieldsToRetrieve ?? new string[0])
+            {
+                if (columns.Contains(f) && f != "ShellNumber" && !asked.Contains(f))
+                {
+                    asked.Add(f);
+                    select.Append(", `").Append(f).Append('`');
+                }
+            }
+            StringBuilder sb = new StringBuilder("<HeatSheetRequestResult>");
+            foreach (DataLine l in Repo.GetHeatsTable(select.ToString(), utcFrom, utcTo) ?? new Table())
+            {
+                if (!OnShell(l, trackingShell)) continue;
+                sb.Append("<HeatSheet");
+                foreach (string f in asked)
+                {
+                    object v = l[f];
+                    string text = v is DateTime ? Time(v).ToString("yyyyMMddTHHmmssZ", CultureInfo.InvariantCulture) : Convert.ToString(v, CultureInfo.InvariantCulture);
+                    sb.Append(' ').Append(f).Append("=\"").Append(System.Security.SecurityElement.Escape(text)).Append('"');
+                }
+                sb.Append(" />");
+            }
+            return sb.Append("</HeatSheetRequestResult>").ToString();
+        }
+
+        /// <summary>Tap combinations of the balance data, "furnace|reactor|substation", most frequent first.</summary>
+        public string[] GetBalanceTapCombinations()
+        {
+            List<string> taps = new List<string>();
+            foreach (DataLine l in _store.Balance.GetTapCombinations() ?? new Table())
+            {
+                taps.Add(string.Format(CultureInfo.InvariantCulture, "{0}|{1}|{2}", l["FurnaceTap"], l["ReactorTap"], l["SubstationTap"]));
+            }
+            return taps.ToArray();
+        }
+
+        public byte[] GetBalance()
+        {
+            return OvercurrentService.TableBytes(_store.Balance.GetBalance());
+        }
+
+        public byte[] GetBalanceByTaps(int furnaceTap, int reactorTap, int substationTap)
+        {
+            return OvercurrentService.TableBytes(_store.Balance.GetBalance(furnaceTap, reactorTap, substationTap));
+        }
+
+        public void ResetBalance(DateTime utcTimestamp)
+        {
+            _store.Balance.ResetProcessed(utcTimestamp);
         }
 
         public bool Delete(string heatId, DateTime utcStartTime)
@@ -125,7 +263,7 @@ namespace WebServices
                 int year;
                 if (int.TryParse(Path.GetFileName(dir), NumberStyles.None, CultureInfo.InvariantCulture, out year) && year >= 2000 && year <= 2100)
                 {
-                    Table t = Repo.GetHeatsTable(heatId, new DateTime(year, 1, 1, 0, 0, 0, DateTimeKind.Utc));
+                    Table t = Repo.GetHeatsTable(ListSelect, heatId, new DateTime(year, 1, 1, 0, 0, 0, DateTimeKind.Utc));
                     if (t != null)
                     {
                         heats.AddRange(t);
@@ -133,6 +271,12 @@ namespace WebServices
                 }
             }
             return heats;
+        }
+
+        /// <summary>Tracking shell 0 (Auto) takes every heat, 1 and 2 the heats of shell number 0 and 1.</summary>
+        private static bool OnShell(DataLine heat, int trackingShell)
+        {
+            return trackingShell == 0 || Convert.ToInt32(heat["ShellNumber"], CultureInfo.InvariantCulture) == trackingShell - 1;
         }
 
         private static DateTime Time(object value)

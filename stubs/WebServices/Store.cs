@@ -14,6 +14,7 @@ namespace WebServices
         public readonly ILogsRepository WaveLogs;
         public readonly IModificationHistoryRepository History;
         public readonly IOvercurrentRepository Overcurrent;
+        public readonly IBalanceRepository Balance;
         public readonly IUserPreferencesRepository Preferences;
         public readonly ConfigurationCache Configuration;
 
@@ -25,6 +26,7 @@ namespace WebServices
             WaveLogs = RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, LogRepositoryType.Wave, Ctx("WaveLogs"));
             History = RepositoryFactory.CreateModificationHistoryRepository(DataSourceType.SQLite, Ctx("ModificationHistory"));
             Overcurrent = RepositoryFactory.CreateOvercurrentRepository(DataSourceType.SQLite, Ctx("Overcurrent"));
+            Balance = RepositoryFactory.CreateBalanceRepository(DataSourceType.SQLite, Ctx("Balance"));
             Preferences = RepositoryFactory.CreateUserPreferencesRepository(Ctx("UserPreferences"));
             Configuration = new ConfigurationCache(Ctx("ConfigurationCache"));
         }
