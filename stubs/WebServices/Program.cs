@@ -23,7 +23,7 @@ namespace WebServices
             host.Add("HeatSheets", new HeatSheetsService(store));
             host.Add("VersionControl", new VersionControlService(store));
             host.Add("GeneralHmiSettings", new GeneralHmiSettingsService(store));
-            host.Add("HeatEvents", new HeatEventsService());
+            host.Add("HeatEvents", new HeatEventsService(store));
             host.Add("ModificationsHistory", new ModificationsHistoryService(store));
             host.Add("HeatLogs", new HeatLogsService(store));
             host.Add("ConfigurationManager", new ConfigurationManagerService(store));

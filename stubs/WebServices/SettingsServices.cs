@@ -1,11 +1,18 @@
 // Stand-in for the server PC's SOAP web services (not in this repository): Overcurrent.asmx,
-// GeneralHmiSettings.asmx, HeatLogs.asmx and HeatEvents.asmx. Relay shapes come from 001's SQLite overcurrent
-// repository, HMI preference files from 001's user-preferences repository, log packages from 001's SQLite log
+// GeneralHmiSettings.asmx and HeatLogs.asmx. Relay shapes come from 001's SQLite overcurrent
+// repository, HMI settings (preference files, pencil sets, expressions, chart annotations, trends maps, user-data
+// backups) from 001's user-preferences repository, log packages from 001's SQLite log
 // repositories. Operations not served here answer as an unknown web method.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Reflection;
+using System.Text;
+using CommonUtilities.IO;
+using ICSharpCode.SharpZipLib.GZip;
+using ICSharpCode.SharpZipLib.Tar;
 using Kernel.Message;
 using SelviVex.Data.DataAccess;
 
@@ -42,17 +49,18 @@ namespace WebServices
 
         /// <summary>
         /// The bare Table frame the client reads back with Table.Unserialize. Kernel.Message offers no public
-        /// Table writer, so the table is written as the only child of an empty Composite and the message header
-        /// (magic, composite kind, property count 0, child count 1: 13 bytes) is cut off.
+        /// Table writer, so the table is written as the only child of a Composite and the message head (what the
+        /// same Composite without child serializes to) is cut off.
         /// </summary>
         internal static byte[] TableBytes(Table table)
         {
             if (table == null) return null;
+            int head = MessageHandler.Serialize(new Composite("Table")).Length;
             Composite holder = new Composite("Table");
             holder.Add(table.Name ?? "Table", table);
             byte[] message = MessageHandler.Serialize(holder);
-            byte[] frame = new byte[message.Length - 13];
-            Array.Copy(message, 13, frame, 0, frame.Length);
+            byte[] frame = new byte[message.Length - head];
+            Array.Copy(message, head, frame, 0, frame.Length);
             return frame;
         }
     }
@@ -102,6 +110,213 @@ namespace WebServices
         public bool SavePreference(string screenName, string userName, string fileName, byte[] fileBuffer)
         {
             Prefs.SavePreference(UserPreferencesPath.CrateScreenPath(userName, fileName, screenName), fileBuffer);
+            return true;
+        }
+
+        public string GetSVNVersion()
+        {
+            return Assembly.GetExecutingAssembly().GetName().Version.ToString();
+        }
+
+        public string GetDataDirectory()
+        {
+            return _store.BasePath;
+        }
+
+        // Pencil sets: one "PencilSets" table (Name, ChartMode, Target, Pencil1..4) kept as a shared preference.
+        private static readonly UserPreferencesPath PencilSetsPath = UserPreferencesPath.CreateRelativePath(SharedUser, "PencilSets.bin");
+        private const string SharedUser = "Shared";
+
+        public byte[] GetPencilSets()
+        {
+            return MessageHandler.Serialize(PencilSets());
+        }
+
+        public bool AddPencilSet(string name, string chartMode, int target, string[] pencils)
+        {
+            Composite sets = PencilSets();
+            Table t = (Table)sets["PencilSets"];
+            RemoveRows(t, name);
+            DataLine l = t.NewDataLine();
+            l["Name"] = name;
+            l["ChartMode"] = chartMode;
+            l["Target"] = target;
+            for (int i = 0; i < 4; i++)
+            {
+                l["Pencil" + (i + 1)] = pencils != null && i < pencils.Length ? pencils[i] : null;
+            }
+            t.Add(l);
+            Prefs.SavePreference(PencilSetsPath, MessageHandler.Serialize(sets));
+            return true;
+        }
+
+        public void DeletePencilSet(string name)
+        {
+            Composite sets = PencilSets();
+            RemoveRows((Table)sets["PencilSets"], name);
+            Prefs.SavePreference(PencilSetsPath, MessageHandler.Serialize(sets));
+        }
+
+        private Composite PencilSets()
+        {
+            byte[] saved = Prefs.GetPreference(PencilSetsPath);
+            if (saved != null && saved.Length > 0)
+            {
+                return MessageHandler.Unserialize(saved);
+            }
+            Table t = new Table("PencilSets");
+            ColumnSet cs = new ColumnSet();
+            cs.Add("Name", typeof(string));
+            cs.Add("ChartMode", typeof(string));
+            cs.Add("Target", typeof(int));
+            for (int i = 1; i <= 4; i++) cs.Add("Pencil" + i, typeof(string));
+            t.Columns = cs;
+            Composite sets = new Composite("PencilSets");
+            sets.Add("PencilSets", t);
+            return sets;
+        }
+
+        private static void RemoveRows(Table t, string name)
+        {
+            foreach (DataLine l in new List<DataLine>(t))
+            {
+                if ((string)l["Name"] == name) t.Remove(l);
+            }
+        }
+
+        // Expressions: one shared preference file per name under Expressions/<dataType>.
+        private static UserPreferencesPath ExpressionPath(string name, int dataType)
+        {
+            return UserPreferencesPath.CreateRelativePath(SharedUser, name + ".xml", "Expressions", dataType.ToString(CultureInfo.InvariantCulture));
+        }
+
+        public bool AddExpression(string name, string xmlDefinition, int dataType, bool overwrite)
+        {
+            UserPreferencesPath path = ExpressionPath(name, dataType);
+            if (!overwrite && Prefs.PreferenceFileExists(path)) return false;
+            Prefs.SavePreference(path, xmlDefinition);
+            return true;
+        }
+
+        public bool AddOrUpdateExpressions(string[] names, string[] xmlDefinitions, int dataType)
+        {
+            for (int i = 0; i < names.Length; i++)
+            {
+                Prefs.SavePreference(ExpressionPath(names[i], dataType), xmlDefinitions[i]);
+            }
+            return true;
+        }
+
+        public string GetExpression(string name, int dataType)
+        {
+            UserPreferencesPath path = ExpressionPath(name, dataType);
+            return Prefs.PreferenceFileExists(path) ? Prefs.GetPreferenceAsString(path) : null;
+        }
+
+        public string[] GetExpressions(int dataType)
+        {
+            return Prefs.GetAllPreferencesAsString(UserPreferencesPath.CreateRelativePath(SharedUser, dataType.ToString(CultureInfo.InvariantCulture), "Expressions")) ?? new string[0];
+        }
+
+        public bool ExpressionExists(string name, int dataType)
+        {
+            return Prefs.PreferenceFileExists(ExpressionPath(name, dataType));
+        }
+
+        public bool DeleteExpression(string name, int dataType)
+        {
+            UserPreferencesPath path = ExpressionPath(name, dataType);
+            if (!Prefs.PreferenceFileExists(path)) return false;
+            Prefs.DeletePreference(path);
+            return true;
+        }
+
+        // Chart annotations of a heat or wave log, per user, where 001's UserPreferencesPath puts them.
+        private static UserPreferencesPath AnnotationPath(string userName, DateTime utcTime, bool isWaveLog)
+        {
+            return UserPreferencesPath.CreateChartAnnotationsPath(userName, utcTime.ToString("yyyyMMddTHHmmss.fffZ", CultureInfo.InvariantCulture) + ".bin", utcTime,
+                isWaveLog ? LogRepositoryType.Wave : LogRepositoryType.Standard);
+        }
+
+        public bool SaveHeatLogAnnotation(byte[] annotation, string userName, DateTime utcTime, bool isWaveLog)
+        {
+            Prefs.SavePreference(AnnotationPath(userName, utcTime, isWaveLog), annotation);
+            return true;
+        }
+
+        public byte[] RetrieveHeatLogAnnotation(string userName, DateTime utcTime, bool isWaveLog)
+        {
+            UserPreferencesPath path = AnnotationPath(userName, utcTime, isWaveLog);
+            return Prefs.PreferenceFileExists(path) ? Prefs.GetPreference(path) : null;
+        }
+
+        public bool DeleteHeatLogAnnotation(string userName, DateTime utcTime, bool isWaveLog)
+        {
+            UserPreferencesPath path = AnnotationPath(userName, utcTime, isWaveLog);
+            if (!Prefs.PreferenceFileExists(path)) return false;
+            Prefs.DeletePreference(path);
+            return true;
+        }
+
+        // The trends map and its custom exceptions, as the HMI last saved them.
+        public string RetrieveXMLMap()
+        {
+            return ReadSetting("TrendsMap.xml");
+        }
+
+        public bool SaveXMLMap(byte[] buffer, long length)
+        {
+            return WriteSetting("TrendsMap.xml", buffer, length);
+        }
+
+        public string RetrieveCustomTrendsXMLMap()
+        {
+            return ReadSetting("CustomTrends.xml");
+        }
+
+        public bool SaveCustomTrendsXML(byte[] buffer, long length)
+        {
+            return WriteSetting("CustomTrends.xml", buffer, length);
+        }
+
+        private string ReadSetting(string file)
+        {
+            UserPreferencesPath path = UserPreferencesPath.CreateRelativePath(SharedUser, file, "Trends");
+            return Prefs.PreferenceFileExists(path) ? Prefs.GetPreferenceAsString(path) : null;
+        }
+
+        private bool WriteSetting(string file, byte[] buffer, long length)
+        {
+            byte[] data = new byte[length];
+            Array.Copy(buffer, data, length);
+            Prefs.SavePreference(UserPreferencesPath.CreateRelativePath(SharedUser, file, "Trends"), data);
+            return true;
+        }
+
+        /// <summary>The whole user-preferences folder as a gzip'd tar.</summary>
+        public byte[] GetUserDataBackup()
+        {
+            string root = Prefs.Context.BasePath;
+            MemoryStream ms = new MemoryStream();
+            using (TarOutputStream tar = new TarOutputStream(new GZipOutputStream(ms), Encoding.UTF8))
+            {
+                foreach (string file in Directory.GetFiles(root, "*", SearchOption.AllDirectories))
+                {
+                    byte[] data = File.ReadAllBytes(file);
+                    TarEntry entry = TarEntry.CreateTarEntry(file.Substring(root.Length).TrimStart(Path.DirectorySeparatorChar).Replace('\\', '/'));
+                    entry.Size = data.Length;
+                    tar.PutNextEntry(entry);
+                    tar.Write(data, 0, data.Length);
+                    tar.CloseEntry();
+                }
+            }
+            return ms.ToArray();
+        }
+
+        /// <summary>Unpacks a backup of GetUserDataBackup over the user-preferences folder (001's CommonUtilities unzip).</summary>
+        public bool RestoreUserDataBackup(byte[] buffer)
+        {
+            FileSystem.UnZip(Prefs.Context.BasePath, new MemoryStream(buffer));
             return true;
         }
 
@@ -185,15 +400,6 @@ namespace WebServices
         public bool PermanentToNormalLog(DateTime utcTimestamp, bool isWaveLog)
         {
             return Logs(isWaveLog).SetLogStorageType(utcTimestamp, LogStorageType.Temporal);
-        }
-    }
-
-    /// <summary>Heat events are not kept by any repository of the tree: only the ping is served.</summary>
-    public sealed class HeatEventsService
-    {
-        public byte[] Ping(byte[] data)
-        {
-            return data;
         }
     }
 }
