@@ -1,8 +1,8 @@
 // Stand-in for the server PC's SOAP web services (not in this repository): Overcurrent.asmx,
 // GeneralHmiSettings.asmx and HeatLogs.asmx. Relay shapes come from 001's SQLite overcurrent
 // repository, HMI settings (preference files, pencil sets, expressions, chart annotations, trends maps, user-data
-// backups) from 001's user-preferences repository, log packages from 001's SQLite log
-// repositories. Operations not served here answer as an unknown web method.
+// backups) from 001's user-preferences repository, log packages and source impedance results from 001's
+// SQLite log and primary short-circuit repositories. Operations not served here answer as an unknown web method.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,6 +15,7 @@ using ICSharpCode.SharpZipLib.GZip;
 using ICSharpCode.SharpZipLib.Tar;
 using Kernel.Message;
 using SelviVex.Data.DataAccess;
+using SelviVex.Data.Entities;
 
 namespace WebServices
 {
@@ -375,6 +376,12 @@ namespace WebServices
                 }
             }
             return packages.ToArray();
+        }
+
+        /// <summary>Source impedance (primary short-circuit) results of the method in [utcFrom, utcTo], from 001's SQLite repository.</summary>
+        public byte[] GetSourceImpedanceTable(int method, DateTime utcStart, DateTime utcEnd)
+        {
+            return OvercurrentService.TableBytes(_store.PrimarySC.GetPrimarySCTable((PrimarySCMethod)method, utcStart, utcEnd));
         }
 
         public bool ContainsPackage(DateTime utcTimestamp)

@@ -15,6 +15,7 @@ namespace WebServices
         public readonly IModificationHistoryRepository History;
         public readonly IOvercurrentRepository Overcurrent;
         public readonly IBalanceRepository Balance;
+        public readonly IPrimarySCRepository PrimarySC;
         public readonly IUserPreferencesRepository Preferences;
         public readonly ConfigurationCache Configuration;
 
@@ -27,6 +28,7 @@ namespace WebServices
             History = RepositoryFactory.CreateModificationHistoryRepository(DataSourceType.SQLite, Ctx("ModificationHistory"));
             Overcurrent = RepositoryFactory.CreateOvercurrentRepository(DataSourceType.SQLite, Ctx("Overcurrent"));
             Balance = RepositoryFactory.CreateBalanceRepository(DataSourceType.SQLite, Ctx("Balance"));
+            PrimarySC = RepositoryFactory.CreatePrimarySCRepository(DataSourceType.SQLite, Ctx("PrimarySC"));
             Preferences = RepositoryFactory.CreateUserPreferencesRepository(Ctx("UserPreferences"));
             Configuration = new ConfigurationCache(Ctx("ConfigurationCache"));
         }
