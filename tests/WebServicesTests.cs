@@ -101,7 +101,7 @@ namespace SelviVex.Tests
             using (global::WebServices.Store store = new global::WebServices.Store(DataTests.TempDir()))
             using (global::WebServices.Program.Start(port, store))
             {
-                SoapException ex = Assert.Throws<SoapException>(() => At(new HeatSheets(), "127.0.0.1:" + port).GetListShell(DataTests.Start, DataTests.Start.AddDays(1), false));
+                SoapException ex = Assert.Throws<SoapException>(() => At(new HeatSheets(), "127.0.0.1:" + port).GetTimeLine(DataTests.Start, DataTests.Start.AddDays(1)));
                 Assert.Contains("Server did not recognize the value", ex.Message);
             }
         }

@@ -48,21 +48,13 @@ namespace WebServices
             return TableBytes(_store.Overcurrent.GetShape(standard, shape));
         }
 
-        /// <summary>
-        /// The bare Table frame the client reads back with Table.Unserialize. Kernel.Message offers no public
-        /// Table writer, so the table is written as the only child of a Composite and the message head (what the
-        /// same Composite without child serializes to) is cut off.
-        /// </summary>
+        /// <summary>The Table frame the client reads back with Table.Unserialize.</summary>
         internal static byte[] TableBytes(Table table)
         {
             if (table == null) return null;
-            int head = MessageHandler.Serialize(new Composite("Table")).Length;
-            Composite holder = new Composite("Table");
-            holder.Add(table.Name ?? "Table", table);
-            byte[] message = MessageHandler.Serialize(holder);
-            byte[] frame = new byte[message.Length - head];
-            Array.Copy(message, head, frame, 0, frame.Length);
-            return frame;
+            MemoryStream ms = new MemoryStream();
+            table.Serialize(ms);
+            return ms.ToArray();
         }
     }
 
