@@ -61,6 +61,14 @@ namespace WebServices
             _store.History.AddModification(version, modelName, userName, utcTimestamp, buffer);
         }
 
+        /// <summary>True when a model was modified after the last version was saved (or no version was saved yet).</summary>
+        public bool UnversionedModifications()
+        {
+            RevisionInfo last = _store.History.GetLastModification();
+            VersionInfo version = _store.History.GetLastVersion();
+            return last != null && (version == null || SoapHost.Utc(last.Modified) > SoapHost.Utc(version.Timestamp));
+        }
+
         public string GetVersionInfo(string codeName)
         {
             VersionInfo info = _store.History.GetVersionInfo(codeName);

@@ -4,6 +4,8 @@
 // older ones it knows.
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
 using System.Text;
@@ -195,6 +197,30 @@ namespace WebServices
                 sb.Append(" />");
             }
             return sb.Append("</HeatSheetRequestResult>").ToString();
+        }
+
+        /// <summary>The sub keys (a missing one counts as "Main") of the heats ending in [utcFrom, utcTo), over the years' databases.</summary>
+        public string[] GetDistinctSubKeys(DateTime utcFrom, DateTime utcTo)
+        {
+            SortedSet<string> keys = new SortedSet<string>(StringComparer.Ordinal);
+            for (int year = utcFrom.Year; year <= utcTo.Year; year++)
+            {
+                using (SQLiteConnection c = ((SQLiteHeatSheetRepository)Repo).GetHeatSheetConnection(year, false))
+                {
+                    if (c == null) continue;
+                    if (c.State != ConnectionState.Open) c.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand("SELECT DISTINCT Coalesce(`SubKey`, 'Main') FROM `HeatSheet` WHERE `EndTime` >= @FromDate AND `EndTime` < @ToDate", c))
+                    {
+                        cmd.Parameters.AddWithValue("@FromDate", utcFrom);
+                        cmd.Parameters.AddWithValue("@ToDate", utcTo);
+                        using (SQLiteDataReader r = cmd.ExecuteReader())
+                        {
+                            while (r.Read()) keys.Add(Convert.ToString(r.GetValue(0), CultureInfo.InvariantCulture));
+                        }
+                    }
+                }
+            }
+            return new List<string>(keys).ToArray();
         }
 
         /// <summary>Tap combinations of the balance data, "furnace|reactor|substation", most frequent first.</summary>
