@@ -1,10 +1,11 @@
 // Stand-in for the server PC's SOAP web services (not in this repository): the program. It serves
 // HeatSheets, VersionControl, GeneralHmiSettings, HeatEvents, ModificationsHistory, HeatLogs, ConfigurationManager,
 // Overcurrent and Diagnostics at http://127.0.0.1:<port>/<Name>.asmx, on the data folder given.
-//   mono WebServices.exe [port (8080)] [data folder (./WebServerData)]
+//   mono WebServices.exe [port (8080)] [data folder (WebServerData beside the program)]
 // The HMI builds its URLs as "http://" + NetworkSettings.WebServerIP + "/<Name>.asmx", so WebServerIP
 // "127.0.0.1:8080" points it here (Logger.WebServerHost takes the same value for Diagnostics).
 using System;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 
@@ -36,7 +37,7 @@ namespace WebServices
         public static int Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : DefaultPort;
-            string data = args.Length > 1 ? args[1] : "WebServerData";
+            string data = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebServerData");
             using (Store store = new Store(data))
             using (Start(port, store))
             {
