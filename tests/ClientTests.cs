@@ -46,10 +46,14 @@ namespace SelviVex.Tests
             using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(IPAddress.Loopback, port, 0, modbusPort))
             {
                 regulator.Models.SetValue("GeneralSettings.Facility.CustomerName", "Loopback Steel");
+                // The ports are saved settings: put back what was there.
+                int savedPort = HmiClient.RegulatorPort, savedModbusPort = HmiClient.RegulatorModbusPort;
                 HmiClient.RegulatorHost = "127.0.0.1";
                 HmiClient.RegulatorPort = port;
                 HmiClient.RegulatorModbusPort = modbusPort;
                 BaseHmiClient client = HmiClient.Instance;
+                try
+                {
 
                 Assert.True(client.Connect());
                 Assert.True(WaitFor(() => client.LoggedOn));
@@ -67,7 +71,13 @@ namespace SelviVex.Tests
                 // The Modbus listener decodes the stand-in's registers into the model.
                 client.StartReading();
                 Assert.True(WaitFor(() => ModelManager.Instance.GetDoubleValue("RegStatus.ElectrodePhase1") > 0));
-                client.Disconnect();
+                }
+                finally
+                {
+                    client.Disconnect();
+                    HmiClient.RegulatorPort = savedPort;
+                    HmiClient.RegulatorModbusPort = savedModbusPort;
+                }
             }
         }
 
@@ -101,8 +111,10 @@ namespace SelviVex.Tests
                 HmiClient.Instance.ServerNotified += (s, e) => { if (e.Notice == "DeliveryModel") lock (delivered) delivered.Add(e.TagPath); };
                 ModelManager.Instance.ResetSelectedPaths();
                 foreach (string name in names)
+                {
                     Assert.True(ModelManager.Instance.Select(name));
-                Assert.True(WaitFor(() => { lock (delivered) return delivered.Count == names.Length; }));
+                    Assert.True(WaitFor(() => { lock (delivered) return delivered.Contains(name); }));
+                }
                 Assert.Equal("Offline Steel", ModelManager.Instance.GetStringValue("GeneralSettings.Facility.CustomerName"));
             }
             finally
@@ -161,16 +173,23 @@ namespace SelviVex.Tests
             using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(IPAddress.Loopback, port, 0, 0))
             {
                 regulator.Models.SetValue("GeneralSettings.Facility.CustomerName", "Cached Steel");
+                int savedPort = SelviVex.Win.ConfigurationCache.Server.RegulatorPort;
                 SelviVex.Win.ConfigurationCache.Server.RegulatorHost = "127.0.0.1";
                 SelviVex.Win.ConfigurationCache.Server.RegulatorPort = port;
                 string cacheDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"..\..\Cache");
-
-                Assert.True(SelviVex.Win.ConfigurationCache.ConfigurationCache.Instance.Start());
-                using (var cache = new SelviVex.Data.DataAccess.ConfigurationCache(new SelviVex.Data.DataAccess.DataAccessContext(new[] { cacheDir })))
+                try
                 {
-                    Assert.True(WaitFor(() => (string)cache.GetModel("GeneralSettings").GetValue("Facility.CustomerName") == "Cached Steel", 30));
+                    Assert.True(SelviVex.Win.ConfigurationCache.ConfigurationCache.Instance.Start());
+                    using (var cache = new SelviVex.Data.DataAccess.ConfigurationCache(new SelviVex.Data.DataAccess.DataAccessContext(new[] { cacheDir })))
+                    {
+                        Assert.True(WaitFor(() => (string)cache.GetModel("GeneralSettings").GetValue("Facility.CustomerName") == "Cached Steel", 30));
+                    }
                 }
-                SelviVex.Win.ConfigurationCache.ConfigurationCache.Instance.Stop();
+                finally
+                {
+                    SelviVex.Win.ConfigurationCache.ConfigurationCache.Instance.Stop();
+                    SelviVex.Win.ConfigurationCache.Server.RegulatorPort = savedPort;
+                }
             }
         }
     }

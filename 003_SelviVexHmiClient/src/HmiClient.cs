@@ -37,10 +37,10 @@ namespace SelviVex.Hmi.Client
             get { return !_instance.IsOffLineMode; }
         }
 
-        /// <summary>Where configuration archives are expanded; ends with a separator.</summary>
+        /// <summary>Where configuration archives are expanded (one folder per HMI process); ends with a separator.</summary>
         public static string DefaultTmpDir
         {
-            get { return Path.Combine(Path.GetTempPath(), "SelviVexHmi") + Path.DirectorySeparatorChar; }
+            get { return Path.Combine(Path.GetTempPath(), "SelviVexHmi-" + System.Diagnostics.Process.GetCurrentProcess().Id) + Path.DirectorySeparatorChar; }
         }
 
         public static string RegulatorHost
