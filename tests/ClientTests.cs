@@ -189,6 +189,8 @@ namespace SelviVex.Tests
                 {
                     SelviVex.Win.ConfigurationCache.ConfigurationCache.Instance.Stop();
                     SelviVex.Win.ConfigurationCache.Server.RegulatorPort = savedPort;
+                    if (Directory.Exists(cacheDir))
+                        Directory.Delete(cacheDir, true);
                 }
             }
         }
