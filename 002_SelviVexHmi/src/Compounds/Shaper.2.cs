@@ -14,8 +14,6 @@ using Kernel.Message;
 using Messages = SelviVex.Hmi.Properties.Messages;
 using System.Globalization;
 using SelviVex.Domain;
-using SelviVex.Domain.Settings;
-using SelviVex.Diagnostics.CyclingLoggerLog;
 using Table = Kernel.Message.Table;
 
 #endregion
@@ -120,7 +118,7 @@ namespace SelviVex.Hmi.Compounds
             }
             catch(Exception eX)
             {
-                Logger.Instance.Publish(Priority.Emergency, TimeClient.Instance.DateTimeUtcNow, "Shaper Gains", Hmi.Properties.Messages.AutoTuneError, eX);
+                Logger.Instance.Publish(Priority.Fatal, TimeClient.Instance.DateTimeUtcNow, "Shaper Gains", Hmi.Properties.Messages.AutoTuneError, eX);
                 MessagePopup.Show(Hmi.Properties.Messages.AutoTuneFail);
             }
             

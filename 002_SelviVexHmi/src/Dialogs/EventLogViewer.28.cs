@@ -10,13 +10,9 @@ using System.Data;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Data.Assignment;
 using SelviVex.Hmi.Common;
 
 using SynapticEffect;
-using SynapticEffect.Messages;
-using SynapticEffect.Reflection;
-using SynapticEffect.Resources;
 
 namespace SelviVex.Hmi.Dialogs
 {

@@ -14,7 +14,6 @@ using SelviVex.Hmi;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Peripheral;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Hmi.Screens;
@@ -64,7 +63,7 @@ namespace SelviVex.Hmi.Dialogs
                 graphGTValveResp.YAxisScaleAuto = true;
                 graphGTValveResp.InnerZedGraph.IsShowHScrollBar = false;
                 graphGTValveResp.InnerZedGraph.IsShowVScrollBar = false;
-                graphGTValveResp.CurvesRendering = CurvesRendering.SolidColor;
+                graphGTValveResp.CurvesRendering = CurvesRendering.Line;
                 graphGTValveResp.ClickAction = ZedGraph.ClickAction.NoTouch;
                 graphGTValveResp.ClickZoom = false;
 

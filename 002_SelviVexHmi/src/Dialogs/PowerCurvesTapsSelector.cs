@@ -6,13 +6,11 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using Syncfusion.Drawing;
 
 using SelviVex.Data;
 using SelviVex.Domain;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Properties;
-using DigitArcPX3.Messaging;
 using SelviVex.Widgets;
 
 using SelviVex.Diagnostics;
@@ -253,7 +251,6 @@ namespace SelviVex.Hmi.Dialogs
 			{
 				if (e.Cancel) { break; }	// action is cancelled
                 DataSet inner = PowerCurveService.GetPowerCurveDataSet(
-                                                                    _preferences,
                                                                     Convert.ToInt32(row["FurnaceTap"]),
                                                                     Convert.ToInt32(row["ReactorTap"]),
                                                                     Convert.ToInt32(row["SubstationTap"]));
