@@ -4,6 +4,7 @@ using CommonUtilities;
 using System.Drawing;
 using System.Xml;
 using System.Xml.Serialization;
+using SelviVex.Hmi.Models;
 
 namespace SelviVex.Hmi
 {

@@ -729,11 +729,11 @@ namespace SelviVex.Hmi
 
 			switch ((ExtLoopRegulationMode)extLoopRegulationMode)
 			{
-				case ExtLoopRegulationMode.I2: 
+				case ExtLoopRegulationMode.Current: 
 					// set by electrodes current
 					Isec = regulatorSetpoint * 1000; // convert to A
 					break;
-				case ExtLoopRegulationMode.V2: 
+				case ExtLoopRegulationMode.Voltage: 
 					// set by the secondary votlage degree
 					V_sec = regulatorSetpoint;
 					Isec = GetIsecFromV_sec(baseVars, V_sec);
@@ -746,19 +746,19 @@ namespace SelviVex.Hmi
 					MW_total = regulatorSetpoint;
 					Isec = GetIsecFromMW(baseVars, MW_total);
 					break;
-				case ExtLoopRegulationMode.I:
+				case ExtLoopRegulationMode.None:
 					int internalRegMode = encodedRegMode % 100;
 					switch ((IntLoopRegulationMode)internalRegMode)
 					{
-						case IntLoopRegulationMode.Z:
+						case IntLoopRegulationMode.Impedance:
 							// The setpoint arrives in milliohm.
 							Z_sec = regulatorSetpoint / 1000; //it is here in Ohm, not mOhm
 							Isec = GetIsecFromZ_sec(baseVars, Z_sec);
 							break;
-						case IntLoopRegulationMode.I:
+						case IntLoopRegulationMode.Current:
 							Isec = regulatorSetpoint * 1000; // convert to A
 							break;
-						case IntLoopRegulationMode.R:
+						case IntLoopRegulationMode.Resistance:
 							R_tot = regulatorSetpoint / 1000; //it is here in Ohm, not mOhm
 							Isec = GetIsecFromRsec(baseVars, R_tot);
 							break;
