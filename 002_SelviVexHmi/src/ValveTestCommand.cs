@@ -182,13 +182,13 @@ namespace SelviVex.Hmi
         {
             switch (type)
             {
-                case ValveTestType.ElectrodeSpeedTest:
+                case ValveTestType.STEPSEQUENCE:
                     return Properties.Resources.ElectrodeSpeedTest;
-                case ValveTestType.GainTest:
+                case ValveTestType.GAIN:
                     return Properties.Resources.GainTest;
-                case ValveTestType.ValveTest:
+                case ValveTestType.SINE:
                     return  Properties.Resources.ValveTest;
-                case ValveTestType.FastRaiseTest:
+                case ValveTestType.FASTRAISE:
                     return Properties.Resources.FastRaiseTest;
                 default :
                     // Test types not listed here give an empty string.
