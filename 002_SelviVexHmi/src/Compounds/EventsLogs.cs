@@ -201,7 +201,7 @@ namespace SelviVex.Hmi.Compounds {
 
         private void UpdateList(long heatId = long.MinValue)
         {
-            IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF;
+            IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.LMF_DC;
             
             if (SelectedHeat < 0)
             {

@@ -115,7 +115,7 @@ namespace SelviVex.Hmi.Compounds
 
                 // The handler is added once per switch into Range. The guard above keeps a
                 // repeated selection from adding it twice.
-                graphCustomTrendings.InnerZedGraph.RangeSelectionEvent += new ZedGraph.ZedGraphControl.RangeSelectionEventHandler(RangeSelected);
+                graphCustomTrendings.InnerZedGraph.RangeSelectionEvent += new ZedGraph.RangeSelectionEventHandler(RangeSelected);
                 graphCustomTrendings.InnerZedGraph.TriggerRangeSelectionEvent(true);
 
             }
@@ -127,7 +127,7 @@ namespace SelviVex.Hmi.Compounds
 
                 // Removal with a new delegate works because delegates to the same method on the
                 // same instance compare equal.
-                graphCustomTrendings.InnerZedGraph.RangeSelectionEvent -= new ZedGraph.ZedGraphControl.RangeSelectionEventHandler(RangeSelected);
+                graphCustomTrendings.InnerZedGraph.RangeSelectionEvent -= new ZedGraph.RangeSelectionEventHandler(RangeSelected);
                 Dialogs.Statistics.DisposeStatistics(graphCustomTrendings); 
 
                 // Without a zoom, autoscale is offered and unzoom is not. With a zoom, the reverse

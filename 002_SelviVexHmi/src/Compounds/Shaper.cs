@@ -48,7 +48,7 @@ namespace SelviVex.Hmi.Compounds
             {
                 // Design-time instances skip this block because HmiClient and the hand cursors
                 // need the running client.
-                IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF;
+                IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.LMF_DC;
 
                 #region Fill dictionareis
 

@@ -880,7 +880,7 @@ namespace SelviVex.Hmi.Dialogs
 
         private void TrendVariableSelector_Load(object sender, EventArgs e)
         {
-            IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF;
+            IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.LMF_DC;
 
             UpdateLMF();
 
