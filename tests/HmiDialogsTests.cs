@@ -1,0 +1,123 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Kernel.Message;
+using SelviVex.Hmi;
+using SelviVex.Hmi.Client;
+using SelviVex.Hmi.Compounds;
+using SelviVex.Hmi.Dialogs;
+using Xunit;
+
+namespace SelviVex.Tests
+{
+    /// <summary>Dialogs and compounds of the HMI (002 Dialogs, Compounds), each through its own class.</summary>
+    [Collection("WinForms")]
+    public class HmiDialogsTests
+    {
+        /// <summary>Runs act on the first visible form of type T as soon as it is open (the dialogs are modal).</summary>
+        private static void OnForm<T>(Action<T> act) where T : Form
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Stop();
+                act(f);
+            };
+            t.Start();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control d in All(child)) yield return d;
+            }
+        }
+
+        /// <summary>
+        /// A pencil set saved as SavePencilSet stores it (each pencil's text form) is loaded back by
+        /// PencilSet with its variables, scales, markers and phase colours; "None" pencils stay out of
+        /// the label.
+        /// </summary>
+        [Fact]
+        public void PencilSet_LoadsSavedPencils()
+        {
+            var p1 = new PencilConfig("ElectrodePosition", false, -10, 250, 2.5) { SymbolType = "t", SymbolSize = 6 };
+            p1.AdditionalData.Phase2 = true;
+            p1.AdditionalData.ColorPhase2 = System.Drawing.Color.Orange;
+            var p2 = new PencilConfig("RegulatorOut") { Auto = true };
+            var none = new PencilConfig("None");
+
+            using (var set = new PencilSet(new[] { "Mine", "Trend", p1.ToString(), p2.ToString(), none.ToString(), none.ToString() }))
+            {
+                Assert.Equal("Mine", set.Description);
+                Assert.Equal(ChartType.Trend, set.ChartMode);
+                PencilConfig loaded = set.Variables[0];
+                Assert.Equal("ElectrodePosition", loaded.Variable);
+                Assert.False(loaded.Auto);
+                Assert.Equal(-10, loaded.MinValue);
+                Assert.Equal(250, loaded.MaxValue);
+                Assert.Equal(2.5, loaded.FreqFilter);
+                Assert.Equal("t", loaded.SymbolType);
+                Assert.True(loaded.AdditionalData.Phase2);
+                Assert.Equal(System.Drawing.Color.Orange.ToArgb(), loaded.AdditionalData.ColorPhase2.ToArgb());
+                Assert.True(set.Variables[1].Auto);
+                Assert.True(set.Variables[1].IsAdditionalDataEmpty);
+                Assert.Equal("None", set.Variables[3].Variable);
+            }
+        }
+
+        /// <summary>The predefined sets of the event log viewer (stored form without the auto flag) load with their variables.</summary>
+        [Fact]
+        public void PencilSet_LoadsPredefinedSetForm()
+        {
+            string pencil = ";0;100;0;d;8&False;False;False;True;ARGB-16777011;ARGB-5103070;ARGB-16744448;ARGB-8689426;Solid;Solid;Solid;Solid;1;1;1;1";
+            using (var set = new PencilSet(new[] { "Predef1", "Trend", "TapToTap" + pencil, "PowerOn" + pencil, "None" + pencil, "None" + pencil }))
+            {
+                Assert.Equal("TapToTap", set.Variables[0].Variable);
+                Assert.Equal(100, set.Variables[1].MaxValue);
+                Assert.True(set.Variables[0].AdditionalData.Average);
+                Assert.Equal(-8689426, set.Variables[0].AdditionalData.ColorAverage.ToArgb());
+            }
+        }
+
+        /// <summary>
+        /// ModelDiffViewer compares the saved model with its edited copy and lists the field that
+        /// differs with both values.
+        /// </summary>
+        [Fact]
+        public void ModelDiffViewer_ListsEditedField()
+        {
+            string saved = ModelManager.Instance.GetStringValue("GeneralSettings.Facility.CustomerName");
+            ModelManager.Instance.SetValue("Edit.GeneralSettings.Facility.CustomerName", saved + " Edited");
+            try
+            {
+                ModelDiffViewer.Show("General settings", "Edit.GeneralSettings");
+                ModelDiffViewer viewer = Application.OpenForms.OfType<ModelDiffViewer>().Single();
+                Application.DoEvents();
+                ListView list = All(viewer).OfType<ListView>().Single();
+                ListViewItem row = list.Items.Cast<ListViewItem>().Single(i => i.Text.Contains("CustomerName"));
+                Assert.Contains(row.SubItems.Cast<ListViewItem.ListViewSubItem>(), s => s.Text == saved + " Edited");
+                viewer.Close();
+            }
+            finally
+            {
+                ModelManager.Instance.SetValue("Edit.GeneralSettings.Facility.CustomerName", saved);
+            }
+        }
+            /// <summary>A setup screen's save bar marks its edited model unsaved when the operator changes a value.</summary>
+        [Fact]
+        public void ToolBar_ModelModifiedMarksEditedModelUnsaved()
+        {
+            var bar = new SelviVex.Hmi.Compounds.ToolBar { BasePath = "Edit.GeneralSettings" };
+            ModelManager.Instance.SetValue("Edit.GeneralSettings.Status", (int)SelviVex.Model.ModelStatus.Saved);
+            Assert.Equal(SelviVex.Model.ModelStatus.Saved, bar.Status);
+            bar.ModelModified();
+            Assert.Equal(SelviVex.Model.ModelStatus.Unsaved, bar.Status);
+            Assert.Equal((int)SelviVex.Model.ModelStatus.Unsaved, ModelManager.Instance.GetIntValue("Edit.GeneralSettings.Status"));
+        }
+    }
+}
