@@ -1,14 +1,10 @@
 using System;
 using System.Globalization;
 using System.Windows.Forms;
-using SelviVex.Data.CaldonModels;
-using DigitArcPX3.DataAccess;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Model;
 using SelviVex.Widgets;
-using CommonKernel;
-using DigitARCPX3.BasicUtilities;
 using SelviVex.Hmi.Properties;
 using SelviVex.Widgets.Data;
 using SYNOLIO.CommonUtilities;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Grid.Grouping;
@@ -18,11 +17,9 @@ using System.Globalization;
 using SelviVex.Model;
 using SelviVex.Domain;
 using ZedGraph;
-using DigitArcPX3.ModelHelper;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using System.Xml;
-using DigitArcPX3.ApplicationLog;
 using System.Resources;
 
 namespace SelviVex.Hmi.Dialogs
