@@ -7,7 +7,6 @@ using SelviVex.Widgets.Data;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using NCalc;
 using System.Drawing;
-using ArcherTop.WinForms.RichToolTipBalloon;
 
 namespace SelviVex.Hmi.Screens
 {
@@ -335,7 +334,7 @@ namespace SelviVex.Hmi.Screens
       // 
       this.connector3.BackColor = System.Drawing.Color.Transparent;
       this.connector3.ConnectorSize = 5F;
-      this.connector3.ConnectorType = SelviVex.Widgets.Data.ConnectorType.SimpleLine;
+      this.connector3.ConnectorType = SelviVex.Widgets.Data.ConnectorType.Single;
       resources.ApplyResources(this.connector3, "connector3");
       this.connector3.Name = "connector3";
       // 
@@ -366,7 +365,7 @@ namespace SelviVex.Hmi.Screens
       // 
       this.connector4.BackColor = System.Drawing.Color.Transparent;
       this.connector4.ConnectorSize = 5F;
-      this.connector4.ConnectorType = SelviVex.Widgets.Data.ConnectorType.SimpleLine;
+      this.connector4.ConnectorType = SelviVex.Widgets.Data.ConnectorType.Single;
       resources.ApplyResources(this.connector4, "connector4");
       this.connector4.Name = "connector4";
       // 
@@ -779,7 +778,7 @@ namespace SelviVex.Hmi.Screens
       // 
       this.connector1.BackColor = System.Drawing.Color.Transparent;
       this.connector1.ConnectorSize = 5F;
-      this.connector1.ConnectorType = SelviVex.Widgets.Data.ConnectorType.SimpleLine;
+      this.connector1.ConnectorType = SelviVex.Widgets.Data.ConnectorType.Single;
       resources.ApplyResources(this.connector1, "connector1");
       this.connector1.Name = "connector1";
       // 
@@ -846,7 +845,7 @@ namespace SelviVex.Hmi.Screens
       resources.ApplyResources(this.connector16, "connector16");
       this.connector16.BackColor = System.Drawing.Color.Transparent;
       this.connector16.ConnectorSize = 5F;
-      this.connector16.ConnectorType = SelviVex.Widgets.Data.ConnectorType.SimpleLine;
+      this.connector16.ConnectorType = SelviVex.Widgets.Data.ConnectorType.Single;
       this.connector16.Name = "connector16";
       // 
       // connector17
@@ -854,7 +853,7 @@ namespace SelviVex.Hmi.Screens
       resources.ApplyResources(this.connector17, "connector17");
       this.connector17.BackColor = System.Drawing.Color.Transparent;
       this.connector17.ConnectorSize = 5F;
-      this.connector17.ConnectorType = SelviVex.Widgets.Data.ConnectorType.SimpleLine;
+      this.connector17.ConnectorType = SelviVex.Widgets.Data.ConnectorType.Single;
       this.connector17.Name = "connector17";
       // 
       // connector18
@@ -862,7 +861,7 @@ namespace SelviVex.Hmi.Screens
       resources.ApplyResources(this.connector18, "connector18");
       this.connector18.BackColor = System.Drawing.Color.Transparent;
       this.connector18.ConnectorSize = 5F;
-      this.connector18.ConnectorType = SelviVex.Widgets.Data.ConnectorType.SimpleLine;
+      this.connector18.ConnectorType = SelviVex.Widgets.Data.ConnectorType.Single;
       this.connector18.Name = "connector18";
       // 
       // gpbNccLogic
@@ -2619,7 +2618,7 @@ namespace SelviVex.Hmi.Screens
       resources.ApplyResources(this.CaveInConnector, "CaveInConnector");
       this.CaveInConnector.BackColor = System.Drawing.Color.Transparent;
       this.CaveInConnector.ConnectorSize = 5F;
-      this.CaveInConnector.ConnectorType = SelviVex.Widgets.Data.ConnectorType.SimpleLine;
+      this.CaveInConnector.ConnectorType = SelviVex.Widgets.Data.ConnectorType.Single;
       this.CaveInConnector.Name = "CaveInConnector";
       this.CaveInConnector.Orientation = SelviVex.Widgets.Data.OrientationEnum.Vertical;
       this.CaveInConnector.StartCap = System.Drawing.Drawing2D.LineCap.RoundAnchor;
@@ -2630,7 +2629,7 @@ namespace SelviVex.Hmi.Screens
       resources.ApplyResources(this.NCCConnector, "NCCConnector");
       this.NCCConnector.BackColor = System.Drawing.Color.Transparent;
       this.NCCConnector.ConnectorSize = 5F;
-      this.NCCConnector.ConnectorType = SelviVex.Widgets.Data.ConnectorType.SimpleLine;
+      this.NCCConnector.ConnectorType = SelviVex.Widgets.Data.ConnectorType.Single;
       this.NCCConnector.Name = "NCCConnector";
       this.NCCConnector.Orientation = SelviVex.Widgets.Data.OrientationEnum.Vertical;
       this.NCCConnector.StartCap = System.Drawing.Drawing2D.LineCap.RoundAnchor;
@@ -2641,7 +2640,7 @@ namespace SelviVex.Hmi.Screens
       resources.ApplyResources(this.AutoLowerConnector, "AutoLowerConnector");
       this.AutoLowerConnector.BackColor = System.Drawing.Color.Transparent;
       this.AutoLowerConnector.ConnectorSize = 5F;
-      this.AutoLowerConnector.ConnectorType = SelviVex.Widgets.Data.ConnectorType.SimpleLine;
+      this.AutoLowerConnector.ConnectorType = SelviVex.Widgets.Data.ConnectorType.Single;
       this.AutoLowerConnector.Name = "AutoLowerConnector";
       this.AutoLowerConnector.Orientation = SelviVex.Widgets.Data.OrientationEnum.Vertical;
       this.AutoLowerConnector.StartCap = System.Drawing.Drawing2D.LineCap.RoundAnchor;
@@ -2652,7 +2651,7 @@ namespace SelviVex.Hmi.Screens
       resources.ApplyResources(this.connector21, "connector21");
       this.connector21.BackColor = System.Drawing.Color.Transparent;
       this.connector21.ConnectorSize = 5F;
-      this.connector21.ConnectorType = SelviVex.Widgets.Data.ConnectorType.SimpleLine;
+      this.connector21.ConnectorType = SelviVex.Widgets.Data.ConnectorType.Single;
       this.connector21.Name = "connector21";
       this.connector21.Orientation = SelviVex.Widgets.Data.OrientationEnum.Vertical;
       // 

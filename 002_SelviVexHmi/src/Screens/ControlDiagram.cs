@@ -282,7 +282,7 @@ namespace SelviVex.Hmi.Screens
         {
             if (!DesignMode)
             {
-                this.IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF;
+                this.IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC;
                 if (IsLMF)
                 {
                     UpdateLMF();
@@ -295,7 +295,7 @@ namespace SelviVex.Hmi.Screens
                 CustomExpandableGroupBox gpb = c as CustomExpandableGroupBox;
                 if (gpb != null)
                 {
-                    gpb.Mode = gpbMode.Mode2;
+                    gpb.Mode = gpbMode.Contracted;
                 }
             }
         }

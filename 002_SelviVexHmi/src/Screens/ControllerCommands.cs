@@ -218,7 +218,7 @@ namespace SelviVex.Hmi.Screens
                 folderBrowser.Filter = "Executable|*.exe";
                 if (folderBrowser.ShowDialog() == DialogResult.OK)
                 {
-                    _puttyFolderPath = Path.GetDirectoryName(folderBrowser.FileName);
+                    _puttyFolderPath = System.IO.Path.GetDirectoryName(folderBrowser.FileName);
                 }
                 else
                 {
@@ -259,7 +259,7 @@ namespace SelviVex.Hmi.Screens
                 folderBrowserGetData.FileName = "Folder Selection.";
                 if (folderBrowserGetData.ShowDialog() == DialogResult.OK)
                 {
-                    string possiblePath = Path.GetDirectoryName(folderBrowserGetData.FileName);
+                    string possiblePath = System.IO.Path.GetDirectoryName(folderBrowserGetData.FileName);
                     if (IsDirectoryWritable(possiblePath))
                     {
                         _analysisOutputPath = possiblePath;
@@ -278,9 +278,9 @@ namespace SelviVex.Hmi.Screens
         {
             try
             {
-                using (var fs = File.Create(Path.Combine(
+                using (var fs = File.Create(System.IO.Path.Combine(
                     dirPath, 
-                    Path.GetRandomFileName()), 
+                    System.IO.Path.GetRandomFileName()), 
                     1, 
                     FileOptions.DeleteOnClose))
                 { }

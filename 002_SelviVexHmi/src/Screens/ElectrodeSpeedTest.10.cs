@@ -656,7 +656,7 @@ namespace SelviVex.Hmi.Screens
                             }
                             else
                             {
-                                Logger.Instance.Publish(Priority.Normal, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.ValveTest", "No WebServer connection.");
+                                Logger.Instance.Publish(Priority.Medium, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.ValveTest", "No WebServer connection.");
                                 MessageBox.Show(Resources.WebServerConnectionError);
                             }
                         }

@@ -518,7 +518,7 @@ namespace SelviVex.Hmi.Screens
                         }
                         catch (Exception ex)
                         {
-                            Logger.Instance.Publish(Priority.Highest, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeedTest", ex, true, true);
+                            Logger.Instance.Publish(Priority.Critical, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeedTest", ex, true, true);
                         }
                         finally
                         {

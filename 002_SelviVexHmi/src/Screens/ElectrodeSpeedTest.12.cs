@@ -17,19 +17,13 @@ using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using Kernel.Message;
-using Message.Common;
-using Message.Flatland.Telegrams;
-using Message.Telegrams;
 using NCalc;
 using SynapticEffect;
-using SynapticEffect.Controls;
 using SynapticEffect.Forms;
-using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using ZedGraph;
 
-using SLibCommon = SynapticEffect.CommonFunctions;
 
 
 namespace SelviVex.Hmi.Screens

@@ -17,7 +17,6 @@ using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using Kernel.Message;
-using PersistenceType=Kernel.Message.PersistenceType;
 
 namespace SelviVex.Hmi.Screens
 {

@@ -11,14 +11,11 @@ using SelviVex.Data;
 using SelviVex.Domain;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using MessageParameters=SelviVex.Message.MessageParameters;
 using ZedGraph;
 using DevExpress.XtraTab;
-using DevExpress.XtraTab.ViewInfo;
 using SelviVex.Hmi.Common;
 using SelviVex.Hmi.Common;
 using SelviVex.Hmi.Screens;
-using Selvifen.ARCProBootStrap;
 
 namespace SelviVex.Hmi.Screens
 {

@@ -8,7 +8,6 @@ using SelviVex.Data;
 using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using System.Runtime.Serialization.Formatters.Soap;
 using SelviVex.Domain;
 using SelviVex.Hmi.Client;
 using Kernel.Message;

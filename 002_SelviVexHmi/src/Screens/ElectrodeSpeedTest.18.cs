@@ -1,13 +1,8 @@
 namespace SelviVex.Hmi.Screens
 {
     using System.Windows.Forms;
-    using Base;
-    using Client.ScreenManager;
     using SelviVex.Data;
     using SelviVex.Model;
-    using tExpressApp;
-    using tExpressApp.DigitArcPX3.New;
-    using tExpressApp.Domain.Data;
     using Properties;
 
     public partial class ElectrodeSpeedTest : BaseScreen, IView

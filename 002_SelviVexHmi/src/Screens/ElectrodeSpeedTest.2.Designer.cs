@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using SelviVex.Domain;
 using SelviVex.Widgets.Data;
 using SynapticEffect.Forms;
-using SynapticEffect.Forms.VirtualKeyboard;
 using NCalc;
 using DevExpress.XtraEditors;
 

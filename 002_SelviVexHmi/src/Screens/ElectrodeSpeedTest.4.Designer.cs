@@ -8,7 +8,6 @@ using SelviVex.Data;
 using SelviVex.Diagnostics;
 using SelviVex.Hmi.Client;
 using SelviVex.Domain;
-using SelviVex.HMI;
 using SelviVex.Model;
 using SelviVex.Widgets;
 

@@ -373,7 +373,7 @@ namespace SelviVex.Hmi.Screens
                         }
                         catch (Exception ex)
                         {
-                            Logger.Instance.Publish(Priority.Hight, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeedTest", ex, true, true);
+                            Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeedTest", ex, true, true);
                         }
                         finally
                         {

@@ -133,7 +133,7 @@ namespace SelviVex.Hmi.Screens
                 }
                 catch (Exception ex)
                 {
-                    Logger.Instance.Publish(Priority.Critic, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeedTest", ex, true, true);
+                    Logger.Instance.Publish(Priority.Critical, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeedTest", ex, true, true);
                     return;
                 }
                 finally
@@ -142,7 +142,7 @@ namespace SelviVex.Hmi.Screens
                     // written for every confirmed attempt, whether the send succeeded or failed.
                     DateTime lStart = (DateTime)speedTestRunning.Properties["StartTime"];
                     Logger.Instance.Publish(
-                        SelviVex.Diagnostics.Priority.Audit,
+                        SelviVex.Diagnostics.Priority.Notice,
                         TimeClient.Instance.DateTimeUtcNow,
                         "HMI.ElectrodeSpeeedTest.SpeedTestStart",
                         "Test started at : " + lStart.ToLocalTime().ToLongTimeString(),
@@ -365,7 +365,7 @@ namespace SelviVex.Hmi.Screens
             } // TRY
             catch (Exception ex)
             {
-                Logger.Instance.Publish(Priority.Critic, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTest.LoadSpeedTest1Data", ex, true, true);
+                Logger.Instance.Publish(Priority.Critical, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTest.LoadSpeedTest1Data", ex, true, true);
             }
             finally
             {
@@ -532,7 +532,7 @@ namespace SelviVex.Hmi.Screens
             {
                 // The source tag names the test 1 method, so log entries from both loaders look
                 // the same.
-                Logger.Instance.Publish(Priority.Critic, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTest.LoadSpeedTest1Data", ex, true, true);
+                Logger.Instance.Publish(Priority.Critical, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTest.LoadSpeedTest1Data", ex, true, true);
             }
             finally
             {

@@ -1,10 +1,8 @@
 using System.Windows.Forms;
-using Syncfusion.Windows.Forms.Chart;
 using System.Drawing;
 using VS = Syncfusion.Windows.Forms.Tools;
 using System.Drawing.Drawing2D;
 using SelviVex.LogPackage;
-using Syncfusion.Windows.Forms.Chart;
 using SelviVex.Widgets;
 using Syncfusion.Grouping;
 using SelviVex.Hmi.Client;

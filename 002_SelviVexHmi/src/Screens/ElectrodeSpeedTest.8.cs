@@ -20,7 +20,6 @@ using SelviVex.Hmi.Screens;
 using SelviVex.Hmi.Properties;
 
 using Point = System.Drawing.Point;
-using Label = SelviVex.Widgets.Label;
 
 using System.IO;
 using System.Runtime.Serialization;

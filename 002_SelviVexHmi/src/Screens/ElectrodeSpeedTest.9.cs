@@ -12,10 +12,6 @@ using SelviVex.Hmi.Screens;
 using SelviVex.Hmi.Client;
 using SelviVex.LogPackage;
 
-using Syncfusion.GridConverter.Excel.Design;
-using Syncfusion.GridConverter.PdfConverter;
-using Syncfusion.GridConverter.Csv.Design;
-using Syncfusion.GridConverter;
 
 namespace SelviVex.Hmi.Screens
 {

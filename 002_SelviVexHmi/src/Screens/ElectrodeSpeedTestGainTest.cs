@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Windows.Threading;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
@@ -15,7 +14,6 @@ using System.Reflection;
 
 using ZedGraph;
 
-using Syncfusion.GridHelperClasses;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Tools;
@@ -398,7 +396,7 @@ namespace SelviVex.Hmi.Screens
                             // EndTime is only set part way through the try block. An exception
                             // before that point makes this cast fail inside the finally block.
                             var endTime = (DateTime)tstRunning.Properties["EndTime"];
-                            Logger.Instance.Publish(Priority.Debugging, TimeClient.Instance.DateTimeUtcNow,
+                            Logger.Instance.Publish(Priority.Debug, TimeClient.Instance.DateTimeUtcNow,
                                 "HMI.ElectrodeSpeeedTest.GainTestFinished", "Test ends " + testResult + " at : "
                                 + endTime.ToLocalTime().ToLongTimeString(), true, false);
                         }
@@ -584,7 +582,7 @@ namespace SelviVex.Hmi.Screens
                 finally
                 {
                     var startTime = (DateTime)gainTestRunning.Properties["StartTime"];
-                    Logger.Instance.Publish(Priority.Debugging, TimeClient.Instance.DateTimeUtcNow,
+                    Logger.Instance.Publish(Priority.Debug, TimeClient.Instance.DateTimeUtcNow,
                         "HMI.ElectrodeSpeeedTest.GainTestStart", "Test started at : " + startTime.ToLocalTime().ToLongTimeString(), true, false);
                 }
                 btnGTMaxTime.Highlight = false;

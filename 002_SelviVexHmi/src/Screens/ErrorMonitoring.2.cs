@@ -124,7 +124,7 @@ namespace SelviVex.Hmi.Screens
             if (!DesignMode)
             {
                 // Only checked at run time, since the HMI client does not exist in the designer.
-                IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF;
+                IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC;
                 if (IsLMF)
                 {
                     UpdateLMF();

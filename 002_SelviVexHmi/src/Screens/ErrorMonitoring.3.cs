@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
 using NCalc;
-using Syncfusion.Tools.Windows;
 using SelviVex.Hmi.Client;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
@@ -604,7 +603,7 @@ namespace SelviVex.Hmi.Screens
                     if (c is NumericDisplay)
                     {
                         NumericDisplay dpl = c as NumericDisplay;
-                        ModelManager.Instance.Unsubscribe(dpl);
+                        ModelManager.Instance.Unsubscribe((IDataDisplay)dpl);
 
                         dpl.Value = 0f;
                     }

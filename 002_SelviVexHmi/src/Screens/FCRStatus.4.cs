@@ -6,10 +6,8 @@ namespace SelviVex.Hmi.Screens
     using System.Drawing;
     using System.Windows.Forms;
 
-    using Selvifen.PowerPack.General;
     using SelviVex.Widgets;
 
-    using NotificationType = SelviVex.Diagnostics.NotificationType;
 
     #endregion
 

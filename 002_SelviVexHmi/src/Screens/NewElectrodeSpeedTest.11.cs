@@ -12,7 +12,6 @@ using SelviVex.Widgets.Data;
 using Kernel.Message;
 using ZedGraph;
 using Logger = SelviVex.Diagnostics.Logger;
-using LogMessage = SelviVex.Diagnostics.Log.LogMessage;
 using Priority = SelviVex.Diagnostics.Priority;
 using Resource = SelviVex.Hmi.Properties.Resources;
 using Messages = SelviVex.Hmi.Properties.Messages;

@@ -7,7 +7,6 @@ namespace SelviVex.Hmi.Screens
     using System.Data;
     using System.Globalization;
     using System.Resources;
-    using System.Runtime.Serialization.Formatters.Soap;
     using System.Threading;
     using System.Windows.Forms;
     using SelviVex.Hmi.Client;
@@ -16,8 +15,6 @@ namespace SelviVex.Hmi.Screens
     using SelviVex.Widgets;
     using SelviVex.Widgets.Data;
     using Kernel.Message;
-    using Binding = SelviVex.Widgets.Data.Binding;
-    using ComboBox = SelviVex.Widgets.Data.ComboBox;
     using SelviVex.Diagnostics;
     using System.Linq;
     using System.Reflection;
@@ -195,7 +192,7 @@ namespace SelviVex.Hmi.Screens
                         // Runs even if building or saving the record failed, so every finished
                         // test leaves a user-activity entry with its end time shown in local time.
                         var end = (DateTime) testAnalysis.Properties["EndTime"];
-                        Logger.Instance.Publish(Priority.UserActivity, TimeClient.Instance.DateTimeUtcNow,
+                        Logger.Instance.Publish(Priority.Notice, TimeClient.Instance.DateTimeUtcNow,
                                                 "HMI.ElectrodeSpeeedTest.ValveDynamicsTestFinished",
                                                 "Test ends " + testResult + " at : " +
                                                 end.ToLocalTime().ToLongTimeString(), true, false);
@@ -379,7 +376,7 @@ namespace SelviVex.Hmi.Screens
                     // Runs even after a failed start, because StartTime is set as the first step
                     // of the try block.
                     var end = (DateTime) valveTestRunning.Properties["StartTime"];
-                    Logger.Instance.Publish(Priority.UserActivity, TimeClient.Instance.DateTimeUtcNow,
+                    Logger.Instance.Publish(Priority.Notice, TimeClient.Instance.DateTimeUtcNow,
                                             "HMI.ElectrodeSpeeedTest.ValveTestStart",
                                             "Test started at : " + end.ToLocalTime().ToLongTimeString(), true, false);
                 }

@@ -15,10 +15,8 @@ using SelviVex.Diagnostics;
 using System.Web.Services.Protocols;
 using SelviVex.LogPackage;
 using System.Configuration;
-using System.Runtime.Serialization.Formatters.Soap;
 using Kernel.Message;
 
-using Syncfusion.Drawing;
 using CommonUtilities;
 
 

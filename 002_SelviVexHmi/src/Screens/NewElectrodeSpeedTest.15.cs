@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Hmi.Properties;
 using SelviVex.Widgets;
-using Action = SelviVex.Model.Action;
 using Control = System.Windows.Forms.Control;
 using SelviVex.Widgets.Data;
 using SelviVex.Diagnostics;

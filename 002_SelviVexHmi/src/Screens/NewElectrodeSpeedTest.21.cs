@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SelviVex.Model;
 using SelviVex.Widgets.Data;
-using Screen = SelviVex.Model.Screen;
 using SelviVex.Hmi.Properties;
 using System.Resources;
 using Syncfusion.Windows.Forms;

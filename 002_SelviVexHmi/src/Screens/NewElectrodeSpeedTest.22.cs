@@ -18,7 +18,6 @@ using SelviVex.Hmi.Properties;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.Diagram;
 using DevExpress.XtraEditors;
 using SelviVex.Model;
 using SelviVex.Widgets;

@@ -17,7 +17,6 @@ using Kernel.Message;
 using System.Threading;
 
 using PhaseState = SelviVex.Model.PhaseState;
-using RegionState = SelviVex.Model.RegionState;
 
 
 namespace SelviVex.Hmi.Screens
@@ -61,7 +60,7 @@ namespace SelviVex.Hmi.Screens
 
                 if (isTimeout)
                 {
-                    Logger.Instance.Publish(Priority.Info,
+                    Logger.Instance.Publish(Priority.Information,
                         TimeClient.Instance.DateTimeUtcNow,
                         "HMI.ElectrodeSpeeedTest.SpeedTest",
                         "Collect data timeout.",
@@ -144,7 +143,7 @@ namespace SelviVex.Hmi.Screens
             catch (Exception e)
             {
                 rta = false;
-                Logger.Instance.Publish(Priority.Err,
+                Logger.Instance.Publish(Priority.Error,
                     TimeClient.Instance.DateTimeUtcNow,
                     "HMI.ElectrodeSpeeedTest.SpeedTest",
                     e,
@@ -418,7 +417,7 @@ namespace SelviVex.Hmi.Screens
                 }
                 catch (Exception e)
                 {
-                    Logger.Instance.Publish(Priority.Err,
+                    Logger.Instance.Publish(Priority.Error,
                     TimeClient.Instance.DateTimeUtcNow,
                     "HMI.ElectrodeSpeeedTest.SpeedTest",
                     e,
@@ -630,7 +629,7 @@ namespace SelviVex.Hmi.Screens
                     }
                     catch (Exception e)
                     {
-                        Logger.Instance.Publish(Priority.Err,
+                        Logger.Instance.Publish(Priority.Error,
                         TimeClient.Instance.DateTimeUtcNow,
                         "HMI.ElectrodeSpeeedTest.SpeedTest",
                         e,
@@ -770,7 +769,7 @@ namespace SelviVex.Hmi.Screens
                 }
                 catch (Exception e)
                 {
-                    Logger.Instance.Publish(Priority.Err,
+                    Logger.Instance.Publish(Priority.Error,
                     TimeClient.Instance.DateTimeUtcNow,
                     "HMI.ElectrodeSpeeedTest.SpeedTest",
                     e,
@@ -928,7 +927,7 @@ namespace SelviVex.Hmi.Screens
                 }
                 catch (Exception e)
                 {
-                    Logger.Instance.Publish(Priority.Err,
+                    Logger.Instance.Publish(Priority.Error,
                     TimeClient.Instance.DateTimeUtcNow,
                     "HMI.ElectrodeSpeeedTest.GetAllSeries",
                     e,

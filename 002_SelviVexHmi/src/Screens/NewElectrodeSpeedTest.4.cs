@@ -414,7 +414,7 @@ namespace SelviVex.Hmi.Screens
                 // axis or stay empty.
                 if ((t == null) || (t.Count <= 0))
                 {
-                   Logger.Instance.Publish(Priority.Major, TimeClient.Instance.DateTimeUtcNow, "HMI.GainTest.RegulatorResponseSeries", "Not enough samples for series discretization");
+                   Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.GainTest.RegulatorResponseSeries", "Not enough samples for series discretization");
                    return;
                 }
                 

@@ -338,7 +338,7 @@ namespace SelviVex.Hmi.Screens
                              }
                              else
                              {
-                                 Logger.Instance.Publish(Priority.Severe, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTest",
+                                 Logger.Instance.Publish(Priority.Critical, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTest",
                                                          "No WebServer connection.");
                                  MessageBox.Show(Properties.Resources.WebServerConnectionError);
                              }
@@ -352,7 +352,7 @@ namespace SelviVex.Hmi.Screens
                              // The end time is logged whether the save was started or an exception
                              // was caught.
                              DateTime endT = (DateTime)test.Properties["EndTime"];
-                             Logger.Instance.Publish(Priority.Info, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTestFinished",
+                             Logger.Instance.Publish(Priority.Information, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTestFinished",
                                  "Test ends " + testResult + " at : " + endT.ToLocalTime().ToLongTimeString(), true, false);
                          }
                      }
@@ -376,7 +376,7 @@ namespace SelviVex.Hmi.Screens
                 }
                 catch (Exception ex)
                 {
-                    Logger.Instance.Publish(Priority.Severe, TimeClient.Instance.DateTimeUtcNow,
+                    Logger.Instance.Publish(Priority.Critical, TimeClient.Instance.DateTimeUtcNow,
                         "HMI.ElectrodeSpeeedTest.SpeedTestStart", "Auto Save", ex);
                 }
             }

@@ -126,7 +126,7 @@ namespace SelviVex.Hmi.Screens
                 {
                     // Any failure in the start sequence is logged as Major. The return skips the
                     // highlight reset, but the finally block below still runs.
-                    Logger.Instance.Publish(Priority.Major, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeedTest", ex, true, true);
+                    Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeedTest", ex, true, true);
                     return;
                 }
                 finally
@@ -135,7 +135,7 @@ namespace SelviVex.Hmi.Screens
                     // set; if the failure happened before that, this cast throws from inside the
                     // finally.
                     DateTime testStart = (DateTime)this.speedTestRunning.Properties["StartTime"];
-                    Logger.Instance.Publish(Priority.Minor, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTestStart", "Test started at : " + testStart.ToLocalTime().ToLongTimeString(), true, false);
+                    Logger.Instance.Publish(Priority.Low, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTestStart", "Test started at : " + testStart.ToLocalTime().ToLongTimeString(), true, false);
                 }
 
 
@@ -325,7 +325,7 @@ namespace SelviVex.Hmi.Screens
             }
             catch (Exception ex)
             {
-                Logger.Instance.Publish(Priority.Major, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTest.LoadSpeedTest1Data", ex, true, true);
+                Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTest.LoadSpeedTest1Data", ex, true, true);
             }
             finally
             {
@@ -456,7 +456,7 @@ namespace SelviVex.Hmi.Screens
             }
             catch (Exception ex)
             {
-                Logger.Instance.Publish(Priority.Major, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTest.LoadSpeedTest1Data", ex, true, true);
+                Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTest.LoadSpeedTest1Data", ex, true, true);
             }
             finally
             {

@@ -165,7 +165,7 @@ namespace SelviVex.Hmi.Screens
             }
             catch (Exception ex)
             {
-                Logger.Instance.Publish(Priority.HIGH, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.GainTest.LoadGainTest2Data", ex, true, true);
+                Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.GainTest.LoadGainTest2Data", ex, true, true);
             }
             finally
             {
@@ -322,20 +322,20 @@ namespace SelviVex.Hmi.Screens
                                 _workerGainTest.RunWorkerAsync(gainTestRunningInvoke);
                             else
                             {
-                                Logger.Instance.Publish(Priority.VERY_HIGH, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.GainTest", "No WebServer connection.");
+                                Logger.Instance.Publish(Priority.Critical, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.GainTest", "No WebServer connection.");
                                 MessageBox.Show(Resources.WebServerConnectionError);
                             }
                         }
                         catch (Exception ex)
                         {
-                            Logger.Instance.Publish(Priority.HIGH, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeedTest", ex, true, true);
+                            Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeedTest", ex, true, true);
                         }
                         finally
                         {
                             // If an exception came before EndTime was set, this cast reads
                             // whatever EndTime the copy already holds.
                             var testEndDateTime = (DateTime)gainTestRunningInvoke.Properties["EndTime"];
-                            Logger.Instance.Publish(Priority.MEDIUM, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.GainTestFinished", "Test ends " + testResult + " at : " + testEndDateTime.ToLocalTime().ToLongTimeString(), true, false);
+                            Logger.Instance.Publish(Priority.Medium, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.GainTestFinished", "Test ends " + testResult + " at : " + testEndDateTime.ToLocalTime().ToLongTimeString(), true, false);
                         }
                     }
                 }
@@ -356,7 +356,7 @@ namespace SelviVex.Hmi.Screens
                 }
                 catch (Exception ex)
                 {
-                    Logger.Instance.Publish(Priority.VERY_HIGH, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.GainTestStart", "Auto Save", ex);
+                    Logger.Instance.Publish(Priority.Critical, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.GainTestStart", "Auto Save", ex);
                 }
             }
             // The tag carries the finished analysis so the status icon can hand it on. The
@@ -484,14 +484,14 @@ namespace SelviVex.Hmi.Screens
                 }
                 catch (Exception ex)
                 {
-                    Logger.Instance.Publish(Priority.HIGH, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeedGainTest", ex, true, true);
+                    Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeedGainTest", ex, true, true);
                     return;
                 }
                 finally
                 {
                     // If StartTime was never set, this unboxing throws from the finally block.
                     var testStartDateTime = (DateTime)gainTestRunning.Properties["StartTime"];
-                    Logger.Instance.Publish(Priority.MEDIUM, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.GainTestStart", "Test started at : " + testStartDateTime.ToLocalTime().ToLongTimeString(), true, false);
+                    Logger.Instance.Publish(Priority.Medium, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.GainTestStart", "Test started at : " + testStartDateTime.ToLocalTime().ToLongTimeString(), true, false);
                 }
 
                 btnGTMaxTime.Highlight = false;

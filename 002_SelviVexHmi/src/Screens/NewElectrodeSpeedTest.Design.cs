@@ -1,4 +1,3 @@
-using Syncfusion.Diagram;
 using Syncfusion.Windows.Forms.Tools;
 using System;
 using System.ComponentModel;
@@ -16,13 +15,8 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using SelviVex.Model;
 using SelviVex.LogPackage;
-using CommandMessage = SelviVex.Hmi.Client.CommandMessage;
-using NotificationMessage = SelviVex.Hmi.Client.NotificationMessage;
 
-using _StopWatch = SelviVex.Hmi.Client.StopWatch;
-using Connection = SelviVex.Hmi.Client.Connection;
 using DispatcherTimer = System.Windows.Forms.Timer;
-using Message = Kernel.Message.Message;
 
 namespace SelviVex.Hmi.Screens
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
-using Syncfusion.Drawing;
 
 using Kernel.Message;
 
@@ -25,7 +24,6 @@ using ZedGraph;
 using Syncfusion.Windows.Forms.Tools;
 using System.Runtime.CompilerServices;
 using ICSharpCode.SharpZipLib.Zip;
-using HMI;
 
 namespace SelviVex.Hmi.Screens
 {

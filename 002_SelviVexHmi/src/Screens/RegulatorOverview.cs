@@ -29,7 +29,7 @@ namespace SelviVex.Hmi.Screens
         /// Stays Undefined until the control mode value parses as an integer. UpdateView lets
         /// profile rows be set only while the mode is Undefined.
         /// </summary>
-        private ControlMode _controlMode = ControlMode.Undefined;
+        private ControlMode _controlMode = ControlMode.None;
 
         private bool _active = false;
 
@@ -367,8 +367,8 @@ namespace SelviVex.Hmi.Screens
 
                 MethodInvoker inv = delegate
                                     {
-                                        // The running program group is enabled only in Local mode.
-                                        gpbActualProgram.Enabled = _controlMode == ControlMode.Local;
+                                        // The running program group is enabled only under power program control.
+                                        gpbActualProgram.Enabled = _controlMode == ControlMode.PowerProgram;
                                         UpdateView();
                                     };
                 if (InvokeRequired)
@@ -556,8 +556,8 @@ namespace SelviVex.Hmi.Screens
 
                 int ctr = 0;
                 int activeProfileNumber = Convert.ToInt32(lst.Properties["ActiveProfile"]);
-                // Profiles can be set only while the control mode is Undefined.
-                bool editable = _controlMode == ControlMode.Undefined;
+                // Profiles can be set only while the control mode is None.
+                bool editable = _controlMode == ControlMode.None;
 
                 foreach (int profileNumber in profileNumbers)
                 {
@@ -593,7 +593,7 @@ namespace SelviVex.Hmi.Screens
             {
                 // On failure the list may stay empty or partly built. The exception is only
                 // logged.
-                Logger.Instance.Publish(Priority.Alert, TimeClient.Instance.DateTimeUtcNow, "HMI.ModelValidation", Exc, false, true);
+                Logger.Instance.Publish(Priority.Critical, TimeClient.Instance.DateTimeUtcNow, "HMI.ModelValidation", Exc, false, true);
             }
         }
 
@@ -672,7 +672,7 @@ namespace SelviVex.Hmi.Screens
             if (this.DesignMode)
                 return;
 
-            this.IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF;
+            this.IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC;
 
             if (this.IsLMF)
             {

@@ -46,7 +46,7 @@ namespace SelviVex.Hmi.Screens
 
 		public void BindData()
 		{
-			ModelManager.Instance.Subscribe(dplyModbusScanRate);
+			ModelManager.Instance.Subscribe((IDataDisplay)dplyModbusScanRate);
 		}
 
 		#endregion
@@ -78,7 +78,7 @@ namespace SelviVex.Hmi.Screens
 
 		public void Unload()
 		{
-			ModelManager.Instance.Unsubscribe(dplyModbusScanRate);
+			ModelManager.Instance.Unsubscribe((IDataDisplay)dplyModbusScanRate);
 		}
 
 		#endregion

@@ -273,7 +273,7 @@ namespace SelviVex.Hmi.Screens
                             _buffer = streamWriter.ToArray();
                             // Entry names can carry folders; only the bare file name is kept and
                             // sent with the controller request.
-                            _originalFilename = Path.GetFileName(ze.Name);
+                            _originalFilename = System.IO.Path.GetFileName(ze.Name);
                         }
                         streamWriter.Close();
                         zipStream.Close();

@@ -43,8 +43,8 @@ namespace SelviVex.Hmi.Screens
             // Get Actual Version
             HmiClient.Instance.AsyncRequest(HmiRequestType.GetActualVersion);
 
-            ModelManager.Instance.Subscribe(dplyActualVersionCode1);
-            ModelManager.Instance.Subscribe(dplyRunningVersion);
+            ModelManager.Instance.Subscribe((IDataDisplay)dplyActualVersionCode1);
+            ModelManager.Instance.Subscribe((IDataDisplay)dplyRunningVersion);
             ModelManager.Instance.Subscribe(this.components);
 
             _uiCtx = SynchronizationContext.Current;
@@ -71,7 +71,7 @@ namespace SelviVex.Hmi.Screens
                         {
                             byte[] bytes = WebClient.Instance.GetVersion(version);
                             MemoryStream stream = new MemoryStream(bytes);
-                            ModelViewer.ShowVersion(version, stream);
+                            VersionsDiffViewer.ShowDiff(version, stream, false);
                         }
                         else
                         {
@@ -275,7 +275,7 @@ namespace SelviVex.Hmi.Screens
                     // temp zip is created here and then closed.
                     if (this._versions != null && this._versions.Count > 0)
                     {
-	                    _fileName = string.Format("{0}\\SelviVex_BackupAll_{1:yyyyMMdd}.zip", Path.GetTempPath(), TimeClient.Instance.DateTimeNow);
+	                    _fileName = string.Format("{0}\\SelviVex_BackupAll_{1:yyyyMMdd}.zip", System.IO.Path.GetTempPath(), TimeClient.Instance.DateTimeNow);
                         ZipOutputStream ios = new ZipOutputStream(File.Create(_fileName));
 
                         foreach (string version in items)
@@ -495,7 +495,7 @@ namespace SelviVex.Hmi.Screens
 	                        // the two are paired only through the file name. The date-only stamp
 	                        // means a run that crosses midnight between the two steps will not
 	                        // find the file.
-	                        string _fileName = string.Format(CultureInfo.InvariantCulture, "{0}\\SelviVex_BackupAll_{1:yyyyMMdd}.zip", Path.GetTempPath(), TimeClient.Instance.DateTimeNow);
+	                        string _fileName = string.Format(CultureInfo.InvariantCulture, "{0}\\SelviVex_BackupAll_{1:yyyyMMdd}.zip", System.IO.Path.GetTempPath(), TimeClient.Instance.DateTimeNow);
 	                        // If the backup-all zip written by PerformBackupAllVersion exists in
 	                        // the temp folder, this reply is the tail of a "Backup All". The
 	                        // running configuration is then merged with the stored versions into
