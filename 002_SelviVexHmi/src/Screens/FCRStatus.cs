@@ -12,7 +12,7 @@ namespace SelviVex.Hmi.Screens
     {
         private bool _active;
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.TabControl tbFCR;
+        public System.Windows.Forms.TabControl tbFCR;
         private System.Windows.Forms.TabPage tpFcr1;
         private System.Windows.Forms.TabPage tpFcr2;
         private System.Windows.Forms.TabPage tpFcr3;
