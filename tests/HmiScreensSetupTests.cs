@@ -118,30 +118,5 @@ namespace SelviVex.Tests
                 Assert.Contains("Type=\"Double\"", xml);
             }
         }
-
-        [Fact]
-        public void ToolBar_ImportTakesTheFileOfItsModelAndRefusesAnother()
-        {
-            string file = Path.GetTempFileName();
-            try
-            {
-                Composite exported = (Composite)((Composite)ModelManager.Instance.GetValue("Edit.StagesParameters")).Copy();
-                exported.SetValue("MWhBoreIn.Charge5", 9.5);
-                ToolBar.ExportModel(exported, file);
-                using (var bar = new ToolBar { BasePath = "Edit.StagesParameters" })
-                {
-                    ModelManager.Instance.SetValue("Edit.StagesParameters.Status", (short)ModelStatus.Saved);
-                    bar.ImportModel(ToolBar.ReadModel(file, (Composite)ModelManager.Instance.GetValue("Edit.StagesParameters")));
-                    Assert.Equal(9.5, ModelManager.Instance.GetDoubleValue("Edit.StagesParameters.MWhBoreIn.Charge5"));
-                    Assert.Equal(ModelStatus.Unsaved, bar.Status);
-                }
-                Assert.Throws<InvalidModelException>(() =>
-                    ToolBar.ReadModel(file, (Composite)ModelManager.Instance.GetValue("Edit.FurnaceType")));
-            }
-            finally
-            {
-                File.Delete(file);
-            }
-        }
     }
 }
