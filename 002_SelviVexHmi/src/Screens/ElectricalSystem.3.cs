@@ -9,7 +9,6 @@ using SelviVex.Hmi.Compounds;
 using SelviVex.Widgets;
 
 using System.Web;
-using DigitARCPX3.CommonTypes;
 
 namespace SelviVex.Hmi.Screens
 {

@@ -16,7 +16,7 @@ using SelviVex.LogPackage;
 
 namespace SelviVex.Hmi.Screens
 {
-	public partial class ExternalLoopSetUp : SelviVex.Widgets.BaseScreen, IView
+	public partial class ExternalLoopSetUp : BaseScreen, IView
 	{
 		#region attributes
 

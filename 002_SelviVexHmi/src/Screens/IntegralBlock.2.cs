@@ -162,10 +162,10 @@ namespace SelviVex.Hmi.Screens
         {
             Active = true;
 
-            _profileStates.Add("Profile" + e.OldProfileId, CreateMemento());
-            if (_profileStates.ContainsKey("Profile" + e.NewProfileId))
+            _profileStates.Add("Profile" + e.OldProfile, CreateMemento());
+            if (_profileStates.ContainsKey("Profile" + e.NewProfile))
             {
-                FrameBase memento = _profileStates["Profile" + e.NewProfileId];
+                FrameBase memento = _profileStates["Profile" + e.NewProfile];
                 SetMemento(memento);
                 // The stored state is removed once restored, so the next switch away from this
                 // profile can add a fresh one under the same key.
@@ -378,20 +378,20 @@ namespace SelviVex.Hmi.Screens
             ProfileStatus currentStatus = (ProfileStatus)ModelManager.Instance.GetIntValue(path);
             switch (currentStatus)
             {
-                // Other statuses, including Modified and ModifiedRunning, are left unchanged, so
+                // Other statuses, including Unsaved and SetAndUnsaved, are left unchanged, so
                 // repeated edits never overwrite a status already set.
                 default:
                     return;
 
-                case ProfileStatus.Available:
-                case ProfileStatus.ValidationError:
+                case ProfileStatus.Saved:
+                case ProfileStatus.New:
                     // Set it to modified
-                    ModelManager.Instance.SetValue(path, (int)ProfileStatus.Modified);
+                    ModelManager.Instance.SetValue(path, (int)ProfileStatus.Unsaved);
                     break;
 
-                case ProfileStatus.Running:
+                case ProfileStatus.Set:
                     // Set it modified and running
-                    ModelManager.Instance.SetValue(path, (int)ProfileStatus.ModifiedRunning);
+                    ModelManager.Instance.SetValue(path, (int)ProfileStatus.SetAndUnsaved);
                     break;
             }
         }
