@@ -11,6 +11,7 @@ using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using Xunit;
+using ZedGraph;
 using ToolBar = SelviVex.Hmi.Compounds.ToolBar;
 
 namespace SelviVex.Tests
@@ -116,6 +117,38 @@ namespace SelviVex.Tests
                 Assert.Contains("<Value>3</Value>", xml);
                 Assert.Contains("<Value>4</Value>", xml);
                 Assert.Contains("Type=\"Double\"", xml);
+            }
+        }
+        [Fact]
+        public void IntegralBlock_GraphDrawsEachStageFromTheProfile()
+        {
+            ModelManager.Instance.LoadPathInHMIModel("RegStatus.RegulationMode", 0);
+            using (var screen = new IntegralBlock())
+            {
+                screen.BindData();
+                screen.BindData();
+                var graph = Field<IntegralGraph>(screen, "integralGraph1");
+                ModelManager.Instance.SetValue("Edit.Integral.Profile1.Refine.ModeRZ.DB_P", 0.75);
+                graph.UpdateGraph();
+                GraphPane pane = graph.Controls.OfType<ZedGraphControl>().Single().GraphPane;
+                Assert.Equal(new[] { "BoreIn", "MeltDown", "Refine" }, pane.CurveList.Select(c => c.Label.Text).ToArray());
+                CurveItem refine = pane.CurveList["Refine"];
+                Assert.Contains(Enumerable.Range(0, refine.Points.Count), i => refine.Points[i].X == 0.75 && refine.Points[i].Y == 0);
+            }
+        }
+
+        [Fact]
+        public void GeneralSettings_MWhSourceChoiceReachesTheModel()
+        {
+            using (var screen = new GeneralSettings())
+            {
+                screen.BindData();
+                screen.BindData();
+                var primary = Field<RadioButton>(screen, "rdbPrimaryMeter");
+                primary.Checked = true;
+                Click(primary);
+                Assert.Equal((short)SelviVex.Model.MWSource.MeterPrimary,
+                    Convert.ToInt16(ModelManager.Instance.GetValue("Edit.GeneralSettings.Regulation.MWhSource")));
             }
         }
     }
