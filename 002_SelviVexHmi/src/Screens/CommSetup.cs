@@ -1377,7 +1377,6 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.toolBarNetSettings, "toolBarNetSettings");
             this.toolBarNetSettings.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
             this.toolBarNetSettings.Name = "toolBarNetSettings";
-            this.toolBarNetSettings.PerformSaveButtonAction = false;
             this.toolBarNetSettings.Title = "";
             this.toolBarNetSettings.ImportButtonPressed += new System.EventHandler(this.toolBarNetSettings_ImportButtonPressed);
             this.toolBarNetSettings.SaveButtonPressed += new System.EventHandler(this.toolBarNetSettings_SaveButtonPressed);
@@ -1713,7 +1712,7 @@ namespace SelviVex.Hmi.Screens
             this.numericInput1.MaxValue = "10000";
             this.numericInput1.MinValue = "10";
             this.numericInput1.Name = "numericInput1";
-            this.numericInput1.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+            this.numericInput1.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
             this.numericInput1.ValueChangedUI += new System.EventHandler(this.ProtocolsDataInputs_ValueChangedUI);
             // 
             // checkBoxDisplay5
@@ -1773,7 +1772,7 @@ namespace SelviVex.Hmi.Screens
             this.btnProfibusScanTime.MaxValue = "10000";
             this.btnProfibusScanTime.MinValue = "10";
             this.btnProfibusScanTime.Name = "btnProfibusScanTime";
-            this.btnProfibusScanTime.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+            this.btnProfibusScanTime.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
             this.btnProfibusScanTime.ValueChangedUI += new System.EventHandler(this.ProtocolsDataInputs_ValueChangedUI);
             // 
             // checkBoxDisplay3
@@ -1817,7 +1816,7 @@ namespace SelviVex.Hmi.Screens
             this.btnModbusScanTime.MaxValue = "10000";
             this.btnModbusScanTime.MinValue = "10";
             this.btnModbusScanTime.Name = "btnModbusScanTime";
-            this.btnModbusScanTime.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+            this.btnModbusScanTime.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
             this.btnModbusScanTime.ValueChangedUI += new System.EventHandler(this.ProtocolsDataInputs_ValueChangedUI);
             // 
             // checkBoxDisplay17
@@ -1868,7 +1867,7 @@ namespace SelviVex.Hmi.Screens
             this.btnABScanTime.MaxValue = "10000";
             this.btnABScanTime.MinValue = "10";
             this.btnABScanTime.Name = "btnABScanTime";
-            this.btnABScanTime.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+            this.btnABScanTime.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
             this.btnABScanTime.ValueChangedUI += new System.EventHandler(this.ProtocolsDataInputs_ValueChangedUI);
             // 
             // checkBoxDisplay15
@@ -1928,7 +1927,7 @@ namespace SelviVex.Hmi.Screens
             this.btnVmeScanTime.MaxValue = "10000";
             this.btnVmeScanTime.MinValue = "10";
             this.btnVmeScanTime.Name = "btnVmeScanTime";
-            this.btnVmeScanTime.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+            this.btnVmeScanTime.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
             this.btnVmeScanTime.ValueChangedUI += new System.EventHandler(this.ProtocolsDataInputs_ValueChangedUI);
             // 
             // checkBoxDisplay2
@@ -2628,7 +2627,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.btnDPStationAddress, "btnDPStationAddress");
             this.btnDPStationAddress.MaxValue = "125";
             this.btnDPStationAddress.Name = "btnDPStationAddress";
-            this.btnDPStationAddress.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+            this.btnDPStationAddress.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
             this.btnDPStationAddress.ValueChangedUI += new System.EventHandler(this.ProfibusDataInputs_ValueChangedUI);
             // 
             // label2
@@ -2691,7 +2690,7 @@ namespace SelviVex.Hmi.Screens
             this.btnVmeBaseAddress.MaxValue = "15466496";
             this.btnVmeBaseAddress.MinValue = "3145728";
             this.btnVmeBaseAddress.Name = "btnVmeBaseAddress";
-            this.btnVmeBaseAddress.NumericType = SelviVex.Widgets.Data.NumericType.UInt;
+            this.btnVmeBaseAddress.NumericType = SelviVex.Widgets.Data.NumericType.UInteger;
             this.btnVmeBaseAddress.Value = 0u;
             this.btnVmeBaseAddress.ValueChangedUI += new System.EventHandler(this.ProfibusDataInputs_ValueChangedUI);
             // 
@@ -2702,7 +2701,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.btnShortIOAddress, "btnShortIOAddress");
             this.btnShortIOAddress.MaxValue = "64512";
             this.btnShortIOAddress.Name = "btnShortIOAddress";
-            this.btnShortIOAddress.NumericType = SelviVex.Widgets.Data.NumericType.UInt;
+            this.btnShortIOAddress.NumericType = SelviVex.Widgets.Data.NumericType.UInteger;
             this.btnShortIOAddress.Value = 0u;
             this.btnShortIOAddress.ValueChangedUI += new System.EventHandler(this.ProfibusDataInputs_ValueChangedUI);
             // 
@@ -2781,7 +2780,7 @@ namespace SelviVex.Hmi.Screens
             this.btnVmeWin1Address.MaxValue = "268435455";
             this.btnVmeWin1Address.MinValue = "65536";
             this.btnVmeWin1Address.Name = "btnVmeWin1Address";
-            this.btnVmeWin1Address.NumericType = SelviVex.Widgets.Data.NumericType.UInt;
+            this.btnVmeWin1Address.NumericType = SelviVex.Widgets.Data.NumericType.UInteger;
             this.btnVmeWin1Address.Value = 0u;
             this.btnVmeWin1Address.ValueChangedUI += new System.EventHandler(this.VmeDataInputs_ValueChangedUI);
             // 
@@ -2793,7 +2792,7 @@ namespace SelviVex.Hmi.Screens
             this.btnVmeWin2Address.MaxValue = "268435455";
             this.btnVmeWin2Address.MinValue = "65536";
             this.btnVmeWin2Address.Name = "btnVmeWin2Address";
-            this.btnVmeWin2Address.NumericType = SelviVex.Widgets.Data.NumericType.UInt;
+            this.btnVmeWin2Address.NumericType = SelviVex.Widgets.Data.NumericType.UInteger;
             this.btnVmeWin2Address.Value = 0u;
             this.btnVmeWin2Address.ValueChangedUI += new System.EventHandler(this.VmeDataInputs_ValueChangedUI);
             // 
@@ -2805,7 +2804,7 @@ namespace SelviVex.Hmi.Screens
             this.btnVmeWin0Address.MaxValue = "268435455";
             this.btnVmeWin0Address.MinValue = "65536";
             this.btnVmeWin0Address.Name = "btnVmeWin0Address";
-            this.btnVmeWin0Address.NumericType = SelviVex.Widgets.Data.NumericType.UInt;
+            this.btnVmeWin0Address.NumericType = SelviVex.Widgets.Data.NumericType.UInteger;
             this.btnVmeWin0Address.Value = 0u;
             this.btnVmeWin0Address.ValueChangedUI += new System.EventHandler(this.VmeDataInputs_ValueChangedUI);
             // 
@@ -2817,7 +2816,7 @@ namespace SelviVex.Hmi.Screens
             this.btnVmeWin3Address.MaxValue = "268435455";
             this.btnVmeWin3Address.MinValue = "65536";
             this.btnVmeWin3Address.Name = "btnVmeWin3Address";
-            this.btnVmeWin3Address.NumericType = SelviVex.Widgets.Data.NumericType.UInt;
+            this.btnVmeWin3Address.NumericType = SelviVex.Widgets.Data.NumericType.UInteger;
             this.btnVmeWin3Address.Value = 0u;
             this.btnVmeWin3Address.ValueChangedUI += new System.EventHandler(this.VmeDataInputs_ValueChangedUI);
             // 
