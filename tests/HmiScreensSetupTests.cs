@@ -151,5 +151,22 @@ namespace SelviVex.Tests
                     Convert.ToInt16(ModelManager.Instance.GetValue("Edit.GeneralSettings.Regulation.MWhSource")));
             }
         }
+        [Fact]
+        public void CommSetup_IOMapRowsFollowTheMapAndAnEditReachesTheModel()
+        {
+            using (var screen = new CommSetup())
+            {
+                screen.BindData();
+                var rows = Field<FlowLayoutPanel>(screen, "fpnlInputs").Controls.OfType<InputObject>().ToList();
+                Assert.Equal(Math.Min(12, ModelManager.Instance.GetIntValue("Edit.IOMapping.InputsMap.@Count")), rows.Count);
+                var words = rows[2].Controls.OfType<NumericInput>().Single(i => i.DataSourcePath.EndsWith("SequentialWords"));
+                Assert.Equal(22, words.IntValue);
+
+                EnterOnKeypad(words, "2", "4", "Enter");
+
+                Assert.Equal(24, ModelManager.Instance.GetIntValue("Edit.IOMapping.InputsMap.[Order=2].SequentialWords"));
+                Assert.Equal(ModelStatus.Unsaved, Field<ToolBar>(screen, "toolBarIOMap").Status);
+            }
+        }
     }
 }
