@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -166,6 +165,25 @@ namespace SelviVex.Tests
 
                 Assert.Equal(24, ModelManager.Instance.GetIntValue("Edit.IOMapping.InputsMap.[Order=2].SequentialWords"));
                 Assert.Equal(ModelStatus.Unsaved, Field<ToolBar>(screen, "toolBarIOMap").Status);
+            }
+        }
+        [Fact]
+        public void CaveInSetUp_EditOfASavedProfileMarksItUnsaved()
+        {
+            foreach (string tap in new[] { "Furnace", "Reactor", "Substation" })
+                ModelManager.Instance.LoadPathInHMIModel("TapStatus." + tap + "TapActual", 1);
+            using (var screen = new CaveInSetUp())
+            {
+                screen.BindData();
+                screen.BindData();
+                ModelManager.Instance.SetValue("Edit.CaveIn.Profile1.Status", (int)ProfileStatus.Saved);
+                var offDelay = Field<NumericInput>(screen, "btnOffDelay");
+                Assert.Equal("Edit.CaveIn.Profile1.Settings.OffDelay", offDelay.DataSourcePath);
+
+                EnterOnKeypad(offDelay, "3", "Enter");
+
+                Assert.Equal(3.0, Convert.ToDouble(ModelManager.Instance.GetValue("Edit.CaveIn.Profile1.Settings.OffDelay")));
+                Assert.Equal(ProfileStatus.Unsaved, (ProfileStatus)ModelManager.Instance.GetIntValue("Edit.CaveIn.Profile1.Status"));
             }
         }
     }
