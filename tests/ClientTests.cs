@@ -120,6 +120,9 @@ namespace SelviVex.Tests
             finally
             {
                 HmiClient.SwitchMode(online);
+                File.Delete(file);
+                if (Directory.Exists(HmiClient.DefaultTmpDir))
+                    Directory.Delete(HmiClient.DefaultTmpDir, true);
             }
         }
 
