@@ -6,13 +6,10 @@ using System.Drawing.Drawing2D;
 using System.Collections.Generic;
 using System.Data;
 
-using DigitArcPX3.Framework;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using DigitArcPX3.GraphLibrary;
 using ZedGraph;
 using SelviVex.Model;
-using SelviVex.Diagnostics.Model.SCCS;
 using SelviVex.Domain;
 using SelviVex.Diagnostics;
 using SelviVex.Hmi.Client;
@@ -20,13 +17,10 @@ using SelviVex.Data;
 using System.Xml;
 using System.Xml.XPath;
 using System.Data.SqlTypes;
-using SelviVex.Data.PPC;
 using SelviVex.Hmi.Properties;
-using SelviVex.Data.DataSetHeatsTableAdapters;
 using SelviVex.Hmi.Compounds;
 using System.IO;
 using CommonUtilities;
-using Syncfusion.Drawing;
 
 
 namespace SelviVex.Hmi.Dialogs

@@ -8,62 +8,23 @@ using System.Media;
 using System.Windows.Forms;
 
 using CommonUtilities;
-using CommonUtilities.Class;
-using CommonUtilities.Constants;
 
-using DigitArcPX3.ControlCommon.Models;
 using SelviVex.Diagnostics;
-using SelviVex.Diagnostics.Model.Download;
-using SelviVex.Diagnostics.NetCommands;
-using SelviVex.Diagnostics.Runtime;
-using DigitArcPX3.DiagnosticsClient;
-using DigitArcPX3.Displays.Common.ReserveRange.View;
-using DigitArcPX3.Displays.EventLogger;
 using SelviVex.Domain;
 using SelviVex.Hmi.Client;
-using SelviVex.Hmi.Common.ReserveRange.Events;
-using SelviVex.Hmi.Common.ReserveRange.Presenter;
-using SelviVex.Hmi.Controls;
-using SelviVex.Hmi.Dialogs.ExportSetting;
 using SelviVex.Hmi.Properties;
 using SelviVex.Model;
-using DigitArcPX3.PlantOperation.WorkingState;
-using DigitArcPX3.Settings.Services;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.Solid.HMI.Client;
-using SelviVex.Widgets.Solid.HMI.Common.Thd.View;
-using SelviVex.Widgets.Solid.HMI.EventLogger.Thd.View;
-using SelviVex.Widgets.Solid.HMI.EventLogger.Thd.View.Dlg;
-using SelviVex.Widgets.Solid.HMI.TrendEditor.View;
-using SelviVex.Widgets.Solid.HMI.TrendViewer.Thd.View.ViewModel;
-using SelviVex.Widgets.SolidLibrary.ExportAsGeneral.View;
-using SelviVex.Widgets.SolidLibrary.ProgressForm.View;
-using SelviVex.Widgets.SolidLibrary.ProgressForm.View.Models;
 using Kernel.Message;
-using SolidPhoenix.Browser.Controls.ScalesConfiguration;
-using Structures;
-using Structures.DigitArc;
 using ZedGraph;
 
 
-using SelviVex.Widgets.Graphs;
-using SelviVex.Widgets.CCD;
 using SynapticEffect.Forms;
-using SelviVex.Data.CachedFiles;
 using SelviVex.Hmi.Models;
 using GenericVarsManager = SelviVex.Model.GenericVarsManager;
-using SelviVex.Hmi.HmiServer;
-using SelviVex.Hmi.HmiServer.Commands;
-using DigitArcPX3.DiagnosticsServer;
-using DigitArcPX3.DiagnosticsServer.Commands;
-using SelviVex.Widgets.Docking.View;
-using SelviVex.Widgets.StorageDevices;
-using SelviVex.Domain.OrionCrest;
-using Structures.CommsHMI;
 using ActiWindows = Kernel.ActiWindows;
 using TimeRange = SolidLibrary.TimeHandling.TimeRange;
-using Kernel.Configuration;
 
 using System.Data.OleDb;
 

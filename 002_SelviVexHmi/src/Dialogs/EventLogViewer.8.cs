@@ -13,11 +13,8 @@ using SelviVex.Widgets;
 using ZedGraph;
 using SelviVex.Widgets.Data;
 using Kernel.Message;
-using JupiterOnlineHelp;
-using SelviVex.Widgets.Data.CustomZedGraph;
 using System.Xml.Serialization;
 using System.IO.Compression;
-using BigEndian;
 
 
 namespace SelviVex.Hmi.Dialogs

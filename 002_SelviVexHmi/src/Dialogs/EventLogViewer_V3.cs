@@ -11,30 +11,21 @@ using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
-using SelviVex.Widgets.GraphPlot;
 using StringDisplay = SelviVex.Widgets.Data.StringDisplay;
-using Hmi.Consts;
-using Hmi.Util;
 
 using Kernel.Message;
-using Kernel.Message.Util;
-using Kernel.Validation.Services;
 
 using ZedGraph;
 
 using DevExpress.Utils;
 
-using Syncfusion.GridConverter;
-using Syncfusion.GridExcelConverter;
 
 using SynapticEffect.Forms;
 
 using ICSharpCode.SharpZipLib.Zip;
 using System.Threading;
 
-using Hmi.Model;
 
-using LogPackage;
 
 
 
