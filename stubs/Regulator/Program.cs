@@ -5,7 +5,7 @@
 //    .tgz package of those models;
 //  - the time service on TCP 10001 that 003 TimeClient syncs with;
 //  - a Modbus TCP slave (stubs/Modbus) serving the registers the objects map files name, values changing over time.
-// Usage: mono Regulator.exe [--port 10000] [--time-port 10001] [--modbus-port 502] ; everything on 127.0.0.1.
+// Usage: mono Regulator.exe [--port 10000] [--time-port 10001] [--modbus-port 1502] ; everything on 127.0.0.1.
 using System;
 using System.Net;
 using System.Threading;
@@ -16,7 +16,7 @@ namespace Regulator
     {
         public static void Main(string[] args)
         {
-            int port = 10000, timePort = 10001, modbusPort = 502;
+            int port = 10000, timePort = 10001, modbusPort = 1502;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 int value = int.Parse(args[i + 1]);
