@@ -55,6 +55,7 @@ namespace SelviVex.Tests
             slave.Listen();
 
             string map = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelviFenPX3ObjectsMap.xml");
+            string standInMap = File.Exists(map) ? File.ReadAllText(map) : null;   // the regulator stand-in's, beside the tests
             File.WriteAllText(map, Map);
             Assembly trends = Assembly.Load("SelviVex.Win.Trends");
             object service = Activator.CreateInstance(trends.GetType("SelviVex.Win.Trends.TrendsService"), true);
@@ -84,7 +85,7 @@ namespace SelviVex.Tests
                 onStop.Invoke(service, null);
                 ChannelServices.UnregisterChannel(client);
                 listener.Stop();
-                File.Delete(map);
+                if (standInMap != null) File.WriteAllText(map, standInMap); else File.Delete(map);
             }
         }
 
