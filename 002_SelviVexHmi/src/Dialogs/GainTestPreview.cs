@@ -20,6 +20,8 @@ using SelviVex.Hmi.Screens;
 using SelviVex.Hmi.Properties;
 using System.Xml.XPath;
 
+using Label = System.Windows.Forms.Label;
+
 namespace SelviVex.Hmi.Dialogs
 {
     public partial class GainTestPreview : Form
@@ -310,7 +312,7 @@ namespace SelviVex.Hmi.Dialogs
                 }
 
                 // Sort x axis ascendently for valve response preview processing
-                adShaperP123ValSet.Sort(new PointFComparer(PointFComparer.PointFCompareType.X));
+                adShaperP123ValSet.Sort(new PointFComparer(PointFComparer.PointFCompareType.ByX));
 
                 // Set speed values in the serie
                 int resultDataCount = adShaperP123ValSet.Count;
@@ -356,7 +358,7 @@ namespace SelviVex.Hmi.Dialogs
             {
                 if (WebClient.Instance.Connected)
                 {
-                    _xml = WebClient.Instance.GetLastXValveAnalysisList(ValveTestType.Gain, 100);
+                    _xml = WebClient.Instance.GetLastXValveAnalysisList(ValveTestType.GAIN, 100);
 
                     // Update test analysis list
                     Invoke((System.Windows.Forms.MethodInvoker)UpdateView);
@@ -440,7 +442,7 @@ namespace SelviVex.Hmi.Dialogs
 
             if (WebClient.Instance.Connected)
             {
-                WebClient.Instance.GetValveBase(ValveTestType.Gain);
+                WebClient.Instance.GetValveBase(ValveTestType.GAIN);
             }
             _workingCtrl.Hide();
         }
@@ -461,7 +463,7 @@ namespace SelviVex.Hmi.Dialogs
         {
             // A null choice keeps the dialog open with DialogResult None. LoadTest then returns
             // early, so the graph is not redrawn.
-            _testPreview = LoadTestAnalysis.SelectSet(ValveTestType.Gain, false, false);
+            _testPreview = LoadTestAnalysis.SelectSet(ValveTestType.GAIN, false, false);
             if (_testPreview == null)
             {
                 DialogResult = System.Windows.Forms.DialogResult.None;
