@@ -119,5 +119,23 @@ namespace SelviVex.Tests
             Assert.Equal(SelviVex.Model.ModelStatus.Unsaved, bar.Status);
             Assert.Equal((int)SelviVex.Model.ModelStatus.Unsaved, ModelManager.Instance.GetIntValue("Edit.GeneralSettings.Status"));
         }
+            /// <summary>
+        /// Saving a profile under another number: SaveProfileAs returns the number pressed on its
+        /// button set when OK is pressed, and the current one when cancelled.
+        /// </summary>
+        [Fact]
+        public void SaveProfileAs_ReturnsPressedProfileNumber()
+        {
+            OnForm<SaveProfileAs>(f =>
+            {
+                All(f).OfType<SelviVex.Widgets.NumericButtonSet>().Single()
+                    .Controls.OfType<SelviVex.Widgets.CustomButton>().First(b => b.Text == "3").PerformClick();
+                All(f).OfType<SelviVex.Widgets.CustomButton>().First(b => b.Name == "btnOK").PerformClick();
+            });
+            Assert.Equal(3, SaveProfileAs.RequestNumber(1, 4));
+
+            OnForm<SaveProfileAs>(f => All(f).OfType<SelviVex.Widgets.CustomButton>().First(b => b.Name == "btnCancel").PerformClick());
+            Assert.Equal(1, SaveProfileAs.RequestNumber(1, 4));
+        }
     }
 }
