@@ -15,7 +15,6 @@ using SelviVex.Data;
 using SelviVex.Hmi.Client;
 using SelviVex.Widgets;
 
-using XYZ = SelviVex.Hmi.Dialogs.MinMaxScaleDialog.ScaleValues;
 using SelviVex.Diagnostics;
 using System.Drawing;
 

@@ -10,7 +10,6 @@ using SelviVex.Hmi.Common;
 using SelviVex.Hmi.Properties;
 using SelviVex.LogPackage;
 using SelviVex.Model;
-using SelviVex.Properties;
 using SelviVex.Widgets;
 using KeyEventArgs = System.Windows.Forms.KeyEventArgs;
 using KeyEventHandler = System.Windows.Forms.KeyEventHandler;

@@ -15,7 +15,6 @@ using System.Data.SqlClient;
 using System.Management;
 using ZedGraph;
 
-using KernelMessage = SelviVex.Diagnostics.KernelMessage;
 
 namespace SelviVex.Hmi.Dialogs
 {

@@ -11,7 +11,6 @@ using SelviVex.Hmi;
 using SelviVex.Hmi.Dialogs;
 using SelviVex.Widgets;
 using ZedGraph;
-using KM = SelviVex.Hmi.Client.KernelMessage;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using SelviVex.Hmi.Client;

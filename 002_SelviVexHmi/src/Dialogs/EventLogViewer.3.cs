@@ -22,9 +22,6 @@ using ZedGraph;
 
 using SynapticEffect.Forms;
 using SelviVex.Hmi.Models;
-using GenericVarsManager = SelviVex.Model.GenericVarsManager;
-using ActiWindows = Kernel.ActiWindows;
-using TimeRange = SolidLibrary.TimeHandling.TimeRange;
 
 using System.Data.OleDb;
 

@@ -14,7 +14,6 @@ using NCalc;
 using NCalc.Domain;
 using Syncfusion.Windows.Forms.Grid;
 using ZedGraph;
-using DataSet=SelviVex.Data.DataSet;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace SelviVex.Hmi.Dialogs

@@ -17,7 +17,6 @@ using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 
-using Message = SelviVex.Widgets.Data.Message;
 using Serie = SelviVex.Widgets.Data.Serie;
 
 using NCalc;

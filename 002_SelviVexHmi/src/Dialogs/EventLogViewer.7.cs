@@ -13,7 +13,7 @@ using SelviVex.Widgets.Data;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
 using AxisType = SelviVex.Widgets.Data.AxisType;
-using Util = SelviVex.Hmi.Util.Util;
+using Util = SelviVex.Hmi.Util;
 using ZedGraph;
 
 namespace SelviVex.Hmi.Dialogs

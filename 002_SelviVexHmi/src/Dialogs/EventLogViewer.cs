@@ -23,7 +23,8 @@ using NCalc;
 
 using Msg = Kernel.Message;
 
-using ExpressionVarConfig = SelviVex.Domain.ExpressionVarConfig;
+using ExpressionVarConfig = SelviVex.Hmi.Dialogs.ExpressionVarConfig;
+using EventInfo = SelviVex.Hmi.Compounds.EventInfo;
 
 namespace SelviVex.Hmi.Dialogs
 {
