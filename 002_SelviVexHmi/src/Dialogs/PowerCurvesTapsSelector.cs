@@ -6,13 +6,11 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using Syncfusion.Drawing;
 
 using SelviVex.Data;
 using SelviVex.Domain;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Properties;
-using DigitArcPX3.Messaging;
 using SelviVex.Widgets;
 
 using SelviVex.Diagnostics;
