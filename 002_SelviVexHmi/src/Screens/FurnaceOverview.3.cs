@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.Common;
 using System.Threading;
-using System.Runtime.Serialization.Formatters.Soap;
 
 using SelviVex.Widgets;
 using SelviVex.Hmi.Client;
@@ -10,19 +9,16 @@ using SelviVex.Hmi.Properties;
 using SelviVex.Data;
 using SelviVex.Domain;
 
-using Log = Kernel.Message.Log;
-using LogLevel = Kernel.Message.Log.LogLevel;
 using System.Xml.Serialization;
 using SynapticEffect.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using System.Data.SqlClient;
-using Syncfusion.Grid;
 
 namespace SelviVex.Hmi.Screens
 {
     public partial class FurnaceOverview : BaseScreen, IView
     {
-		ScreenController screenController = ScreenController.Instance;
+		ScreenManager screenController = ScreenManager.Instance;
         ScreenManager screenMgr = ScreenManager.Instance;
         protected bool dragDropEnabled = false;
         protected Object Lock = new Object();
