@@ -118,7 +118,7 @@ namespace SelviVex.Hmi.Screens
         {
             // The heat ID is formatted with the configured prefix and digit count, and the same
             // text is put into both the short and the long label.
-            string formattedValue = Misc.GetFormatedHeatId(
+            string formattedValue = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(
                 ModelManager.Instance.HeatNumberPrefix, 
                 ModelManager.Instance.HeatNumberDigits, 
                 btnHeatNumber.LongValue);
@@ -273,15 +273,15 @@ namespace SelviVex.Hmi.Screens
                     this.dplyControlMode.SetStringToDisplay(Util.ControlModeToString(value));
                     switch((ControlMode)value)
                     {
-                        case ControlMode.Automatic:
+                        case ControlMode.Manual:
                             this.btnAutoPowerProgram.Highlight = false;
                             this.btnAutoSmartARC.Highlight = false;
                             break;
-                        case ControlMode.EAF_PowerProgram:
+                        case ControlMode.PowerProgram:
                             this.btnAutoPowerProgram.Highlight = true;
                             this.btnAutoSmartARC.Highlight = false;
                             break;
-                        case ControlMode.EAF_SmartARC:
+                        case ControlMode.SmartArc:
                             this.btnAutoPowerProgram.Highlight = false;
                             this.btnAutoSmartARC.Highlight = true;
                             break;
@@ -291,7 +291,7 @@ namespace SelviVex.Hmi.Screens
                             break;
                     }
                     // Only the Power Program control mode enables the actual program group.
-                    gpbActualProgram.Enabled = (value == (int) ControlMode.EAF_PowerProgram);
+                    gpbActualProgram.Enabled = (value == (int) ControlMode.PowerProgram);
 
                     try
                     {
@@ -365,13 +365,13 @@ namespace SelviVex.Hmi.Screens
                         case HeatStage.None:
                             this.dplyHeatStage.SetStringToDisplay(Hmi.Properties.Resources.None);
                             break;
-                        case HeatStage.BoreIn:
+                        case HeatStage.Bore:
                             this.dplyHeatStage.SetStringToDisplay(Hmi.Properties.Resources.BoreIn);
                             break;
-                        case HeatStage.Melting:
+                        case HeatStage.Melt:
                             this.dplyHeatStage.SetStringToDisplay(Hmi.Properties.Resources.Melting);
                             break;
-                        case HeatStage.Refining:
+                        case HeatStage.Refine:
                             this.dplyHeatStage.SetStringToDisplay(Hmi.Properties.Resources.Refining);
                             break;
                     }
@@ -786,7 +786,7 @@ namespace SelviVex.Hmi.Screens
             // The shell number only rebinds displays while tracking follows the current shell.
             TrackingShell tracking = (TrackingShell)dataHolderTrackingShell.Value;
 
-            if (tracking == TrackingShell.CurrentShell)
+            if (tracking == TrackingShell.Auto)
             {
                 string shellName = (bool)dataHolderShellNumber.Value ? "OperationShell2" : "Operation";
 

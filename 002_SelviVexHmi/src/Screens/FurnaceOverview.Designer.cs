@@ -2646,7 +2646,7 @@ namespace SelviVex.Hmi.Screens
           // 
           // FurnaceOverview
           // 
-          this.AccessLevel = SelviVex.Hmi.Screens.ScreenAccessLevel.Operation;
+          this.AccessLevel = SelviVex.Hmi.ScreenAccessLevel.Operation;
           this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
           this.Controls.Add(this.tabControl1);
           this.Controls.Add(this.gpbActualProgram);

@@ -420,31 +420,31 @@ namespace SelviVex.Hmi.Screens
 
                     switch (p)
                     {
-                        case Priority.Level1:
+                        case Priority.Fatal:
                             item.ForeColor = System.Drawing.Color.Red;
                             break;
 
-                        case Priority.Level2:
+                        case Priority.Critical:
                             item.ForeColor = System.Drawing.Color.OrangeRed;
                             break;
 
-                        case Priority.Level3:
+                        case Priority.Error:
                             item.ForeColor = System.Drawing.Color.Orange;
                             break;
 
-                        case Priority.Level4:
-                            // A yellow-orange (255, 200, 0) that stands between Orange (Level3)
-                            // and the green used for Level5/6.
+                        case Priority.Warning:
+                            // A yellow-orange (255, 200, 0) that stands between Orange (Error)
+                            // and the green used for Notice/Information.
                             item.ForeColor = System.Drawing.Color.FromArgb(255, 200, 0);
                             break;
 
-                        case Priority.Level5:
-                        case Priority.Level6:
+                        case Priority.Notice:
+                        case Priority.Information:
                             item.ForeColor = System.Drawing.Color.LimeGreen;
                             break;
 
-                        case Priority.Level7:
-                        case Priority.Level8:
+                        case Priority.Debug:
+                        case Priority.Trace:
                             item.ForeColor = System.Drawing.Color.LightSkyBlue;
                             break;
                     }

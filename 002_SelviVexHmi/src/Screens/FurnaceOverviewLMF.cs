@@ -112,34 +112,34 @@ namespace SelviVex.Hmi.Screens {
                     }
                     switch (eventType)
                     {
-                        case Priority.Emergency:
+                        case Priority.Fatal:
                             {
                                 newItem.ForeColor = Color.Red;
                             }
                             break;
-                        case Priority.Alert:
+                        case Priority.Critical:
                             {
                                 newItem.ForeColor = Color.OrangeRed;
                             }
                             break;
-                        case Priority.Critical:
+                        case Priority.Error:
                             {
                                 newItem.ForeColor = Color.Orange;
                             }
                             break;
-                        case Priority.Error:
+                        case Priority.Warning:
                             {
                                 newItem.ForeColor = Color.FromArgb(255, 200, 0);
                             }
                             break;
-                        case Priority.Warning:
                         case Priority.Notice:
+                        case Priority.Information:
                             {
                                 newItem.ForeColor = Color.LimeGreen;
                             }
                             break;
-                        case Priority.Informational:
                         case Priority.Debug:
+                        case Priority.Trace:
                             {
                                 newItem.ForeColor = Color.LightSkyBlue;
                             }
@@ -333,16 +333,15 @@ namespace SelviVex.Hmi.Screens {
                         dplyControlMode.SetStringToDisplay(Util.ControlModeToString(aux));
                         switch (_controlMode)
                         {
-                            case ControlMode.BaseOutput1:
-                            case ControlMode.BaseOutput2:
+                            case ControlMode.Timer:
                                 btnAutoPowerProgram.Highlight = false;
                                 gpbPresets.Enabled = true;
                                 break;
-                            case ControlMode.AutoMode:
+                            case ControlMode.PowerProgram:
                                 btnAutoPowerProgram.Highlight = true;
                                 gpbPresets.Enabled = false;
                                 break;
-                            case ControlMode.ManualMode:
+                            case ControlMode.Manual:
                                 btnAutoPowerProgram.Highlight = false;
                                 gpbPresets.Enabled = false;
                                 break;
@@ -354,8 +353,8 @@ namespace SelviVex.Hmi.Screens {
 
                     }
                     // If the parse failed, aux is 0 here, so the group is enabled only when
-                    // AutoMode equals 0.
-                    this.gpbActualProgram.Enabled = (aux == (int)ControlMode.AutoMode);
+                    // PowerProgram equals 0.
+                    this.gpbActualProgram.Enabled = (aux == (int)ControlMode.PowerProgram);
                     try
                     {
                         // In shadow mode the real mode name is hidden and only None or Other is
@@ -453,7 +452,7 @@ namespace SelviVex.Hmi.Screens {
                 heatId += dplyHeatID3.UShortValue;
                 // The prefix and minimum digits come from the model; their holders also call this
                 // handler, so the text is rebuilt when either setting changes.
-                string formatedHeatid = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, heatId);
+                string formatedHeatid = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, heatId);
                 // Kept so the heat number keypad opens with the currently displayed id.
                 _heatNumber = heatId;
                 btnHeatNumber.Text = formatedHeatid;
@@ -671,7 +670,7 @@ namespace SelviVex.Hmi.Screens {
 						// Only the Energy or Time group of preset value controls is visible at any
 						// time.
 						switch ((PresetValueType)intValue) {
-							case PresetValueType.Energy:
+							case PresetValueType.KWH:
 								btnPresetsValueKWH.Visible = true;
 								dplyPresetsElapsedKWH.Visible = true;
 								dplyPresetsRemainingKWH.Visible = true;
@@ -679,7 +678,7 @@ namespace SelviVex.Hmi.Screens {
 								dplyPresetsElapsedMIN.Visible = false;
 								dplyPresetsRemainingMIN.Visible = false;
 								break;
-							case PresetValueType.Time:
+							case PresetValueType.MIN:
 								btnPresetsValueKWH.Visible = false;
 								dplyPresetsElapsedKWH.Visible = false;
 								dplyPresetsRemainingKWH.Visible = false;
@@ -691,7 +690,7 @@ namespace SelviVex.Hmi.Screens {
 					} else {
 						// An undefined type shows the Energy name while the control value is set
 						// to 0.
-						senderParam.SetStringToDisplay(Enum.GetName(typeof(PresetValueType), PresetValueType.Energy));
+						senderParam.SetStringToDisplay(Enum.GetName(typeof(PresetValueType), PresetValueType.KWH));
 						senderParam.Value = 0;
 					}
 				}
@@ -718,11 +717,11 @@ namespace SelviVex.Hmi.Screens {
 				int intValue = Convert.ToInt32(value);
 				// Energy and Time swap with each other; any other number is saved unchanged.
 				switch ((PresetValueType)intValue) {
-					case PresetValueType.Energy:
-						intValue = (int)PresetValueType.Time;
+					case PresetValueType.KWH:
+						intValue = (int)PresetValueType.MIN;
 						break;
-					case PresetValueType.Time:
-						intValue = (int)PresetValueType.Energy;
+					case PresetValueType.MIN:
+						intValue = (int)PresetValueType.KWH;
 						break;
 				}
 
@@ -740,9 +739,9 @@ namespace SelviVex.Hmi.Screens {
 						_presetState = (LmfPresetState)(aux);
 						dplyPresetState.SetStringToDisplay(Enum.GetName(typeof(LmfPresetState), _presetState));
 					} else {
-						// Unknown preset states are shown, and tracked, as Idle.
-						_presetState = LmfPresetState.Idle;
-						dplyPresetState.SetStringToDisplay(Enum.GetName(typeof(LmfPresetState), LmfPresetState.Idle));
+						// Unknown preset states are shown, and tracked, as Inactive.
+						_presetState = LmfPresetState.Inactive;
+						dplyPresetState.SetStringToDisplay(Enum.GetName(typeof(LmfPresetState), LmfPresetState.Inactive));
 					}
 				}
 			};
@@ -2445,7 +2444,7 @@ namespace SelviVex.Hmi.Screens {
             // 
             // FurnaceOverviewLMF
             // 
-            this.AccessLevel = SelviVex.Widgets.AccessLevels.ScreenAccessLevel.Operation;
+            this.AccessLevel = SelviVex.Hmi.ScreenAccessLevel.Operation;
             this.Controls.Add(this.gpbPresets);
             this.Controls.Add(this.gpbActualProgram);
             this.Controls.Add(this.gpbRegulatorStatus);
