@@ -188,7 +188,7 @@ namespace SelviVex.Hmi.Screens
                     case ExtLoopRegulationMode.Voltage: mode = Resources.Voltage; break;
                     case ExtLoopRegulationMode.PF: mode = "PF"; break;
                     case ExtLoopRegulationMode.MW: mode = "MW"; break;
-                    case ExtLoopRegulationMode.RWI: mode = "RWI"; break;
+                    case ExtLoopRegulationMode.Rwi: mode = "RWI"; break;
                 }
 
                 if (!string.IsNullOrEmpty(mode))

@@ -41,7 +41,7 @@ namespace SelviVex.Hmi.Screens
             setChargeStepNumbers(Convert.ToInt32(dplyChargeNumber.Value));
             // IsLMF is set before the back-charge button captions are built, and it also fixes
             // which panels are visible.
-            IsLMF = (HmiClient.Instance.ProductType == ProductTypeEnum.LMF);
+            IsLMF = (HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.LMF_DC);
 
             AddToPathManager(gpbRegulatorBlock);
             AddToPathManager(gpbBackChargeLimits);
@@ -144,9 +144,9 @@ namespace SelviVex.Hmi.Screens
             this.Active = true;
             // The charge being left is saved under the old profile's key, so returning to that
             // profile reopens the same charge.
-            _profileStates.Add("Profile" + e.OldProfileId, this.CreateMemento());
+            _profileStates.Add("Profile" + e.OldProfile, this.CreateMemento());
 
-            var key = "Profile" + e.NewProfileId;
+            var key = "Profile" + e.NewProfile;
 
             // A saved state is used once and then removed. A profile with no saved state opens on
             // DefaultState.
@@ -760,7 +760,7 @@ namespace SelviVex.Hmi.Screens
         }
 
         /// <summary>
-        /// Any edit marks the profile as touched. Only a Locked profile moves to Modified; every
+        /// Any edit marks the profile as touched. Only a Saved profile moves to Unsaved; every
         /// other status is left as it is.
         /// </summary>
         private void ProfileModified()
@@ -769,9 +769,9 @@ namespace SelviVex.Hmi.Screens
             var profileId = profileSelector.SelectedProfileId;
             var statusPath = string.Format(CultureInfo.InvariantCulture, _baseEditPath + ".Profile{0}.Status", profileId);
             var status = (ProfileStatus)ModelManager.Instance.GetIntValue(statusPath);
-            if (status == ProfileStatus.Locked)
+            if (status == ProfileStatus.Saved)
             {
-                var value = (int)ProfileStatus.Modified;
+                var value = (int)ProfileStatus.Unsaved;
                 ModelManager.Instance.SetValue(statusPath, value);
             }
         }

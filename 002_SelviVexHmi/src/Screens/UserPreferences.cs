@@ -421,14 +421,14 @@ namespace SelviVex.Hmi.Screens
 					// matches; all others always appear.
 					if (config.EAFOnly || config.LMFOnly)
 					{
-						if (config.EAFOnly && HmiClient.Instance.ProductType == ProductTypeEnum.EAF)
+						if (config.EAFOnly && (HmiClient.Instance.ProductType == ProductTypeEnum.EAF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.EAF_DC))
 						{
 							fpnlVarLimits.Controls.Add(limits);
 							first = !first;
 
                             this.ttVariablesId.SetToolTip(limits, limits.VariableId);
 						}
-						else if (config.LMFOnly && HmiClient.Instance.ProductType == ProductTypeEnum.LMF)
+						else if (config.LMFOnly && (HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.LMF_DC))
 						{
 							fpnlVarLimits.Controls.Add(limits);
 							first = !first;
