@@ -1,0 +1,77 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SelviVex.Hmi.Client;
+using SelviVex.Hmi.Compounds;
+using SelviVex.Hmi.Screens;
+using SelviVex.Widgets;
+using SelviVex.Widgets.Data;
+using Xunit;
+
+namespace SelviVex.Tests
+{
+    /// <summary>
+    /// The operation screens of the HMI (002 Screens) against the ModelManager, which starts holding
+    /// 004's default model (DataModel.HmiModel).
+    /// </summary>
+    [Collection("WinForms")]
+    public class HmiScreensOperationTests
+    {
+        private static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+        }
+
+        /// <summary>Runs act on the keypad as soon as it is open (the keypad is modal).</summary>
+        private static void OnKeypad(Action<Keypad> act)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Keypad k = Application.OpenForms.OfType<Keypad>().FirstOrDefault(f => f.Visible);
+                if (k == null) return;
+                t.Stop();
+                act(k);
+            };
+            t.Start();
+        }
+
+        private static void Press(Keypad k, params string[] keys)
+        {
+            foreach (string key in keys)
+                k.Controls.OfType<CustomButton>().First(b => (string)b.Tag == key).PerformClick();
+        }
+
+        [Fact]
+        public void FurnaceOverview_ShowsChargeWeightsAndTheirTotal()
+        {
+            using (var screen = new FurnaceOverview())
+            {
+                object stored = ModelManager.Instance.GetValue("Operation.Charges.ChargeWeight1");
+                ModelManager.Instance.SetValue("Operation.Charges.ChargeWeight1", Convert.ChangeType(42, stored.GetType()));
+                Application.DoEvents();
+                Assert.Equal(42.0, Field<NumericInput>(screen, "btnChargeWeight1").DoubleValue);
+                Assert.Equal(42.0, Field<NumericDisplay>(screen, "dplyTotalWeight").DoubleValue);
+            }
+        }
+
+        [Fact]
+        public void PowerPrograms_StepEditReachesTheModel()
+        {
+            using (var screen = new PowerPrograms())
+            {
+                screen.BindData();
+                screen.BindData();
+                ChargeStep step = Field<ChargeStep>(screen, "chargeStep1");
+                Assert.Equal("Edit.PowerPrograms.Profile1.Charge1.Steps.[Number=1]", step.BasePath);
+                var setpoint = (NumericInput)step.Controls.Find("dplySetpoint", true)[0];
+                Assert.Equal(25.0, setpoint.DoubleValue);
+
+                OnKeypad(k => Press(k, "3", "2", "Enter"));
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(setpoint, new object[] { EventArgs.Empty });
+                Assert.Equal(32.0, ModelManager.Instance.GetDoubleValue(step.BasePath + ".Setpoint"));
+            }
+        }
+    }
+}
