@@ -13,7 +13,6 @@ using SelviVex.Hmi;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 
-using Databox = SelviVex.Widgets.Data.Databox;
 
 #endregion
 

@@ -83,7 +83,7 @@ namespace SelviVex.Hmi.Compounds
             {
                 _basePath = value;
                 foreach (KeyValuePair<string, NumericInput> input in _inputs)
-                    input.Value.DataSourcePath = string.IsNullOrEmpty(value) ? null : value + "." + input.Key;
+                    input.Value.DataSourcePath = string.IsNullOrEmpty(value) ? "" : value + "." + input.Key;
             }
         }
 
