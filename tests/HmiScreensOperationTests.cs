@@ -57,6 +57,21 @@ namespace SelviVex.Tests
         }
 
         [Fact]
+        public void UserPreferences_StyleChoiceIsKeptForTheNextOpening()
+        {
+            using (var screen = new UserPreferences())
+                Click(Field<Control>(screen, "rdbInputsHalfStyle"));
+            Assert.Equal("Half", SelviVex.Hmi.UserSettings.Default.InputsVisualStyle);
+            using (var reopened = new UserPreferences())
+                Assert.True(Field<CustomRadioButton>(reopened, "rdbInputsHalfStyle").Checked);
+        }
+
+        private static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
         public void PowerPrograms_StepEditReachesTheModel()
         {
             using (var screen = new PowerPrograms())
@@ -69,7 +84,7 @@ namespace SelviVex.Tests
                 Assert.Equal(25.0, setpoint.DoubleValue);
 
                 OnKeypad(k => Press(k, "3", "2", "Enter"));
-                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(setpoint, new object[] { EventArgs.Empty });
+                Click(setpoint);
                 Assert.Equal(32.0, ModelManager.Instance.GetDoubleValue(step.BasePath + ".Setpoint"));
             }
         }

@@ -21,7 +21,6 @@ using SelviVex.Domain;
 
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.GridExcelConverter;
 using Syncfusion.GroupingGridExcelConverter;
 #endregion
 
