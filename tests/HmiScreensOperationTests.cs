@@ -44,15 +44,22 @@ namespace SelviVex.Tests
         }
 
         [Fact]
-        public void FurnaceOverview_ShowsChargeWeightsAndTheirTotal()
+        public void FurnaceOverview_ShowsTheHeatStageTheRegulatorReports()
         {
+            // The shell the furnace works on, a word of the regulator's physical frame (Modbus map).
+            ModelManager.Instance.LoadPathInHMIModel("PhysicalFrame.ShellNumber", (short)0);
             using (var screen = new FurnaceOverview())
             {
-                object stored = ModelManager.Instance.GetValue("Operation.Charges.ChargeWeight1");
-                ModelManager.Instance.SetValue("Operation.Charges.ChargeWeight1", Convert.ChangeType(42, stored.GetType()));
-                Application.DoEvents();
-                Assert.Equal(42.0, Field<NumericInput>(screen, "btnChargeWeight1").DoubleValue);
-                Assert.Equal(42.0, Field<NumericDisplay>(screen, "dplyTotalWeight").DoubleValue);
+                screen.BindData();
+                object stored = ModelManager.Instance.GetValue("RegStatus.HeatStage");
+                ModelManager.Instance.SetValue("RegStatus.HeatStage", Convert.ChangeType((int)SelviVex.Model.HeatStage.Melt, stored.GetType()));
+                var stage = Field<ObjectStringAdapterDisplay>(screen, "dplyHeatStage");
+                for (int i = 0; i < 100 && stage.Text != "Melting"; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.Equal("Melting", stage.Text);
             }
         }
 
