@@ -39,7 +39,7 @@ public partial class AlarmsScreen
 	    this.btnTmsTransformerZNotReady.MaxValue = "300000";
 	    this.btnTmsTransformerZNotReady.MinValue = "1";
 	    this.btnTmsTransformerZNotReady.Name = "btnTmsTransformerZNotReady";
-	    this.btnTmsTransformerZNotReady.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnTmsTransformerZNotReady.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnTmsTransformerZNotReady.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.ckbTransformerZNotReady, "ckbTransformerZNotReady");
 	    this.ckbTransformerZNotReady.BackColor = System.Drawing.Color.White;
@@ -73,7 +73,7 @@ public partial class AlarmsScreen
 	    this.btnWrongPhaseSequence.MaxValue = "300000";
 	    this.btnWrongPhaseSequence.MinValue = "1";
 	    this.btnWrongPhaseSequence.Name = "btnWrongPhaseSequence";
-	    this.btnWrongPhaseSequence.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnWrongPhaseSequence.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnWrongPhaseSequence.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.lblWrongPhaseSequence, "lblWrongPhaseSequence");
 	    this.lblWrongPhaseSequence.BackColor2 = System.Drawing.Color.White;
@@ -104,7 +104,7 @@ public partial class AlarmsScreen
 	    this.btnSlagAllowance.MaxValue = "300000";
 	    this.btnSlagAllowance.MinValue = "1";
 	    this.btnSlagAllowance.Name = "btnSlagAllowance";
-	    this.btnSlagAllowance.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnSlagAllowance.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnSlagAllowance.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.ckbSlagAllowance, "ckbSlagAllowance");
 	    this.ckbSlagAllowance.BackColor = System.Drawing.Color.WhiteSmoke;
@@ -145,7 +145,7 @@ public partial class AlarmsScreen
 	    this.btnElectrode.MaxValue = "300000";
 	    this.btnElectrode.MinValue = "1";
 	    this.btnElectrode.Name = "btnElectrode";
-	    this.btnElectrode.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnElectrode.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnElectrode.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.ckbElectrode, "ckbElectrode");
 	    this.ckbElectrode.BackColor = System.Drawing.Color.White;
@@ -186,7 +186,7 @@ public partial class AlarmsScreen
 	    this.btnDelta.MaxValue = "300000";
 	    this.btnDelta.MinValue = "1";
 	    this.btnDelta.Name = "btnDelta";
-	    this.btnDelta.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnDelta.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnDelta.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.ckbDelta, "ckbDelta");
 	    this.ckbDelta.BackColor = System.Drawing.Color.WhiteSmoke;
@@ -227,7 +227,7 @@ public partial class AlarmsScreen
 	    this.btnWall.MaxValue = "300000";
 	    this.btnWall.MinValue = "1";
 	    this.btnWall.Name = "btnWall";
-	    this.btnWall.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnWall.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnWall.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.ckbWall, "ckbWall");
 	    this.ckbWall.BackColor = System.Drawing.Color.White;
@@ -290,7 +290,7 @@ public partial class AlarmsScreen
 	    this.btnAirInHydraulic.MaxValue = "300000";
 	    this.btnAirInHydraulic.MinValue = "1";
 	    this.btnAirInHydraulic.Name = "btnAirInHydraulic";
-	    this.btnAirInHydraulic.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnAirInHydraulic.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnAirInHydraulic.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.lblLimAirInHydraulic, "lblLimAirInHydraulic");
 	    this.lblLimAirInHydraulic.BackColor = System.Drawing.Color.WhiteSmoke;
@@ -328,7 +328,7 @@ public partial class AlarmsScreen
 	    this.btnFurnaceTapNotFollowingSP.MaxValue = "300000";
 	    this.btnFurnaceTapNotFollowingSP.MinValue = "1";
 	    this.btnFurnaceTapNotFollowingSP.Name = "btnFurnaceTapNotFollowingSP";
-	    this.btnFurnaceTapNotFollowingSP.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnFurnaceTapNotFollowingSP.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnFurnaceTapNotFollowingSP.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.ckbFurnaceTapNotFollowingSP, "ckbFurnaceTapNotFollowingSP");
 	    this.ckbFurnaceTapNotFollowingSP.BackColor = System.Drawing.Color.White;
@@ -357,7 +357,7 @@ public partial class AlarmsScreen
 	    this.btnReactorTapNotFollowingSP.MaxValue = "300000";
 	    this.btnReactorTapNotFollowingSP.MinValue = "1";
 	    this.btnReactorTapNotFollowingSP.Name = "btnReactorTapNotFollowingSP";
-	    this.btnReactorTapNotFollowingSP.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnReactorTapNotFollowingSP.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnReactorTapNotFollowingSP.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.ckbReactorTapNotFollowingSP, "ckbReactorTapNotFollowingSP");
 	    this.ckbReactorTapNotFollowingSP.BackColor = System.Drawing.Color.White;
@@ -386,7 +386,7 @@ public partial class AlarmsScreen
 	    this.btnSubstationTapNotFollowingSP.MaxValue = "300000";
 	    this.btnSubstationTapNotFollowingSP.MinValue = "1";
 	    this.btnSubstationTapNotFollowingSP.Name = "btnSubstationTapNotFollowingSP";
-	    this.btnSubstationTapNotFollowingSP.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnSubstationTapNotFollowingSP.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnSubstationTapNotFollowingSP.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.ckbSubstationTapNotFollowingSP, "ckbSubstationTapNotFollowingSP");
 	    this.ckbSubstationTapNotFollowingSP.BackColor = System.Drawing.Color.White;
@@ -415,7 +415,7 @@ public partial class AlarmsScreen
 	    this.btnExternalLoopDisabled.MaxValue = "300000";
 	    this.btnExternalLoopDisabled.MinValue = "1";
 	    this.btnExternalLoopDisabled.Name = "btnExternalLoopDisabled";
-	    this.btnExternalLoopDisabled.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnExternalLoopDisabled.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnExternalLoopDisabled.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.ckbExternalLoopDisabled, "ckbExternalLoopDisabled");
 	    this.ckbExternalLoopDisabled.BackColor = System.Drawing.Color.White;
@@ -509,7 +509,7 @@ public partial class AlarmsScreen
 	    this.btnTmsCurrentChannelFault.Format = "0";
 	    this.btnTmsCurrentChannelFault.MaxValue = "300000";
 	    this.btnTmsCurrentChannelFault.Name = "btnTmsCurrentChannelFault";
-	    this.btnTmsCurrentChannelFault.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnTmsCurrentChannelFault.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnTmsCurrentChannelFault.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.ckbCurrentChannelFault, "ckbCurrentChannelFault");
 	    this.ckbCurrentChannelFault.BackColor = System.Drawing.Color.WhiteSmoke;
@@ -549,7 +549,7 @@ public partial class AlarmsScreen
 	    this.btnTmsVoltageChannelFault.Format = "0";
 	    this.btnTmsVoltageChannelFault.MaxValue = "300000";
 	    this.btnTmsVoltageChannelFault.Name = "btnTmsVoltageChannelFault";
-	    this.btnTmsVoltageChannelFault.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnTmsVoltageChannelFault.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnTmsVoltageChannelFault.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.btnMaxVoltageChannelFault, "btnMaxVoltageChannelFault");
 	    this.btnMaxVoltageChannelFault.DataSourcePath = "Edit.AlarmsLimits.General.[AlarmName=VoltageChannelFault].Max";
@@ -577,7 +577,7 @@ public partial class AlarmsScreen
 	    this.btnTmsPrimaryVoltageChannelFault.Format = "0";
 	    this.btnTmsPrimaryVoltageChannelFault.MaxValue = "300000";
 	    this.btnTmsPrimaryVoltageChannelFault.Name = "btnTmsPrimaryVoltageChannelFault";
-	    this.btnTmsPrimaryVoltageChannelFault.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnTmsPrimaryVoltageChannelFault.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnTmsPrimaryVoltageChannelFault.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.ckbPrimaryVoltageChannelFault, "ckbPrimaryVoltageChannelFault");
 	    this.ckbPrimaryVoltageChannelFault.BackColor = System.Drawing.Color.WhiteSmoke;
@@ -610,7 +610,7 @@ public partial class AlarmsScreen
 	    this.btnTmsLocalIOFault.Format = "0";
 	    this.btnTmsLocalIOFault.MaxValue = "300000";
 	    this.btnTmsLocalIOFault.Name = "btnTmsLocalIOFault";
-	    this.btnTmsLocalIOFault.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnTmsLocalIOFault.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnTmsLocalIOFault.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.lblLimLocalIOFault, "lblLimLocalIOFault");
 	    this.lblLimLocalIOFault.BackColor = System.Drawing.Color.WhiteSmoke;
@@ -638,7 +638,7 @@ public partial class AlarmsScreen
 	    this.btnTmsPLCIsNotActive.Format = "0";
 	    this.btnTmsPLCIsNotActive.MaxValue = "300000";
 	    this.btnTmsPLCIsNotActive.Name = "btnTmsPLCIsNotActive";
-	    this.btnTmsPLCIsNotActive.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnTmsPLCIsNotActive.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnTmsPLCIsNotActive.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.lblLimPlcIsNotActive, "lblLimPlcIsNotActive");
 	    this.lblLimPlcIsNotActive.BackColor2 = System.Drawing.Color.White;
@@ -661,7 +661,7 @@ public partial class AlarmsScreen
 	    this.btnTmsRegulatorStopped.Format = "0";
 	    this.btnTmsRegulatorStopped.MaxValue = "300000";
 	    this.btnTmsRegulatorStopped.Name = "btnTmsRegulatorStopped";
-	    this.btnTmsRegulatorStopped.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+	    this.btnTmsRegulatorStopped.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 	    this.btnTmsRegulatorStopped.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
 	    resources.ApplyResources(this.ckbRegulatorStopped, "ckbRegulatorStopped");
 	    this.ckbRegulatorStopped.BackColor = System.Drawing.Color.WhiteSmoke;

@@ -483,24 +483,24 @@ namespace SelviVex.Hmi.Screens
 
                     switch ((Priority)priority)
                     {
-                        case Priority.Emergency:
+                        case Priority.Fatal:
                             lsvItem.ForeColor = Color.Red;
                             break;
-                        case Priority.Alert:
+                        case Priority.Critical:
                             lsvItem.ForeColor = Color.OrangeRed;
                             break;
-                        case Priority.Critical:
+                        case Priority.Error:
                             lsvItem.ForeColor = Color.Orange;
                             break;
-                        case Priority.Error:
+                        case Priority.Warning:
                             lsvItem.ForeColor = Color.FromArgb(255, 200, 0);
                             break;
-                        case Priority.Warning:
                         case Priority.Notice:
+                        case Priority.Information:
                             lsvItem.ForeColor = Color.LimeGreen;
                             break;
-                        case Priority.Informational:
                         case Priority.Debug:
+                        case Priority.Trace:
                             lsvItem.ForeColor = Color.LightSkyBlue;
                             break;
                         default:

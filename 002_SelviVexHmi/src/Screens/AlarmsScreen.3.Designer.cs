@@ -55,7 +55,7 @@ namespace SelviVex.Hmi.Screens {
             this.btnTmsThreePhaseCurrentFault.Format = "0";
             this.btnTmsThreePhaseCurrentFault.MaxValue = "30000";
             this.btnTmsThreePhaseCurrentFault.Name = "btnTmsThreePhaseCurrentFault";
-            this.btnTmsThreePhaseCurrentFault.NumericType = NumericType.IntNumber;
+            this.btnTmsThreePhaseCurrentFault.NumericType = NumericType.Integer;
             this.btnTmsThreePhaseCurrentFault.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
             // 
             // ckbThreePhaseCurrentFault
@@ -140,7 +140,7 @@ namespace SelviVex.Hmi.Screens {
             this.btnTmsBreakerFault.Format = "0";
             this.btnTmsBreakerFault.MaxValue = "300000";
             this.btnTmsBreakerFault.Name = "btnTmsBreakerFault";
-            this.btnTmsBreakerFault.NumericType = NumericType.IntNumber;
+            this.btnTmsBreakerFault.NumericType = NumericType.Integer;
             this.btnTmsBreakerFault.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
             // 
             // ckbBreakerFault
@@ -206,7 +206,7 @@ namespace SelviVex.Hmi.Screens {
             this.btnTapCombination.Format = "0";
             this.btnTapCombination.MaxValue = "300000";
             this.btnTapCombination.Name = "btnTapCombination";
-            this.btnTapCombination.NumericType = NumericType.IntNumber;
+            this.btnTapCombination.NumericType = NumericType.Integer;
             this.btnTapCombination.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
             // 
             // ckbTapCombination
@@ -320,7 +320,7 @@ namespace SelviVex.Hmi.Screens {
             this.btnManualOperationTimeout.MaxValue = "300000";
             this.btnManualOperationTimeout.MinValue = "1";
             this.btnManualOperationTimeout.Name = "btnManualOperationTimeout";
-            this.btnManualOperationTimeout.NumericType = NumericType.IntNumber;
+            this.btnManualOperationTimeout.NumericType = NumericType.Integer;
             this.btnManualOperationTimeout.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
             // 
             // ckbManualOperation
@@ -364,7 +364,7 @@ namespace SelviVex.Hmi.Screens {
             this.btnReactorSwitchMismatch.MaxValue = "3000";
             this.btnReactorSwitchMismatch.MinValue = "1";
             this.btnReactorSwitchMismatch.Name = "btnReactorSwitchMismatch";
-            this.btnReactorSwitchMismatch.NumericType = NumericType.IntNumber;
+            this.btnReactorSwitchMismatch.NumericType = NumericType.Integer;
             this.btnReactorSwitchMismatch.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
             // 
             // chkReactorSwitchMismatch
@@ -443,7 +443,7 @@ namespace SelviVex.Hmi.Screens {
             this.btnTmsAbnormalVoltageFault.Format = "0";
             this.btnTmsAbnormalVoltageFault.MaxValue = "300000";
             this.btnTmsAbnormalVoltageFault.Name = "btnTmsAbnormalVoltageFault";
-            this.btnTmsAbnormalVoltageFault.NumericType = NumericType.IntNumber;
+            this.btnTmsAbnormalVoltageFault.NumericType = NumericType.Integer;
             this.btnTmsAbnormalVoltageFault.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
             // 
             // btnMaxAbnormalVoltageFault
@@ -538,7 +538,7 @@ namespace SelviVex.Hmi.Screens {
             this.btnArcingRiskWindowTime.Format = "0";
             this.btnArcingRiskWindowTime.MaxValue = "300000";
             this.btnArcingRiskWindowTime.Name = "btnArcingRiskWindowTime";
-            this.btnArcingRiskWindowTime.NumericType = NumericType.IntNumber;
+            this.btnArcingRiskWindowTime.NumericType = NumericType.Integer;
             this.btnArcingRiskWindowTime.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
             // 
             // btnArcingRiskVoltage
@@ -781,7 +781,7 @@ namespace SelviVex.Hmi.Screens {
             this.btnConductiveSlagWindowTime.Format = "0";
             this.btnConductiveSlagWindowTime.MaxValue = "300000";
             this.btnConductiveSlagWindowTime.Name = "btnConductiveSlagWindowTime";
-            this.btnConductiveSlagWindowTime.NumericType = NumericType.IntNumber;
+            this.btnConductiveSlagWindowTime.NumericType = NumericType.Integer;
             this.btnConductiveSlagWindowTime.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
             // 
             // lblConductiveSlagDetectionLevel

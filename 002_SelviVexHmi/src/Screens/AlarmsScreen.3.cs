@@ -143,7 +143,7 @@ namespace SelviVex.Hmi.Screens
         {
             bool isChangeDRIWeight = Convert.ToBoolean(dataHolderShowDRIWeight.Value);
 
-            bool pigIron = HmiClient.Instance.ProductType == ProductTypeEnum.PigIron;
+            bool pigIron = HmiClient.Instance.ProductType.ToString() == "PigIron";
             // Pig iron hides the allow-zero option whatever the DRI weight setting is; otherwise
             // it follows that setting.
             lblAllowZeroOnDRIPigIron.Visible = ckbAllowZeroOnDRIAndPigIron.Visible = pigIron ? false : isChangeDRIWeight;
@@ -153,7 +153,7 @@ namespace SelviVex.Hmi.Screens
         {
             // Pig iron shows heat-weight wording and a tons label and hides charges 2 to 7 and 10
             // to 12. Every other product type shows the charge-weight set instead.
-            bool pigIron = HmiClient.Instance.ProductType == ProductTypeEnum.PigIron;
+            bool pigIron = HmiClient.Instance.ProductType.ToString() == "PigIron";
             lblHeatWeightOutOfRange.Visible = pigIron;
             lblChargeWeightOutOfRange.Visible = !pigIron;
             lblLimitHeatWeight.Visible = pigIron;
@@ -277,13 +277,13 @@ namespace SelviVex.Hmi.Screens
         //-----Action Mode per electrode----------------------
         private void SetActionMode(NumericDisplay dply, CheckBoxDisplay ckb)
         {
-            // Only Off and Enabled are mapped; any other mode value leaves the checkbox as it was.
+            // Only None and Raise are mapped; any other mode value leaves the checkbox as it was.
             switch ((VibrationActionMode)dply.Value)
             {
-                case VibrationActionMode.Off:
+                case VibrationActionMode.None:
                     ckb.Checked = false;
                     break;
-                case VibrationActionMode.Enabled:
+                case VibrationActionMode.Raise:
                     ckb.Checked = true;
                     break;
             }
@@ -315,7 +315,7 @@ namespace SelviVex.Hmi.Screens
             // heats button follow the new mode.
             if (!(this.ckbVibrationActionMode1_Raise.Checked))
             {
-                ModelManager.Instance.SetValue(this.ckbVibrationActionMode1_Raise.DataSourcePath, (int)VibrationActionMode.Enabled);
+                ModelManager.Instance.SetValue(this.ckbVibrationActionMode1_Raise.DataSourcePath, (int)VibrationActionMode.Raise);
                 ckbSmartArcEnableVib1_Raise.Enabled = true;
                 // With the mode enabled, the heats button stays disabled while SmartARC is checked
                 // for this electrode, matching the ValueChanged handler below.
@@ -323,7 +323,7 @@ namespace SelviVex.Hmi.Screens
             }
             else
             {
-                ModelManager.Instance.SetValue(this.ckbVibrationActionMode1_Raise.DataSourcePath, (int)VibrationActionMode.Off);
+                ModelManager.Instance.SetValue(this.ckbVibrationActionMode1_Raise.DataSourcePath, (int)VibrationActionMode.None);
                 ckbSmartArcEnableVib1_Raise.Enabled = false;
                 btnElectrodeHeats1.Enabled = false;
             }
@@ -337,13 +337,13 @@ namespace SelviVex.Hmi.Screens
         {
             if (!(this.ckbVibrationActionMode2_Raise.Checked))
             {
-                ModelManager.Instance.SetValue(this.ckbVibrationActionMode2_Raise.DataSourcePath, (int)VibrationActionMode.Enabled);
+                ModelManager.Instance.SetValue(this.ckbVibrationActionMode2_Raise.DataSourcePath, (int)VibrationActionMode.Raise);
                 ckbSmartArcEnableVib2_Raise.Enabled = true;
                 btnElectrodeHeats2.Enabled = !ckbSmartArcEnableVib2_Raise.Checked;
             }
             else
             {
-                ModelManager.Instance.SetValue(this.ckbVibrationActionMode2_Raise.DataSourcePath, (int)VibrationActionMode.Off);
+                ModelManager.Instance.SetValue(this.ckbVibrationActionMode2_Raise.DataSourcePath, (int)VibrationActionMode.None);
                 ckbSmartArcEnableVib2_Raise.Enabled = false;
                 btnElectrodeHeats2.Enabled = false;
             }
@@ -356,13 +356,13 @@ namespace SelviVex.Hmi.Screens
         {
             if (!(this.ckbVibrationActionMode3_Raise.Checked))
             {
-                ModelManager.Instance.SetValue(this.ckbVibrationActionMode3_Raise.DataSourcePath, (int)VibrationActionMode.Enabled);
+                ModelManager.Instance.SetValue(this.ckbVibrationActionMode3_Raise.DataSourcePath, (int)VibrationActionMode.Raise);
                 ckbSmartArcEnableVib3_Raise.Enabled = true;
                 btnElectrodeHeats3.Enabled = !ckbSmartArcEnableVib3_Raise.Checked;
             }
             else
             {
-                ModelManager.Instance.SetValue(this.ckbVibrationActionMode3_Raise.DataSourcePath, (int)VibrationActionMode.Off);
+                ModelManager.Instance.SetValue(this.ckbVibrationActionMode3_Raise.DataSourcePath, (int)VibrationActionMode.None);
                 ckbSmartArcEnableVib3_Raise.Enabled = false;
                 btnElectrodeHeats3.Enabled = false;
             }
