@@ -46,8 +46,9 @@ namespace SelviVex.Tests
         [Fact]
         public void FurnaceOverview_ShowsTheHeatStageTheRegulatorReports()
         {
-            // The shell the furnace works on, a word of the regulator's physical frame (Modbus map).
+            // Words of the regulator's Modbus map: the shell the furnace works on and the heat stage.
             ModelManager.Instance.LoadPathInHMIModel("PhysicalFrame.ShellNumber", (short)0);
+            ModelManager.Instance.LoadPathInHMIModel("RegStatus.HeatStage", (short)0);
             using (var screen = new FurnaceOverview())
             {
                 screen.BindData();
@@ -76,6 +77,20 @@ namespace SelviVex.Tests
         private static void Click(Control c)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void AlarmsScreen_LimitEditReachesTheModel()
+        {
+            using (var screen = new AlarmsScreen())
+            {
+                screen.BindData();
+                screen.BindData();
+                var time = Field<NumericInput>(screen, "btnWrongPhaseSequence");
+                OnKeypad(k => Press(k, "7", "Enter"));
+                Click(time);
+                Assert.Equal(7.0, Convert.ToDouble(ModelManager.Instance.GetValue(time.DataSourcePath)));
+            }
         }
 
         [Fact]
