@@ -94,6 +94,27 @@ namespace SelviVex.Tests
         }
 
         [Fact]
+        public void ModelValidation_ListsTheConflictsOfAnInvalidProgram()
+        {
+            var validations = (Kernel.Message.Table)ModelManager.Instance.GetValue("PowerProgramValidation.ppValidation");
+            validations.Clear();
+            Kernel.Message.DataLine line = validations.NewDataLine();
+            line["PPProfile"] = 3;
+            line["IsValid"] = false;
+            line["Conficts"] = "PowerPrograms.Profile3.RegulatorProfile=90,GeneralSettings.Regulation.RegModeCurrent=False";
+            validations.Add(line);
+            using (var screen = new ModelValidation())
+            {
+                screen.BindData();
+                screen.BindData();
+                Assert.Single(Field<FlowLayoutPanel>(screen, "fpnlPowerPrograms").Controls.OfType<ConflictedPowerProgram>());
+                ListView conflicts = Field<ListView>(screen, "listViewConflicts");
+                Assert.Equal(2, conflicts.Items.Count);
+                Assert.Equal("90", conflicts.Items[0].SubItems[1].Text);
+            }
+        }
+
+        [Fact]
         public void PowerPrograms_StepEditReachesTheModel()
         {
             using (var screen = new PowerPrograms())

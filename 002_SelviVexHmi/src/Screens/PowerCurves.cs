@@ -15,6 +15,8 @@ using NCalc;
 using System.Reflection;
 using SelviVex.Data.Entities;
 using SelviVex.Model;
+using SelviVex.LogPackage;
+using LogPackage = SelviVex.LogPackage.LogPackage;
 #endregion
 
 namespace SelviVex.Hmi.Screens
