@@ -16,11 +16,12 @@ using System.Reflection;
 using SelviVex.Data.Entities;
 using SelviVex.Model;
 using SelviVex.LogPackage;
-using LogPackage = SelviVex.LogPackage.LogPackage;
 #endregion
 
 namespace SelviVex.Hmi.Screens
 {
+    using LogPackage = SelviVex.LogPackage.LogPackage;
+
     public partial class PowerCurves : BaseScreen, IView
     {
         #region Fields
