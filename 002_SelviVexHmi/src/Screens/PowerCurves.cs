@@ -15,10 +15,13 @@ using NCalc;
 using System.Reflection;
 using SelviVex.Data.Entities;
 using SelviVex.Model;
+using SelviVex.LogPackage;
 #endregion
 
 namespace SelviVex.Hmi.Screens
 {
+    using LogPackage = SelviVex.LogPackage.LogPackage;
+
     public partial class PowerCurves : BaseScreen, IView
     {
         #region Fields
