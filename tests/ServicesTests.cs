@@ -189,6 +189,10 @@ namespace SelviVex.Tests
                 target.DataStore.HoldingRegisters[i] = (ushort)(3 * i);
             target.Listen();
 
+            // Without an objects map beside it the proxy polls its default register blocks; the regulator stand-in's
+            // map, copied beside the tests, is put aside meanwhile.
+            string map = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelviFenPX3ObjectsMap.xml");
+            if (File.Exists(map)) File.Move(map, map + ".aside");
             Type listenerType = typeof(SelviVex.Win.ProxyServer.Util).Assembly.GetType("SelviVex.Win.ProxyServer.ModbusPortListener");
             object proxy = Activator.CreateInstance(listenerType, IPAddress.Loopback, IPAddress.Loopback);
             listenerType.GetMethod("Start").Invoke(proxy, null);
@@ -214,6 +218,7 @@ namespace SelviVex.Tests
             {
                 listenerType.GetMethod("Stop").Invoke(proxy, null);
                 targetListener.Stop();
+                if (File.Exists(map + ".aside")) File.Move(map + ".aside", map);
             }
         }
 

@@ -75,7 +75,7 @@ namespace SelviVex.Hmi
         }
 
         /// <summary>Smoothing factor of the numeric displays.</summary>
-        [UserScopedSetting, DefaultSettingValue("0")]
+        [UserScopedSetting, DefaultSettingValue("0.2")]
         public double FilterAlpha
         {
             get { return (double)this["FilterAlpha"]; }

@@ -196,7 +196,7 @@ namespace SelviVex.Model
                 ObjectsMap.LoadExceptionalModels(ref hmiModel);
                 // The objects map is always read from the application's base directory; the file
                 // name is fixed.
-                string objectsMapFile = AppDomain.CurrentDomain.BaseDirectory + "\\DigitArcPX3ObjectsMap.xml";
+                string objectsMapFile = AppDomain.CurrentDomain.BaseDirectory + "\\" + ObjectsMap.MapFile;
                 ObjectsMap.LoadModbusMapModels(objectsMapFile, ref hmiModel);
                 // copy RegStatus and RegMonitor frameworks to be used by
                 // RegStatus and RegMonitor forms in the HMI.
