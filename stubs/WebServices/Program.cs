@@ -9,8 +9,6 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 
-[assembly: AssemblyVersion("1.0.0.0")]
-
 namespace WebServices
 {
     public static class Program
