@@ -188,16 +188,16 @@ namespace SelviVex.Hmi.Screens
             string profileStatusPath = _baseEditPath + String.Format(CultureInfo.InvariantCulture, ".Profile{0}.Status", profileId);
             ProfileStatus status = (ProfileStatus)ModelManager.Instance.GetIntValue(profileStatusPath);
 
-            // Only Saving, YetSaved and Assigned are moved to a modified state. Every other
+            // Only New, Saved and Set are moved to a modified state. Every other
             // status, including one that is already modified, is left unchanged.
             switch (status)
             {
-                case ProfileStatus.ProfileSaving:
-                case ProfileStatus.ProfileYetSaved:
-                    ModelManager.Instance.SetValue(profileStatusPath, (int)ProfileStatus.ProfileModified);
+                case ProfileStatus.New:
+                case ProfileStatus.Saved:
+                    ModelManager.Instance.SetValue(profileStatusPath, (int)ProfileStatus.Unsaved);
                     break;
-                case ProfileStatus.ProfileAssigned:
-                    ModelManager.Instance.SetValue(profileStatusPath, (int)ProfileStatus.ProfileModifiedAssigned);
+                case ProfileStatus.Set:
+                    ModelManager.Instance.SetValue(profileStatusPath, (int)ProfileStatus.SetAndUnsaved);
                     break;
             }
         }

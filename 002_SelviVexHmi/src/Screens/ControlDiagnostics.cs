@@ -102,14 +102,14 @@ namespace SelviVex.Hmi.Screens
                   "RegMonitor.SmartFactor2",
                   "RegMonitor.SmartFactor3"
               };
-         SelviVex.Hmi.Screens.Util.AddSeriesToGraph(graphNeutralCurrent, xSerieRefs);
+         SelviVex.Hmi.Util.AddSeriesToGraph(graphNeutralCurrent, xSerieRefs);
          graphNeutralCurrent.SetXAxisSerieRef(xSerieRefs);
          graphNeutralCurrent.XAxisScaleAuto = false;
          // The X range is fixed to the StabilityFactor limits so both graphs share the same scale.
          graphNeutralCurrent.XAxisScaleMax = (double)VarsManager.Instance["StabilityFactor"].MaxLimit;
          graphNeutralCurrent.XAxisScaleMin = (double)VarsManager.Instance["StabilityFactor"].MinLimit;
          graphNeutralCurrent.YAxisName = Properties.Resources.NeutralCurrent;
-         SelviVex.Hmi.Screens.Util.AddSeriesToGraph(graphNeutralCurrent, new string[] { "IOFrame.INeutral" });
+         SelviVex.Hmi.Util.AddSeriesToGraph(graphNeutralCurrent, new string[] { "IOFrame.INeutral" });
          graphNeutralCurrent.ShowCurve("IOFrame.INeutral", _colorIN, Properties.Resources.NeutralCurrent);
          graphNeutralCurrent.CustomMenuButton1 = Properties.Resources.Settings;
          // The graph's point limit matches the table row count, so each user point has a free row.
@@ -1642,8 +1642,8 @@ namespace SelviVex.Hmi.Screens
             this.graphNeutralVoltage.PointValueFormat = "0.####";
             this.graphNeutralVoltage.RightAutoScroll = false;
             this.graphNeutralVoltage.ShowCurvesColorStamp = false;
-            this.graphNeutralVoltage.ThreePhaseLayout = ZedGraph.PaneLayout.MasterPaneHorizontal;
-            this.graphNeutralVoltage.XAxisType = SelviVex.Widgets.Data.AxisType.Double;
+            this.graphNeutralVoltage.ThreePhaseLayout = ZedGraph.PaneLayout.SingleRow;
+            this.graphNeutralVoltage.XAxisType = SelviVex.Widgets.Data.AxisType.Linear;
             this.graphNeutralVoltage.XHistogramNBins = -1;
             this.graphNeutralVoltage.XHistogramVisible = false;
             this.graphNeutralVoltage.XTickValuesFormat = "0.0##";
@@ -1740,8 +1740,8 @@ namespace SelviVex.Hmi.Screens
             this.graphNeutralCurrent.PointValueFormat = "0.####";
             this.graphNeutralCurrent.RightAutoScroll = false;
             this.graphNeutralCurrent.ShowCurvesColorStamp = false;
-            this.graphNeutralCurrent.ThreePhaseLayout = ZedGraph.PaneLayout.MasterPaneHorizontal;
-            this.graphNeutralCurrent.XAxisType = SelviVex.Widgets.Data.AxisType.Double;
+            this.graphNeutralCurrent.ThreePhaseLayout = ZedGraph.PaneLayout.SingleRow;
+            this.graphNeutralCurrent.XAxisType = SelviVex.Widgets.Data.AxisType.Linear;
             this.graphNeutralCurrent.XHistogramNBins = -1;
             this.graphNeutralCurrent.XHistogramVisible = false;
             this.graphNeutralCurrent.XTickValuesFormat = "0.0##";
