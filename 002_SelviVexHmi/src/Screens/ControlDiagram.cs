@@ -288,14 +288,14 @@ namespace SelviVex.Hmi.Screens
                     UpdateLMF();
                 }
             }
-            // Only group boxes placed directly on the screen are switched to Mode2. Boxes nested
+            // Only group boxes placed directly on the screen are switched to Normal. Boxes nested
             // inside panels or other boxes keep their designer mode.
             foreach (Control c in Controls)
             {
                 CustomExpandableGroupBox gpb = c as CustomExpandableGroupBox;
                 if (gpb != null)
                 {
-                    gpb.Mode = gpbMode.Contracted;
+                    gpb.Mode = gpbMode.Normal;
                 }
             }
         }
