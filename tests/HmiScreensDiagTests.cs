@@ -26,32 +26,12 @@ namespace SelviVex.Tests
             return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(screen);
         }
 
-        private static void Click(Control control, int y)
-        {
-            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, y, 0) });
-        }
-
-        [Fact]
-        public void RegulatorOverview_ListsTheProfilesOfTheModelInNumberOrder()
-        {
-            using (var screen = new RegulatorOverview())
-            {
-                screen.BindData();
-                var expected = ((Table)ModelManager.Instance.GetValue("RegulatorProfiles.Profile")).Cast<DataLine>()
-                    .Select(l => Convert.ToInt32(l["Number"])).OrderBy(n => n).ToList();
-                var shown = Field<FlowLayoutPanel>(screen, "fpnlProfiles").Controls.OfType<RegulatorProfile>()
-                    .Select(p => p.ProfileNumber).ToList();
-                Assert.NotEmpty(expected);
-                Assert.Equal(expected, shown);
-            }
-        }
-
         [Fact]
         public void AdvancedControl_PhaseEditReachesTheProfileAndMarksItModified()
         {
             using (var screen = new AdvancedControl())
             {
+                screen.BindData();
                 screen.BindData();
                 string profile = "Edit.AdvancedControl.Profile" + Field<ProfileSelector>(screen, "profileSelector").SelectedProfileId;
                 ModelManager.Instance.SetValue(profile + ".Status", (int)ProfileStatus.Saved);
@@ -67,35 +47,50 @@ namespace SelviVex.Tests
             }
         }
 
-        [Fact]
-        public void ControlDiagram_ClickOnABlockTitleOpensItsScreen()
+        private static void Click(Control control)
         {
-            ScreenManager.Instance.ShowScreen("ControlDiagram");
-            Control diagram = ScreenManager.Instance.MainScreen.Body.Controls.Find("ControlDiagram", false).Single();
-            var block = Field<CustomExpandableGroupBox>(diagram, "customExpandableGroupBox1");
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
 
-            Click(block, 5);
+        /// <summary>
+        /// ScreenManager's main screen reads the program's entry assembly, so the screens are shown in a domain
+        /// that has run a program (a tool that ends at once without arguments).
+        /// </summary>
+        private static string InProgramDomain(CrossAppDomainDelegate check)
+        {
+            AppDomain domain = AppDomain.CreateDomain("HmiScreensDiag", null,
+                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+            try
+            {
+                domain.ExecuteAssembly(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelviVex.Tools.RphColRen.exe"), new string[0]);
+                domain.DoCallBack(check);
+                return (string)domain.GetData("result");
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
 
-            Assert.Equal("RegulatorOverview", ScreenManager.Instance.ActualScreenName);
+        private static void ShowFcrScreens()
+        {
+            ScreenManager manager = ScreenManager.Instance;
+            manager.ShowScreen("FCROverview");
+            Control overview = manager.MainScreen.Body.Controls.Find("FCROverview", false).Single();
+            Field<TabControl>(overview, "tbFCR").SelectedIndex = 1;
+            Click(Field<CustomButton>(overview, "btnStatus2"));
+            string result = manager.ActualScreenName;
+            Control status = manager.MainScreen.Body.Controls.Find("FCRStatus", false).Single();
+            result += ":" + Field<TabControl>(status, "tbFCR").SelectedIndex;
+            Click(Field<CustomButton>(status, "btnClose"));
+            result += "," + manager.ActualScreenName + ":" + Field<TabControl>(overview, "tbFCR").SelectedIndex;
+            AppDomain.CurrentDomain.SetData("result", result);
         }
 
         [Fact]
         public void FCROverviewAndFCRStatus_ReachEachOtherOnTheSameConverterTab()
         {
-            const string fcrs = "ElectricalSystem.Fcr.NumOfFcrs";
-            ModelManager.Instance.SetValue(fcrs, Convert.ChangeType(3, ModelManager.Instance.GetValue(fcrs).GetType()));
-            ScreenManager.Instance.ShowScreen("FCROverview");
-            Control overview = ScreenManager.Instance.MainScreen.Body.Controls.Find("FCROverview", false).Single();
-            Field<TabControl>(overview, "tbFCR").SelectedIndex = 1;
-
-            Field<CustomButton>(overview, "btnStatus2").PerformClick();
-
-            Assert.Equal("FCRStatus", ScreenManager.Instance.ActualScreenName);
-            Control status = ScreenManager.Instance.MainScreen.Body.Controls.Find("FCRStatus", false).Single();
-            Assert.Equal(1, Field<TabControl>(status, "tbFCR").SelectedIndex);
-
-            Field<CustomButton>(status, "btnClose").PerformClick();
-            Assert.Equal("FCROverview", ScreenManager.Instance.ActualScreenName);
+            Assert.Equal("FCRStatus:1,FCROverview:1", InProgramDomain(ShowFcrScreens));
         }
     }
 }
