@@ -938,7 +938,7 @@ namespace SelviVex.Hmi.Screens
         {
             if (e.Item != null && e.Item.Tag != null)
             {
-                Composite model = (Composite)e.Item.Tag;
+                FrameBase model = (Composite)e.Item.Tag;
                 Dictionary<string, object> vals = SelviVex.Model.ModelUtil.GetAll(e.Item.Text, ref model);
                 lstReview.Items.Clear();
                 foreach (KeyValuePair<string, object> val in vals)

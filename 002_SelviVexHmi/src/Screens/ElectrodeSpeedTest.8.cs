@@ -260,9 +260,9 @@ namespace SelviVex.Hmi.Screens
                 )
             {
                 var stats = test.GetValue("DataPackages.EventLog.Statistics") as Collection;
-                (test["DataPackages"]["EventLog"] as Composite).Remove(stats);
+                ((test["DataPackages"] as Composite)["EventLog"] as Composite).Remove(stats);
                 stats = RecalculateStatistics(test);
-                (test["DataPackages"]["EventLog"] as Composite).Add("Statistics", stats);
+                ((test["DataPackages"] as Composite)["EventLog"] as Composite).Add("Statistics", stats);
             }
 
             if (graph == 1)
