@@ -13,8 +13,6 @@ using SelviVex.Hmi.Compounds.PerformanceHeatSheet;
 using SelviVex.Hmi.Dialogs;
 using SelviVex.Widgets.Data;
 using Kernel.Message;
-using Syncfusion.Grid;
-using Syncfusion.Grid.Grouping;
 using Syncfusion.Grouping;
 using ZedGraph;
 using SYNOLIO.CommonUtilities;
