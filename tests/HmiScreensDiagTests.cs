@@ -92,5 +92,21 @@ namespace SelviVex.Tests
         {
             Assert.Equal("FCRStatus:1,FCROverview:1", InProgramDomain(ShowFcrScreens));
         }
+
+        private static void ClickCaveInBlock()
+        {
+            ScreenManager manager = ScreenManager.Instance;
+            manager.ShowScreen("ControlDiagram");
+            Control diagram = manager.MainScreen.Body.Controls.Find("ControlDiagram", false).Single();
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Field<CustomExpandableGroupBox>(diagram, "gpbCaveIn"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            AppDomain.CurrentDomain.SetData("result", manager.ActualScreenName);
+        }
+
+        [Fact]
+        public void ControlDiagram_ClickOnABlockTitleOpensTheBlocksScreen()
+        {
+            Assert.Equal("CaveInSetUp", InProgramDomain(ClickCaveInBlock));
+        }
     }
 }
