@@ -320,8 +320,16 @@ namespace SelviVex.Tests
                     Type type = ScreenManager.GetScreenType(tag);
                     if (type == null)
                         continue;
-                    manager.ShowScreen(tag);
-                    manager.ShowScreen(tag);
+                    try
+                    {
+                        manager.ShowScreen(tag);
+                        manager.ShowScreen(tag);
+                    }
+                    catch (Exception ex)
+                    {
+                        failures.Add(tag + ": " + ex.GetBaseException().Message);
+                        continue;
+                    }
                     List<BaseScreen> screens = manager.MainScreen.Body.Controls.OfType<BaseScreen>().Where(s => s.GetType() == type).ToList();
                     if (screens.Count != 1 || !screens[0].Visible || manager.ActualScreenName != screens[0].Name)
                         failures.Add(tag);
