@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Kernel.Message;
+using SelviVex.Hmi;
+using SelviVex.Hmi.Client;
+using SelviVex.Hmi.Compounds;
+using SelviVex.Hmi.Screens;
+using SelviVex.Model;
+using SelviVex.Widgets;
+using Xunit;
+
+namespace SelviVex.Tests
+{
+    /// <summary>
+    /// The diagnostics and maintenance screens of the HMI (002 Screens) against the ModelManager, which starts
+    /// holding 004's default model, and ScreenManager, which shows them in the main screen as the buttons do.
+    /// </summary>
+    [Collection("WinForms")]
+    public class HmiScreensDiagTests
+    {
+        private static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(screen);
+        }
+
+        [Fact]
+        public void AdvancedControl_PhaseEditReachesTheProfileAndMarksItModified()
+        {
+            using (var screen = new AdvancedControl())
+            {
+                screen.BindData();
+                screen.BindData();
+                string profile = "Edit.AdvancedControl.Profile" + Field<ProfileSelector>(screen, "profileSelector").SelectedProfileId;
+                ModelManager.Instance.SetValue(profile + ".Status", (int)ProfileStatus.Saved);
+                var phase = Field<PhaseAdvancedControl>(screen, "phaseadvancedControlRPh2");
+                DataGridView grid = phase.Controls.OfType<DataGridView>().Single();
+                DataGridViewRow delay = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Plant.Delay");
+
+                delay.Cells[1].Value = "3";
+
+                Assert.Equal(3, ModelManager.Instance.GetIntValue(profile + ".ModeR.Phase2.Plant.Delay"));
+                Assert.Equal((int)ProfileStatus.Unsaved, ModelManager.Instance.GetIntValue(profile + ".Status"));
+                Assert.True(phase.ValidInputs);
+            }
+        }
+
+        private static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// ScreenManager's main screen reads the program's entry assembly, so the screens are shown in a domain
+        /// that has run a program (a tool that ends at once without arguments).
+        /// </summary>
+        private static string InProgramDomain(CrossAppDomainDelegate check)
+        {
+            AppDomain domain = AppDomain.CreateDomain("HmiScreensDiag", null,
+                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+            try
+            {
+                domain.ExecuteAssembly(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelviVex.Tools.RphColRen.exe"), new string[0]);
+                domain.DoCallBack(check);
+                return (string)domain.GetData("result");
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        private static void ShowFcrScreens()
+        {
+            ScreenManager manager = ScreenManager.Instance;
+            manager.ShowScreen("FCROverview");
+            Control overview = manager.MainScreen.Body.Controls.Find("FCROverview", false).Single();
+            Field<TabControl>(overview, "tbFCR").SelectedIndex = 1;
+            Click(Field<CustomButton>(overview, "btnStatus2"));
+            string result = manager.ActualScreenName;
+            Control status = manager.MainScreen.Body.Controls.Find("FCRStatus", false).Single();
+            result += ":" + Field<TabControl>(status, "tbFCR").SelectedIndex;
+            Click(Field<CustomButton>(status, "btnClose"));
+            result += "," + manager.ActualScreenName + ":" + Field<TabControl>(overview, "tbFCR").SelectedIndex;
+            AppDomain.CurrentDomain.SetData("result", result);
+        }
+
+        [Fact]
+        public void FCROverviewAndFCRStatus_ReachEachOtherOnTheSameConverterTab()
+        {
+            Assert.Equal("FCRStatus:1,FCROverview:1", InProgramDomain(ShowFcrScreens));
+        }
+
+        private static void ClickCaveInBlock()
+        {
+            ScreenManager manager = ScreenManager.Instance;
+            manager.ShowScreen("ControlDiagram");
+            Control diagram = manager.MainScreen.Body.Controls.Find("ControlDiagram", false).Single();
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Field<CustomExpandableGroupBox>(diagram, "gpbCaveIn"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            AppDomain.CurrentDomain.SetData("result", manager.ActualScreenName);
+        }
+
+        [Fact]
+        public void ControlDiagram_ClickOnABlockTitleOpensTheBlocksScreen()
+        {
+            Assert.Equal("CaveInSetUp", InProgramDomain(ClickCaveInBlock));
+        }
+    }
+}

@@ -1,0 +1,135 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SelviVex.Hmi.Client;
+using SelviVex.Hmi.Compounds;
+using SelviVex.Hmi.Screens;
+using SelviVex.Widgets;
+using SelviVex.Widgets.Data;
+using Xunit;
+
+namespace SelviVex.Tests
+{
+    /// <summary>
+    /// The operation screens of the HMI (002 Screens) against the ModelManager, which starts holding
+    /// 004's default model (DataModel.HmiModel).
+    /// </summary>
+    [Collection("WinForms")]
+    public class HmiScreensOperationTests
+    {
+        private static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+        }
+
+        /// <summary>Runs act on the keypad as soon as it is open (the keypad is modal).</summary>
+        private static void OnKeypad(Action<Keypad> act)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Keypad k = Application.OpenForms.OfType<Keypad>().FirstOrDefault(f => f.Visible);
+                if (k == null) return;
+                t.Stop();
+                act(k);
+            };
+            t.Start();
+        }
+
+        private static void Press(Keypad k, params string[] keys)
+        {
+            foreach (string key in keys)
+                k.Controls.OfType<CustomButton>().First(b => (string)b.Tag == key).PerformClick();
+        }
+
+        [Fact]
+        public void FurnaceOverview_ShowsTheHeatStageTheRegulatorReports()
+        {
+            // Words of the regulator's Modbus map: the shell the furnace works on and the heat stage.
+            ModelManager.Instance.LoadPathInHMIModel("PhysicalFrame.ShellNumber", (short)0);
+            ModelManager.Instance.LoadPathInHMIModel("RegStatus.HeatStage", (short)0);
+            using (var screen = new FurnaceOverview())
+            {
+                screen.BindData();
+                object stored = ModelManager.Instance.GetValue("RegStatus.HeatStage");
+                ModelManager.Instance.SetValue("RegStatus.HeatStage", Convert.ChangeType((int)SelviVex.Model.HeatStage.Melt, stored.GetType()));
+                var stage = Field<ObjectStringAdapterDisplay>(screen, "dplyHeatStage");
+                for (int i = 0; i < 100 && stage.Text != "Melting"; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.Equal("Melting", stage.Text);
+            }
+        }
+
+        [Fact]
+        public void UserPreferences_StyleChoiceIsKeptForTheNextOpening()
+        {
+            using (var screen = new UserPreferences())
+                Click(Field<Control>(screen, "rdbInputsHalfStyle"));
+            Assert.Equal("Half", SelviVex.Hmi.UserSettings.Default.InputsVisualStyle);
+            using (var reopened = new UserPreferences())
+                Assert.True(Field<CustomRadioButton>(reopened, "rdbInputsHalfStyle").Checked);
+        }
+
+        private static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void AlarmsScreen_LimitEditReachesTheModel()
+        {
+            using (var screen = new AlarmsScreen())
+            {
+                screen.BindData();
+                screen.BindData();
+                var time = Field<NumericInput>(screen, "btnWrongPhaseSequence");
+                OnKeypad(k => Press(k, "7", "Enter"));
+                Click(time);
+                Assert.Equal(7.0, Convert.ToDouble(ModelManager.Instance.GetValue(time.DataSourcePath)));
+            }
+        }
+
+        [Fact]
+        public void ModelValidation_ListsTheConflictsOfAnInvalidProgram()
+        {
+            var validations = (Kernel.Message.Table)ModelManager.Instance.GetValue("PowerProgramValidation.ppValidation");
+            validations.Clear();
+            Kernel.Message.DataLine line = validations.NewDataLine();
+            line["PPProfile"] = 3;
+            line["IsValid"] = false;
+            line["Conficts"] = "PowerPrograms.Profile3.RegulatorProfile=90,GeneralSettings.Regulation.RegModeCurrent=False";
+            validations.Add(line);
+            using (var screen = new ModelValidation())
+            {
+                screen.BindData();
+                screen.BindData();
+                Assert.Single(Field<FlowLayoutPanel>(screen, "fpnlPowerPrograms").Controls.OfType<ConflictedPowerProgram>());
+                ListView conflicts = Field<ListView>(screen, "listViewConflicts");
+                Assert.Equal(2, conflicts.Items.Count);
+                Assert.Equal("90", conflicts.Items[0].SubItems[1].Text);
+            }
+        }
+
+        [Fact]
+        public void PowerPrograms_StepEditReachesTheModel()
+        {
+            using (var screen = new PowerPrograms())
+            {
+                screen.BindData();
+                screen.BindData();
+                ChargeStep step = Field<ChargeStep>(screen, "chargeStep1");
+                Assert.Equal("Edit.PowerPrograms.Profile1.Charge1.Steps.[Number=1]", step.BasePath);
+                var setpoint = (NumericInput)step.Controls.Find("dplySetpoint", true)[0];
+                Assert.Equal(25.0, setpoint.DoubleValue);
+
+                OnKeypad(k => Press(k, "3", "2", "Enter"));
+                Click(setpoint);
+                Assert.Equal(32.0, ModelManager.Instance.GetDoubleValue(step.BasePath + ".Setpoint"));
+            }
+        }
+    }
+}
