@@ -386,7 +386,7 @@ namespace SelviVex.Hmi.Screens
                                 break;
                         }
                         break;
-                    case ExtLoopRegulationMode.PowerFactor:
+                    case ExtLoopRegulationMode.PF:
                         switch ((IntLoopRegulationMode)intMode)
                         {
                             case IntLoopRegulationMode.Impedance:
@@ -402,7 +402,7 @@ namespace SelviVex.Hmi.Screens
                                 break;
                         }
                         break;
-                    case ExtLoopRegulationMode.Power:
+                    case ExtLoopRegulationMode.MW:
                         switch ((IntLoopRegulationMode)intMode)
                         {
                             case IntLoopRegulationMode.Impedance:
@@ -554,21 +554,20 @@ namespace SelviVex.Hmi.Screens
             Active = true;
             int selectedId = profileSelector.SelectedProfileId;
             string path = String.Format(CultureInfo.InvariantCulture, _baseEditPath + ".Profile{0}.Status", selectedId);
-            // Editing moves a profile forward in its status: never configured or unsaved becomes
-            // saved but not running, and the running profile becomes running but modified; the
-            // other states stay as they are.
+            // Editing a new or saved profile makes it Unsaved, and the running (set) profile
+            // SetAndUnsaved; the other states stay as they are.
             ProfileStatus status = (ProfileStatus)ModelManager.Instance.GetIntValue(path);
             switch (status)
             {
-                case ProfileStatus.NotConfigured:
-                case ProfileStatus.NotSaved:
-                    ModelManager.Instance.SetValue(path, (int)ProfileStatus.SavedNotRunning);
+                case ProfileStatus.New:
+                case ProfileStatus.Saved:
+                    ModelManager.Instance.SetValue(path, (int)ProfileStatus.Unsaved);
                     break;
-                case ProfileStatus.SavedRunning:
-                    ModelManager.Instance.SetValue(path, (int)ProfileStatus.SavedRunningModified);
+                case ProfileStatus.Set:
+                    ModelManager.Instance.SetValue(path, (int)ProfileStatus.SetAndUnsaved);
                     break;
-                case ProfileStatus.SavedNotRunning:
-                case ProfileStatus.SavedRunningModified:
+                case ProfileStatus.Unsaved:
+                case ProfileStatus.SetAndUnsaved:
                 default:
                     break;
             }
