@@ -690,5 +690,8 @@ namespace SelviVex.Hmi.Properties
 
         /// <summary>Looks up a localized string similar to Z source z: {0}, {1}, {2}, {3}, {4}, {5}.</summary>
         internal static string ZSource_Z { get { return ResourceManager.GetString("ZSource_Z", resourceCulture); } }
+        /// <summary>Looks up a localized string similar to Enter the version code.</summary>
+        internal static string EnterVersionCode { get { return ResourceManager.GetString("EnterVersionCode", resourceCulture); } }
+
     }
 }

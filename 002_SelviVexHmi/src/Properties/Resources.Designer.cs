@@ -1159,5 +1159,11 @@ namespace SelviVex.Hmi.Properties
         private static System.Drawing.Bitmap _refresh_16x16;
         /// <summary>Image refresh_16x16 (not in the tree: blank).</summary>
         internal static System.Drawing.Bitmap refresh_16x16 { get { return _refresh_16x16 ?? (_refresh_16x16 = new System.Drawing.Bitmap(16, 16)); } }
+        /// <summary>Looks up a localized string similar to Version description.</summary>
+        internal static string VersionDescription { get { return ResourceManager.GetString("VersionDescription", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Invalid version code..</summary>
+        internal static string InvalidVersionCode { get { return ResourceManager.GetString("InvalidVersionCode", resourceCulture); } }
+
     }
 }
