@@ -1165,5 +1165,11 @@ namespace SelviVex.Hmi.Properties
         /// <summary>Looks up a localized string similar to Invalid version code..</summary>
         internal static string InvalidVersionCode { get { return ResourceManager.GetString("InvalidVersionCode", resourceCulture); } }
 
+        /// <summary>Looks up a localized string similar to Start time.</summary>
+        internal static string StartTime { get { return ResourceManager.GetString("StartTime", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to End time.</summary>
+        internal static string EndTime { get { return ResourceManager.GetString("EndTime", resourceCulture); } }
+
     }
 }
