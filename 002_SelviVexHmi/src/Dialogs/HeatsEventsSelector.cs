@@ -30,13 +30,13 @@ namespace SelviVex.Hmi.Dialogs {
                 _selectedEvents.Clear();
                 _selectedEvents.AddRange(value);
 
-                this.btnArcingOnTop.Checked = _selectedEvents.Contains(HeatEventType.ArcOnTop);
+                this.btnArcingOnTop.Checked = _selectedEvents.Contains(HeatEventType.ArcingOnTop);
                 this.btnAutoLower.Checked = _selectedEvents.Contains(HeatEventType.AutoLower);
                 this.btnBreakerTrip.Checked = _selectedEvents.Contains(HeatEventType.BreakerTrip);
                 this.btnCaveIn.Checked = _selectedEvents.Contains(HeatEventType.CaveIn);
                 this.btnNcc.Checked = _selectedEvents.Contains(HeatEventType.Ncc);
                 this.btnShortElectrode.Checked = _selectedEvents.Contains(HeatEventType.ShortElectrode);
-                this.btnSinglePhasing.Checked = _selectedEvents.Contains(HeatEventType.Singlephasing);
+                this.btnSinglePhasing.Checked = _selectedEvents.Contains(HeatEventType.SinglePhasing);
                 this.btnSystemTrip.Checked = _selectedEvents.Contains(HeatEventType.SystemTrip);
                 this.btnUserEvents.Checked = _selectedEvents.Contains(HeatEventType.UserEvent);
         
@@ -67,7 +67,7 @@ namespace SelviVex.Hmi.Dialogs {
                 _selectedEvents.Clear();
                                 
                 if (this.btnArcingOnTop.Checked)
-                    _selectedEvents.Add(HeatEventType.ArcOnTop);
+                    _selectedEvents.Add(HeatEventType.ArcingOnTop);
 
                 if (this.btnAutoLower.Checked)
                     _selectedEvents.Add(HeatEventType.AutoLower);
@@ -85,7 +85,7 @@ namespace SelviVex.Hmi.Dialogs {
                     _selectedEvents.Add(HeatEventType.ShortElectrode);
 
                 if (this.btnSinglePhasing.Checked)
-                    _selectedEvents.Add(HeatEventType.Singlephasing);
+                    _selectedEvents.Add(HeatEventType.SinglePhasing);
 
                 if (this.btnSystemTrip.Checked)
                     _selectedEvents.Add(HeatEventType.SystemTrip);

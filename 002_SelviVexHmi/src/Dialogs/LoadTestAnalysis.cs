@@ -135,7 +135,7 @@ namespace SelviVex.Hmi.Dialogs {
                         // including Unknown, goes to the success list.
                         switch (finished)
                         {
-                            case ElectrodeTestFinishedStatus.Fail:
+                            case ElectrodeTestFinishedStatus.Failed:
                             case ElectrodeTestFinishedStatus.Succeed_With_RI:
                                 this._failTest.Add(control);
                                 break;
