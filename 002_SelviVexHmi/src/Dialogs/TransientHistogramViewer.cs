@@ -116,7 +116,7 @@ namespace SelviVex.Hmi.Dialogs
                 plot.ShowCreateEvent = false;
                 plot.Location = new Point(0, 0);
                 plot.Dock = DockStyle.Fill;
-                plot.XAxisType = SelviVex.Widgets.Data.AxisType.Normal;
+                plot.XAxisType = SelviVex.Widgets.Data.AxisType.Linear;
                 plot.XTickValuesFormat = "0.##";
                 // The X axis starts at the first bin, not at MinData: with MinData 0, Step 0.5 and
                 // six bins it spans 0.5 to 3.0, matching xValue below.
@@ -201,7 +201,7 @@ namespace SelviVex.Hmi.Dialogs
 
                 page.Controls.Add(plot);
                 page.Tag = serieRef;
-                plot.UpdateCurvesRendering(CurvesRendering.FilledBar, ZedGraph.SymbolType.Circle, 4);
+                plot.UpdateCurvesRendering(CurvesRendering.Histogram, ZedGraph.SymbolType.Circle, 4);
                 plot.UpdateView(false);
                 tabContainer.TabPages.Add(page);
             }
