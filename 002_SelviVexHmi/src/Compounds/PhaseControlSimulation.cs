@@ -768,7 +768,7 @@ namespace SelviVex.Hmi.Compounds
                 Double kgDown = 1; Double kuDown = 1;
                 Double maxOutputUp = 0; Double maxOutputDown = 0;
 
-                HeatStage stage = HeatStage.BoreIn;
+                HeatStage stage = HeatStage.Bore;
                 bool enabled = false;
 
                 if (rdbBore.Checked)
@@ -777,7 +777,7 @@ namespace SelviVex.Hmi.Compounds
                     kuUp = btnBoreKuUp.DoubleValue; 
                     kgDown = btnBoreKgDown.DoubleValue;
                     kuDown = btnBoreKuDown.DoubleValue;
-                    stage = HeatStage.BoreIn;
+                    stage = HeatStage.Bore;
                     enabled = ckbEnableBore.Checked;
                     
                     maxOutputUp = btnBoreMaxOutputUp.DoubleValue;
@@ -789,7 +789,7 @@ namespace SelviVex.Hmi.Compounds
                     kuUp = btnMeltKuUp.DoubleValue;
                     kgDown = btnMeltKgDown.DoubleValue;
                     kuDown = btnMeltKuDown.DoubleValue;
-                    stage = HeatStage.MeltDown;
+                    stage = HeatStage.Melt;
                     enabled = ckbEnableMelt.Checked;
 
                     maxOutputUp = btnMeltMaxOutputUp.DoubleValue;
@@ -1222,15 +1222,15 @@ namespace SelviVex.Hmi.Compounds
                 CreatePointsSet(_graphPointsSetRefi, pointColor, graphPnlRefi);
             }
 
-            UpdatePointsLocation(_graphPointsSetBore, HeatStage.BoreIn);
-            UpdatePointsLocation(_graphPointsSetMelt, HeatStage.MeltDown);
+            UpdatePointsLocation(_graphPointsSetBore, HeatStage.Bore);
+            UpdatePointsLocation(_graphPointsSetMelt, HeatStage.Melt);
             UpdatePointsLocation(_graphPointsSetRefi, HeatStage.Refine);
-            UpdatePointsToolTip(_graphPointsSetBore, HeatStage.BoreIn);
-            UpdatePointsToolTip(_graphPointsSetMelt, HeatStage.MeltDown);
+            UpdatePointsToolTip(_graphPointsSetBore, HeatStage.Bore);
+            UpdatePointsToolTip(_graphPointsSetMelt, HeatStage.Melt);
             UpdatePointsToolTip(_graphPointsSetRefi, HeatStage.Refine);
 
-            DrawPointSet(HeatStage.BoreIn, graphPnlBore, Color.Teal);
-            DrawPointSet(HeatStage.MeltDown, graphPnlMelt, Color.Chocolate);
+            DrawPointSet(HeatStage.Bore, graphPnlBore, Color.Teal);
+            DrawPointSet(HeatStage.Melt, graphPnlMelt, Color.Chocolate);
             DrawPointSet(HeatStage.Refine, graphPnlRefi, Color.Purple);
         }
 
@@ -1350,7 +1350,7 @@ namespace SelviVex.Hmi.Compounds
             string tap = "BoreIn";
             switch (stage)
             {
-                case HeatStage.MeltDown:
+                case HeatStage.Melt:
                     tap = "MeltDown";
                     break;
                 case HeatStage.Refine:
@@ -1426,7 +1426,7 @@ namespace SelviVex.Hmi.Compounds
 
             switch (stage)
             {
-                case HeatStage.MeltDown:
+                case HeatStage.Melt:
                     tap = "MeltDown";
                     break;
                 case HeatStage.Refine:
