@@ -17,7 +17,7 @@ namespace SelviVex.Hmi.Compounds {
     using SelviVex.Widgets;
     using SelviVex.Widgets.Data;
     using AxisType = SelviVex.Widgets.Data.AxisType;
-    using Wow = SelviVex.Hmi.Dialogs.PowerCurvePreferencesModel;
+    using Wow = SelviVex.Hmi.PowerCurvePreferencesModel;
     using NCalc;
 
 

@@ -18,9 +18,9 @@ using NCalc;
 
 using ZedGraph;
 
-using ChartPreferencesModel = SelviVex.Hmi.Dialogs.PowerCurvePreferencesModel.ChartPreferencesModel;
-using AxisPreferencesModel = SelviVex.Hmi.Dialogs.PowerCurvePreferencesModel.AxisPreferencesModel;
-using TapsPreferencesModel = SelviVex.Hmi.Dialogs.PowerCurvePreferencesModel.TapsPreferencesModel;
+using ChartPreferencesModel = SelviVex.Hmi.PowerCurvePreferencesModel.ChartPreferencesModel;
+using AxisPreferencesModel = SelviVex.Hmi.PowerCurvePreferencesModel.AxisPreferencesModel;
+using TapsPreferencesModel = SelviVex.Hmi.PowerCurvePreferencesModel.TapsPreferencesModel;
 
 namespace SelviVex.Hmi.Compounds
 {

@@ -7,6 +7,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Dialogs;
+using SelviVex.Hmi.Models;
 using SelviVex.Hmi.Models.PowerCurves;
 using SelviVex.Hmi.Properties;
 using SelviVex.Widgets.Data;

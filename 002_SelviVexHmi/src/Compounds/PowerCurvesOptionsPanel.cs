@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Data;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
+using SelviVex.Hmi.Models;
 
 namespace SelviVex.Hmi.Compounds
 {
