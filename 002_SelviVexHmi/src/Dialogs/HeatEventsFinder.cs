@@ -324,7 +324,7 @@ namespace SelviVex.Hmi.Dialogs
             // later, by GetHeatEventList.
             _selectedEvent = new EventInfo();
             _selectedEvent.HeatId = 0;
-            _selectedEvent.Phase = RegulatorPhase.Idle;
+            _selectedEvent.Phase = RegulatorPhase.Undefined;
             _selectedEvent.StartTime = searchHeatEvents1.UTCStart;
             _selectedEvent.EndTime = searchHeatEvents1.UTCEnd;
 
@@ -402,7 +402,7 @@ namespace SelviVex.Hmi.Dialogs
 
             _selectedEvent = new EventInfo();
             _selectedEvent.HeatId = 0;
-            _selectedEvent.Phase = RegulatorPhase.Idle;
+            _selectedEvent.Phase = RegulatorPhase.Undefined;
             _selectedEvent.StartTime = searchHeatEvents1.UTCStart;
             _selectedEvent.EndTime = searchHeatEvents1.UTCEnd;
 

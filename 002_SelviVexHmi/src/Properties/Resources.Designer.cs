@@ -1171,5 +1171,11 @@ namespace SelviVex.Hmi.Properties
         /// <summary>Looks up a localized string similar to End time.</summary>
         internal static string EndTime { get { return ResourceManager.GetString("EndTime", resourceCulture); } }
 
+        /// <summary>Looks up a localized string similar to Browse.</summary>
+        internal static string Browse { get { return ResourceManager.GetString("Browse", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Search.</summary>
+        internal static string Search { get { return ResourceManager.GetString("Search", resourceCulture); } }
+
     }
 }
