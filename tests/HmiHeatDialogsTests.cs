@@ -56,5 +56,54 @@ namespace SelviVex.Tests
                 Assert.Equal(DataTests.Start, dialog.HeatHeader.UtcStartTime.ToUniversalTime());
             }
         }
+
+        /// <summary>
+        /// HeatEventsFinder lists the events of the checked types from the web services (Browse) and shows one row
+        /// per type with its events.
+        /// </summary>
+        [Fact]
+        public void HeatEventsFinder_BrowsesEventsOfTheCheckedTypes()
+        {
+            string dir = DataTests.TempDir();
+            int port = FreePort();
+            using (global::WebServices.Store store = new global::WebServices.Store(dir))
+            using (global::WebServices.Program.Start(port, store))
+            {
+                var events = new global::WebServices.HeatEventsService(store);
+                events.AddEventV2((int)HeatEventType.CaveIn, 1, 501, DataTests.Start.AddMinutes(5), DataTests.Start.AddMinutes(6), "first", false);
+                events.AddEventV2((int)HeatEventType.CaveIn, 2, 501, DataTests.Start.AddMinutes(40), DataTests.Start.AddMinutes(41), "second", false);
+                events.AddEventV2((int)HeatEventType.Ncc, 3, 501, DataTests.Start.AddMinutes(20), DataTests.Start.AddMinutes(21), "other type", false);
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
+                Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
+
+                var checkedTypes = new System.Collections.Generic.List<string> { ((int)HeatEventType.CaveIn).ToString() };
+                using (HeatEventsFinder finder = new HeatEventsFinder(DataTests.Start.ToLocalTime(), DataTests.Start.AddHours(1).ToLocalTime(), checkedTypes))
+                {
+                    finder.Show();
+                    SearchHeatEvents search = All(finder).OfType<SearchHeatEvents>().Single();
+                    Assert.Equal(new[] { "CaveIn" }, search.EventsCheckBox.Where(c => c.Checked).Select(c => c.Text).ToArray());
+
+                    search.Browse();
+                    DateTime until = DateTime.Now.AddSeconds(15);
+                    while (!All(finder).OfType<HeatEventsGroupBox>().Any() && DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    HeatEventsGroupBox row = All(finder).OfType<HeatEventsGroupBox>().Single();
+                    Assert.Equal(new[] { "first", "second" }, row.HeatEvents.Select(e => e.Description).OrderBy(d => d).ToArray());
+                }
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control d in All(child)) yield return d;
+            }
+        }
     }
 }
