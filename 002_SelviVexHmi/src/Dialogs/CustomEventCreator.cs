@@ -22,8 +22,8 @@ namespace SelviVex.Hmi.Dialogs
     {
         #region Fields. (6)
 
-        private List<SelviVex.LogPackage.LogPackage> _availableHeatLogs = new List<SelviVex.LogPackage.LogPackage>();
-        private List<SelviVex.LogPackage.LogPackage> _availableWaveLogs = new List<SelviVex.LogPackage.LogPackage>();
+        private List<Compounds.LogPackage> _availableHeatLogs = new List<Compounds.LogPackage>();
+        private List<Compounds.LogPackage> _availableWaveLogs = new List<Compounds.LogPackage>();
         private List<float[]> _availableHeatLogsCoords = new List<float[]>();
         private List<float[]> _availableWaveLogsCoords = new List<float[]>();
         private bool _crossedZero = false;
@@ -57,13 +57,13 @@ namespace SelviVex.Hmi.Dialogs
         {
             DateTime utcEndTime = utcStartTime.Add(eventDuration);
             //Get the packages list that are within a 1-minute range of the selected time, whether before or after
-            List<SelviVex.LogPackage.LogPackage> availableLogs = new List<SelviVex.LogPackage.LogPackage>();
+            List<Compounds.LogPackage> availableLogs = new List<Compounds.LogPackage>();
             string retval;
             StringReader logPackageStream;
             XPathDocument logPackageDoc;
             XPathNavigator logPackageNav;
             XPathNodeIterator logPackageIterator;
-            LogPackage logPackage;
+            Compounds.LogPackage logPackage;
             string buffer;
             double duration;
             bool anyPackageAvailable = false;
@@ -82,7 +82,7 @@ namespace SelviVex.Hmi.Dialogs
                     logPackageIterator = logPackageNav.Select("LogPackage");
                     while (logPackageIterator.MoveNext())
                     {
-                        logPackage = new LogPackage();
+                        logPackage = new Compounds.LogPackage();
                         try
                         {
                             buffer = logPackageIterator.Current.GetAttribute("isWaveType", string.Empty);
@@ -239,7 +239,7 @@ namespace SelviVex.Hmi.Dialogs
                     bool anyPackageAvailable = false;
                     // The record type is chosen from the wave checkbox, which MouseDown sets from
                     // the panel that was clicked.
-                    List<SelviVex.LogPackage.LogPackage> availableLogs = _availableWaveLogs;
+                    List<Compounds.LogPackage> availableLogs = _availableWaveLogs;
                     if (!(chbIsWaveType as CheckBox).Checked)
                     {
                         availableLogs = _availableHeatLogs;
@@ -248,7 +248,7 @@ namespace SelviVex.Hmi.Dialogs
                     //it will start in between two packages
                     for (int i = 0; i < availableLogs.Count; i++)
                     {
-                        LogPackage aLog = availableLogs[i];
+                        Compounds.LogPackage aLog = availableLogs[i];
                         if (aLog.StartTime < utcEventStartTime && aLog.EndTime > utcEventStartTime)
                         {
                             anyPackageAvailable = true;
@@ -411,7 +411,7 @@ namespace SelviVex.Hmi.Dialogs
             // previous one and only the last bar needs checking for a merge.
             for (int i = _availableHeatLogs.Count - 1; i >= 0; i--)
             {
-                LogPackage aPackage = _availableHeatLogs[i];
+                Compounds.LogPackage aPackage = _availableHeatLogs[i];
                 DateTime startLog = aPackage.StartTime;
                 DateTime endLog = aPackage.EndTime;
                 // Packages starting at or after the visible end are skipped; the rest are clipped
@@ -469,7 +469,7 @@ namespace SelviVex.Hmi.Dialogs
             _availableWaveLogs.Sort();
             for (int i = _availableWaveLogs.Count - 1; i >= 0; i--)
             {
-                LogPackage aPackage = _availableWaveLogs[i];
+                Compounds.LogPackage aPackage = _availableWaveLogs[i];
                 DateTime startLog = aPackage.StartTime;
                 DateTime endLog = aPackage.EndTime;
                 if (startLog < utcLogEnd)
@@ -546,7 +546,7 @@ namespace SelviVex.Hmi.Dialogs
                 XPathNodeIterator logPackageIterator = logPackageNav.Select("LogPackage");
                 while (logPackageIterator.MoveNext())
                 {
-                    LogPackage logPackage = new LogPackage();
+                    Compounds.LogPackage logPackage = new Compounds.LogPackage();
                     try
                     {
                         string buffer = logPackageIterator.Current.GetAttribute("isWaveType", string.Empty);
