@@ -7,7 +7,7 @@ using SelviVex.Widgets;
 namespace SelviVex.Hmi.Compounds
 {
     /// <summary>
-    /// Written from its caller (HeatEventsFinder): one row per event type, a check box with the type's name and
+    /// Written from its callers (HeatEventsFinder, BrowseHeatEventsCalendar): one row per event type, a check box with the type's name and
     /// the events of that type over the heat's UTC span, gathered into clusters of events that fall on the
     /// same one-hundredth of the span. A cluster is a circle sized against MediumSize and MaxSize (shared by
     /// every row); clicking a cluster of one event raises eventRange with it, checking the box raises
@@ -18,13 +18,18 @@ namespace SelviVex.Hmi.Compounds
         private const int Slots = 100;
         private const int LabelWidth = 150;
         private readonly HeatSheetHeader _heat;
-        private readonly List<EventInfoType> _typesOfEvents;
-        private readonly List<EventInfo> _events;
+        private List<EventInfoType> _typesOfEvents;
+        private List<EventInfo> _events;
         private readonly CustomCheckBox _check = new CustomCheckBox();
         private readonly SortedDictionary<int, List<EventInfo>> _clusters = new SortedDictionary<int, List<EventInfo>>();
 
         public event EventRangeSelectedChanged eventRange;
         public event EventTypeSelected TypeSelectedChanged;
+
+        public HeatEventsGroupBox(HeatSheetHeader heat, List<EventInfoType> typesOfEvents)
+            : this(heat, typesOfEvents, new List<EventInfo>())
+        {
+        }
 
         public HeatEventsGroupBox(HeatSheetHeader heat, List<EventInfoType> typesOfEvents, List<EventInfo> events)
         {
@@ -33,7 +38,6 @@ namespace SelviVex.Hmi.Compounds
             _events = events;
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             Height = 48;
-            _check.Text = events.Count > 0 ? events[0].TypeName : string.Empty;
             _check.SetBounds(0, 12, LabelWidth - 4, 24);
             _check.CheckedChanged += (s, e) =>
             {
@@ -58,6 +62,13 @@ namespace SelviVex.Hmi.Compounds
         public List<EventInfo> HeatEvents
         {
             get { return _events; }
+            set { _events = value; }
+        }
+
+        public List<EventInfoType> TypesOfEvents
+        {
+            get { return _typesOfEvents; }
+            set { _typesOfEvents = value; }
         }
 
         private EventInfoType TypeOfEvents()
@@ -76,6 +87,7 @@ namespace SelviVex.Hmi.Compounds
         public void ClusterEvents()
         {
             _clusters.Clear();
+            _check.Text = _events.Count > 0 ? _events[0].TypeName : string.Empty;
             double span = Math.Max(1, (_heat.UtcEndTime - _heat.UtcStartTime).TotalSeconds);
             foreach (EventInfo ev in _events)
             {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Forms;
-using System.Xml;
 using SelviVex.Hmi.Client;
 
 namespace SelviVex.Hmi.Compounds
@@ -96,15 +95,8 @@ namespace SelviVex.Hmi.Compounds
                 : null;
             if (!string.IsNullOrEmpty(xml))
             {
-                XmlDocument doc = new XmlDocument();
-                doc.XmlResolver = null;
-                doc.LoadXml(xml);
-                foreach (XmlElement heat in doc.SelectNodes("/HeatSheetRequestResult/HeatSheet"))
+                foreach (HeatSheetHeader header in MultiDayHeatsBrowser.ParseHeats(xml))
                 {
-                    HeatSheetHeader header = new HeatSheetHeader();
-                    header.HeatId = long.Parse(heat.GetAttribute("id"), CultureInfo.InvariantCulture);
-                    header.UtcStartTime = DateTime.ParseExact(heat.GetAttribute("startTime"), "yyyyMMddTHHmmssZ", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
-                    header.UtcEndTime = DateTime.ParseExact(heat.GetAttribute("endTime"), "yyyyMMddTHHmmssZ", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
                     CheckBox b = new CheckBox();
                     b.Appearance = Appearance.Button;
                     b.AutoCheck = _multiSelection;

@@ -67,6 +67,21 @@ namespace SelviVex.Hmi.Compounds
             {
                 return;
             }
+            foreach (HeatSheetHeader header in ParseHeats(xml))
+            {
+                ListViewItem item = new ListViewItem(new string[] {
+                    header.HeatId.ToString(CultureInfo.CurrentCulture),
+                    header.UtcStartTime.ToLocalTime().ToString(CultureInfo.CurrentCulture),
+                    header.UtcEndTime.ToLocalTime().ToString(CultureInfo.CurrentCulture) });
+                item.Tag = header;
+                _heats.Items.Add(item);
+            }
+        }
+
+        /// <summary>The heats of a HeatSheetRequestResult list.</summary>
+        internal static List<HeatSheetHeader> ParseHeats(string xml)
+        {
+            List<HeatSheetHeader> heats = new List<HeatSheetHeader>();
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.LoadXml(xml);
@@ -76,18 +91,14 @@ namespace SelviVex.Hmi.Compounds
                 header.HeatId = long.Parse(heat.GetAttribute("id"), CultureInfo.InvariantCulture);
                 header.UtcStartTime = DateTime.ParseExact(heat.GetAttribute("startTime"), "yyyyMMddTHHmmssZ", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
                 header.UtcEndTime = DateTime.ParseExact(heat.GetAttribute("endTime"), "yyyyMMddTHHmmssZ", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
+                heats.Add(header);
                 string tapToTap = heat.GetAttribute("tapToTap");
                 if (tapToTap.Length > 0)
                 {
                     header.TapToTap = double.Parse(tapToTap, CultureInfo.InvariantCulture);
                 }
-                ListViewItem item = new ListViewItem(new string[] {
-                    header.HeatId.ToString(CultureInfo.CurrentCulture),
-                    header.UtcStartTime.ToLocalTime().ToString(CultureInfo.CurrentCulture),
-                    header.UtcEndTime.ToLocalTime().ToString(CultureInfo.CurrentCulture) });
-                item.Tag = header;
-                _heats.Items.Add(item);
             }
+            return heats;
         }
 
         /// <summary>Makes the listed heat at index the selected one and raises HeatChanged.</summary>

@@ -180,12 +180,12 @@ namespace SelviVex.Hmi.Compounds
                     if (TimeOutRequest != null) TimeOutRequest(this, EventArgs.Empty);
                     return;
                 }
-                EventsList = ParseEvents(xml);
+                EventsList = ParseEvents(xml, TypesOfEvents);
                 if (EventListFilled != null) EventListFilled(this, EventArgs.Empty);
             });
         }
 
-        private List<EventInfo> ParseEvents(string xml)
+        internal static List<EventInfo> ParseEvents(string xml, List<EventInfoType> types)
         {
             List<EventInfo> list = new List<EventInfo>();
             XmlDocument doc = new XmlDocument();
@@ -196,7 +196,8 @@ namespace SelviVex.Hmi.Compounds
                 EventInfo ev = new EventInfo();
                 ev.HeatId = long.Parse(el.GetAttribute("heat"), CultureInfo.InvariantCulture);
                 ev.TypeId = int.Parse(el.GetAttribute("type"), CultureInfo.InvariantCulture);
-                EventInfoType type = TypesOfEvents.Find(t => t.EventId == ev.TypeId);
+                EventInfoType type = types == null ? null : types.Find(t => t.EventId == ev.TypeId);
+                ev.Type = (HeatEventType)ev.TypeId;
                 ev.TypeName = type != null ? type.EventName : string.Empty;
                 ev.StartTime = DateTime.ParseExact(el.GetAttribute("startTime"), "yyyyMMddTHHmmss.fffZ", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
                 ev.EndTime = DateTime.ParseExact(el.GetAttribute("endTime"), "yyyyMMddTHHmmss.fffZ", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);

@@ -1177,5 +1177,14 @@ namespace SelviVex.Hmi.Properties
         /// <summary>Looks up a localized string similar to Search.</summary>
         internal static string Search { get { return ResourceManager.GetString("Search", resourceCulture); } }
 
+        /// <summary>Looks up a localized string similar to All day.</summary>
+        internal static string AllDay { get { return ResourceManager.GetString("AllDay", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to All events.</summary>
+        internal static string AllEvents { get { return ResourceManager.GetString("AllEvents", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Current heat.</summary>
+        internal static string CurrentHeat { get { return ResourceManager.GetString("CurrentHeat", resourceCulture); } }
+
     }
 }
