@@ -31,10 +31,12 @@ namespace SelviVex.Tests
         public void HeatsBrowser_ListsHeatsOfTheDayAndReturnsThePickedOne()
         {
             string dir = DataTests.TempDir();
+            // A day of its own: WebClient caches the lists it was served.
+            DateTime start = DataTests.Start.AddDays(20);
             IHeatSheetRepository heats = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, new DataAccessContext(Path.Combine(dir, "HeatSheets")));
-            heats.SaveHeatSheet(DataTests.HeatSheet(401, DataTests.Start, 50));
-            heats.SaveHeatSheet(DataTests.HeatSheet(402, DataTests.Start.AddHours(1), 45));
-            heats.SaveHeatSheet(DataTests.HeatSheet(403, DataTests.Start.AddDays(3), 40));
+            heats.SaveHeatSheet(DataTests.HeatSheet(401, start, 50));
+            heats.SaveHeatSheet(DataTests.HeatSheet(402, start.AddHours(1), 45));
+            heats.SaveHeatSheet(DataTests.HeatSheet(403, start.AddDays(3), 40));
 
             int port = FreePort();
             using (global::WebServices.Store store = new global::WebServices.Store(dir))
@@ -46,14 +48,14 @@ namespace SelviVex.Tests
                 Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
 
                 MultiDayHeatsBrowser browser = dialog.Controls.OfType<MultiDayHeatsBrowser>().Single();
-                DateTime day = DataTests.Start.ToLocalTime().Date;
+                DateTime day = start.ToLocalTime().Date;
                 browser.ListHeats(day, day);
                 Assert.Equal(new[] { "402", "401" }, browser.Heats.Cast<ListViewItem>().Select(i => i.Text).ToArray());
 
                 browser.PickHeat(1);
                 Assert.True(dialog.HeatSelected);
                 Assert.Equal(401L, dialog.HeatHeader.HeatId);
-                Assert.Equal(DataTests.Start, dialog.HeatHeader.UtcStartTime.ToUniversalTime());
+                Assert.Equal(start, dialog.HeatHeader.UtcStartTime.ToUniversalTime());
             }
         }
 
@@ -65,20 +67,22 @@ namespace SelviVex.Tests
         public void HeatEventsFinder_BrowsesEventsOfTheCheckedTypes()
         {
             string dir = DataTests.TempDir();
+            // A day of its own: WebClient caches the lists it was served.
+            DateTime start = DataTests.Start.AddDays(30);
             int port = FreePort();
             using (global::WebServices.Store store = new global::WebServices.Store(dir))
             using (global::WebServices.Program.Start(port, store))
             {
                 var events = new global::WebServices.HeatEventsService(store);
-                events.AddEventV2((int)HeatEventType.CaveIn, 1, 501, DataTests.Start.AddMinutes(5), DataTests.Start.AddMinutes(6), "first", false);
-                events.AddEventV2((int)HeatEventType.CaveIn, 2, 501, DataTests.Start.AddMinutes(40), DataTests.Start.AddMinutes(41), "second", false);
-                events.AddEventV2((int)HeatEventType.Ncc, 3, 501, DataTests.Start.AddMinutes(20), DataTests.Start.AddMinutes(21), "other type", false);
+                events.AddEventV2((int)HeatEventType.CaveIn, 1, 501, start.AddMinutes(5), start.AddMinutes(6), "first", false);
+                events.AddEventV2((int)HeatEventType.CaveIn, 2, 501, start.AddMinutes(40), start.AddMinutes(41), "second", false);
+                events.AddEventV2((int)HeatEventType.Ncc, 3, 501, start.AddMinutes(20), start.AddMinutes(21), "other type", false);
                 ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
                 SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
                 Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
 
                 var checkedTypes = new System.Collections.Generic.List<string> { ((int)HeatEventType.CaveIn).ToString() };
-                using (HeatEventsFinder finder = new HeatEventsFinder(DataTests.Start.ToLocalTime(), DataTests.Start.AddHours(1).ToLocalTime(), checkedTypes))
+                using (HeatEventsFinder finder = new HeatEventsFinder(start.ToLocalTime(), start.AddHours(1).ToLocalTime(), checkedTypes))
                 {
                     finder.Show();
                     SearchHeatEvents search = All(finder).OfType<SearchHeatEvents>().Single();
@@ -93,6 +97,52 @@ namespace SelviVex.Tests
                     }
                     HeatEventsGroupBox row = All(finder).OfType<HeatEventsGroupBox>().Single();
                     Assert.Equal(new[] { "first", "second" }, row.HeatEvents.Select(e => e.Description).OrderBy(d => d).ToArray());
+                }
+            }
+        }
+
+        /// <summary>
+        /// BrowseHeatEventsCalendar: a heat picked on the calendar day shows its events from the web services, one row
+        /// per event type.
+        /// </summary>
+        [Fact]
+        public void BrowseHeatEventsCalendar_ShowsTheEventsOfThePickedHeatByType()
+        {
+            string dir = DataTests.TempDir();
+            // A day of its own: WebClient caches the lists it was served.
+            DateTime start = DataTests.Start.AddDays(10);
+            int port = FreePort();
+            IHeatSheetRepository heats = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, new DataAccessContext(Path.Combine(dir, "HeatSheets")));
+            heats.SaveHeatSheet(DataTests.HeatSheet(601, start, 50));
+            using (global::WebServices.Store store = new global::WebServices.Store(dir))
+            using (global::WebServices.Program.Start(port, store))
+            {
+                var events = new global::WebServices.HeatEventsService(store);
+                events.AddEventV2((int)HeatEventType.CaveIn, 1, 601, start.AddMinutes(5), start.AddMinutes(6), "a", false);
+                events.AddEventV2((int)HeatEventType.Ncc, 2, 601, start.AddMinutes(20), start.AddMinutes(21), "b", false);
+                events.AddEventV2((int)HeatEventType.CaveIn, 3, 601, start.AddMinutes(30), start.AddMinutes(31), "c", false);
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
+                Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
+
+                using (BrowseHeatEventsCalendar dialog = new BrowseHeatEventsCalendar())
+                {
+                    dialog.TypesOfEvents = new System.Collections.Generic.List<EventInfoType>(EventInfoType.GetTypes(null));
+                    dialog.Show();
+                    HeatEventsBrowserCalendar calendar = All(dialog).OfType<HeatEventsBrowserCalendar>().Single();
+                    calendar.DateSelected = start.ToLocalTime().Date;
+                    Assert.Equal(601L, calendar.Heats.Single().HeatId);
+
+                    calendar.PickHeat(0);
+                    DateTime until = DateTime.Now.AddSeconds(15);
+                    while (All(dialog).OfType<HeatEventsGroupBox>().Count() < 2 && DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    var rows = All(dialog).OfType<HeatEventsGroupBox>().ToDictionary(r => r.HeatEvents[0].Type, r => r.HeatEvents.Count);
+                    Assert.Equal(2, rows[HeatEventType.CaveIn]);
+                    Assert.Equal(1, rows[HeatEventType.Ncc]);
                 }
             }
         }
