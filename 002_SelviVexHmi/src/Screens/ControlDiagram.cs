@@ -282,20 +282,20 @@ namespace SelviVex.Hmi.Screens
         {
             if (!DesignMode)
             {
-                this.IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF;
+                this.IsLMF = HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC;
                 if (IsLMF)
                 {
                     UpdateLMF();
                 }
             }
-            // Only group boxes placed directly on the screen are switched to Mode2. Boxes nested
+            // Only group boxes placed directly on the screen are switched to Normal. Boxes nested
             // inside panels or other boxes keep their designer mode.
             foreach (Control c in Controls)
             {
                 CustomExpandableGroupBox gpb = c as CustomExpandableGroupBox;
                 if (gpb != null)
                 {
-                    gpb.Mode = gpbMode.Mode2;
+                    gpb.Mode = gpbMode.Normal;
                 }
             }
         }

@@ -14,8 +14,6 @@ using SelviVex.Hmi.Client;
 using NCalc;
 
 using Syncfusion.Grouping;
-using Syncfusion.Grid;
-using Syncfusion.Drawing;
 
 using ZedGraph;
 using System.ComponentModel;
