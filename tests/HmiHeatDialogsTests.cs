@@ -147,6 +147,43 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>LoadHeatSheet shows the heats of the day on its time line; clicking one returns it.</summary>
+        [Fact]
+        public void LoadHeatSheet_ReturnsTheHeatClickedOnTheTimeLine()
+        {
+            string dir = DataTests.TempDir();
+            // A day of its own: WebClient caches the lists it was served.
+            DateTime start = DataTests.Start.AddDays(40);
+            IHeatSheetRepository heats = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, new DataAccessContext(Path.Combine(dir, "HeatSheets")));
+            heats.SaveHeatSheet(DataTests.HeatSheet(701, start, 50));
+            heats.SaveHeatSheet(DataTests.HeatSheet(702, start.AddHours(1), 45));
+            int port = FreePort();
+            using (global::WebServices.Store store = new global::WebServices.Store(dir))
+            using (global::WebServices.Program.Start(port, store))
+            {
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
+                Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
+
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.GetType().Name == "LoadHeatSheet" && f.Visible);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    HeatTimeLine line = All(dialog).OfType<HeatTimeLine>().Single();
+                    line.DateSelected = start.ToLocalTime().Date;
+                    CheckBox heat = All(line).OfType<CheckBox>().Single(b => b.Text == "701");
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(heat, new object[] { EventArgs.Empty });
+                };
+                timer.Start();
+                LoadHeatSheetResult result = LoadHeatSheet.RequestHeatId();
+
+                Assert.Equal(DialogResult.OK, result.DialogResult);
+                Assert.Equal(701L, result.HeatSheetHeader.HeatId);
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> All(Control c)
         {
             foreach (Control child in c.Controls)
