@@ -1159,5 +1159,32 @@ namespace SelviVex.Hmi.Properties
         private static System.Drawing.Bitmap _refresh_16x16;
         /// <summary>Image refresh_16x16 (not in the tree: blank).</summary>
         internal static System.Drawing.Bitmap refresh_16x16 { get { return _refresh_16x16 ?? (_refresh_16x16 = new System.Drawing.Bitmap(16, 16)); } }
+        /// <summary>Looks up a localized string similar to Version description.</summary>
+        internal static string VersionDescription { get { return ResourceManager.GetString("VersionDescription", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Invalid version code..</summary>
+        internal static string InvalidVersionCode { get { return ResourceManager.GetString("InvalidVersionCode", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Start time.</summary>
+        internal static string StartTime { get { return ResourceManager.GetString("StartTime", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to End time.</summary>
+        internal static string EndTime { get { return ResourceManager.GetString("EndTime", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Browse.</summary>
+        internal static string Browse { get { return ResourceManager.GetString("Browse", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Search.</summary>
+        internal static string Search { get { return ResourceManager.GetString("Search", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to All day.</summary>
+        internal static string AllDay { get { return ResourceManager.GetString("AllDay", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to All events.</summary>
+        internal static string AllEvents { get { return ResourceManager.GetString("AllEvents", resourceCulture); } }
+
+        /// <summary>Looks up a localized string similar to Current heat.</summary>
+        internal static string CurrentHeat { get { return ResourceManager.GetString("CurrentHeat", resourceCulture); } }
+
     }
 }
