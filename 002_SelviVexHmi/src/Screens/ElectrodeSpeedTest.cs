@@ -50,9 +50,9 @@ namespace SelviVex.Hmi.Screens
         private int speedTestId = -1;
 
         // Control variables to check Analysis charts and when it should be uptated the show / hide
-        private Model.ElectrodeSpeedTestModel speedTestRunning = Model.ElectrodeSpeedTestModel.TestAnalysis;
-        private Model.ElectrodeSpeedTestModel speedTestAnalysis_1 = Model.ElectrodeSpeedTestModel.TestAnalysis;
-        private Model.ElectrodeSpeedTestModel speedTestAnalysis_2 = Model.ElectrodeSpeedTestModel.TestAnalysis;
+        private Kernel.Message.Composite speedTestRunning = Model.ElectrodeSpeedTestModel.TestAnalysis;
+        private Kernel.Message.Composite speedTestAnalysis_1 = Model.ElectrodeSpeedTestModel.TestAnalysis;
+        private Kernel.Message.Composite speedTestAnalysis_2 = Model.ElectrodeSpeedTestModel.TestAnalysis;
 
         private Dictionary<string, string> speedTestYAxisNames = new Dictionary<string, string>();
 
@@ -80,9 +80,9 @@ namespace SelviVex.Hmi.Screens
         private string gainT2ShaperType = "RZShaper";
 
         // Control variables to check Analysis charts and when it should be uptated the show / hide
-        private Model.ElectrodeSpeedTestModel gainTestRunning = Model.ElectrodeSpeedTestModel.TestAnalysis;
-        private Model.ElectrodeSpeedTestModel gainTestAnalysis_1 = Model.ElectrodeSpeedTestModel.TestAnalysis;
-        private Model.ElectrodeSpeedTestModel gainTestAnalysis_2 = Model.ElectrodeSpeedTestModel.TestAnalysis;
+        private Kernel.Message.Composite gainTestRunning = Model.ElectrodeSpeedTestModel.TestAnalysis;
+        private Kernel.Message.Composite gainTestAnalysis_1 = Model.ElectrodeSpeedTestModel.TestAnalysis;
+        private Kernel.Message.Composite gainTestAnalysis_2 = Model.ElectrodeSpeedTestModel.TestAnalysis;
 
         private Dictionary<string, string> gainTestYAxisNames = new Dictionary<string, string>();
 
@@ -92,9 +92,9 @@ namespace SelviVex.Hmi.Screens
         private int valveTestId = -1;
 
         // Control variables to check Analysis charts and when it should be uptated the show / hide
-        private Model.ElectrodeSpeedTestModel valveTestRunning = Model.ElectrodeSpeedTestModel.TestAnalysis;
-        private Model.ElectrodeSpeedTestModel valveTestAnalysis_1 = Model.ElectrodeSpeedTestModel.TestAnalysis;
-        private Model.ElectrodeSpeedTestModel valveTestAnalysis_2 = Model.ElectrodeSpeedTestModel.TestAnalysis;
+        private Kernel.Message.Composite valveTestRunning = Model.ElectrodeSpeedTestModel.TestAnalysis;
+        private Kernel.Message.Composite valveTestAnalysis_1 = Model.ElectrodeSpeedTestModel.TestAnalysis;
+        private Kernel.Message.Composite valveTestAnalysis_2 = Model.ElectrodeSpeedTestModel.TestAnalysis;
 
         private Dictionary<string, string> valveTestYAxisNames = new Dictionary<string, string>();
 
@@ -104,9 +104,9 @@ namespace SelviVex.Hmi.Screens
         private int fastRaiseTestId = -1;
 
         // Control variables to check Analysis charts and when it should be uptated the show / hide
-        private Model.ElectrodeSpeedTestModel fastRaiseTestRunning = Model.ElectrodeSpeedTestModel.TestAnalysis;
-        private Model.ElectrodeSpeedTestModel fastRaiseTestAnalysis_1 = Model.ElectrodeSpeedTestModel.TestAnalysis;
-        private Model.ElectrodeSpeedTestModel fastRaiseTestAnalysis_2 = Model.ElectrodeSpeedTestModel.TestAnalysis;
+        private Kernel.Message.Composite fastRaiseTestRunning = Model.ElectrodeSpeedTestModel.TestAnalysis;
+        private Kernel.Message.Composite fastRaiseTestAnalysis_1 = Model.ElectrodeSpeedTestModel.TestAnalysis;
+        private Kernel.Message.Composite fastRaiseTestAnalysis_2 = Model.ElectrodeSpeedTestModel.TestAnalysis;
 
         private Dictionary<string, string> fastRaiseTestYAxisNames = new Dictionary<string, string>();
 
