@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -11,6 +10,7 @@ using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using Xunit;
+using ZedGraph;
 using ToolBar = SelviVex.Hmi.Compounds.ToolBar;
 
 namespace SelviVex.Tests
@@ -116,6 +116,74 @@ namespace SelviVex.Tests
                 Assert.Contains("<Value>3</Value>", xml);
                 Assert.Contains("<Value>4</Value>", xml);
                 Assert.Contains("Type=\"Double\"", xml);
+            }
+        }
+        [Fact]
+        public void IntegralBlock_GraphDrawsEachStageFromTheProfile()
+        {
+            ModelManager.Instance.LoadPathInHMIModel("RegStatus.RegulationMode", 0);
+            using (var screen = new IntegralBlock())
+            {
+                screen.BindData();
+                screen.BindData();
+                var graph = Field<IntegralGraph>(screen, "integralGraph1");
+                ModelManager.Instance.SetValue("Edit.Integral.Profile1.Refine.ModeRZ.DB_P", 0.75);
+                graph.UpdateGraph();
+                GraphPane pane = graph.Controls.OfType<ZedGraphControl>().Single().GraphPane;
+                Assert.Equal(new[] { "BoreIn", "MeltDown", "Refine" }, pane.CurveList.Select(c => c.Label.Text).ToArray());
+                CurveItem refine = pane.CurveList["Refine"];
+                Assert.Contains(Enumerable.Range(0, refine.Points.Count), i => refine.Points[i].X == 0.75 && refine.Points[i].Y == 0);
+            }
+        }
+
+        [Fact]
+        public void GeneralSettings_MWhSourceChoiceReachesTheModel()
+        {
+            using (var screen = new GeneralSettings())
+            {
+                screen.BindData();
+                screen.BindData();
+                var primary = Field<RadioButton>(screen, "rdbPrimaryMeter");
+                primary.Checked = true;
+                Click(primary);
+                Assert.Equal((short)SelviVex.Model.MWSource.MeterPrimary,
+                    Convert.ToInt16(ModelManager.Instance.GetValue("Edit.GeneralSettings.Regulation.MWhSource")));
+            }
+        }
+        [Fact]
+        public void CommSetup_IOMapRowsFollowTheMapAndAnEditReachesTheModel()
+        {
+            using (var screen = new CommSetup())
+            {
+                screen.BindData();
+                var rows = Field<FlowLayoutPanel>(screen, "fpnlInputs").Controls.OfType<InputObject>().ToList();
+                Assert.Equal(Math.Min(12, ModelManager.Instance.GetIntValue("Edit.IOMapping.InputsMap.@Count")), rows.Count);
+                var words = rows[2].Controls.OfType<NumericInput>().Single(i => i.DataSourcePath.EndsWith("SequentialWords"));
+                Assert.Equal(22, words.IntValue);
+
+                EnterOnKeypad(words, "2", "4", "Enter");
+
+                Assert.Equal(24, ModelManager.Instance.GetIntValue("Edit.IOMapping.InputsMap.[Order=2].SequentialWords"));
+                Assert.Equal(ModelStatus.Unsaved, Field<ToolBar>(screen, "toolBarIOMap").Status);
+            }
+        }
+        [Fact]
+        public void CaveInSetUp_EditOfASavedProfileMarksItUnsaved()
+        {
+            foreach (string tap in new[] { "Furnace", "Reactor", "Substation" })
+                ModelManager.Instance.LoadPathInHMIModel("TapStatus." + tap + "TapActual", 1);
+            using (var screen = new CaveInSetUp())
+            {
+                screen.BindData();
+                screen.BindData();
+                ModelManager.Instance.SetValue("Edit.CaveIn.Profile1.Status", (int)ProfileStatus.Saved);
+                var offDelay = Field<NumericInput>(screen, "btnOffDelay");
+                Assert.Equal("Edit.CaveIn.Profile1.Settings.OffDelay", offDelay.DataSourcePath);
+
+                EnterOnKeypad(offDelay, "3", "Enter");
+
+                Assert.Equal(3.0, Convert.ToDouble(ModelManager.Instance.GetValue("Edit.CaveIn.Profile1.Settings.OffDelay")));
+                Assert.Equal(ProfileStatus.Unsaved, (ProfileStatus)ModelManager.Instance.GetIntValue("Edit.CaveIn.Profile1.Status"));
             }
         }
     }
