@@ -191,6 +191,9 @@ namespace SelviVex.Hmi.Properties
         internal static string ErrorPdfReportCreation { get { return ResourceManager.GetString("ErrorPdfReportCreation", resourceCulture); } }
 
         /// <summary>Looks up a localized string similar to Error pencil set not loaded..</summary>
+        /// <summary>Looks up a localized string similar to Delete this pencil set?.</summary>
+        internal static string DeletePencilSet { get { return ResourceManager.GetString("DeletePencilSet", resourceCulture); } }
+
         internal static string ErrorPencilSetNotLoaded { get { return ResourceManager.GetString("ErrorPencilSetNotLoaded", resourceCulture); } }
 
         /// <summary>Looks up a localized string similar to Error reading file..</summary>
