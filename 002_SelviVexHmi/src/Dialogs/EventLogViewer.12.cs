@@ -73,7 +73,7 @@ namespace SelviVex.Hmi.Dialogs
                 {
                     // Registered expressions plot as a single curve named by their Id. The Id
                     // serves both as the axis name and as curve1.
-                    selectedVar = new string[] { _ExpressionPackVarName[variable].Id, _ExpressionPackVarName[variable].Id };
+                    selectedVar = new string[] { _ExpressionPackVarName[variable].SerieName, _ExpressionPackVarName[variable].SerieName };
                 }
                 else
                 {

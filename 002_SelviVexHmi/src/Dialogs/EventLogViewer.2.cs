@@ -633,7 +633,7 @@ namespace SelviVex.Hmi.Dialogs
             // runs in the designer. Entries that fail to parse are skipped.
             foreach (string expression in ExpressionVarConfigList)
             {
-                ExpressionVarConfig exp = ExpressionVarConfig.Parse(expression);
+                ExpressionVarConfig exp = new ExpressionVarConfig(expression, true);
                 if (exp != null)
                 {
                     AddExpressionVarConfig(exp);

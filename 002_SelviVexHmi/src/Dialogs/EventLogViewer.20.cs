@@ -557,7 +557,7 @@ namespace SelviVex.Hmi.Dialogs
 
                     foreach (ExpressionVarConfig expVarConfig in expVarConfigList)
                     {
-                        _ExpressionPackVarName.Add(expVarConfig.Id, expVarConfig);
+                        _ExpressionPackVarName.Add(expVarConfig.SerieName, expVarConfig);
                     }
                 }
             }

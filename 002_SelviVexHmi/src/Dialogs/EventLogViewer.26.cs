@@ -475,7 +475,7 @@ namespace SelviVex.Hmi.Dialogs
                                 // info stays as it was.
                                 if (TwoSecondHeatSheetHelper.Instance.MoveToSpecificHeat(kbr.LongValue))
                                 {
-                                    this.btnHeatInfoHeatId.Text = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
+                                    this.btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
                                     this.dplyHeatInfoHeatId.Value = TwoSecondHeatSheetModel.Instance.HeatNumber;
                                     this.dplyHeatInfoHeatTime.Value = TwoSecondHeatSheetModel.Instance.HeatTime.ToString("0.00");
                                     this.dplyHeatInfoTimeStarted.Value = TimeClient.Instance.ToLocalTime(TwoSecondHeatSheetModel.Instance.HeatStartTime);
@@ -541,7 +541,7 @@ namespace SelviVex.Hmi.Dialogs
                         if (TwoSecondHeatSheetHelper.Instance.MoveToSpecificHeat(this.dplyHeatInfoHeatId.LongValue))
                         {
 
-                            this.btnHeatInfoHeatId.Text = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
+                            this.btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
                             this.dplyHeatInfoHeatId.Value = TwoSecondHeatSheetModel.Instance.HeatNumber;
                             this.dplyHeatInfoHeatTime.Value = TwoSecondHeatSheetModel.Instance.HeatTime.ToString("0.00");
                             this.dplyHeatInfoTimeStarted.Value = TimeClient.Instance.ToLocalTime(TwoSecondHeatSheetModel.Instance.HeatStartTime);

@@ -524,7 +524,7 @@ namespace SelviVex.Hmi.Dialogs
 			this.graphEvent.RulerDraged += new SelviVex.Widgets.Data.CustomZedGraph.RulerDragHandler(this.graphEvent_RulerDraged);
 			this.graphEvent.RulerEventCreated += new SelviVex.Widgets.CreateEventHandler(this.graphEvent_RulerEventCreated);
 			this.graphEvent.ContextMenuEvent += new ZedGraph.ZedGraphControl.ContextMenuBuilderEventHandler(this.graphEvent_ContextMenuEvent);
-			this.graphEvent.CursorValueEvent += new ZedGraph.ZedGraphControl.CursorValueEventHandler(this.graphEvent_CursorValueEvent);
+			this.graphEvent.CursorValueEvent += new ZedGraph.CursorValueEventHandler(this.graphEvent_CursorValueEvent);
             this.graphEvent.ZoomStackChanged += new EventHandler(graphEvent_ZoomStackChanged);
             this.graphEvent.DetachTimespan += new EventHandler(graphEvent_DetachTimespan);
             this.graphEvent.XYColorBlured += new EventHandler(graphEvent_XYColorBlured);

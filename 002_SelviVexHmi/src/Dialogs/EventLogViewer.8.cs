@@ -381,7 +381,7 @@ namespace SelviVex.Hmi.Dialogs
 			{
 				foreach (string def in definitions)
 				{
-					expressionInWebServer.Add(ExpressionVarConfig.Parse(def));
+					expressionInWebServer.Add(new ExpressionVarConfig(def, true));
 				}
 			}
 
@@ -474,14 +474,14 @@ namespace SelviVex.Hmi.Dialogs
 			{
 				foreach (ExpressionVarConfig varConfigInMemory in _expressionsInMemory)
 				{
-					if (varConfigInMemory.Id == varName) return true;
+					if (varConfigInMemory.SerieName == varName) return true;
 					// Here the first part of a composite name is checked against expression ids,
 					// unlike the pack check above, which ignores it.
 					if (varName.Contains(";"))
 					{
 						// case the var is a composition of multi data var or expression
 						string[] varParts = varName.Split(';');
-						if (varConfigInMemory.Id == varParts[0]) return true;
+						if (varConfigInMemory.SerieName == varParts[0]) return true;
 					}
 				}
 			}
@@ -521,9 +521,9 @@ namespace SelviVex.Hmi.Dialogs
 			// is reduced to its first part first.
 			foreach (ExpressionVarConfig varConfs in _expressionsInMemory)
 			{
-				if (varConfs.Id == varName)
+				if (varConfs.SerieName == varName)
 				{
-					return varConfs.Id;
+					return varConfs.SerieName;
 				}
 			}
 
@@ -531,7 +531,7 @@ namespace SelviVex.Hmi.Dialogs
 			List<ExpressionVarConfig> varValidatedWithRestored = new List<ExpressionVarConfig>();
 			foreach (ExpressionVarConfig varConfs in expressionInWebServer)
 			{
-				if (varConfs.Id.Contains(varName))
+				if (varConfs.SerieName.Contains(varName))
 				{
 					varValidatedWithRestored.Add(varConfs);
 				}
@@ -544,17 +544,17 @@ namespace SelviVex.Hmi.Dialogs
 			{
 				foreach (ExpressionVarConfig varConfs in varValidatedWithRestored)
 				{
-					varName = varName + string.Format(";{0}",varConfs.Id);
+					varName = varName + string.Format(";{0}",varConfs.SerieName);
 				}
 			}
 			foreach (ExpressionVarConfig varConfs in varValidatedWithRestored)
 			{
 				// Each match is added to the list and the dictionary together so the two stay in
 				// step.
-				if (!_ExpressionPackVarName.ContainsKey(varConfs.Id))
+				if (!_ExpressionPackVarName.ContainsKey(varConfs.SerieName))
 				{
 					_expressionsInMemory.Add(varConfs);
-					_ExpressionPackVarName.Add(varConfs.Id, varConfs);
+					_ExpressionPackVarName.Add(varConfs.SerieName, varConfs);
 				}
 			}
 			return varName;
@@ -761,11 +761,11 @@ namespace SelviVex.Hmi.Dialogs
 			}
 			// The dictionary entry is replaced so the latest config for an id wins, while the list
 			// gets each config at most once.
-			if (_ExpressionPackVarName.ContainsKey(varConfigs.Id))
+			if (_ExpressionPackVarName.ContainsKey(varConfigs.SerieName))
 			{
-				_ExpressionPackVarName.Remove(varConfigs.Id);
+				_ExpressionPackVarName.Remove(varConfigs.SerieName);
 			}
-			_ExpressionPackVarName.Add(varConfigs.Id, varConfigs);
+			_ExpressionPackVarName.Add(varConfigs.SerieName, varConfigs);
 		}
 
 		#endregion
