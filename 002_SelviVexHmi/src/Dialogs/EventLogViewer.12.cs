@@ -448,9 +448,9 @@ namespace SelviVex.Hmi.Dialogs
                                     // regulator phase. ThreePhase checks all three.
                                     if (_first)
                                     {
-                                        ckbPencilPh1.Checked = _info.Phase == RegulatorPhase.Phase1 || _info.Phase == RegulatorPhase.ThreePhase;
-                                        ckbPencilPh2.Checked = _info.Phase == RegulatorPhase.Phase2 || _info.Phase == RegulatorPhase.ThreePhase;
-                                        ckbPencilPh3.Checked = _info.Phase == RegulatorPhase.Phase3 || _info.Phase == RegulatorPhase.ThreePhase;
+                                        ckbPencilPh1.Checked = _info.Phase == RegulatorPhase.Phase1 || _info.Phase == RegulatorPhase.Undefined;
+                                        ckbPencilPh2.Checked = _info.Phase == RegulatorPhase.Phase2 || _info.Phase == RegulatorPhase.Undefined;
+                                        ckbPencilPh3.Checked = _info.Phase == RegulatorPhase.Phase3 || _info.Phase == RegulatorPhase.Undefined;
                                     }
                                     else
                                     {
@@ -465,9 +465,9 @@ namespace SelviVex.Hmi.Dialogs
                                         }
                                         else
                                         {
-                                            ckbPencilPh1.Checked = _info.Phase == RegulatorPhase.Phase1 || _info.Phase == RegulatorPhase.ThreePhase;
-                                            ckbPencilPh2.Checked = _info.Phase == RegulatorPhase.Phase2 || _info.Phase == RegulatorPhase.ThreePhase;
-                                            ckbPencilPh3.Checked = _info.Phase == RegulatorPhase.Phase3 || _info.Phase == RegulatorPhase.ThreePhase;
+                                            ckbPencilPh1.Checked = _info.Phase == RegulatorPhase.Phase1 || _info.Phase == RegulatorPhase.Undefined;
+                                            ckbPencilPh2.Checked = _info.Phase == RegulatorPhase.Phase2 || _info.Phase == RegulatorPhase.Undefined;
+                                            ckbPencilPh3.Checked = _info.Phase == RegulatorPhase.Phase3 || _info.Phase == RegulatorPhase.Undefined;
                                         }
                                     }
                                 }

@@ -159,7 +159,7 @@ namespace SelviVex.Hmi.Dialogs
         /// </summary>
         private void CheckXAxisAvailable()
         {
-            if (_mode == ChartType.Line)
+            if (_mode == ChartType.Trend)
             {
                 if (!graphEvent.ContainsSerie(EventLogViewer.TimestampsSerieName)) //Searching for TimeStamp
                 {
@@ -354,7 +354,7 @@ namespace SelviVex.Hmi.Dialogs
                     // matched by radio text, not tag.
                     if (this._threePhaseView & rdb.Text == rdbPencil1Ph2.Text)//Phase 2
                     {
-                        if (_mode == ChartType.Line)
+                        if (_mode == ChartType.Trend)
                         {
                             if (rdb.Checked)
                             {
@@ -381,7 +381,7 @@ namespace SelviVex.Hmi.Dialogs
                     }
                     else if (this._threePhaseView & rdb.Text == rdbPencil1Ph3.Text)//Phase 3
                     {
-                        if (_mode == ChartType.Line)
+                        if (_mode == ChartType.Trend)
                         {
                             if (rdb.Checked)
                             {

@@ -158,7 +158,7 @@ namespace SelviVex.Hmi.Dialogs
 
                             // The frequency filter is applied only in DiagramTime mode. In other
                             // modes the chart's filter value is left as it was.
-                            if (_mode == ChartType.DiagramTime)
+                            if (_mode == ChartType.Trend)
                             {
                                 graphEvent.YAxisFreqFilter = _scalePencil1.FreqFilter;
                             }
@@ -171,7 +171,7 @@ namespace SelviVex.Hmi.Dialogs
                                 graphEvent.YAxisScaleMaxSec1 = _scalePencil1.MaxValue;
                                 graphEvent.YAxisScaleAutoSec1 = _scalePencil1.Auto;
 
-                                if (_mode == ChartType.DiagramTime)
+                                if (_mode == ChartType.Trend)
                                 {
                                     graphEvent.YAxisFreqFilterSec1 = _scalePencil1.FreqFilter;
                                 }
@@ -180,7 +180,7 @@ namespace SelviVex.Hmi.Dialogs
                                 graphEvent.YAxisScaleMaxSec2 = _scalePencil1.MaxValue;
                                 graphEvent.YAxisScaleAutoSec2 = _scalePencil1.Auto;
 
-                                if (_mode == ChartType.DiagramTime)
+                                if (_mode == ChartType.Trend)
                                 {
                                     graphEvent.YAxisFreqFilterSec2 = _scalePencil1.FreqFilter;
                                 }
@@ -205,7 +205,7 @@ namespace SelviVex.Hmi.Dialogs
                             graphEvent.YAxis2ScaleMin = _scalePencil2.MinValue;
                             graphEvent.YAxis2ScaleAuto = _scalePencil2.Auto;
 
-                            if (_mode == ChartType.DiagramTime)
+                            if (_mode == ChartType.Trend)
                             {
                                 graphEvent.YAxis2FreqFilter = _scalePencil2.FreqFilter;
                             }
@@ -216,7 +216,7 @@ namespace SelviVex.Hmi.Dialogs
                                 graphEvent.YAxis2ScaleMaxSec1 = _scalePencil2.MaxValue;
                                 graphEvent.YAxis2ScaleAutoSec1 = _scalePencil2.Auto;
 
-                                if (_mode == ChartType.DiagramTime)
+                                if (_mode == ChartType.Trend)
                                 {
                                     graphEvent.YAxis2FreqFilterSec1 = _scalePencil2.FreqFilter;
                                 }
@@ -225,7 +225,7 @@ namespace SelviVex.Hmi.Dialogs
                                 graphEvent.YAxis2ScaleMaxSec2 = _scalePencil2.MaxValue;
                                 graphEvent.YAxis2ScaleAutoSec2 = _scalePencil2.Auto;
 
-                                if (_mode == ChartType.DiagramTime)
+                                if (_mode == ChartType.Trend)
                                 {
                                     graphEvent.YAxis2FreqFilterSec2 = _scalePencil2.FreqFilter;
                                 }
@@ -274,7 +274,7 @@ namespace SelviVex.Hmi.Dialogs
                             graphEvent.Y2AxisScaleMin = _scalePencil3.MinValue;
                             graphEvent.Y2AxisScaleAuto = _scalePencil3.Auto;
 
-                            if (_mode == ChartType.DiagramTime)
+                            if (_mode == ChartType.Trend)
                             {
                                 graphEvent.Y2AxisFreqFilter = _scalePencil3.FreqFilter;
                             }
@@ -285,7 +285,7 @@ namespace SelviVex.Hmi.Dialogs
                                 graphEvent.Y2AxisScaleMaxSec1 = _scalePencil3.MaxValue;
                                 graphEvent.Y2AxisScaleAutoSec1 = _scalePencil3.Auto;
 
-                                if (_mode == ChartType.DiagramTime)
+                                if (_mode == ChartType.Trend)
                                 {
                                     graphEvent.Y2AxisFreqFilterSec1 = _scalePencil3.FreqFilter;
                                 }
@@ -293,7 +293,7 @@ namespace SelviVex.Hmi.Dialogs
                                 graphEvent.Y2AxisScaleMaxSec2 = _scalePencil3.MaxValue;
                                 graphEvent.Y2AxisScaleAutoSec2 = _scalePencil3.Auto;
 
-                                if (_mode == ChartType.DiagramTime)
+                                if (_mode == ChartType.Trend)
                                 {
                                     graphEvent.Y2AxisFreqFilterSec2 = _scalePencil3.FreqFilter;
                                 }
@@ -311,7 +311,7 @@ namespace SelviVex.Hmi.Dialogs
                         graphEvent.Y2Axis2ScaleMin = _scalePencil4.MinValue;
                         graphEvent.Y2Axis2ScaleAuto = _scalePencil4.Auto;
 
-                        if (_mode == ChartType.DiagramTime)
+                        if (_mode == ChartType.Trend)
                         {
                             graphEvent.Y2Axis2FreqFilter = _scalePencil4.FreqFilter;
                         }
@@ -322,7 +322,7 @@ namespace SelviVex.Hmi.Dialogs
                             graphEvent.Y2Axis2ScaleMaxSec1 = _scalePencil4.MaxValue;
                             graphEvent.Y2Axis2ScaleAutoSec1 = _scalePencil4.Auto;
 
-                            if (_mode == ChartType.DiagramTime)
+                            if (_mode == ChartType.Trend)
                             {
                                 graphEvent.Y2Axis2FreqFilterSec1 = _scalePencil4.FreqFilter;
                             }
@@ -330,7 +330,7 @@ namespace SelviVex.Hmi.Dialogs
                             graphEvent.Y2Axis2ScaleMaxSec2 = _scalePencil4.MaxValue;
                             graphEvent.Y2Axis2ScaleAutoSec2 = _scalePencil4.Auto;
 
-                            if (_mode == ChartType.DiagramTime)
+                            if (_mode == ChartType.Trend)
                             {
                                 graphEvent.Y2Axis2FreqFilterSec2 = _scalePencil4.FreqFilter;
                             }

@@ -366,7 +366,7 @@ namespace SelviVex.Hmi.Dialogs
           
               if(_chartModelType == ChartModelType.LogPackage)
               {
-          graphEvent.XAxisType =  AxisType.Normal;
+          graphEvent.XAxisType =  AxisType.Linear;
           graphEvent.XTickValuesFormat = "0.####";
           
               }
@@ -389,7 +389,7 @@ namespace SelviVex.Hmi.Dialogs
           tsSerie = _chartingModel.TimeStampSerie;
           graphEvent.XAxisName = string.Empty;
           
-          graphEvent.CurvesRendering = CurvesRendering.Split;
+          graphEvent.CurvesRendering = CurvesRendering.Line;
           
           graphEvent.AddSerie(tsSerie);
           graphEvent.SetXAxisSerieRef(new string[]{tsSerie.Name});

@@ -450,7 +450,7 @@ namespace SelviVex.Hmi.Dialogs
 
                 // Filtering applies only to charts that plot points against an X value, not to
                 // trends.
-                chbFiltering.Visible = (_mode == ChartType.Scatter || _mode == ChartType.XYBar || _mode == ChartType.XYColor);
+                chbFiltering.Visible = (_mode == ChartType.Scatter || _mode == ChartType.Histogram || _mode == ChartType.XYColor);
 
                 // The handler is added here, on every Load that is not in design mode.
                 ScreenManager.Instance.UserRoleChanged += this.ScreenManager_UserRoleChanged;
@@ -578,13 +578,13 @@ namespace SelviVex.Hmi.Dialogs
                 {
                     switch (_defaultRendering)
                     {
-                        case (CurvesRendering.None):
+                        case (CurvesRendering.Line):
                             rdbLine.Checked = true;
                             break;
-                        case (CurvesRendering.Symbol):
+                        case (CurvesRendering.Symbols):
                             rdbSymbol.Checked = true;
                             break;
-                        case (CurvesRendering.Both):
+                        case (CurvesRendering.LineAndSymbols):
                             rdbSymbolBoth.Checked = true;
                             break;
                     }

@@ -125,7 +125,7 @@ namespace SelviVex.Hmi.Dialogs
             // the rendering and X axis type below.
             Widgets.Data.Serie timeStampSerieHeat = TwoSecondHeatSheetModel.Instance.TimeStampSerie;
             graphEvent.XAxisName = string.Empty;
-            graphEvent.CurvesRendering = Widgets.Data.CurvesRendering.XY;
+            graphEvent.CurvesRendering = Widgets.Data.CurvesRendering.Line;
             graphEvent.AddSerie(timeStampSerieHeat);
             graphEvent.SetXAxisSerieRef(new[] { timeStampSerieHeat.Name });
             graphEvent.XAxisScaleAuto = true;
@@ -141,14 +141,14 @@ namespace SelviVex.Hmi.Dialogs
             SelectVariable("None", 4);
             if (_mode == ChartType.Scatter || _mode == ChartType.XYColor)
             {
-                graphEvent.CurvesRendering = Widgets.Data.CurvesRendering.None;
-                graphEvent.XAxisType = Widgets.Data.AxisType.LINEAR;
+                graphEvent.CurvesRendering = Widgets.Data.CurvesRendering.Symbols;
+                graphEvent.XAxisType = Widgets.Data.AxisType.Linear;
                 graphEvent.XTickValuesFormat = "0.###";
             }
             else if (_mode == ChartType.Histogram)
             {
                 graphEvent.CurvesRendering = Widgets.Data.CurvesRendering.Histogram;
-                graphEvent.XAxisType = Widgets.Data.AxisType.LINEAR;
+                graphEvent.XAxisType = Widgets.Data.AxisType.Linear;
                 graphEvent.XTickValuesFormat = "0.0";
             }
 

@@ -404,7 +404,7 @@ namespace SelviVex.Hmi.Dialogs
 	                }
 	                // The rendering follows the radio buttons; Both is checked first, then Points,
 	                // and Lines is the default.
-	                graphEvent.UpdateCurvesRendering(rdbSymbolBoth.Checked ? CurvesRendering.Both : rdbSymbol.Checked ? CurvesRendering.Points : CurvesRendering.Lines, SymbolType.Circle, 6);
+	                graphEvent.UpdateCurvesRendering(rdbSymbolBoth.Checked ? CurvesRendering.LineAndSymbols : rdbSymbol.Checked ? CurvesRendering.Symbols : CurvesRendering.Line, SymbolType.Circle, 6);
 		            graphEvent.UpdateView(false);
             	}
             }
@@ -460,7 +460,7 @@ namespace SelviVex.Hmi.Dialogs
 
                     graphEvent.RightAutoScroll = false;
                     graphEvent.XAxisScaleAuto = true;
-                    graphEvent.XAxisType = SelviVex.Widgets.Data.AxisType.TimeSpan;
+                    graphEvent.XAxisType = SelviVex.Widgets.Data.AxisType.Date;
                     graphEvent.XTickValuesFormat = "yyyy-MM-dd\nhh:mm:ss tt";
                     graphEvent.UpdateView(true);
                     MessagePopup.Show(Messages.NoAvailableData);
@@ -473,7 +473,7 @@ namespace SelviVex.Hmi.Dialogs
             graphEvent.SetXAxisSerieRef(((HeatSheetManager)(object)_chartingModel).TimeStampSerie.Name);
             graphEvent.RightAutoScroll = false;
             graphEvent.XAxisScaleAuto = true;
-            graphEvent.XAxisType = SelviVex.Widgets.Data.AxisType.TimeSpan;
+            graphEvent.XAxisType = SelviVex.Widgets.Data.AxisType.Date;
             graphEvent.XTickValuesFormat = "yyyy-MM-dd\nhh:mm:ss tt";
             graphEvent.YAxisName = graphEvent.Y2AxisName = graphEvent.YAxis2Name = graphEvent.Y2Axis2Name = string.Empty;
 

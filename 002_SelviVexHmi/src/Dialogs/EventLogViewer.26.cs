@@ -43,7 +43,7 @@ namespace SelviVex.Hmi.Dialogs
         private void rdbDisplayChart_CheckedChanged(object sender, EventArgs e)
         {
             // Both wins over Symbol, and Curve is the default.
-            graphEvent.UpdateCurvesRendering((rdbSymbolBoth.Checked ? CurvesRendering.Both : (rdbSymbol.Checked ? CurvesRendering.Symbol : CurvesRendering.Curve)), ZedGraph.SymbolType.Circle, 6);
+            graphEvent.UpdateCurvesRendering((rdbSymbolBoth.Checked ? CurvesRendering.LineAndSymbols : (rdbSymbol.Checked ? CurvesRendering.Symbols : CurvesRendering.Line)), ZedGraph.SymbolType.Circle, 6);
             graphEvent.UpdateView(false);
         }
 

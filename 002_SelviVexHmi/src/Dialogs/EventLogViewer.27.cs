@@ -52,26 +52,26 @@ namespace SelviVex.Hmi.Dialogs
 
                 #region Retrieve Values from Essencial Variables
 
-                HeatStage heatStage = HeatStage.Null;
-                // A missing stage key counts as 0, which maps to HeatStage.Null, the same as any
+                HeatStage heatStage = HeatStage.None;
+                // A missing stage key counts as 0, which maps to HeatStage.None, the same as any
                 // unknown code (e.g. 7).
                 int heatStageInt = Convert.ToInt32(retrievedVariables.ContainsKey("RegStatus.HeatStage") ? retrievedVariables["RegStatus.HeatStage"] : 0);
                 switch (heatStageInt)
                 {
                     case 0:
-                        heatStage = HeatStage.Null;
+                        heatStage = HeatStage.None;
                         break;
                     case 1:
-                        heatStage = HeatStage.Charging;
+                        heatStage = HeatStage.Bore;
                         break;
                     case 2:
-                        heatStage = HeatStage.Refining;
+                        heatStage = HeatStage.Melt;
                         break;
                     case 3:
-                        heatStage = HeatStage.Reducing;
+                        heatStage = HeatStage.Refine;
                         break;
                     default:
-                        heatStage = HeatStage.Null;
+                        heatStage = HeatStage.None;
                         break;
                 }
                 dplyStage.Value = heatStage.ToString();

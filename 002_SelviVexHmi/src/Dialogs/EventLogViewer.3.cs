@@ -816,7 +816,7 @@ namespace SelviVex.Hmi.Dialogs
                     graphEvent.UpdateView(); // CRITICAL SCATTER FOR HEAT!!
                 }
 
-                else if (_mode == ChartType.Normal)
+                else if (_mode == ChartType.Trend)
                 {
                     // Event rulers are cleared above for every mode and are recreated only in
                     // Normal mode.

@@ -358,7 +358,7 @@ namespace SelviVex.Hmi.Dialogs
       resources.ApplyResources((object)this.dplyHeatInfoHeatId, "dplyHeatInfoHeatId");
       this.dplyHeatInfoHeatId.MaxValue = "1000000000";
       ((System.Windows.Forms.Control)this.dplyHeatInfoHeatId).Name = "dplyHeatInfoHeatId";
-      this.dplyHeatInfoHeatId.NumericType = SelviVex.Widgets.Data.NumericType.SIGNEDINT;
+      this.dplyHeatInfoHeatId.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
       this.dplyHeatInfoHeatId.ValueChangedUI += new System.EventHandler(this.dplyHeatInfoHeatId_ValueChangedUI);
       resources.ApplyResources((object)this.label6, "label6");
       this.label6.BackColor = System.Drawing.Color.Transparent;

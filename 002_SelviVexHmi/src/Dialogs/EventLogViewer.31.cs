@@ -352,9 +352,9 @@ namespace SelviVex.Hmi.Dialogs
 						{
 							if (this._first)
 							{
-								ckbPencilPh1.Checked = this._info.Phase == RegulatorPhase.PhaseA || this._info.Phase == RegulatorPhase.All;
-								ckbPencilPh2.Checked = this._info.Phase == RegulatorPhase.PhaseB || this._info.Phase == RegulatorPhase.All;
-								ckbPencilPh3.Checked = this._info.Phase == RegulatorPhase.PhaseC || this._info.Phase == RegulatorPhase.All;
+								ckbPencilPh1.Checked = this._info.Phase == RegulatorPhase.Phase1 || this._info.Phase == RegulatorPhase.Undefined;
+								ckbPencilPh2.Checked = this._info.Phase == RegulatorPhase.Phase2 || this._info.Phase == RegulatorPhase.Undefined;
+								ckbPencilPh3.Checked = this._info.Phase == RegulatorPhase.Phase3 || this._info.Phase == RegulatorPhase.Undefined;
 							}
 							else if (row1 || row2 || row3 || row4)
 							{
@@ -365,9 +365,9 @@ namespace SelviVex.Hmi.Dialogs
 							}
 							else
 							{
-								ckbPencilPh1.Checked = this._info.Phase == RegulatorPhase.PhaseA || this._info.Phase == RegulatorPhase.All;
-								ckbPencilPh2.Checked = this._info.Phase == RegulatorPhase.PhaseB || this._info.Phase == RegulatorPhase.All;
-								ckbPencilPh3.Checked = this._info.Phase == RegulatorPhase.PhaseC || this._info.Phase == RegulatorPhase.All;
+								ckbPencilPh1.Checked = this._info.Phase == RegulatorPhase.Phase1 || this._info.Phase == RegulatorPhase.Undefined;
+								ckbPencilPh2.Checked = this._info.Phase == RegulatorPhase.Phase2 || this._info.Phase == RegulatorPhase.Undefined;
+								ckbPencilPh3.Checked = this._info.Phase == RegulatorPhase.Phase3 || this._info.Phase == RegulatorPhase.Undefined;
 							}
 						}
 					}

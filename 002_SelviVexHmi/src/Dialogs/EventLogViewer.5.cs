@@ -791,13 +791,13 @@ namespace SelviVex.Hmi.Dialogs
 				// Rendering is Line if the line option is checked, otherwise Symbol if that is
 				// checked, otherwise LineAndSymbol.
 				log = new EventLogViewer(hsmanager, ChartModelType.HeatData, new []{ _scalePencil1.Variable, _scalePencil2.Variable, _scalePencil3.Variable , _scalePencil4.Variable },
-										 cfgs, true, rdbLine.Checked ? CurvesRendering.Line : rdbSymbol.Checked ? CurvesRendering.Symbol : CurvesRendering.LineAndSymbol, true, _checkedListStatus, chartButtonSelected, yAxis );
+										 cfgs, true, rdbLine.Checked ? CurvesRendering.Line : rdbSymbol.Checked ? CurvesRendering.Symbols : CurvesRendering.LineAndSymbols, true, _checkedListStatus, chartButtonSelected, yAxis );
 				log.HeatSheet = HeatSheet;
 			}
 			else
 			{
 				log = new EventLogViewer(memoryModel, ChartModelType.TemporalNoBuffer, new []{ _scalePencil1.Variable, _scalePencil2.Variable, _scalePencil3.Variable , _scalePencil4.Variable }, cfgs, true,
-					rdbLine.Checked ? CurvesRendering.Line : rdbSymbol.Checked ? CurvesRendering.Symbol : CurvesRendering.LineAndSymbol,
+					rdbLine.Checked ? CurvesRendering.Line : rdbSymbol.Checked ? CurvesRendering.Symbols : CurvesRendering.LineAndSymbols,
 					false, _checkedListStatus);
 			}
 

@@ -135,7 +135,7 @@ namespace SelviVex.Hmi.Dialogs
 
             // The axis format is only changed in Detailed mode. In other modes the format stays as
             // it was before.
-            if (_mode == ChartType.Detailed)
+            if (_mode == ChartType.Trend)
             {
                 if (graphEvent.Zoomed)
                 {

@@ -196,8 +196,8 @@ namespace SelviVex.Hmi.Dialogs
                     _mode = ChartType.Scatter;
 
                     graphEvent.RemoveZAxisSerieRef();
-                    graphEvent.CurvesRendering = CurvesRendering.Symbol;
-                    graphEvent.XAxisType = AxisType.Double;
+                    graphEvent.CurvesRendering = CurvesRendering.Symbols;
+                    graphEvent.XAxisType = AxisType.Linear;
                     graphEvent.XTickValuesFormat = "0.###";
                     btnShowEvents.Visible = btnRemoveEventsMarkers.Visible = _chartModelType == ChartModelType.XCPDynamic ||
                                                                              _chartModelType == ChartModelType.XCPStaticDataProcessing ||
@@ -301,7 +301,7 @@ namespace SelviVex.Hmi.Dialogs
                     graphEvent.RemoveZAxisSerieRef();
                     graphEvent.XAxisName = string.Empty;
                     graphEvent.CurvesRendering = CurvesRendering.Line;
-                    graphEvent.XAxisType = AxisType.DateTime;
+                    graphEvent.XAxisType = AxisType.Date;
                     // The default X axis is time. Harmonic logs use a numeric X instead, and
                     // XCPStaticCurrent adds the date to the tick label.
                     graphEvent.XTickValuesFormat = CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
@@ -310,7 +310,7 @@ namespace SelviVex.Hmi.Dialogs
                     
                     if (_chartModelType == ChartModelType.DigitarHarmonic)
                     {
-                        graphEvent.XAxisType = AxisType.Double;
+                        graphEvent.XAxisType = AxisType.Linear;
                         graphEvent.XTickValuesFormat = "0.####";
                     }
                     else if (_chartModelType == ChartModelType.XCPStaticCurrent)
@@ -323,8 +323,8 @@ namespace SelviVex.Hmi.Dialogs
                         // XCPStaticCurrent keeps the symbol style chosen by the radio buttons:
                         // symbol and line, symbol only, or line. The symbols are circles of size
                         // 6.
-                        graphEvent.UpdateCurvesRendering(rdbSymbolBoth.Checked ? CurvesRendering.Symbol_n_Line :
-                                                        rdbSymbol.Checked ? CurvesRendering.Symbol :
+                        graphEvent.UpdateCurvesRendering(rdbSymbolBoth.Checked ? CurvesRendering.LineAndSymbols :
+                                                        rdbSymbol.Checked ? CurvesRendering.Symbols :
                                                         CurvesRendering.Line,
                             SymbolType.Circle, 6);
                     }
@@ -392,8 +392,8 @@ namespace SelviVex.Hmi.Dialogs
 
                     graphEvent.RemoveZAxisSerieRef();
                     graphEvent.XAxisName = string.Empty;
-                    graphEvent.CurvesRendering = CurvesRendering.Symbol_n_Line;
-                    graphEvent.XAxisType = AxisType.Double;
+                    graphEvent.CurvesRendering = CurvesRendering.LineAndSymbols;
+                    graphEvent.XAxisType = AxisType.Linear;
                     graphEvent.XTickValuesFormat = "0.0";
                     graphEvent.XAxisScaleAuto = true;
 
@@ -463,8 +463,8 @@ namespace SelviVex.Hmi.Dialogs
 
                     _mode = ChartType.XYColor;
 
-                    graphEvent.CurvesRendering = CurvesRendering.ColorSymbol;
-                    graphEvent.XAxisType = AxisType.Double;
+                    graphEvent.CurvesRendering = CurvesRendering.SymbolsZValue;
+                    graphEvent.XAxisType = AxisType.Linear;
                     graphEvent.XTickValuesFormat = "0.###";
                     pnlMarkerType2.Visible = true;
                     btnZoomH.Enabled = btnZoomV.Enabled = cmbClickAction.Enabled = false;

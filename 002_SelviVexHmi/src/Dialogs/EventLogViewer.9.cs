@@ -451,7 +451,7 @@ namespace SelviVex.Hmi.Dialogs
                     pencil.AdditionalData.Phase2 = false;
                     pencil.AdditionalData.Phase3 = true;
                     break;
-                  case SelviVex.Model.RegulatorPhase.Uniphase:
+                  case SelviVex.Model.RegulatorPhase.Undefined:
                     pencil.AdditionalData.Phase1 = true;
                     pencil.AdditionalData.Phase2 = true;
                     pencil.AdditionalData.Phase3 = true;
@@ -479,7 +479,7 @@ namespace SelviVex.Hmi.Dialogs
               // new start lies before the visible minimum, the window is anchored to the span end.
               // Otherwise it starts at the new start. Example: with a 10 min zoom and a span
               // ending at 09:00, the window becomes 08:50 to 09:00.
-              if (this._mode == ChartType.Evolutive)
+              if (this._mode == ChartType.Trend)
               {
                 double xMin = this.graphEvent.XAxisScaleMin;
                 double xMax = this.graphEvent.XAxisScaleMax;

@@ -182,7 +182,7 @@ namespace SelviVex.Hmi.Dialogs
         }
 
         public EventLogViewer(IChartModel model, ChartModelType type, string[] selectedVariables, PencilConfig[] pencilSets, bool deatachChart)
-            : this(model, type, selectedVariables, pencilSets, deatachChart, SelviVex.Widgets.Data.CurvesRendering.None, null)
+            : this(model, type, selectedVariables, pencilSets, deatachChart, SelviVex.Widgets.Data.CurvesRendering.Line, null)
         {
         }
 
@@ -233,7 +233,7 @@ namespace SelviVex.Hmi.Dialogs
 
             // Placeholder event with TypeId 0. Until a real event is loaded, the VarPn properties
             // therefore use the _varsAutoLower defaults.
-            _info = new EventInfo(0, RegulatorPhase.NotSelected, HeatEventType.Unknown, DateTime.Now, DateTime.Now, "", 0, "");
+            _info = new EventInfo(0, RegulatorPhase.Undefined, HeatEventType.Unknown, DateTime.Now, DateTime.Now, "", 0, "");
             _eventsList = new List<EventInfo>();
 
             graphEvent.SamplingFreq = _chartingModel.SamplingFreq;
@@ -248,7 +248,7 @@ namespace SelviVex.Hmi.Dialogs
             Serie timeSerie = _chartingModel.TimeStampSerie;
             graphEvent.XAxisScaleAuto = true;
             graphEvent.XAxisName = string.Empty;
-            graphEvent.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.None;
+            graphEvent.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.Line;
             _defaultRendering = defaultRendering;
 
             string longDatePattern = CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
@@ -273,7 +273,7 @@ namespace SelviVex.Hmi.Dialogs
                     // the last branch can change the format.
                     if (_chartModelType == ChartModelType.WaveRecord)
                     {
-                        graphEvent.XAxisType = AxisType.Elaspsed;
+                        graphEvent.XAxisType = AxisType.Linear;
                         graphEvent.XTickValuesFormat = "0.####";
                     }
                     else if (_chartModelType == ChartModelType.TimeLogWindow)
@@ -333,7 +333,7 @@ namespace SelviVex.Hmi.Dialogs
                     graphEvent.XTickValuesFormat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
                     if (_chartModelType == ChartModelType.WaveRecord)
                     {
-                        graphEvent.XAxisType = AxisType.Elaspsed;
+                        graphEvent.XAxisType = AxisType.Linear;
                         graphEvent.XTickValuesFormat = "0.####";
                     }
                     else if (_chartModelType == ChartModelType.TimeLogWindow)
@@ -355,7 +355,7 @@ namespace SelviVex.Hmi.Dialogs
                     graphEvent.XTickValuesFormat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
                     if (_chartModelType == ChartModelType.WaveRecord)
                     {
-                        graphEvent.XAxisType = AxisType.Elaspsed;
+                        graphEvent.XAxisType = AxisType.Linear;
                         graphEvent.XTickValuesFormat = "0.####";
                     }
                     else if (_chartModelType == ChartModelType.TimeLogWindow)
