@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using Kernel.Message;
 using SelviVex.Hmi.Common;
 using SelviVex.Hmi.Properties;
 using SelviVex.LogPackage;

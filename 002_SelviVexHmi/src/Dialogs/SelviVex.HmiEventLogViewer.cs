@@ -112,7 +112,7 @@ namespace SelviVex.Hmi.Dialogs
                             toolTipText += Util.ToLocalTime(info.StartTime).ToString("h:mm:ss.fff tt") + System.Environment.NewLine;
                         }
 
-                        if (info.Phase != RegulatorPhase.Unknown)
+                        if (info.Phase != RegulatorPhase.Undefined)
                         {
                             toolTipText += "Phase " + (int)info.Phase + System.Environment.NewLine;
                         }
@@ -127,22 +127,22 @@ namespace SelviVex.Hmi.Dialogs
                         {
                             switch (info.Phase)
                             {
-                                case RegulatorPhase.PhaseA:
+                                case RegulatorPhase.Phase1:
                                     {
                                         rul_ = ((Axis)graphEvent.MasterPane[0].XAxis).Scale.Rulers;
                                         break;
                                     }
-                                case RegulatorPhase.PhaseB:
+                                case RegulatorPhase.Phase2:
                                     {
                                         rul_ = ((Axis)graphEvent.MasterPane[1].XAxis).Scale.Rulers;
                                         break;
                                     }
-                                case RegulatorPhase.PhaseC:
+                                case RegulatorPhase.Phase3:
                                     {
                                         rul_ = ((Axis)graphEvent.MasterPane[2].XAxis).Scale.Rulers;
                                         break;
                                     }
-                                case RegulatorPhase.Unknown:
+                                case RegulatorPhase.Undefined:
                                     {
                                         rul_ = ((Axis)graphEvent.MasterPane[0].XAxis).Scale.Rulers;
                                         break;
@@ -332,7 +332,7 @@ namespace SelviVex.Hmi.Dialogs
                         toolTipText2 += Util.ToLocalTime(item.StartTime).ToString("h:mm:ss.fff tt") + System.Environment.NewLine;
                     }
 
-                    if (item.Phase != RegulatorPhase.Unknown)
+                    if (item.Phase != RegulatorPhase.Undefined)
                         toolTipText2 += "Phase " + (int)item.Phase + System.Environment.NewLine;
 
                     toolTipText2 += "Duration: " + heatEventDuration2 + System.Environment.NewLine;
@@ -584,7 +584,7 @@ namespace SelviVex.Hmi.Dialogs
 
                     _timeSpanIni = _timeSpanEnd = _timeStampRequest = _timeInScreenStart = _timeInScreenEnd = _info.StartTime;
 
-                    dplyEventHeatId.Value = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, _info.HeatId);
+                    dplyEventHeatId.Value = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, _info.HeatId);
                     dplyEventHeat.Value = _info.HeatId;
                     if (!String.IsNullOrEmpty(_info.Description.Trim()))
                     {
