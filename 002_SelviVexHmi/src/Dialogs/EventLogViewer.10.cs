@@ -360,7 +360,7 @@ namespace SelviVex.Hmi.Dialogs
                   {
                      t = br.ReadDouble();
 
-                     dt = Util.JulianDayToDateTime(t, false);
+                     dt = SelviVex.Hmi.Util.JulianDayToDateTime(t, false);
 
                      if (first)
                      {
@@ -437,11 +437,11 @@ namespace SelviVex.Hmi.Dialogs
                            }
                            else if (col.Name.Contains("External"))
                            {
-                              value /= Util.ExtModeDivisor(mode);
+                              value /= SelviVex.Hmi.Util.ExtModeDivisor(mode);
                            }
                            else if (col.Name.Contains("Internal"))
                            {
-                              value /= Util.IntModeDivisor(mode);
+                              value /= SelviVex.Hmi.Util.IntModeDivisor(mode);
                            }
                            else if (col.Name.Contains("FilteredOutputs") || col.Name.Contains("RawOutputs"))
                            {
@@ -460,7 +460,7 @@ namespace SelviVex.Hmi.Dialogs
                }  // foreach
 
                // Add to timestamp serie
-               x = CustomZedGraph.DateTimeToCustomFormat(Util.ToLocalTime(dt));
+               x = CustomZedGraph.DateTimeToCustomFormat(SelviVex.Hmi.Util.ToLocalTime(dt));
                timestampSerie.Add(x);
             }  // while
 

@@ -838,7 +838,7 @@ namespace SelviVex.Hmi.Dialogs
 
                     Dictionary<string, Serie> Series = new Dictionary<string, Serie>();
                     int minSize = int.MaxValue;
-                    string[] parameters = ExpressionEditor.GetParameters(_ExpressionPackVarName[trendName].ExpressionValue);
+                    string[] parameters = ExpressionEditor.GetParameters(_ExpressionPackVarName[trendName].ExpressionString);
                     if (parameters.Length > 0)
                     {
                         // Fetch the variables that will used to compute the expression
@@ -865,7 +865,7 @@ namespace SelviVex.Hmi.Dialogs
                     }
 
                     bool error = false;
-                    var expression = new NCalc.Expression(_ExpressionPackVarName[trendName].ExpressionValue, NCalc.EvaluateOptions.None);
+                    var expression = new NCalc.Expression(_ExpressionPackVarName[trendName].ExpressionString, NCalc.EvaluateOptions.None);
                     for (int i = 0; i < minSize; ++i)
                     {
                         // If any parameter is NaN or infinite at a row, that row becomes NaN and

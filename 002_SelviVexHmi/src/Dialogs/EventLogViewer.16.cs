@@ -398,7 +398,7 @@ namespace SelviVex.Hmi.Dialogs
                         string path = VarsManager.GetUserPathName(trend);
                         Util.WriteString(writer, path);
                     }
-                    Dictionary<string, double[]> seriesValues = graphEvent.GetAllSeriesItems();
+                    IDictionary<string, double[]> seriesValues = graphEvent.GetAllSeriesItems();
                     UpdateProgressBar(progressBarFase += 5);
                     Thread.Sleep(15);
                     foreach (string variableKey in _ExpressionPackVarName.Keys)
@@ -562,7 +562,7 @@ namespace SelviVex.Hmi.Dialogs
                     Thread.Sleep(15);
                     writer.WriteLine(sb.ToString(0, sb.Length - 1));
 
-                    Dictionary<string, double[]> seriesValues = graphEvent.GetAllSeriesItems();
+                    IDictionary<string, double[]> seriesValues = graphEvent.GetAllSeriesItems();
 
 
                     long totalLength = 0;

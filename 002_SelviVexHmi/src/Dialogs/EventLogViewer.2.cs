@@ -130,10 +130,10 @@ namespace SelviVex.Hmi.Dialogs
             cmbChartType.SelectedIndex = 0;
 
             // fill the click action combobox
-            foreach (ClickAction action in ClickAction.GetValue())
+            foreach (ClickAction action in Enum.GetValues(typeof(ClickAction)))
             {
                 // Point is left out of the list, so combo indices do not line up with
-                // ClickAction.GetValue() order.
+                // Enum.GetValues(typeof(ClickAction)) order.
                 if (action != ClickAction.Point)
                 {
                     cmbClickAction.Items.Add(action);
@@ -243,7 +243,7 @@ namespace SelviVex.Hmi.Dialogs
             cmbChartType.SelectedIndex = 0;
 
             // fill the click action combobox
-            foreach (ClickAction action in ClickAction.GetValue())
+            foreach (ClickAction action in Enum.GetValues(typeof(ClickAction)))
             {
                 if (action != ClickAction.Point)
                 {

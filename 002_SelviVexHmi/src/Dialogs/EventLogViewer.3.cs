@@ -730,7 +730,7 @@ namespace SelviVex.Hmi.Dialogs
             if (pencil.Tag == null && pencil != rdbPencil1A)
                 MessageBox.Show("[DEBUG] If this msg is shown please let us know at: support@vendor.example");
 
-            graphEvent.HighlightCurveItem((string)pencil.Tag);
+            graphEvent.HighlightCurveItem((string)pencil.Tag, pencil.Checked);
             if (pencil.Checked)
             {
                 // critical fix!!!!!!!!!!!!!!

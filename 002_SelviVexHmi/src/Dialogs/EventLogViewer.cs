@@ -453,7 +453,7 @@ namespace SelviVex.Hmi.Dialogs
             // This relies on Trend being the first value of the ChartType enum.
             cmbChartType.SelectedIndex = 0; //Default =0 : Trend
 
-            foreach (ZedGraph.ClickAction ca in ZedGraph.ClickAction.GetValue())
+            foreach (ZedGraph.ClickAction ca in Enum.GetValues(typeof(ZedGraph.ClickAction)))
             {
                 // Drag is left out, so the combo indexes do not line up with the ClickAction list.
                 // Index 1 is the second action that is not Drag.

@@ -43,7 +43,7 @@ namespace SelviVex.Hmi.Dialogs
             //Variables used for XY and Scatter charts
             bool monoVariable;
             string variableName;
-            Expression expression;
+            NCalc.Expression expression;
             Serie s1, s2, s3;
             Dictionary<EventInfo, int> timeEventsIndexs;
             int fromIndex, lastIndex;
@@ -53,7 +53,7 @@ namespace SelviVex.Hmi.Dialogs
             double rulerValue;
             Ruler ruler;
 
-            if (_mode == ChartType.FourPencil)
+            if (_mode == ChartType.Trend)
             {
                 var scale = ((Axis)(graphEvent.GraphPane.XAxis)).Scale;
                 foreach (EventInfo info in _inScreenSelectedEvents)
@@ -227,7 +227,7 @@ namespace SelviVex.Hmi.Dialogs
 
                     monoDataSerie = new Serie(rdbPencil1A.Tag.ToString(), _info.IsWaveType ? maxWaveEventLogSerieSize : maxEventLogSerieSize);
 
-                    expression = new Expression("([s1] + [s2] + [s3])/3");
+                    expression = new NCalc.Expression("([s1] + [s2] + [s3])/3");
 
                     //Create and retrieve mono channel serie.
                     s1 = CreateSerieAndRetrieve(rdbPencil1Ph1.Tag.ToString());
@@ -565,8 +565,8 @@ namespace SelviVex.Hmi.Dialogs
                     EventInfo ei = new EventInfo();
                     ei.StartTime = DateTime.Now;
                     ei.EndTime = ei.StartTime.AddSeconds(30);
-                    ei.TypeId = (Int32)HeatEventType.HeatLog;
-                    ei.Type = HeatEventType.HeatLog;
+                    ei.TypeId = (Int32)HeatEventType.UserEvent;
+                    ei.Type = HeatEventType.UserEvent;
                     ei.TypeName = "User Event";
                     ei.IsWaveType = false;
                     ei.HeatId = 0;
