@@ -237,7 +237,7 @@ namespace SelviVex.Hmi.Dialogs
 
 			// The zoom state is kept and reapplied after the curves are rebuilt, because UnzoomAll
 			// would otherwise lose it.
-			CustomZoomState lastZoomState = null;
+			CustomZedGraph.CustomZoomState lastZoomState = null;
 			if (graphEvent.Zoomed)
 			{
 				lastZoomState = graphEvent.LastZoomState;

@@ -590,6 +590,7 @@ namespace SelviVex.Hmi.Properties
         internal static string Offline { get { return ResourceManager.GetString("Offline", resourceCulture); } }
 
         /// <summary>Looks up a localized string similar to Ok.</summary>
+        internal static string Cancel { get { return ResourceManager.GetString("Cancel", resourceCulture); } }
         internal static string Ok { get { return ResourceManager.GetString("Ok", resourceCulture); } }
 
         /// <summary>Looks up a localized string similar to One click button.</summary>
