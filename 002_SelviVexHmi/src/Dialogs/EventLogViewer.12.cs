@@ -73,7 +73,7 @@ namespace SelviVex.Hmi.Dialogs
                 {
                     // Registered expressions plot as a single curve named by their Id. The Id
                     // serves both as the axis name and as curve1.
-                    selectedVar = new string[] { _ExpressionPackVarName[variable].Id, _ExpressionPackVarName[variable].Id };
+                    selectedVar = new string[] { _ExpressionPackVarName[variable].SerieName, _ExpressionPackVarName[variable].SerieName };
                 }
                 else
                 {
@@ -448,9 +448,9 @@ namespace SelviVex.Hmi.Dialogs
                                     // regulator phase. ThreePhase checks all three.
                                     if (_first)
                                     {
-                                        ckbPencilPh1.Checked = _info.Phase == RegulatorPhase.Phase1 || _info.Phase == RegulatorPhase.ThreePhase;
-                                        ckbPencilPh2.Checked = _info.Phase == RegulatorPhase.Phase2 || _info.Phase == RegulatorPhase.ThreePhase;
-                                        ckbPencilPh3.Checked = _info.Phase == RegulatorPhase.Phase3 || _info.Phase == RegulatorPhase.ThreePhase;
+                                        ckbPencilPh1.Checked = _info.Phase == RegulatorPhase.Phase1 || _info.Phase == RegulatorPhase.Undefined;
+                                        ckbPencilPh2.Checked = _info.Phase == RegulatorPhase.Phase2 || _info.Phase == RegulatorPhase.Undefined;
+                                        ckbPencilPh3.Checked = _info.Phase == RegulatorPhase.Phase3 || _info.Phase == RegulatorPhase.Undefined;
                                     }
                                     else
                                     {
@@ -465,9 +465,9 @@ namespace SelviVex.Hmi.Dialogs
                                         }
                                         else
                                         {
-                                            ckbPencilPh1.Checked = _info.Phase == RegulatorPhase.Phase1 || _info.Phase == RegulatorPhase.ThreePhase;
-                                            ckbPencilPh2.Checked = _info.Phase == RegulatorPhase.Phase2 || _info.Phase == RegulatorPhase.ThreePhase;
-                                            ckbPencilPh3.Checked = _info.Phase == RegulatorPhase.Phase3 || _info.Phase == RegulatorPhase.ThreePhase;
+                                            ckbPencilPh1.Checked = _info.Phase == RegulatorPhase.Phase1 || _info.Phase == RegulatorPhase.Undefined;
+                                            ckbPencilPh2.Checked = _info.Phase == RegulatorPhase.Phase2 || _info.Phase == RegulatorPhase.Undefined;
+                                            ckbPencilPh3.Checked = _info.Phase == RegulatorPhase.Phase3 || _info.Phase == RegulatorPhase.Undefined;
                                         }
                                     }
                                 }

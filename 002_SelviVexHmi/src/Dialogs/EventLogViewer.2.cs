@@ -130,10 +130,10 @@ namespace SelviVex.Hmi.Dialogs
             cmbChartType.SelectedIndex = 0;
 
             // fill the click action combobox
-            foreach (ClickAction action in ClickAction.GetValue())
+            foreach (ClickAction action in Enum.GetValues(typeof(ClickAction)))
             {
                 // Point is left out of the list, so combo indices do not line up with
-                // ClickAction.GetValue() order.
+                // Enum.GetValues(typeof(ClickAction)) order.
                 if (action != ClickAction.Point)
                 {
                     cmbClickAction.Items.Add(action);
@@ -243,7 +243,7 @@ namespace SelviVex.Hmi.Dialogs
             cmbChartType.SelectedIndex = 0;
 
             // fill the click action combobox
-            foreach (ClickAction action in ClickAction.GetValue())
+            foreach (ClickAction action in Enum.GetValues(typeof(ClickAction)))
             {
                 if (action != ClickAction.Point)
                 {
@@ -450,7 +450,7 @@ namespace SelviVex.Hmi.Dialogs
 
                 // Filtering applies only to charts that plot points against an X value, not to
                 // trends.
-                chbFiltering.Visible = (_mode == ChartType.Scatter || _mode == ChartType.XYBar || _mode == ChartType.XYColor);
+                chbFiltering.Visible = (_mode == ChartType.Scatter || _mode == ChartType.Histogram || _mode == ChartType.XYColor);
 
                 // The handler is added here, on every Load that is not in design mode.
                 ScreenManager.Instance.UserRoleChanged += this.ScreenManager_UserRoleChanged;
@@ -578,13 +578,13 @@ namespace SelviVex.Hmi.Dialogs
                 {
                     switch (_defaultRendering)
                     {
-                        case (CurvesRendering.None):
+                        case (CurvesRendering.Line):
                             rdbLine.Checked = true;
                             break;
-                        case (CurvesRendering.Symbol):
+                        case (CurvesRendering.Symbols):
                             rdbSymbol.Checked = true;
                             break;
-                        case (CurvesRendering.Both):
+                        case (CurvesRendering.LineAndSymbols):
                             rdbSymbolBoth.Checked = true;
                             break;
                     }
@@ -633,7 +633,7 @@ namespace SelviVex.Hmi.Dialogs
             // runs in the designer. Entries that fail to parse are skipped.
             foreach (string expression in ExpressionVarConfigList)
             {
-                ExpressionVarConfig exp = ExpressionVarConfig.Parse(expression);
+                ExpressionVarConfig exp = new ExpressionVarConfig(expression, true);
                 if (exp != null)
                 {
                     AddExpressionVarConfig(exp);

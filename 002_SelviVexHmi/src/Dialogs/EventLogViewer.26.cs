@@ -43,7 +43,7 @@ namespace SelviVex.Hmi.Dialogs
         private void rdbDisplayChart_CheckedChanged(object sender, EventArgs e)
         {
             // Both wins over Symbol, and Curve is the default.
-            graphEvent.UpdateCurvesRendering((rdbSymbolBoth.Checked ? CurvesRendering.Both : (rdbSymbol.Checked ? CurvesRendering.Symbol : CurvesRendering.Curve)), ZedGraph.SymbolType.Circle, 6);
+            graphEvent.UpdateCurvesRendering((rdbSymbolBoth.Checked ? CurvesRendering.LineAndSymbols : (rdbSymbol.Checked ? CurvesRendering.Symbols : CurvesRendering.Line)), ZedGraph.SymbolType.Circle, 6);
             graphEvent.UpdateView(false);
         }
 
@@ -475,7 +475,7 @@ namespace SelviVex.Hmi.Dialogs
                                 // info stays as it was.
                                 if (TwoSecondHeatSheetHelper.Instance.MoveToSpecificHeat(kbr.LongValue))
                                 {
-                                    this.btnHeatInfoHeatId.Text = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
+                                    this.btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
                                     this.dplyHeatInfoHeatId.Value = TwoSecondHeatSheetModel.Instance.HeatNumber;
                                     this.dplyHeatInfoHeatTime.Value = TwoSecondHeatSheetModel.Instance.HeatTime.ToString("0.00");
                                     this.dplyHeatInfoTimeStarted.Value = TimeClient.Instance.ToLocalTime(TwoSecondHeatSheetModel.Instance.HeatStartTime);
@@ -541,7 +541,7 @@ namespace SelviVex.Hmi.Dialogs
                         if (TwoSecondHeatSheetHelper.Instance.MoveToSpecificHeat(this.dplyHeatInfoHeatId.LongValue))
                         {
 
-                            this.btnHeatInfoHeatId.Text = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
+                            this.btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
                             this.dplyHeatInfoHeatId.Value = TwoSecondHeatSheetModel.Instance.HeatNumber;
                             this.dplyHeatInfoHeatTime.Value = TwoSecondHeatSheetModel.Instance.HeatTime.ToString("0.00");
                             this.dplyHeatInfoTimeStarted.Value = TimeClient.Instance.ToLocalTime(TwoSecondHeatSheetModel.Instance.HeatStartTime);

@@ -43,7 +43,7 @@ namespace SelviVex.Hmi.Dialogs
             //Variables used for XY and Scatter charts
             bool monoVariable;
             string variableName;
-            Expression expression;
+            NCalc.Expression expression;
             Serie s1, s2, s3;
             Dictionary<EventInfo, int> timeEventsIndexs;
             int fromIndex, lastIndex;
@@ -53,7 +53,7 @@ namespace SelviVex.Hmi.Dialogs
             double rulerValue;
             Ruler ruler;
 
-            if (_mode == ChartType.FourPencil)
+            if (_mode == ChartType.Trend)
             {
                 var scale = ((Axis)(graphEvent.GraphPane.XAxis)).Scale;
                 foreach (EventInfo info in _inScreenSelectedEvents)
@@ -112,7 +112,7 @@ namespace SelviVex.Hmi.Dialogs
                             toolTipText += Util.ToLocalTime(info.StartTime).ToString("h:mm:ss.fff tt") + System.Environment.NewLine;
                         }
 
-                        if (info.Phase != RegulatorPhase.Unknown)
+                        if (info.Phase != RegulatorPhase.Undefined)
                         {
                             toolTipText += "Phase " + (int)info.Phase + System.Environment.NewLine;
                         }
@@ -127,22 +127,22 @@ namespace SelviVex.Hmi.Dialogs
                         {
                             switch (info.Phase)
                             {
-                                case RegulatorPhase.PhaseA:
+                                case RegulatorPhase.Phase1:
                                     {
                                         rul_ = ((Axis)graphEvent.MasterPane[0].XAxis).Scale.Rulers;
                                         break;
                                     }
-                                case RegulatorPhase.PhaseB:
+                                case RegulatorPhase.Phase2:
                                     {
                                         rul_ = ((Axis)graphEvent.MasterPane[1].XAxis).Scale.Rulers;
                                         break;
                                     }
-                                case RegulatorPhase.PhaseC:
+                                case RegulatorPhase.Phase3:
                                     {
                                         rul_ = ((Axis)graphEvent.MasterPane[2].XAxis).Scale.Rulers;
                                         break;
                                     }
-                                case RegulatorPhase.Unknown:
+                                case RegulatorPhase.Undefined:
                                     {
                                         rul_ = ((Axis)graphEvent.MasterPane[0].XAxis).Scale.Rulers;
                                         break;
@@ -227,7 +227,7 @@ namespace SelviVex.Hmi.Dialogs
 
                     monoDataSerie = new Serie(rdbPencil1A.Tag.ToString(), _info.IsWaveType ? maxWaveEventLogSerieSize : maxEventLogSerieSize);
 
-                    expression = new Expression("([s1] + [s2] + [s3])/3");
+                    expression = new NCalc.Expression("([s1] + [s2] + [s3])/3");
 
                     //Create and retrieve mono channel serie.
                     s1 = CreateSerieAndRetrieve(rdbPencil1Ph1.Tag.ToString());
@@ -332,7 +332,7 @@ namespace SelviVex.Hmi.Dialogs
                         toolTipText2 += Util.ToLocalTime(item.StartTime).ToString("h:mm:ss.fff tt") + System.Environment.NewLine;
                     }
 
-                    if (item.Phase != RegulatorPhase.Unknown)
+                    if (item.Phase != RegulatorPhase.Undefined)
                         toolTipText2 += "Phase " + (int)item.Phase + System.Environment.NewLine;
 
                     toolTipText2 += "Duration: " + heatEventDuration2 + System.Environment.NewLine;
@@ -565,8 +565,8 @@ namespace SelviVex.Hmi.Dialogs
                     EventInfo ei = new EventInfo();
                     ei.StartTime = DateTime.Now;
                     ei.EndTime = ei.StartTime.AddSeconds(30);
-                    ei.TypeId = (Int32)HeatEventType.HeatLog;
-                    ei.Type = HeatEventType.HeatLog;
+                    ei.TypeId = (Int32)HeatEventType.UserEvent;
+                    ei.Type = HeatEventType.UserEvent;
                     ei.TypeName = "User Event";
                     ei.IsWaveType = false;
                     ei.HeatId = 0;
@@ -584,7 +584,7 @@ namespace SelviVex.Hmi.Dialogs
 
                     _timeSpanIni = _timeSpanEnd = _timeStampRequest = _timeInScreenStart = _timeInScreenEnd = _info.StartTime;
 
-                    dplyEventHeatId.Value = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, _info.HeatId);
+                    dplyEventHeatId.Value = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, _info.HeatId);
                     dplyEventHeat.Value = _info.HeatId;
                     if (!String.IsNullOrEmpty(_info.Description.Trim()))
                     {
