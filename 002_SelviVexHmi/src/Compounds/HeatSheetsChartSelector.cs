@@ -126,9 +126,9 @@ namespace SelviVex.Hmi.Compounds
 
             // All three analysis buttons share GetSourceImpedanceAsync. The ActionArgument set
             // here is what arrives as e.Argument and picks the method the server applies.
-            btnSourceImpedance.ActionArgument = PrimarySCMethod.TAP_RATIO;
-            btnReactivePower.ActionArgument = PrimarySCMethod.VOLTAGE;
-            btnRelativeVoltage.ActionArgument = PrimarySCMethod.FORMULA;
+            btnSourceImpedance.ActionArgument = PrimarySCMethod.SourceImpedance;
+            btnReactivePower.ActionArgument = PrimarySCMethod.ReactivePower;
+            btnRelativeVoltage.ActionArgument = PrimarySCMethod.RelativeVoltage;
         }
 
         #endregion
@@ -609,7 +609,7 @@ namespace SelviVex.Hmi.Compounds
                 }
                 else
                 {
-                    HeatSheetsSourceImpedance dialog = new HeatSheetsSourceImpedance(btnSourceImpedance.Text, PrimarySCMethod.TAP_RATIO);
+                    HeatSheetsSourceImpedance dialog = new HeatSheetsSourceImpedance(btnSourceImpedance.Text, PrimarySCMethod.SourceImpedance);
 
                     dialog.FromDate = _fromDate;
                     dialog.ToDate = _toDate;
@@ -640,7 +640,7 @@ namespace SelviVex.Hmi.Compounds
                 }
                 else
                 {
-                    HeatSheetsSourceImpedance dialog = new HeatSheetsSourceImpedance(btnReactivePower.Text, PrimarySCMethod.VOLTAGE);
+                    HeatSheetsSourceImpedance dialog = new HeatSheetsSourceImpedance(btnReactivePower.Text, PrimarySCMethod.ReactivePower);
 
                     dialog.FromDate = _fromDate;
                     dialog.ToDate = _toDate;
@@ -806,7 +806,7 @@ namespace SelviVex.Hmi.Compounds
 
             // SortType is static and steers the comparison Sort uses, so it must be set before
             // sorting.
-            SourceImpedance.SortType = SourceImpedanceSortType.HEAT_ID;
+            SourceImpedance.SortType = SourceImpedanceSortType.ASC_HeatId;
             sourceImpedanceList.Sort();
             foreach (SourceImpedance S in sourceImpedanceList)
             {

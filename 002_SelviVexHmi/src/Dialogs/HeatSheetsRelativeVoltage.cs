@@ -56,11 +56,11 @@ namespace SelviVex.Hmi.Dialogs
 
                 this.Text = Util.GetTitle(_title + " - " + this.tabControlGraphs.SelectedTab.Text);
 
-                zSourceEqShortCircuitPCCChart.ZSourcePointSelected += new HeatSheetsSourceImpedance.ZSourcePointSelectedHandler(zSourceChart_ZSourcePointSelected);
-                zSourceEqShortCircuitPCCChart.ZSourceOpenHeat += new HeatSheetsSourceImpedance.ZSourcePointSelectedHandler(zSourceChart_ZSourceOpenHeat);
+                zSourceEqShortCircuitPCCChart.ZSourcePointSelected += zSourceChart_ZSourcePointSelected;
+                zSourceEqShortCircuitPCCChart.ZSourceOpenHeat += zSourceChart_ZSourceOpenHeat;
 
-                zSourceTrendsChart.ZSourcePointSelected += new HeatSheetsSourceImpedance.ZSourcePointSelectedHandler(zSourceChart_ZSourcePointSelected);
-                zSourceTrendsChart.ZSourceOpenHeat += new HeatSheetsSourceImpedance.ZSourcePointSelectedHandler(zSourceChart_ZSourceOpenHeat);
+                zSourceTrendsChart.ZSourcePointSelected += zSourceChart_ZSourcePointSelected;
+                zSourceTrendsChart.ZSourceOpenHeat += zSourceChart_ZSourceOpenHeat;
             }
             btnEpsilon.Value = (double) 0;
             btnSamples.Value = 10;

@@ -66,7 +66,7 @@ namespace SelviVex.Hmi.Dialogs
         /// The method decides which single heat sheet opens when a point is double clicked on a
         /// chart.
         /// </summary>
-        private PrimarySCMethod _method = PrimarySCMethod.ZSource;
+        private PrimarySCMethod _method = PrimarySCMethod.SourceImpedance;
         private List<SourceImpedance> _sourceImpedanceList = null;
         private List<SourceImpedance> _filtredSourceImpedance = null;
 
@@ -139,7 +139,7 @@ namespace SelviVex.Hmi.Dialogs
         #region Public Constructors
 
         public HeatSheetsSourceImpedance()
-            : this("Source Impedance", PrimarySCMethod.ZSource)
+            : this("Source Impedance", PrimarySCMethod.SourceImpedance)
         {
         }
 
@@ -1062,16 +1062,16 @@ namespace SelviVex.Hmi.Dialogs
             TwoSecondHeatSheetModel.Instance.HeatNumber = heatNumber;
 
             // The heat sheet that opens depends on the method passed to the constructor.
-            // PrimarySideVI only reports that no data is available.
+            // RelativeVoltage only reports that no data is available.
             switch (_method)
             {
-                case PrimarySCMethod.ZSource:
+                case PrimarySCMethod.SourceImpedance:
                     HeatSheetSourceImpedance.Show(TwoSecondHeatSheetModel.Instance, ref heatNumber);
                     break;
                 case PrimarySCMethod.ReactivePower:
                     HeatSheetReactivePower.Show(_title, TwoSecondHeatSheetModel.Instance, ref heatNumber, true, true, false, false);
                     break;
-                case PrimarySCMethod.PrimarySideVI:
+                case PrimarySCMethod.RelativeVoltage:
                     MessagePopup.Show(this.Text, SelviVex.Hmi.Properties.Messages.NoAvailableData);
                     break;
                 default:
