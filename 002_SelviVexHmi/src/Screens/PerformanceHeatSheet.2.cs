@@ -224,7 +224,7 @@ namespace SelviVex.Hmi.Screens
 		{
 			if (!this.DesignMode)
 			{
-				if (HmiClient.Instance.ProductType == ProductTypeEnum.LMF)
+				if ((HmiClient.Instance.ProductType == ProductTypeEnum.LMF_AC || HmiClient.Instance.ProductType == ProductTypeEnum.LMF_DC))
 				{
 					try
 					{
@@ -456,7 +456,7 @@ namespace SelviVex.Hmi.Screens
 				// Set the flag before the request so that whatever handles the loaded sheet can
 				// tell it came from a chart click.
 				_commandedFromHeatTrends = true;
-				this.heatSheetBrowser.HeatSheetLoader.RequestHeatSheet((long)heatNumber, TimeClient.Instance.ToUniversalTime(timeStamp), false);
+				this.heatSheetBrowser.HeatSheetLoader.RequestHeatSheet((long)heatNumber, false);
 			}
 			return false;
 		}
@@ -470,7 +470,7 @@ namespace SelviVex.Hmi.Screens
 				Serie heatNumbers = _heatSheetLogs.HeatNumberSerie;
 				double heatNumber = heatNumbers[index];
 				this.graphControl.Cursor = this.Cursor = Cursors.Hand;
-				Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, (long)heatNumber);
+				SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, (long)heatNumber);
 			}
 			else
 			{

@@ -268,9 +268,9 @@ namespace SelviVex.Hmi.Screens {
         public void RequestHeat(HeatSheet heatSheet) {
             if (IsHandleCreated) {
                 if (heatSheetBrowser.SelectedHeatSheet == null) {
-                    heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(heatSheet.HeatNumber, heatSheet.StartTime, false);
+                    heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(heatSheet.HeatNumber, false);
                 } else if (heatSheet.HeatNumber != heatSheetBrowser.SelectedHeatSheet.HeatNumber) {
-                    heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(heatSheet.HeatNumber, heatSheet.StartTime, false);
+                    heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(heatSheet.HeatNumber, false);
                 }
             } else {
                 tmr.Tag = heatSheet;
@@ -285,7 +285,7 @@ namespace SelviVex.Hmi.Screens {
         private void tmr_Tick(object sender, EventArgs e) {
             var hs = ((System.Windows.Forms.Timer)sender).Tag as HeatSheet;
             if (heatSheetBrowser.SelectedHeatSheet == null || hs.HeatNumber != heatSheetBrowser.SelectedHeatSheet.HeatNumber) {
-                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(hs.HeatNumber, hs.StartTime, false);
+                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(hs.HeatNumber, false);
             }
             ((System.Windows.Forms.Timer)sender).Stop();
         }
@@ -336,7 +336,7 @@ namespace SelviVex.Hmi.Screens {
                 var basicHeatEvent = HeatEventModel.CreateBasicHeatEvent(hEvent);
                 // LMF heats have no charge count, so ActualCharge is filled only for other
                 // products and only when the column exists.
-                if (HmiClient.Instance.ProductType != ProductTypeEnum.LMF) {
+                if (HmiClient.Instance.ProductType != ProductTypeEnum.LMF_AC && HmiClient.Instance.ProductType != ProductTypeEnum.LMF_DC) {
                     if (hEvent.Columns.Contains("ActualCharge"))
                         basicHeatEvent.ActualCharge = (short)hEvent["ActualCharge"];
                 }
@@ -383,21 +383,21 @@ namespace SelviVex.Hmi.Screens {
                 // A display must be unsubscribed before its DataSourcePath changes, so that it
                 // stops listening to the old path; it is subscribed again under the new path
                 // below.
-                ModelManager.Instance.Unsubscribe(dplyBurnerO2);
-                ModelManager.Instance.Unsubscribe(dplyBurnerGas);
-                ModelManager.Instance.Unsubscribe(dplyLanceO2);
-                ModelManager.Instance.Unsubscribe(dplyChargeCarbon);
-                ModelManager.Instance.Unsubscribe(dplyInjectionCarbon);
-                ModelManager.Instance.Unsubscribe(dplyLime);
-                ModelManager.Instance.Unsubscribe(dplyDolomiticLime);
-                ModelManager.Instance.Unsubscribe(dplyLanceGas);
-                ModelManager.Instance.Unsubscribe(dplyTotalGas);
-                ModelManager.Instance.Unsubscribe(dplyTotalO2);
-                ModelManager.Instance.Unsubscribe(dplyScrapMix);
-                ModelManager.Instance.Unsubscribe(dplySteelGrade);
-                ModelManager.Instance.Unsubscribe(dplyPigIronWeight);
-                ModelManager.Instance.Unsubscribe(dplyDRIWeight);
-                ModelManager.Instance.Unsubscribe(dplyCasterTonHr);
+                ModelManager.Instance.Unsubscribe((IDataDisplay)dplyBurnerO2);
+                ModelManager.Instance.Unsubscribe((IDataDisplay)dplyBurnerGas);
+                ModelManager.Instance.Unsubscribe((IDataDisplay)dplyLanceO2);
+                ModelManager.Instance.Unsubscribe((IDataDisplay)dplyChargeCarbon);
+                ModelManager.Instance.Unsubscribe((IDataDisplay)dplyInjectionCarbon);
+                ModelManager.Instance.Unsubscribe((IDataDisplay)dplyLime);
+                ModelManager.Instance.Unsubscribe((IDataDisplay)dplyDolomiticLime);
+                ModelManager.Instance.Unsubscribe((IDataDisplay)dplyLanceGas);
+                ModelManager.Instance.Unsubscribe((IDataDisplay)dplyTotalGas);
+                ModelManager.Instance.Unsubscribe((IDataDisplay)dplyTotalO2);
+                ModelManager.Instance.Unsubscribe((IDataDisplay)dplyScrapMix);
+                ModelManager.Instance.Unsubscribe((IDataDisplay)dplySteelGrade);
+                ModelManager.Instance.Unsubscribe((IDataDisplay)dplyPigIronWeight);
+                ModelManager.Instance.Unsubscribe((IDataDisplay)dplyDRIWeight);
+                ModelManager.Instance.Unsubscribe((IDataDisplay)dplyCasterTonHr);
                 if (chemicalPahts) {
                     _usingChemicalPahts = true;
                     dplyBurnerO2.DataSourcePath = "Edit.HeatSheet.Chemical.BurnerO2";
@@ -435,21 +435,21 @@ namespace SelviVex.Hmi.Screens {
                     dplyDRIWeight.DataSourcePath = "Edit.HeatSheet.Regulation.DRIWeight";
                     dplyCasterTonHr.DataSourcePath = "Edit.HeatSheet.Regulation.CasterTonH";
                 }
-                ModelManager.Instance.Subscribe(dplyBurnerO2);
-                ModelManager.Instance.Subscribe(dplyBurnerGas);
-                ModelManager.Instance.Subscribe(dplyLanceO2);
-                ModelManager.Instance.Subscribe(dplyChargeCarbon);
-                ModelManager.Instance.Subscribe(dplyInjectionCarbon);
-                ModelManager.Instance.Subscribe(dplyLime);
-                ModelManager.Instance.Subscribe(dplyDolomiticLime);
-                ModelManager.Instance.Subscribe(dplyLanceGas);
-                ModelManager.Instance.Subscribe(dplyTotalGas);
-                ModelManager.Instance.Subscribe(dplyTotalO2);
-                ModelManager.Instance.Subscribe(dplyScrapMix);
-                ModelManager.Instance.Subscribe(dplySteelGrade);
-                ModelManager.Instance.Subscribe(dplyPigIronWeight);
-                ModelManager.Instance.Subscribe(dplyDRIWeight);
-                ModelManager.Instance.Subscribe(dplyCasterTonHr);
+                ModelManager.Instance.Subscribe((IDataDisplay)dplyBurnerO2);
+                ModelManager.Instance.Subscribe((IDataDisplay)dplyBurnerGas);
+                ModelManager.Instance.Subscribe((IDataDisplay)dplyLanceO2);
+                ModelManager.Instance.Subscribe((IDataDisplay)dplyChargeCarbon);
+                ModelManager.Instance.Subscribe((IDataDisplay)dplyInjectionCarbon);
+                ModelManager.Instance.Subscribe((IDataDisplay)dplyLime);
+                ModelManager.Instance.Subscribe((IDataDisplay)dplyDolomiticLime);
+                ModelManager.Instance.Subscribe((IDataDisplay)dplyLanceGas);
+                ModelManager.Instance.Subscribe((IDataDisplay)dplyTotalGas);
+                ModelManager.Instance.Subscribe((IDataDisplay)dplyTotalO2);
+                ModelManager.Instance.Subscribe((IDataDisplay)dplyScrapMix);
+                ModelManager.Instance.Subscribe((IDataDisplay)dplySteelGrade);
+                ModelManager.Instance.Subscribe((IDataDisplay)dplyPigIronWeight);
+                ModelManager.Instance.Subscribe((IDataDisplay)dplyDRIWeight);
+                ModelManager.Instance.Subscribe((IDataDisplay)dplyCasterTonHr);
             }
         }
 

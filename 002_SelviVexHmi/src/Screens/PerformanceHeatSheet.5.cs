@@ -38,7 +38,7 @@ namespace SelviVex.Hmi.Screens
                         case MessageType.Error:
                             MessagePopup.Show(this.Title, message, MessagePopupIcon.Error, SystemSounds.Exclamation);
                             // A null tag is logged as an empty string rather than passed through.
-                            Logger.Instance.Publish(Priority.Major, TimeClient.Instance.DateTimeUtcNow, "HMI.HeatSheet", message, tag == null ? string.Empty : tag.ToString(), false, true);
+                            Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.HeatSheet", message, tag == null ? string.Empty : tag.ToString(), false, true);
                             break;
                         case MessageType.Fail:
                             MessagePopup.Show(this.Title, message, MessagePopupIcon.Exclamation, SystemSounds.Exclamation);
@@ -157,7 +157,7 @@ namespace SelviVex.Hmi.Screens
                     case ControlMode.PowerProgram:
                         SetDplyText(dplyControlMode, Resources.PowerProgramShort);
                         break;
-                    case ControlMode.SmartARC:
+                    case ControlMode.SmartArc:
                         SetDplyText(dplyControlMode, "SmartARC");
                         break;
                     case ControlMode.Manual:

@@ -277,7 +277,7 @@ namespace SelviVex.Hmi.Screens
             //
             resources.ApplyResources(this.graphControl, "graphControl");
             this.graphControl.ClickZoom = true;
-            this.graphControl.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.Paginated;
+            this.graphControl.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.Line;
             this.graphControl.DragZoom = false;
             this.graphControl.IsXYColorBlur = false;
             this.graphControl.MaxUserCurvePts = 2147483647;
@@ -461,7 +461,7 @@ namespace SelviVex.Hmi.Screens
             //
             // btnScaling
             //
-            this.btnScaling.ButtonType = SelviVex.Widgets.ButtonType.defined;
+            this.btnScaling.ButtonType = SelviVex.Widgets.ButtonType.Scaling;
             resources.ApplyResources(this.btnScaling, "btnScaling");
             this.btnScaling.Name = "btnScaling";
             this.btnScaling.Tag = "";

@@ -350,7 +350,7 @@ namespace SelviVex.Hmi.Screens
             // 
             // PerformanceHeatSheet
             // 
-            this.AccessLevel = SelviVex.Hmi.Client.ScreenAccessLevel.Operation;
+            this.AccessLevel = SelviVex.Hmi.ScreenAccessLevel.Operation;
             resources.ApplyResources(this, "$this");
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.pnlRoot);

@@ -135,7 +135,7 @@ namespace SelviVex.Hmi.Screens
         {
             // Both the Line_And_Symbol and Symbol_Only options draw 6-point circles. When neither
             // of their radio buttons is checked, Line_Only is used.
-            graphControl.UpdateCurvesRendering(rdbSymbolBoth.Checked ? CurvesRendering.Line_And_Symbol : (rdbSymbol.Checked ? CurvesRendering.Symbol_Only : CurvesRendering.Line_Only), SymbolType.Circle, 6f);
+            graphControl.UpdateCurvesRendering(rdbSymbolBoth.Checked ? CurvesRendering.LineAndSymbols : (rdbSymbol.Checked ? CurvesRendering.Symbols : CurvesRendering.Line), SymbolType.Circle, 6f);
             graphControl.UpdateView(false);
         }
 
@@ -510,11 +510,11 @@ namespace SelviVex.Hmi.Screens
                 // The logs are cloned, presumably so the viewer works on a copy while this screen
                 // keeps changing its own interval.
                 EventLogViewer viewer = new EventLogViewer(_heatSheetLogs.Clone(),
-                                                           ChartModelType.HeatSheetModel,
+                                                           ChartModelType.HeatSheet,
                                                            variablesToShow,
                                                            pencilConfig,
                                                            true,
-                                                           rdbLine.Checked ? CurvesRendering.Line_Only : (rdbSymbol.Checked ? CurvesRendering.Symbol_Only : CurvesRendering.Line_And_Symbol),
+                                                           rdbLine.Checked ? CurvesRendering.Line : (rdbSymbol.Checked ? CurvesRendering.Symbols : CurvesRendering.LineAndSymbols),
                                                            new object[] { title, argument });
 
                 viewer.HeatSheet = this._currentHeatComposite;
@@ -562,7 +562,7 @@ namespace SelviVex.Hmi.Screens
             if (heatSheetBrowser.SelectedHeatSheet != null
                 && heatSheetBrowser.SelectedHeatSheet.HeatNumber != 0)
             {
-                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(heatSheetBrowser.SelectedHeatSheet.HeatNumber, heatSheetBrowser.SelectedHeatSheet.StartTime, false);
+                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(heatSheetBrowser.SelectedHeatSheet.HeatNumber, false);
             }
         }
 
@@ -591,7 +591,7 @@ namespace SelviVex.Hmi.Screens
                 // This reload takes its start time from the displayed timestamp, converted to UTC.
                 // The furnace handler instead uses the selected heat's own start time.
                 item.UtcStartTime = Util.ToUniversalTime(dplyTimeStamp.Value);
-                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(item.HeatId, item.UtcStartTime, false);
+                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(item.HeatId, false);
             }
         }
 
@@ -621,7 +621,7 @@ namespace SelviVex.Hmi.Screens
                 HeatSheetHeader item = new HeatSheetHeader();
                 item.HeatId = heatSheetBrowser.SelectedHeatSheet.HeatNumber;
                 item.UtcStartTime = Util.ToUniversalTime(dplyTimeStamp.Value);
-                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(item.HeatId, item.UtcStartTime, false);
+                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(item.HeatId, false);
             }
         }
         #region State of Charges
@@ -787,7 +787,7 @@ namespace SelviVex.Hmi.Screens
 
                         if (openFileExcel)
                         {
-                            OpenFilePopup.Show(String.Format(CultureInfo.InvariantCulture, Messages.ExportDone, Path.GetFileName(sfdExportToExcel.FileName)), sfdExportToExcel.FileName);
+                            OpenFilePopup.Show(String.Format(CultureInfo.InvariantCulture, Messages.ExportDone, System.IO.Path.GetFileName(sfdExportToExcel.FileName)), sfdExportToExcel.FileName);
                         }
                     }
                 }
