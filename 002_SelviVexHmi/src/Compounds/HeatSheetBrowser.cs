@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Drawing;
 using System.Windows.Forms;
 using Kernel.Message;
@@ -27,6 +30,7 @@ namespace SelviVex.Hmi.Compounds
         private readonly Button btnOpenFile = new Button();
         private readonly Button btnTimeline = new Button();
         private readonly Label lblHeat = new Label();
+        private readonly Label lblTapsMissing = new Label { Text = "!", ForeColor = Color.Red, Dock = DockStyle.Left, Width = 16, Visible = false };
         private readonly ComboBox cbSubReport = new ComboBox();
         private readonly HeatSheetLoader _loader = new HeatSheetLoader();
 
@@ -40,7 +44,7 @@ namespace SelviVex.Hmi.Compounds
             btnLinkTo.Dock = DockStyle.Right; btnLinkTo.Visible = false;
             btnOpenFile.Dock = DockStyle.Right; btnOpenFile.Text = "..."; btnOpenFile.Visible = false;
             btnTimeline.Dock = DockStyle.Right; btnTimeline.Visible = false;
-            pnlButtons.Controls.AddRange(new Control[] { btnTimeline, btnOpenFile, btnLinkTo, cbSubReport, btnNext, lblHeat, btnPrev });
+            pnlButtons.Controls.AddRange(new Control[] { btnTimeline, btnOpenFile, btnLinkTo, lblTapsMissing, cbSubReport, btnNext, lblHeat, btnPrev });
             Controls.Add(pnlButtons);
 
             btnPrev.Click += (s, e) => PerformPrevHeatRequest();
@@ -89,6 +93,36 @@ namespace SelviVex.Hmi.Compounds
         {
             pnlButtons.Enabled = !working;
             Cursor = working ? Cursors.WaitCursor : Cursors.Default;
+        }
+
+        /// <summary>Marks that tap combinations of the heat are missing from the power curves.</summary>
+        public void TapsMissing(bool flag)
+        {
+            lblTapsMissing.Visible = flag;
+        }
+
+        /// <summary>
+        /// Turns a sub-report name such as "Melting,Charge2" into exact-match filters (the same rules
+        /// as the older PowerCurves screen): heat stage, charge and tap numbers from trailing digits.
+        /// </summary>
+        public static Dictionary<string, double> GetFilters(string name)
+        {
+            Dictionary<string, double> result = new Dictionary<string, double>();
+            string[] stages = { "borein", "melting", "refining" };
+            string[] prefixes = { "charge", "furnace", "reactor", "substation" };
+            string[] keys = { "Operation.Charges.ActualCharge", "TapStatus.FurnaceTapActual", "TapStatus.ReactorTapActual", "TapStatus.SubstationTapActual" };
+            foreach (string filter in name.Split(','))
+            {
+                string lower = filter.ToLower();
+                int stage = Array.IndexOf(stages, lower);
+                if (stage >= 0) { result.Add("RegStatus.HeatStage", stage + 1); continue; }
+                Match matcher = Regex.Match(lower, @"^(.*?)(\d+)$");
+                if (!matcher.Success) continue;
+                double value = Convert.ToDouble(matcher.Groups[2].Value, CultureInfo.InvariantCulture);
+                for (int i = 0; i < prefixes.Length; i++)
+                    if (lower.StartsWith(prefixes[i])) { result.Add(keys[i], value); break; }
+            }
+            return result;
         }
 
         private void Loader_HeatSheetLoaded(object sender, LoaderResponseEvenArg e)
