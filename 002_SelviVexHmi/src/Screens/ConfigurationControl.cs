@@ -402,7 +402,7 @@ namespace SelviVex.Hmi.Screens
                                 // up all versions" result, and the running version is put into
                                 // that archive; otherwise only the running version is saved. A
                                 // backup that crosses midnight therefore finds no archive.
-                                var temp_file = string.Format(CultureInfo.InvariantCulture, @"{0}\DigitArcPX3_BackupAll_{1:yyyyMMdd}.zip", Path.GetTempPath(), TimeClient.Instance.DateTimeNow);
+                                var temp_file = string.Format(CultureInfo.InvariantCulture, @"{0}\DigitArcPX3_BackupAll_{1:yyyyMMdd}.zip", System.IO.Path.GetTempPath(), TimeClient.Instance.DateTimeNow);
 
                                 if (File.Exists(temp_file))
                                 {
@@ -1242,7 +1242,7 @@ namespace SelviVex.Hmi.Screens
             current = TimeClient.Instance.ToLocalTime(current);
             // The start time must be from now onward.
             DateTimeDialog dt = new DateTimeDialog(lblStart.Text, current, DateTime.Now, DateTime.MaxValue);
-            DateTimeDialogResult result = dt.ShowDialog(DateTimeDialogStyle.DateAndTime);
+            DateTimeDialogResult result = dt.ShowDialog(DateTimeDialogStyle.DateTime);
             if (result.DialogResult == DialogResult.OK)
             {
                 ModelManager.Instance.SetValue(dplyStart.DataSourcePath, TimeClient.Instance.ToUniversalTime(result.Value));
@@ -1278,7 +1278,7 @@ namespace SelviVex.Hmi.Screens
             start = TimeClient.Instance.ToLocalTime(start);
             // The end must be on or after the current start.
             DateTimeDialog dt = new DateTimeDialog(lblEnds.Text, current, start, DateTime.MaxValue);
-            DateTimeDialogResult result = dt.ShowDialog(DateTimeDialogStyle.DateAndTime);
+            DateTimeDialogResult result = dt.ShowDialog(DateTimeDialogStyle.DateTime);
             if (result.DialogResult == DialogResult.OK)
             {
                 ModelManager.Instance.SetValue(dplyEnd.DataSourcePath, TimeClient.Instance.ToUniversalTime(result.Value));

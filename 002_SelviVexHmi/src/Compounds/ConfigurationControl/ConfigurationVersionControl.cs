@@ -11,5 +11,8 @@ namespace SelviVex.Hmi.Compounds.ConfigurationControl
         }
 
         public ConfigurationVersion ConfigurationVersion { get; private set; }
+
+        /// <summary>True for the row of the version the regulator runs.</summary>
+        public bool IsRunning { get; set; }
     }
 }
