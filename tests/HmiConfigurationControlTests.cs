@@ -38,7 +38,7 @@ namespace SelviVex.Tests
         }
 
         /// <summary>The versions table lists the running version and the versions the web services hold.</summary>
-        [Fact(Skip = "Properties/Resources.resx lacks the DateRange names OneMonth, TwoMonths, SixMonths, OneYear, Custom that the constructor's combo items take (passes with them)")]
+        [Fact]
         public void ConfigurationControl_ListsTheStoredVersionsUnderTheRunningOne()
         {
             string dir = DataTests.TempDir();
@@ -64,6 +64,7 @@ namespace SelviVex.Tests
                     Assert.True(rows[0].IsRunning);
                     Assert.Equal(ModelManager.Instance.GetStringValue("Version"), rows[0].ConfigurationVersion.Version);
                     Assert.False(rows[1].IsRunning);
+                    Assert.Equal("second", rows[1].ConfigurationVersion.Description);
                 }
             }
         }

@@ -5,7 +5,7 @@ namespace SelviVex.Hmi.Compounds.ConfigurationControl
 {
     /// <summary>
     /// One stored configuration version of the regulator as the version control service lists it:
-    /// "version;parent;yyyyMMddTHHmmssZ (UTC);user;description".
+    /// "version$parent$yyyyMMddTHHmmssZ (UTC)$description$user", as LogPackage.VersionInfo writes it.
     /// </summary>
     public class ConfigurationVersion
     {
@@ -28,12 +28,12 @@ namespace SelviVex.Hmi.Compounds.ConfigurationControl
 
         public static ConfigurationVersion Parse(string text)
         {
-            string[] f = text.Split(new[] { ';' }, 5);
+            string[] f = text.Split(new[] { '$' }, 5);
             DateTime timestamp = f.Length > 2 && f[2].Length > 0
                 ? DateTime.ParseExact(f[2], TimeFormat, CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal)
                 : DateTime.MinValue;
             return new ConfigurationVersion(f[0], f.Length > 1 ? f[1] : null, timestamp,
-                f.Length > 3 ? f[3] : null, f.Length > 4 ? f[4] : null);
+                f.Length > 4 ? f[4] : null, f.Length > 3 ? f[3] : null);
         }
     }
 }
