@@ -410,7 +410,11 @@ namespace SelviVex.Widgets
         Linear,
         Exponential,
         Logarithmic,
-        Power
+        Power,
+        /// <summary>Straight line y = a + b*x (ZSys over controlled primary voltage).</summary>
+        Linear2,
+        /// <summary>Resistance over temperature, R = R0*(1 + alpha*T): a straight line, b = R0*alpha.</summary>
+        TemperatureResistance
     }
     public enum LedColor
     {

@@ -226,7 +226,7 @@ namespace SelviVex.Hmi.Compounds
                     }
                     else
                     {
-                        var logViewer = new EventLogViewer(TwoSecondHeatSheetModel.Instance, ChartModelType.TWO_SECONDS, new[] { "I", "V", "Z", "RegulatorOut" });
+                        var logViewer = new EventLogViewer(TwoSecondHeatSheetModel.Instance, ChartModelType.HeatLog, new[] { "I", "V", "Z", "RegulatorOut" });
                         logViewer.Show();
                     }
                 }
@@ -582,7 +582,7 @@ namespace SelviVex.Hmi.Compounds
             }
 
             _heatSheetManager.AddHeatSheetsInterval(_fromDate, _toDate);
-            var heatLogViewer = new EventLogViewer(_heatSheetManager, ChartModelType.EVENT_LOG, new[] { "PowerOn", "TapToTap", "EnergyPerHeat" });
+            var heatLogViewer = new EventLogViewer(_heatSheetManager, ChartModelType.HeatSheet, new[] { "PowerOn", "TapToTap", "EnergyPerHeat" });
             heatLogViewer.Show(ScreenManager.Instance.MainScreen);
         }
 

@@ -17,7 +17,10 @@ namespace SelviVex.Widgets.Data
             CurveName = curveName;
             this.xValues = xValues;
             this.yValues = yValues;
-            _type = (SYNOLIO.Utilities.FitType)Enum.Parse(typeof(SYNOLIO.Utilities.FitType), fitType.ToString());
+            // Linear2 and TemperatureResistance are both fitted as the straight line y = a + b*x.
+            _type = (fitType == FitType.Linear2 || fitType == FitType.TemperatureResistance)
+                ? SYNOLIO.Utilities.FitType.Linear
+                : (SYNOLIO.Utilities.FitType)Enum.Parse(typeof(SYNOLIO.Utilities.FitType), fitType.ToString());
         }
 
         public string CurveName { get; private set; }
@@ -30,6 +33,9 @@ namespace SelviVex.Widgets.Data
         public Serie SortedXValues { get; private set; }
 
         public string FitFormula { get { return Fit().FitFormula; } }
+
+        /// <summary>Coefficient b of the fit (the slope of a straight line).</summary>
+        public double b { get { return Fit().b; } }
 
         public double GetY(double x) { return Fit().GetY(x); }
         public double GetX(double y) { return Fit().GetX(y); }
