@@ -64,7 +64,7 @@ namespace SelviVex.Hmi
         }
 
         /// <summary>
-        /// Joins the loaded packages (returned newest first, as PowerCurves joins them) and fills
+        /// Joins the loaded packages and fills
         /// one serie per variable plus the timestamps, kept within HeatStartTime..HeatEndTime when
         /// an end is set.
         /// </summary>
@@ -74,10 +74,12 @@ namespace SelviVex.Hmi
             if (_heatLogs.Count == 0)
                 return;
 
-            int identifier = _heatLogs.Count - 1;
-            var builder = new LogPackageBuilder(new LogPackage.LogPackage(_heatLogs[identifier], LogPackage.LogPackage.DefaultRegModeAlias, LogPackage.LogPackage.DefaultExtMultAlias, LogPackage.LogPackage.DefaultIntMultAlias));
-            for (identifier--; identifier >= 0; identifier--)
-                builder.Attach(new LogPackage.LogPackage(_heatLogs[identifier], LogPackage.LogPackage.DefaultRegModeAlias, LogPackage.LogPackage.DefaultExtMultAlias, LogPackage.LogPackage.DefaultIntMultAlias).RawData);
+            // Joined in time order from the earliest package, whatever order they were served in.
+            var packages = _heatLogs.ConvertAll(c => new LogPackage.LogPackage(c, LogPackage.LogPackage.DefaultRegModeAlias, LogPackage.LogPackage.DefaultExtMultAlias, LogPackage.LogPackage.DefaultIntMultAlias));
+            packages.Sort((x, y) => x.StartTime.CompareTo(y.StartTime));
+            var builder = new LogPackageBuilder(packages[0]);
+            for (int p = 1; p < packages.Count; p++)
+                builder.Attach(packages[p].RawData);
             var package = (LogPackage.LogPackage)builder.ToPackage();
 
             DateTime[] stamps = package.Timestamps ?? new DateTime[0];
