@@ -3,12 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using Kernel.Message;
 using SelviVex.Hmi;
+using SelviVex.Hmi.Compounds;
+using SelviVex.Hmi.Dialogs;
 using SelviVex.Widgets.Data;
 using Xunit;
 
 namespace SelviVex.Tests
 {
-    /// <summary>The two-second heat log model the heat-sheet dialogs open, and the fit their summaries rest on.</summary>
+    /// <summary>The two-second heat log model the heat-sheet dialogs open, and the source impedance dialog's fit.</summary>
+    [Collection("WinForms")]
     public class HmiHeatSheetsTwoSecondTests
     {
         private const string Definition =
@@ -48,16 +51,26 @@ namespace SelviVex.Tests
             Assert.Contains("Current", model.PackVarNameToIndex.Keys);
         }
 
-        /// <summary>The source impedance summary takes -1000/b of the ZSys line fit and VlocalSP where it crosses zero.</summary>
+        /// <summary>HeatSheetsSourceImpedance fits ZSys over the controlled voltage of the heats it is given and charts that fit.</summary>
         [Fact]
-        public void TemperatureResistanceFit_GivesTheLineSlopeAndZeroCrossing()
+        public void SourceImpedanceDialog_ChartsTheZSysFitOfItsHeats()
         {
-            var x = new Serie("ControlledPriV", 3); x.Add(new[] { 1.0, 2.0, 3.0 });
-            var y = new Serie("ZSys", 3); y.Add(new[] { 1.5, 1.0, 0.5 });
-            var fit = new CurveFit("ZSys Fit", x, y, SelviVex.Widgets.FitType.TemperatureResistance);
-            fit.GetCurveFit();
-            Assert.Equal(-0.5, fit.b, 6);
-            Assert.Equal(4.0, fit.GetX(0.0), 6);
+            DateTime start = new DateTime(2026, 2, 3, 10, 0, 0, DateTimeKind.Utc);
+            var heats = Enumerable.Range(0, 3).Select(i => new SourceImpedance
+            {
+                HeatId = 500 + i, HeatStartTime = start.AddHours(i), HeatEndTime = start.AddHours(i).AddMinutes(50),
+                ControlledPriV = 1.0 + i, ZSys = 1.5 - 0.5 * i, ISaturation = 10 + i, R2 = 0.9, NumberOfSamples = 20,
+                MVAscPCC = 900, MVAscPlant = 800
+            }).ToList();
+            using (var dialog = new HeatSheetsSourceImpedance("Source Impedance", SelviVex.Data.Entities.PrimarySCMethod.SourceImpedance))
+            {
+                dialog.CreateControl();
+                typeof(HeatSheetsSourceImpedance).GetField("_sourceImpedanceList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(dialog, heats);
+                dialog.UpdateView();
+                var chart = (ZSourceEqShortCircuitPCCChart)typeof(HeatSheetsSourceImpedance).GetField("zSourceEqShortCircuitPCCChart", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                Assert.NotNull(chart.Fitting);
+                Assert.Equal(-0.5, chart.Fitting.b, 6);
+            }
         }
     }
 }
