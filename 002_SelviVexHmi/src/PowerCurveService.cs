@@ -1021,6 +1021,30 @@ namespace SelviVex.Hmi
 
 		private static Dictionary<string, string> _seriesAggrFunc = null;
 
+		/// <summary>
+		/// The charts (numbers 1 to 4, comma separated) a view layout shows: One shows one chart, TwoV and TwoH
+		/// two, Square four. The charts already on screen are kept first, in their order; the rest are the
+		/// lowest numbers not yet shown ("3" for TwoV gives "3,1").
+		/// </summary>
+		public static string OnScreen(string onScreen, PowerCurvePreferencesModel.ViewLayout layout)
+		{
+			int count = layout == PowerCurvePreferencesModel.ViewLayout.One ? 1
+				: layout == PowerCurvePreferencesModel.ViewLayout.Square ? 4 : 2;
+			List<string> charts = new List<string>();
+			foreach (string chart in (onScreen ?? string.Empty).Split(','))
+			{
+				int number;
+				if (charts.Count < count && int.TryParse(chart, out number) && number >= 1 && number <= 4 && !charts.Contains(chart.Trim()))
+					charts.Add(chart.Trim());
+			}
+			for (int number = 1; charts.Count < count; number++)
+			{
+				if (!charts.Contains(number.ToString()))
+					charts.Add(number.ToString());
+			}
+			return string.Join(",", charts.ToArray());
+		}
+
 		public static string TapsString(DataRow taps)
 		{
 			if (taps != null)

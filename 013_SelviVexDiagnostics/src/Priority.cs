@@ -19,6 +19,7 @@ namespace SelviVex.Diagnostics
         Trace = 8,
         High = Error,
         Medium = Warning,
-        Low = Notice
+        Low = Notice,
+        Alert = Critical
     }
 }

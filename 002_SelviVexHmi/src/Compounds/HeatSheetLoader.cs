@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using Kernel.Message;
 using SelviVex.Hmi.Client;
+using SelviVex.LogPackage;
 
 namespace SelviVex.Hmi.Compounds
 {
@@ -43,6 +44,12 @@ namespace SelviVex.Hmi.Compounds
             Start(request);
         }
 
+        /// <summary>Loads the newest heat sheet (the one before now).</summary>
+        public void RequestLatestHeatSheet(bool useUDF)
+        {
+            RequestHeatSheet(DateTime.UtcNow, false, useUDF);
+        }
+
         private void Start(LoaderRequest request)
         {
             if (RequestPreview != null)
@@ -62,7 +69,9 @@ namespace SelviVex.Hmi.Compounds
             if (WebClient.Instance.Connected)
             {
                 bool useUDF = (bool)request.Parameters["useUDF"];
-                if (request.Parameters.ContainsKey("heatId"))
+                if (request.Parameters.ContainsKey("heatId") && request.Parameters.ContainsKey("time"))
+                    heatSheet = WebClient.Instance.LoadHeatSheet((long)request.Parameters["heatId"], (DateTime)request.Parameters["time"], useUDF);
+                else if (request.Parameters.ContainsKey("heatId"))
                     heatSheet = WebClient.Instance.LoadHeatSheet((long)request.Parameters["heatId"], useUDF);
                 else
                     heatSheet = WebClient.Instance.LoadHeatSheet((DateTime)request.Parameters["time"], useUDF, (bool)request.Parameters["nextHeat"]);
@@ -78,6 +87,32 @@ namespace SelviVex.Hmi.Compounds
             IResponse response = e.Error == null ? (IResponse)e.Result : new LoaderResponse(null);
             if (HeatSheetLoaded != null)
                 HeatSheetLoaded(this, new LoaderResponseEvenArg(response));
+        }
+
+        /// <summary>Loads the heat sheet of a heat number that started at a UTC time.</summary>
+        public void RequestHeatSheet(long heatId, DateTime utcStartTime, bool useUDF)
+        {
+            LoaderRequest request = new LoaderRequest(_worker);
+            request.Parameters["heatId"] = heatId;
+            request.Parameters["time"] = utcStartTime;
+            request.Parameters["useUDF"] = useUDF;
+            Start(request);
+        }
+
+        /// <summary>
+        /// The log package of a heat: its log packages from the web services joined into one (the last one
+        /// first, the earlier ones attached in turn); null when there are none.
+        /// </summary>
+        public static SelviVex.LogPackage.LogPackage GetLogPackage(HeatSheet heatSheet)
+        {
+            var packages = WebClient.Instance.GetHeatLogPackages(heatSheet.StartTime, heatSheet.EndTime);
+            if (packages == null || packages.Count == 0)
+                return null;
+            int identifier = packages.Count - 1;
+            var builder = new LogPackageBuilder(new SelviVex.LogPackage.LogPackage(packages[identifier], "RegStatus.RegulationMode", "RegStatus.ExtMultiplier", "RegStatus.IntMultiplier"));
+            for (identifier--; identifier >= 0; identifier--)
+                builder.Attach(new SelviVex.LogPackage.LogPackage(packages[identifier], "RegStatus.RegulationMode", "RegStatus.ExtMultiplier", "RegStatus.IntMultiplier").RawData);
+            return (SelviVex.LogPackage.LogPackage)builder.ToPackage();
         }
     }
 }

@@ -243,7 +243,7 @@ namespace SelviVex.Hmi.Compounds {
                             // An all-zero tap combination ends the loop, so enabled rows after it
                             // are not drawn either.
                             if (undefinedTaps.Equals(tapsStr)) {
-                                ((ZedGraphControl)graph).Invalidate();
+                                graph.InnerZedGraph.Invalidate();
                                 break;
                             }
 

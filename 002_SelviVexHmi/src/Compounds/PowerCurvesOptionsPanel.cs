@@ -492,7 +492,7 @@ namespace SelviVex.Hmi.Compounds
             // The dialog works on a copy, so a cancelled selection leaves the preferences
             // untouched. On OK, all four charts get the same tap list, each with its row's Enable
             // flag, and their previous entries are dropped.
-            SelviVex.Hmi.Dialogs.PowerCurvesTapsSelector frm = new SelviVex.Hmi.Dialogs.PowerCurvesTapsSelector(_preferences.Copy());
+            SelviVex.Hmi.Dialogs.PowerCurvesTapsSelector frm = new SelviVex.Hmi.Dialogs.PowerCurvesTapsSelector();
             frm.SelectedTaps = this._selectedTaps;
             DialogResult dr = frm.ShowDialog();
             if (dr == DialogResult.OK)

@@ -14,6 +14,10 @@ namespace SelviVex.Hmi.Models
         /// </summary>
         BoreIn = 1,
         /// <summary>
+        /// No stage: has no per-stage series.
+        /// </summary>
+        Undefined = 2,
+        /// <summary>
         /// XOP de Melting.
         /// </summary>
         Melting = 3,

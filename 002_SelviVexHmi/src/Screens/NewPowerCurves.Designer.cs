@@ -306,7 +306,7 @@ namespace SelviVex.Hmi.Screens
             this.heatSheetBrowser.ShowTimelineButton = true;
             this.toolTip.SetToolTip(this.heatSheetBrowser, resources.GetString("heatSheetBrowser.ToolTip"));
             this.heatSheetBrowser.HeatSheetLoaded += new SelviVex.Hmi.Compounds.HeatSheetBrowser.HeatSheetLoadedHandler(this.heatSheetBrowser_HeatSheetLoaded);
-            this.heatSheetBrowser.MessageEvent += new SelviVex.Hmi.Common.MessageEventHandler(this.heatSheetBrowser_MessageEvent);
+            this.heatSheetBrowser.MessageEvent += new SelviVex.Hmi.MessageEventHandler(this.heatSheetBrowser_MessageEvent);
             this.heatSheetBrowser.SubReportSelected += new System.EventHandler(this.heatSheetBrowser_SubReportSelected);
             // 
             // dataHolderWeb

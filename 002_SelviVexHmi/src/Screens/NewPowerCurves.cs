@@ -1036,7 +1036,7 @@ namespace SelviVex.Hmi.Screens
                         // arguments set how the range edges are sampled.
                         dictionary = info.Package.GetValues(registerKeys.ToArray(),
                                                                  info.HeatSheet.StartTime, endTime,
-                                                                 TimePeekOption.Right, TimePeekOption.Left);
+                                                                 TimePeekOption.RightNearest, TimePeekOption.LeftNearest);
                         if (dictionary != null)
                         {
                             string key2;

@@ -104,7 +104,7 @@ namespace SelviVex.Hmi.Screens
             this.heatSheetBrowser.ShowSubReportFilter = true;
             this.heatSheetBrowser.ShowTimelineButton = true;
             this.heatSheetBrowser.HeatSheetLoaded += new SelviVex.Hmi.Compounds.HeatSheetBrowser.HeatSheetLoadedHandler(this.heatSheetBrowser_HeatSheetLoaded);
-            this.heatSheetBrowser.MessageEvent += new SelviVex.Hmi.Screens.MessageEventHandler(this.heatSheetBrowser_MessageEvent);
+            this.heatSheetBrowser.MessageEvent += new SelviVex.Hmi.MessageEventHandler(this.heatSheetBrowser_MessageEvent);
             this.heatSheetBrowser.SubReportSelected += new System.EventHandler(this.heatSheetBrowser_SubReportSelected);
             // 
             // pnlFloatingOptions
@@ -227,7 +227,7 @@ namespace SelviVex.Hmi.Screens
             // 
             // PowerCurves
             // 
-            this.AccessLevel = SelviVex.Hmi.Screens.ScreenAccessLevel.Operation;
+            this.AccessLevel = SelviVex.Hmi.ScreenAccessLevel.Operation;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             resources.ApplyResources(this, "$this");
             this.Controls.Add(this.gpbMain);

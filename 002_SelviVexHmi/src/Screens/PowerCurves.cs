@@ -96,7 +96,7 @@ namespace SelviVex.Hmi.Screens
                 chart.SerieCollection = _seriesCollection;
             }
 
-            heatSheetBrowser.HeatSheetLoader.RequestLastetHeatSheet(false);
+            heatSheetBrowser.HeatSheetLoader.RequestLatestHeatSheet(false);
             heatSheetBrowser.ShowLinkToButton = true;
             heatSheetBrowser.LinkToButtonText = "Heat Report";
             heatSheetBrowser.LinkToClick += new EventHandler(heatSheetBrowser_LinkToClick);
@@ -177,7 +177,7 @@ namespace SelviVex.Hmi.Screens
                     // throws here; the catch below then logs it and keeps only the rows already
                     // added.
                     int furnaceTap = System.Convert.ToInt32(tapsParam[0]), reactorTap = System.Convert.ToInt32(tapsParam[1]), substationTap = System.Convert.ToInt32(tapsParam[2]);
-                    DataSet listDs = PowerCurveService.GetPowerCurveDataSet(preferences, furnaceTap, reactorTap, substationTap);
+                    DataSet listDs = PowerCurveService.GetPowerCurveDataSet(furnaceTap, reactorTap, substationTap);
                     DataRow newRow = list.NewRow();
                     newRow["Enable"] = true;
                     newRow["FurnaceTap"] = furnaceTap;
@@ -624,7 +624,7 @@ namespace SelviVex.Hmi.Screens
 
 
             Dictionary<string, Double[]> values = logPackage.GetValues(series.ToArray(), heatSheet.StartTime, endTime,
-                                                                       TimePeekOption.Earliest, TimePeekOption.Latest);
+                                                                       TimePeekOption.RightNearest, TimePeekOption.LeftNearest);
             // The MVAR series sets the sample count for the filter loop, so every series read must
             // line up with it by index.
             int valuesCount = values[PowerCurveService.SeriesName["MVAR"]].Length;
