@@ -122,6 +122,15 @@ namespace SelviVex.Hmi.Screens
             this.pnlAccordion.Controls.Add(this.pnlChartSettings, 0, 2);
             this.pnlAccordion.Controls.Add(this.pnlChartTemplates, 0, 1);
             this.pnlAccordion.Controls.Add(this.pnlTapsSelection, 0, 0);
+            // The table's layout (one column, four rows: the open one and three title bars) is set here: Mono
+            // cannot take TableLayoutSettings from the resources.
+            this.pnlAccordion.ColumnCount = 1;
+            this.pnlAccordion.RowCount = 4;
+            this.pnlAccordion.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.pnlAccordion.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.pnlAccordion.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 35F));
+            this.pnlAccordion.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 35F));
+            this.pnlAccordion.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 35F));
             this.pnlAccordion.GrowStyle = System.Windows.Forms.TableLayoutPanelGrowStyle.FixedSize;
             this.pnlAccordion.Name = "pnlAccordion";
             this.toolTip.SetToolTip(this.pnlAccordion, resources.GetString("pnlAccordion.ToolTip"));

@@ -38,8 +38,9 @@ namespace SelviVex.Hmi.Compounds.PowerCurves
             resources.ApplyResources(this.lstTemplates, "lstTemplates");
             this.lstTemplates.ContextMenuStrip = this.contextMenuStrip;
             this.lstTemplates.Groups.AddRange(new System.Windows.Forms.ListViewGroup[] {
-            ((System.Windows.Forms.ListViewGroup)(resources.GetObject("lstTemplates.Groups"))),
-            ((System.Windows.Forms.ListViewGroup)(resources.GetObject("lstTemplates.Groups1")))});
+            // Built here: Mono's ListViewGroup does not come back whole from its serialized resource form.
+            new System.Windows.Forms.ListViewGroup("lstGroupSystem", "System"),
+            new System.Windows.Forms.ListViewGroup("lstGroupUser", "User")});
             this.lstTemplates.Items.AddRange(new System.Windows.Forms.ListViewItem[] {
             ((System.Windows.Forms.ListViewItem)(resources.GetObject("lstTemplates.Items"))),
             ((System.Windows.Forms.ListViewItem)(resources.GetObject("lstTemplates.Items1")))});
@@ -84,7 +85,8 @@ namespace SelviVex.Hmi.Compounds.PowerCurves
             // 
             // imgListLarge
             // 
-            this.imgListLarge.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgListLarge.ImageStream")));
+            // The list's images (a resource not in the tree) are blank; Mono cannot read an ImageListStreamer resource.
+            for (int i = 0; i < 10; i++) this.imgListLarge.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imgListLarge.TransparentColor = System.Drawing.Color.Transparent;
             this.imgListLarge.Images.SetKeyName(0, "Blank Chart");
             this.imgListLarge.Images.SetKeyName(1, "Circle (Primary)");
@@ -99,7 +101,8 @@ namespace SelviVex.Hmi.Compounds.PowerCurves
             // 
             // imgListSmall
             // 
-            this.imgListSmall.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgListSmall.ImageStream")));
+            // The list's images (a resource not in the tree) are blank; Mono cannot read an ImageListStreamer resource.
+            for (int i = 0; i < 4; i++) this.imgListSmall.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imgListSmall.TransparentColor = System.Drawing.Color.Transparent;
             this.imgListSmall.Images.SetKeyName(0, "BlankChart");
             this.imgListSmall.Images.SetKeyName(1, "DefaultChart1");

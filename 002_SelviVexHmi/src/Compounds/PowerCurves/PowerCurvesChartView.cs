@@ -47,6 +47,8 @@ namespace SelviVex.Hmi.Compounds.PowerCurves
             };
             Controls.Add(_chart);
             Controls.Add(_header);
+            // A size of its own until its tab lays it out: the chart cannot draw on an empty area.
+            Size = new Size(800, 600);
         }
 
         public string Title

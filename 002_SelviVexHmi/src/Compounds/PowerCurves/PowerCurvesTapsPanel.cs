@@ -102,6 +102,12 @@ namespace SelviVex.Hmi.Compounds.PowerCurves
         public PowerCurvesTapsPanel()
         {
             InitializeComponent();
+            // The grid starts on an empty taps table, so preferences set before Load (as the screen's designer
+            // code does) find it.
+            DataSet ds = new DataSet();
+            ds.Tables.Add(PowerCurveService.GetTapsCombinationTable());
+            dgTaps.DataSource = ds;
+            dgTaps.DataMember = "TapsCombination";
         }
 
         /// <summary>
