@@ -38,25 +38,25 @@ namespace SelviVex.Hmi.Screens
                 ModelManager.Instance.Subscribe(gpbSecondaryShortCircuit);
                 ModelManager.Instance.Subscribe(gpbShortCircuit);
                 ModelManager.Instance.Subscribe(gpbPrimaryKV);
-                ModelManager.Instance.Subscribe(btnFurnaceRatedOverload);
-                ModelManager.Instance.Subscribe(btnFurnaceRatedMVA);
+                ModelManager.Instance.Subscribe((IDataDisplay)btnFurnaceRatedOverload);
+                ModelManager.Instance.Subscribe((IDataDisplay)btnFurnaceRatedMVA);
                 ModelManager.Instance.Subscribe(dataHolderSecondaryConnection);
-                ModelManager.Instance.Subscribe(btnFurnaceEndOfLife);
-                ModelManager.Instance.Subscribe(btnFceZMVAref);
-                ModelManager.Instance.Subscribe(btnFurnaceTaps);
-                ModelManager.Instance.Subscribe(ckbFurnaceTertiary);
-                ModelManager.Instance.Subscribe(btnTerSecRatio);
-                ModelManager.Instance.Subscribe(btnReactorEndOfLife);
-                ModelManager.Instance.Subscribe(btnReactorRatedOverload);
-                ModelManager.Instance.Subscribe(btnReactorTaps);
-                ModelManager.Instance.Subscribe(btnSubstEndOfLife);
+                ModelManager.Instance.Subscribe((IDataDisplay)btnFurnaceEndOfLife);
+                ModelManager.Instance.Subscribe((IDataDisplay)btnFceZMVAref);
+                ModelManager.Instance.Subscribe((IDataDisplay)btnFurnaceTaps);
+                ModelManager.Instance.Subscribe((IDataDisplay)ckbFurnaceTertiary);
+                ModelManager.Instance.Subscribe((IDataDisplay)btnTerSecRatio);
+                ModelManager.Instance.Subscribe((IDataDisplay)btnReactorEndOfLife);
+                ModelManager.Instance.Subscribe((IDataDisplay)btnReactorRatedOverload);
+                ModelManager.Instance.Subscribe((IDataDisplay)btnReactorTaps);
+                ModelManager.Instance.Subscribe((IDataDisplay)btnSubstEndOfLife);
                 ModelManager.Instance.Subscribe(gprTransients);
-                ModelManager.Instance.Subscribe(btnSubstationRatedOverload);
-                ModelManager.Instance.Subscribe(btnSubstationRatedMVA);
-                ModelManager.Instance.Subscribe(btnNumTransformers);
-                ModelManager.Instance.Subscribe(btnSubZMVAref);
+                ModelManager.Instance.Subscribe((IDataDisplay)btnSubstationRatedOverload);
+                ModelManager.Instance.Subscribe((IDataDisplay)btnSubstationRatedMVA);
+                ModelManager.Instance.Subscribe((IDataDisplay)btnNumTransformers);
+                ModelManager.Instance.Subscribe((IDataDisplay)btnSubZMVAref);
                 ModelManager.Instance.Subscribe(dhPrimaryPTSourceSide);
-                ModelManager.Instance.Subscribe(btnSubstationTaps);
+                ModelManager.Instance.Subscribe((IDataDisplay)btnSubstationTaps);
                 ModelManager.Instance.Subscribe(overcurrent);
 
                 UpdateView();
@@ -128,14 +128,14 @@ namespace SelviVex.Hmi.Screens
         {
             // The counter preset editors and displays are subscribed on load, separately from
             // BindData.
-            ModelManager.Instance.Subscribe(btnFurnaceCounterPreset);
-            ModelManager.Instance.Subscribe(dplyFurnaceCounter);
+            ModelManager.Instance.Subscribe((IDataDisplay)btnFurnaceCounterPreset);
+            ModelManager.Instance.Subscribe((IDataDisplay)dplyFurnaceCounter);
             
-            ModelManager.Instance.Subscribe(btnSubstationCounterPreset);
-            ModelManager.Instance.Subscribe(dplySubstationCounter);
+            ModelManager.Instance.Subscribe((IDataDisplay)btnSubstationCounterPreset);
+            ModelManager.Instance.Subscribe((IDataDisplay)dplySubstationCounter);
 
-            ModelManager.Instance.Subscribe(btnReactorCounterPreset);
-            ModelManager.Instance.Subscribe(dplyReactorCounter);
+            ModelManager.Instance.Subscribe((IDataDisplay)btnReactorCounterPreset);
+            ModelManager.Instance.Subscribe((IDataDisplay)dplyReactorCounter);
 
             
             // The switch counter editor takes its caption from the furnace switch counter label.
@@ -171,8 +171,8 @@ namespace SelviVex.Hmi.Screens
 
             // The switch-on counter controls are subscribed only here, not in the Load handler.
             // Each click on this button subscribes them again.
-            ModelManager.Instance.Subscribe(btnSwitchCounter);
-            ModelManager.Instance.Subscribe(dplyFurnaceSwitchCounter);
+            ModelManager.Instance.Subscribe((IDataDisplay)btnSwitchCounter);
+            ModelManager.Instance.Subscribe((IDataDisplay)dplyFurnaceSwitchCounter);
         }
 
         private void btnApplyCounterReactor_Click(object sender, EventArgs e)
