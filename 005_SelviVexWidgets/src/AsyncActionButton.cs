@@ -217,6 +217,10 @@ namespace SelviVex.Widgets
 			this.button.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
+			// The inner button holds the colours the control's ForeColor/BackColor hand on: unset, they
+			// would be asked of the parent, which asks the button again.
+			this.button.BackColor = System.Drawing.Color.Gray;
+			this.button.ForeColor = System.Drawing.Color.Black;
 			this.button.Font = new System.Drawing.Font("Tahoma", 10F);
 			this.button.Location = new System.Drawing.Point(0, 0);
 			this.button.Margin = new System.Windows.Forms.Padding(0);

@@ -18,6 +18,7 @@ namespace SelviVex.Hmi.Compounds
     {
         private readonly DataGridView _grid = new DataGridView();
         private readonly bool[,] _combinations = new bool[ElectricalSystemModel.MaxFurnaceTaps, ElectricalSystemModel.MaxReactorTaps];
+        private bool _filled;
 
         /// <summary>Raised when the operator toggles a pairing.</summary>
         public event EventHandler TapCombinationClick;
@@ -35,15 +36,23 @@ namespace SelviVex.Hmi.Compounds
             Controls.Add(_grid);
         }
 
-        /// <summary>[furnace tap - 1, reactor tap - 1]: true where the pairing is valid.</summary>
+        /// <summary>
+        /// [furnace tap - 1, reactor tap - 1]: true where the pairing is valid. Until the grid is first
+        /// shown, the saved pairings (ElectricalSystem.InvalidTapCombination).
+        /// </summary>
         public bool[,] TapCombinations
         {
-            get { return _combinations; }
+            get
+            {
+                if (!_filled)
+                    Fill(ModelManager.Instance.GetValue("ElectricalSystem.InvalidTapCombination") as Table);
+                return _combinations;
+            }
         }
 
-        /// <summary>Rebuilds the grid for the edited tap counts; the pairings in invalidCombinations (or none when null) are unchecked.</summary>
-        public void UpdateView(Table invalidCombinations)
+        private void Fill(Table invalidCombinations)
         {
+            _filled = true;
             for (int f = 0; f < _combinations.GetLength(0); f++)
                 for (int r = 0; r < _combinations.GetLength(1); r++)
                     _combinations[f, r] = true;
@@ -57,6 +66,12 @@ namespace SelviVex.Hmi.Compounds
                         _combinations[furnaceTap - 1, reactorTap - 1] = false;
                 }
             }
+        }
+
+        /// <summary>Rebuilds the grid for the edited tap counts; the pairings in invalidCombinations (or none when null) are unchecked.</summary>
+        public void UpdateView(Table invalidCombinations)
+        {
+            Fill(invalidCombinations);
 
             int furnaceTaps = Math.Min(ModelManager.GetNumberOfTaps("Furnace", true), _combinations.GetLength(0));
             int reactorTaps = Math.Min(ModelManager.GetNumberOfTaps("Reactor", true), _combinations.GetLength(1));
