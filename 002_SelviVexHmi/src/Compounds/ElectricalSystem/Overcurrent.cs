@@ -48,6 +48,7 @@ namespace SelviVex.Hmi.Compounds.ElectricalSystem
             label.Text = text;
             label.Location = new Point(0, _row * 36 + 6);
             label.Size = new Size(200, 24);
+            label.ForeColor = Color.Black;
             input.Location = new Point(210, _row * 36);
             Controls.Add(label);
             Controls.Add(input);
