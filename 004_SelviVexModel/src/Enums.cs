@@ -233,7 +233,9 @@ namespace SelviVex.Model
         /// WaveLog is pinned to 12, leaving 9 to 11 unassigned. Members added before it must not
         /// take 12.
         /// </summary>
-        WaveLog = 12
+        WaveLog = 12,
+        /// <summary>Placeholder type of an event not loaded yet.</summary>
+        Unknown
     }
 
     public enum HeatStage : int

@@ -515,7 +515,7 @@ namespace SelviVex.Hmi.Dialogs
                     customSerieResult = CustomSeries.ShowDialog(_chartModelType, _chartingModel);
                     break;
                 case ChartModelType.HSDisch:
-                    customSerieResult = CustomSeries.ShowDialog(_chartModelType, HighSpeedHeatSheetModel.Instance);
+                    customSerieResult = CustomSeries.ShowDialog(_chartModelType, HighSpeedHeatSheetVarsManager.Instance);
                     break;
                 case ChartModelType.Cond:
                 case ChartModelType.THSDisch:

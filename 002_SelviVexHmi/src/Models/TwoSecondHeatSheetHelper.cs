@@ -23,6 +23,13 @@ namespace SelviVex.Hmi
         public string CurrentStatus { get; private set; }
         public int CurrentProgress { get; private set; }
 
+        /// <summary>Heat number and end time (UTC) of the heat the model holds.</summary>
+        public long CurrentHeatId { get { return TwoSecondHeatSheetModel.Instance.HeatNumber; } }
+        public DateTime CurrentHeatTimeFinished { get { return TwoSecondHeatSheetModel.Instance.HeatEndTime; } }
+
+        /// <summary>True while CallLoadTwoSecondsChart loads a heat.</summary>
+        public bool IsBusy { get; private set; }
+
         /// <summary>
         /// Heat-sheet composites the loaded heat was chosen from.
         /// </summary>
@@ -110,6 +117,7 @@ namespace SelviVex.Hmi
         /// </summary>
         public void CallLoadTwoSecondsChart(long heatNumber, DateTime utcStartTime, int shellNumber)
         {
+            IsBusy = true;
             var worker = new Thread(() =>
             {
                 try
@@ -127,6 +135,7 @@ namespace SelviVex.Hmi
                 }
                 finally
                 {
+                    IsBusy = false;
                     var handler = LoadTwoSecondsChartCompleted;
                     if (handler != null)
                         handler(this, EventArgs.Empty);

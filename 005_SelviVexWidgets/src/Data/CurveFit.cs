@@ -37,6 +37,9 @@ namespace SelviVex.Widgets.Data
         /// <summary>Coefficient b of the fit (the slope of a straight line).</summary>
         public double b { get { return Fit().b; } }
 
+        /// <summary>Goodness of the fit (r2 of the least squares).</summary>
+        public double r2 { get { return Fit().r2; } }
+
         public double GetY(double x) { return Fit().GetY(x); }
         public double GetX(double y) { return Fit().GetX(y); }
 
