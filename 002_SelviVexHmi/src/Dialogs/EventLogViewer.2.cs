@@ -398,8 +398,9 @@ namespace SelviVex.Hmi.Dialogs
                 _defaultColors = pencilForeRGB.ToArray();
                 pencilForeRGB.Clear();
 
-                // Set colors used by Color Picker Dialog to default colors used to plot charts.
-                colorDialog.CustomColors = argbColors.ToArray();
+                // Set colors used by Color Picker Dialog to default colors used to plot charts. The dialog
+                // holds 16 custom colours (the first 16 are kept; Mono's dialog throws on more).
+                colorDialog.CustomColors = argbColors.Take(16).ToArray();
                 // Saved colours are applied only when there is exactly one per mapped swatch; any
                 // other count is ignored and the designer colours stay.
                 if (_colors != null && _colors.Length == _mapBvlCkb.Count)
