@@ -74,19 +74,21 @@ namespace SelviVex.Tests
                 SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
                 Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
 
-                var info = new EventInfo(901, RegulatorPhase.Phase1, HeatEventType.CaveIn, start.AddSeconds(10), start.AddSeconds(20), "cave-in", (int)HeatEventType.CaveIn, "CaveIn");
+                var info = new EventInfo(901, RegulatorPhase.Phase2, HeatEventType.CaveIn, start.AddSeconds(10), start.AddSeconds(20), "cave-in", (int)HeatEventType.CaveIn, "CaveIn");
                 using (var viewer = new EventLogViewer(info, new List<EventInfo> { info }))
                 {
-                    Assert.False(viewer.IsDisposed, "disposed after ctor");
-                    Application.ThreadException += (s, e) => Console.WriteLine("THREADEX " + e.Exception);
-                    try { viewer.Show(); } catch (Exception ex) { Console.WriteLine("SHOWEX " + ex); throw; }
+                    viewer.Show();
                     GraphPane pane = Field<CustomZedGraph>(viewer, "graphEvent").GraphPane;
-                    Wait(() => pane.CurveList.Count(c => c.Points.Count > 0) >= 3);
-                    CurveItem[] curves = pane.CurveList.Where(c => c.Points.Count > 0).ToArray();
-                    Assert.True(curves.Length >= 3, "curves: " + string.Join(", ", pane.CurveList.Select(c => c.Label.Text + ":" + c.Points.Count)));
-                    CurveItem phase2 = curves.Single(c => c.Points[0].Y == 50.0);
+                    Wait(() => pane.CurveList.Any(c => c.Points.Count > 0));
+
+                    // The phase of the event, over the whole package, and a ruler where the event starts.
+                    CurveItem phase2 = pane.CurveList.Single(c => c.Points.Count > 0);
+                    Assert.Equal("IOFrame.Current2", phase2.Label.Text);
                     Assert.Equal(60, phase2.Points.Count);
+                    Assert.Equal(50.0, phase2.Points[0].Y, 6);
                     Assert.Equal(55.9, phase2.Points[59].Y, 6);
+                    Ruler ruler = pane.XAxis.Scale.Rulers.Single(r => r.Tag == info);
+                    Assert.Equal(CustomZedGraph.DateTimeToCustomFormat(TimeClient.Instance.ToLocalTime(info.StartTime)), ruler.Value, 6);
                 }
             }
         }

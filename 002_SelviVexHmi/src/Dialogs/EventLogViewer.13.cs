@@ -384,7 +384,7 @@ namespace SelviVex.Hmi.Dialogs
 
             // Models other than the PX ones keep their series in the charting model, so no raw
             // pack decoding is done for them.
-            if ((_chartModelType != ChartModelType.PXEventModel) && (_chartModelType != ChartModelType.PXWaveModel))
+            if ((_chartModelType != ChartModelType.Event) && (_chartModelType != ChartModelType.WaveLog))
             {
                 return _chartingModel.GetSerie(trendName);
             }
@@ -548,7 +548,7 @@ namespace SelviVex.Hmi.Dialogs
                         success = false;
                     }
                 }
-                else if ((_chartModelType != ChartModelType.PXEventModel) && (_chartModelType != ChartModelType.PXWaveModel))
+                else if ((_chartModelType != ChartModelType.Event) && (_chartModelType != ChartModelType.WaveLog))
                 {
                     success = false;
                 }
@@ -679,7 +679,7 @@ namespace SelviVex.Hmi.Dialogs
                 return this.CreateAndRetrieveTimeStampGroupedSerie();
             }
 
-            if ((_chartModelType == ChartModelType.PXEventModel) || (_chartModelType == ChartModelType.PXWaveModel))
+            if ((_chartModelType == ChartModelType.Event) || (_chartModelType == ChartModelType.WaveLog))
             {
                 Widgets.Data.Serie serieTimestamps = new Widgets.Data.Serie(TimestampsSerieName, _info.IsWaveType ? maxWaveEventLogSerieSize : maxEventLogSerieSize); // Try to span the entire screen
 
@@ -714,7 +714,7 @@ namespace SelviVex.Hmi.Dialogs
                     {
                         double timestamp = Widgets.Data.CustomZedGraph.DateTimeToCustomFormat(localStartTime);
 
-                        if (_chartModelType == ChartModelType.PXWaveModel)
+                        if (_chartModelType == ChartModelType.WaveLog)
                         {
                             // Wave models plot elapsed milliseconds. Example: the third row at a
                             // 0.5 ms increment gives 1.0.
@@ -749,7 +749,7 @@ namespace SelviVex.Hmi.Dialogs
             int timestampIndex = 0;
             if (_packs != null)
             {
-                if ((_chartModelType == ChartModelType.PXEventModel) || (_chartModelType == ChartModelType.PXWaveModel))
+                if ((_chartModelType == ChartModelType.Event) || (_chartModelType == ChartModelType.WaveLog))
                 {
                     try
                     {

@@ -146,7 +146,7 @@ namespace SelviVex.Hmi.Dialogs
             _isWaveLog = info.IsWaveType;
             // A waveform event forces the waveform chart model; otherwise the current model is
             // kept.
-            _chartModelType = _isWaveLog ? ChartModelType.Waveform : _chartModelType;
+            _chartModelType = _isWaveLog ? ChartModelType.WaveLog : _chartModelType;
 
             btnSaveAnnotations.Visible = true;
             pnlPencil1.Cursor = HandCursors.OpenHandCursor;
@@ -456,9 +456,9 @@ namespace SelviVex.Hmi.Dialogs
                 // The handler is added here, on every Load that is not in design mode.
                 ScreenManager.Instance.UserRoleChanged += this.ScreenManager_UserRoleChanged;
 
-                btnShowEvents.Visible = ((_chartModelType == ChartModelType.EventView || _chartModelType == ChartModelType.ProductionConditionPlot || _chartModelType == ChartModelType.NewEvent) && _mode == ChartType.Trend);
+                btnShowEvents.Visible = ((_chartModelType == ChartModelType.EventView || _chartModelType == ChartModelType.ProductionConditionPlot || _chartModelType == ChartModelType.Event) && _mode == ChartType.Trend);
                 btnRemoveEventsMarkers.Visible = btnShowEvents.Visible;
-                if (_chartModelType == ChartModelType.NewEvent || _chartModelType == ChartModelType.Waveform)
+                if (_chartModelType == ChartModelType.Event || _chartModelType == ChartModelType.WaveLog)
                 {
                     // The event's own colours are looked up by type id before its ruler is drawn.
                     // If no entry matches, the colours already on _info are kept.
@@ -479,8 +479,8 @@ namespace SelviVex.Hmi.Dialogs
                     this.ClearEventsRulers();
                     this.CreateEventRulers();
                 }
-                lblStorageType.Visible = btnTypeOfStorage.Visible = (_chartModelType == ChartModelType.NewEvent || _chartModelType == ChartModelType.Waveform);
-                if (_chartModelType == ChartModelType.Waveform)
+                lblStorageType.Visible = btnTypeOfStorage.Visible = (_chartModelType == ChartModelType.Event || _chartModelType == ChartModelType.WaveLog);
+                if (_chartModelType == ChartModelType.WaveLog)
                 {
                     graphEvent.XAxisType = SelviVex.Widgets.Data.AxisType.Linear;
                     graphEvent.XTickValuesFormat = "0.###";
@@ -564,7 +564,7 @@ namespace SelviVex.Hmi.Dialogs
 
                 this.Text = Util.GetTitle(Resources.LogViewer);
 
-                if (_chartModelType != ChartModelType.NewEvent && _chartModelType != ChartModelType.Waveform)
+                if (_chartModelType != ChartModelType.Event && _chartModelType != ChartModelType.WaveLog)
                 {
                     if (_chartModelType == ChartModelType.ProductionConditionPlot)
                     {
@@ -591,9 +591,9 @@ namespace SelviVex.Hmi.Dialogs
                     }
                 }
 
-                if (_chartModelType == ChartModelType.NewEvent || _chartModelType == ChartModelType.Waveform)
+                if (_chartModelType == ChartModelType.Event || _chartModelType == ChartModelType.WaveLog)
                 {
-                    gpbEssencialVariables.Visible = _chartModelType == ChartModelType.NewEvent || _chartModelType == ChartModelType.Waveform;
+                    gpbEssencialVariables.Visible = _chartModelType == ChartModelType.Event || _chartModelType == ChartModelType.WaveLog;
                 }
 
                 gpbDataGrouping.Visible = true;

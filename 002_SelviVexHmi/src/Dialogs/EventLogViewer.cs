@@ -76,7 +76,7 @@ namespace SelviVex.Hmi.Dialogs
         private Dictionary<BevelControl, CustomCheckBox> _mapBvlCkb = new Dictionary<BevelControl, CustomCheckBox>();
         private Dictionary<BevelControl, CustomRadioButton> _mapBvlRdb = new Dictionary<BevelControl, CustomRadioButton>();
         private ButtonStyle _btyStorageStyle = ButtonStyle.Blue;
-        private ChartModelType _chartModelType = ChartModelType.RtHmiLogWindow;
+        private ChartModelType _chartModelType = ChartModelType.Event;
         private double _samplinFreq = 3600.0;
         private Dictionary<CustomPanel, Color[]> _highLightDropAreas = new Dictionary<CustomPanel, Color[]>();
         private Dictionary<Control, int> _optionsGroupBoxesHeight = new Dictionary<Control, int>();
