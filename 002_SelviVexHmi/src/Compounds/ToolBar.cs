@@ -49,7 +49,7 @@ namespace SelviVex.Hmi.Compounds
             AddButton(_btnImport, "Import", delegate { PerformImportAction(); });
             AddButton(_btnRestore, "Restore", delegate { PerformRestoreAction(); });
             AddButton(_btnUndo, "Undo", delegate { PerformUndoAction(); });
-            AddButton(_btnSave, "Save", delegate { PerformSaveButtonAction(); });
+            AddButton(_btnSave, "Save", delegate { SaveButtonClicked(); });
             _btnUndo.Enabled = false;
             Controls.Add(_status);
             Controls.Add(_title);
@@ -110,12 +110,15 @@ namespace SelviVex.Hmi.Compounds
             UpdateStatus();
         }
 
+        /// <summary>False: the Save button never saves by itself (the screen saves on SaveButtonPressed once its checks pass).</summary>
+        public bool PerformSaveButtonAction { get; set; } = true;
+
         /// <summary>What the Save button does: raises SaveButtonPressed when a screen listens, else saves.</summary>
-        public void PerformSaveButtonAction()
+        private void SaveButtonClicked()
         {
             if (SaveButtonPressed != null)
                 SaveButtonPressed(this, EventArgs.Empty);
-            else
+            else if (PerformSaveButtonAction)
                 PerformSaveAction();
         }
 

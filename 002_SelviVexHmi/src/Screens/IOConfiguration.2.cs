@@ -11,8 +11,6 @@ using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using Kernel.Message;
 using CommonUtilities;
-using CommonUtilities.Entities.Controller;
-using CommonUtilities.Entities.VME;
 
 namespace SelviVex.Hmi.Screens
 {
@@ -137,17 +135,17 @@ namespace SelviVex.Hmi.Screens
         }
 
         /// <summary>
-        /// IsolationBoardModel.PX3_IsolationBoard needs exactly one of CTs or Rogowski checked.
-        /// IsolationBoardModel.PX3_IsolationBoardV2 needs the sensor that the runtime selection
+        /// IsolationBoardModel.v1_0 needs exactly one of CTs or Rogowski checked.
+        /// IsolationBoardModel.v2_0 needs the sensor that the runtime selection
         /// names to be connected. Any other model is invalid.
         /// </summary>
         private bool ValidateIOConfiguration() {
             bool valid = false;
             switch ((IsolationBoardModel)dplyIsolationBoardModel.UShortValue) {
-                case IsolationBoardModel.PX3_IsolationBoard:
+                case IsolationBoardModel.v1_0:
                     valid = ckbCTsConnected.Checked ^ ckbRogowskiConnected.Checked;
                     break;
-                case IsolationBoardModel.PX3_IsolationBoardV2:
+                case IsolationBoardModel.v2_0:
                     bool selected = ModelManager.Instance.GetBoolValue(dplyRuntimeRogowski.DataSourcePath);
                     if (selected)
                         valid = ckbRogowskiConnected.Checked;

@@ -16,11 +16,7 @@ using SelviVex.Widgets;
 
 using Syncfusion.Windows.Forms.Grid;
 
-using Syncfusion.Grid;
-using Syncfusion.Grid.Grouping;
-using Common.Virtual.ModbusServers;
 using Kernel.Message;
-using Device = SelviVex.Domain.Alarms.Device;
 
 #endregion
 

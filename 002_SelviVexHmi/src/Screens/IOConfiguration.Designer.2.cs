@@ -1,5 +1,3 @@
-using POLARIS.Framework.Kernel;
-using DA = POLARIS.Framework.Kernel.DataAccess;
 using System.Windows.Forms;
 using System;
 using SelviVex.Widgets;

@@ -13,7 +13,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using ZedGraph;
-using Data = SelviVex.Model.Data;
 using Point = System.Drawing.Point;
 using FontStyle = System.Drawing.FontStyle;
 using Style = System.Drawing.Font;

@@ -636,7 +636,7 @@ namespace SelviVex.Hmi.Screens
             this.graph.PointDateFormat = "h:mm:ss.fff tt";
             this.graph.PointValueFormat = "0.####";
             this.graph.ShowCurvesColorStamp = false;
-            this.graph.ThreePhaseLayout = ZedGraph.PaneLayout.ThreeRows;
+            this.graph.ThreePhaseLayout = ZedGraph.PaneLayout.SingleColumn;
             this.graph.XHistogramNBins = -1;
             this.graph.XHistogramVisible = false;
             this.graph.Y2Axis2ScaleMax = 1D;

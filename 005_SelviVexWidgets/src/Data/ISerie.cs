@@ -23,7 +23,13 @@ namespace SelviVex.Widgets.Data
         Long,
         ULong,
         Single,
-        Double
+        Double,
+        /// <summary>An int, as Integer.</summary>
+        Int,
+        /// <summary>A long of 0 or more.</summary>
+        LongPositive,
+        /// <summary>An unsigned int shown in hexadecimal (Format "X").</summary>
+        Hexadecimal
     }
     /// <summary>
     /// Read-only indexed sequence of doubles; the indexer has no setter, and Count gives the number

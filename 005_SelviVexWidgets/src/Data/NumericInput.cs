@@ -214,8 +214,9 @@ namespace SelviVex.Widgets.Data
             {
                 case NumericType.Short: min = short.MinValue; max = short.MaxValue; break;
                 case NumericType.UShort: min = 0; max = ushort.MaxValue; break;
-                case NumericType.Integer: min = int.MinValue; max = int.MaxValue; break;
-                case NumericType.UInteger: min = 0; max = uint.MaxValue; break;
+                case NumericType.Integer: case NumericType.Int: min = int.MinValue; max = int.MaxValue; break;
+                case NumericType.UInteger: case NumericType.Hexadecimal: min = 0; max = uint.MaxValue; break;
+                case NumericType.LongPositive: min = 0; max = long.MaxValue; break;
                 case NumericType.Long: min = long.MinValue; max = long.MaxValue; break;
                 case NumericType.ULong: min = 0; max = long.MaxValue; break;
                 case NumericType.Single: min = float.MinValue; max = float.MaxValue; break;
@@ -234,8 +235,9 @@ namespace SelviVex.Widgets.Data
             {
                 case NumericType.Short: return Convert.ToInt16(d);
                 case NumericType.UShort: return Convert.ToUInt16(d);
-                case NumericType.Integer: return Convert.ToInt32(d);
-                case NumericType.UInteger: return Convert.ToUInt32(d);
+                case NumericType.Integer: case NumericType.Int: return Convert.ToInt32(d);
+                case NumericType.UInteger: case NumericType.Hexadecimal: return Convert.ToUInt32(d);
+                case NumericType.LongPositive: return long.Parse(text, NumberStyles.Integer, CultureInfo.InvariantCulture);
                 case NumericType.Long: return long.Parse(text, NumberStyles.Integer, CultureInfo.InvariantCulture);
                 case NumericType.ULong: return ulong.Parse(text, NumberStyles.Integer, CultureInfo.InvariantCulture);
                 case NumericType.Single: return Convert.ToSingle(d);
