@@ -386,7 +386,13 @@ namespace SelviVex.Model
         Unsaved,
         Set,
         SetAndUnsaved,
-        Reset
+        Reset,
+        // States of the advanced control (GPC) profiles: a factory profile becomes Edited, one that
+        // needs tuning becomes Tuning on the first edit (PhaseControlSimulation).
+        Factory,
+        Edited,
+        NeedsTuning,
+        Tuning
     }
 
     public enum Protocol : int
@@ -410,7 +416,9 @@ namespace SelviVex.Model
         Phase1 = 1,
         Phase2,
         Phase3,
-        Undefined = 0
+        Undefined = 0,
+        /// <summary>A value common to all phases (no ".PhaseN" in its path).</summary>
+        Single = 4
     }
 
     public enum ResolversResolution : int
