@@ -153,7 +153,8 @@ namespace SelviVex.Model
         Unknown = 0,
         Succeeded,
         Failed,
-        Aborted
+        Aborted,
+        Succeed_With_RI
     }
 
     public enum EncondingType : int

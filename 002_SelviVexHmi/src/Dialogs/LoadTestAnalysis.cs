@@ -157,7 +157,7 @@ namespace SelviVex.Hmi.Dialogs {
                     // The baseline button is shown only for types other than ValveTest that have a
                     // non-empty baseline package. When _showBaseLine is false, the visibility set
                     // by SelectSet is left alone.
-                    if (baseline != null && baseline.Length > 0 && this._type != ValveTestType.ValveTest)
+                    if (baseline != null && baseline.Length > 0 && this._type != ValveTestType.STEPSEQUENCE)
                     {
                         this._baseline = MessageHandler.Unserialize(baseline);
                         this.btnLoadBaseline.Show();
@@ -261,16 +261,16 @@ namespace SelviVex.Hmi.Dialogs {
             try {
                 switch(type)
                 {
-                    case ValveTestType.FastRaise:
+                    case ValveTestType.FASTRAISE:
                         dlg.Text = SelviVex.Hmi.Properties.Resources.FastRaiseTest;
                         break;
-                    case ValveTestType.Gain:
+                    case ValveTestType.GAIN:
                         dlg.Text = SelviVex.Hmi.Properties.Resources.GainTest;
                         break;
-                    case ValveTestType.SpeedTest:
+                    case ValveTestType.SINE:
                         dlg.Text = SelviVex.Hmi.Properties.Resources.ElectrodeSpeedTest;
                         break;
-                    case ValveTestType.ValveTest:
+                    case ValveTestType.STEPSEQUENCE:
                         dlg.Text = SelviVex.Hmi.Properties.Resources.ValveTest;
                         break;
                     default:

@@ -137,7 +137,7 @@ namespace SelviVex.Hmi.Dialogs
             Composite dataPackages = _testAnalysis["DataPackages"] as Composite;
             lblNumOfPackages.Text += dataPackages.Count;
             // Applied-function tests get no baseline, so that button is removed for them.
-            if (_type == ValveTestType.AppliedFunction)
+            if (_type == ValveTestType.STEPSEQUENCE)
             {
                 btnSaveBaseline.Hide();
             }

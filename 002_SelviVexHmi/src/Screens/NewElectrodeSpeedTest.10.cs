@@ -126,7 +126,7 @@ namespace SelviVex.Hmi.Screens
                     graphGainTestAnalysis.ShowCurve(curveName, colors[i, ph], this.gainTestYAxisNames[chk2.Tag as string]);
                     // Test 2 curves use the same colours as test 1 and are drawn dashed. The
                     // dashing is reapplied each time a curve is shown.
-                    graphGainTestAnalysis.SetCurveRendering(curveName, CurvesRendering.DashedLines);
+                    graphGainTestAnalysis.SetCurveRendering(curveName, CurvesRendering.LineAndSymbols);
                 }
                 else
                 {
@@ -196,7 +196,7 @@ namespace SelviVex.Hmi.Screens
                 if (isChecked && chk2.Checked)
                 {
                     graphGainTestAnalysis.ShowCurve(curveName, colors[Ymark, ph], gainTestYAxisNames[testGraph]);
-                    graphGainTestAnalysis.SetCurveRendering(curveName, CurvesRendering.DashedLines);
+                    graphGainTestAnalysis.SetCurveRendering(curveName, CurvesRendering.LineAndSymbols);
                 }
                 else
                 {
@@ -222,7 +222,7 @@ namespace SelviVex.Hmi.Screens
 
         private void btnGTLoadT1_Click(object sender, EventArgs e)
         {
-            var gainTests = SelviVex.Hmi.Dialogs.LoadTestAnalysis.SelectSet(ValveTestType.Gain);
+            var gainTests = SelviVex.Hmi.Dialogs.LoadTestAnalysis.SelectSet(ValveTestType.GAIN);
             if (gainTests != null)
             {
                 if (gainTests.Properties.ContainsKey("TestType"))
@@ -277,7 +277,7 @@ namespace SelviVex.Hmi.Screens
 
         private void btnGTLoadT2_Click(object sender, EventArgs e)
         {
-            var gainTests = SelviVex.Hmi.Dialogs.LoadTestAnalysis.SelectSet(ValveTestType.Gain);
+            var gainTests = SelviVex.Hmi.Dialogs.LoadTestAnalysis.SelectSet(ValveTestType.GAIN);
             if (gainTests != null)
             {
                 if (gainTests.Properties.ContainsKey("TestType"))
@@ -299,7 +299,7 @@ namespace SelviVex.Hmi.Screens
         private void btnGTSaveAsT1_Click(object sender, EventArgs e)
         {
 
-            string testName = SelviVex.Hmi.Dialogs.SaveTestAnalysis.Ask(ValveTestType.Gain, gainTestAnalysis_1, gtForceReplace);
+            string testName = SelviVex.Hmi.Dialogs.SaveTestAnalysis.Ask(ValveTestType.GAIN, gainTestAnalysis_1, gtForceReplace);
             if (!string.IsNullOrEmpty(testName))
             {
                 gainTestAnalysis_1.Properties["TestName"] = testName;
@@ -310,7 +310,7 @@ namespace SelviVex.Hmi.Screens
         private void btnGTSaveAsT2_Click(object sender, EventArgs e)
         {
 
-            string testName = SelviVex.Hmi.Dialogs.SaveTestAnalysis.Ask(ValveTestType.Gain, gainTestAnalysis_2, false);
+            string testName = SelviVex.Hmi.Dialogs.SaveTestAnalysis.Ask(ValveTestType.GAIN, gainTestAnalysis_2, false);
             if (!string.IsNullOrEmpty(testName))
             {
                 gainTestAnalysis_2.Properties["TestName"] = testName;

@@ -57,7 +57,7 @@ namespace SelviVex.Hmi.Screens
                     gainTestAnalysis_1.Properties["EndTime"] = Util.ToUniversalTime(dt.AddSeconds(sampleTime));
                     gainTestAnalysis_1.Properties["IsValid"] = true;
                     gainTestAnalysis_1.Properties["TestName"] = String.Concat(Resource.GainTest, " from: ", stringData[0]);
-                    gainTestAnalysis_1.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.ValveGain);
+                    gainTestAnalysis_1.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.GAIN);
                     // An existing command is removed before adding so the composite never holds
                     // two "ValveTestCommand" entries from earlier loads.
                     if (gainTestAnalysis_1.ContainsKey("ValveTestCommand"))
@@ -66,7 +66,7 @@ namespace SelviVex.Hmi.Screens
                     }
                     // The command is built from the three phase check boxes as they stand now, in
                     // phase 1, 2, 3 order.
-                    gainTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.RunValveTest, phasesList, ValveTestType.ValveGain, 0));
+                    gainTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, phasesList, ValveTestType.GAIN, 0));
 
                     Composite testConfiguration = ModelManager.Instance.GetValue("GainTest") as Composite;
                     if (testConfiguration == null)
@@ -327,7 +327,7 @@ namespace SelviVex.Hmi.Screens
                                         graphGainTestAnalysis.ShowCurve(serieName, colors[yAxisIdx, colorIdx], gainTestYAxisNames[ckbTempo.Tag as string]);
                                         // Test 2 curves are drawn dot-line so they stand apart
                                         // from the solid test 1 curves that share the same colors.
-                                        graphGainTestAnalysis.SetCurveRendering(serieName, CurvesRendering.Dot_Line);
+                                        graphGainTestAnalysis.SetCurveRendering(serieName, CurvesRendering.LineAndSymbols);
                                     }
 
                                     tempo = VarsManager.Instance.PathToVarId(tempo);

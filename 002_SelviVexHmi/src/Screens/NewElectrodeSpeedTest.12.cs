@@ -100,7 +100,7 @@ namespace SelviVex.Hmi.Screens
             // lets the X range fit the loaded timestamps.
             graphValveTestAnalysis.RightAutoScroll = false;
             graphValveTestAnalysis.XAxisScaleAuto = true;
-            graphValveTestAnalysis.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.Linear;
+            graphValveTestAnalysis.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.Line;
             graphValveTestAnalysis.XAxisType = AxisType.Date;
             graphValveTestAnalysis.XTickValuesFormat = CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
             // Both analysis slots start from the same model object until a test is loaded into
@@ -288,7 +288,7 @@ namespace SelviVex.Hmi.Screens
                                     if (phase.Checked && var.Checked)
                                     {
                                         graphValveTestAnalysis.ShowCurve(name, colors[varIndex, phaseIndex], valveTestYAxisNames[var.Tag as string]);
-                                        graphValveTestAnalysis.SetCurveRendering(name, CurvesRendering.Dot);
+                                        graphValveTestAnalysis.SetCurveRendering(name, CurvesRendering.LineAndSymbols);
                                     }
                                     
                                     id = VarsManager.Instance.PathToVarId(id);
@@ -432,12 +432,12 @@ namespace SelviVex.Hmi.Screens
                     if (valveTestAnalysis_1.Properties.ContainsKey("ElectrodePositionUnits"))
                     {
                         Int16 type = (Int16)valveTestAnalysis_1.Properties["ElectrodePositionUnits"];
-                        vtPositionUnits = Util.GetShortNamePositionUnit((LengthUnits)type);
+                        vtPositionUnits = ScreenManager.GetShortNamePositionUnit((LengthUnits)type);
                     }
                     if (valveTestAnalysis_1.Properties.ContainsKey("ElectrodeSpeedUnits"))
                     {
                         Int16 type = (Int16)valveTestAnalysis_1.Properties["ElectrodeSpeedUnits"];
-                        vtSpeedUnits = Util.GetShortNameSpeedUnit((SpeedUnits)type);
+                        vtSpeedUnits = ScreenManager.GetShortNameSpeedUnit((SpeedUnits)type);
                     }
                 }
 

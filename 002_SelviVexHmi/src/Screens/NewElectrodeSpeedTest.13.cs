@@ -166,7 +166,7 @@ namespace SelviVex.Hmi.Screens
 
                         // The command for this test id is aborted before the save starts, so the
                         // controller ends the test once its result has been taken.
-                        ValveTestCommand.SendAbort(ValveTestType.Electrode, (ushort) this.valveTestId);
+                        ValveTestCommand.SendAbort(ValveTestType.STEPSEQUENCE, (ushort) this.valveTestId);
 
                         // Without a web server connection the result is not saved anywhere. The
                         // operator is told and the event is logged.
@@ -281,7 +281,7 @@ namespace SelviVex.Hmi.Screens
                         this.BeginInvoke(t);
                     }
                     else { t(); }
-                    ValveTestCommand.SendAbort(ValveTestType.Electrode, (ushort)this.valveTestId);
+                    ValveTestCommand.SendAbort(ValveTestType.STEPSEQUENCE, (ushort)this.valveTestId);
                     this.BeginInvoke(new LockControlsVTHandler(this.LockControlsVTInvoke), new object[] { true });
                 }
 
@@ -357,8 +357,8 @@ namespace SelviVex.Hmi.Screens
                     }
                     valveTestRunning.Add("ValveTestCommand",
                                          ValveTestCommand.BuildValveTestCommand(
-                                             ValveTestCommandVerb.Start, valveTestForPh, ValveTestType.Electrode, (ushort)this.valveTestId));
-                    valveTestRunning.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.Electrode);
+                                             ValveTestCommandVerb.Test, valveTestForPh, ValveTestType.STEPSEQUENCE, (ushort)this.valveTestId));
+                    valveTestRunning.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.STEPSEQUENCE);
 
                     HmiClient.Instance.ValveTestCommand(valveTestRunning["ValveTestCommand"] as Composite);
                     // Controls are unlocked for a running test; false is the running state, and
@@ -389,7 +389,7 @@ namespace SelviVex.Hmi.Screens
         /// </summary>
         private void btnValveTestStop_Click(object sender, EventArgs e)
         {
-            ValveTestCommand.SendAbort(ValveTestType.Electrode, (ushort)this.valveTestId);
+            ValveTestCommand.SendAbort(ValveTestType.STEPSEQUENCE, (ushort)this.valveTestId);
             this.BeginInvoke(new LockControlsVTHandler(this.LockControlsVTInvoke), new object[] { true });
         }
 
@@ -473,7 +473,7 @@ namespace SelviVex.Hmi.Screens
             var electrodePosition = new PencilConfig("ElectrodePosition");
             var regulatorOut = new PencilConfig("RegulatorOut");
             var electrodeSpeed = new PencilConfig("ElectrodeSpeed");
-            Util.RequestScaling(this.graphValveTestRT, impedance, electrodePosition, regulatorOut, electrodeSpeed);
+            SelviVex.Hmi.Util.RequestScaling(this.graphValveTestRT, impedance, electrodePosition, regulatorOut, electrodeSpeed);
         }
 
         /// <summary>
@@ -496,7 +496,7 @@ namespace SelviVex.Hmi.Screens
         private void dplyValveTestValveStatusPh1_ValueChanged(object sender, EventArgs e)
         {
             var dataDisplay = sender as ObjectStringAdapterDisplay;
-            Util.SetElectrodeStatusString(dataDisplay);
+            SelviVex.Hmi.Util.SetElectrodeStatusString(dataDisplay);
         }
 
         /// <summary>
@@ -656,7 +656,7 @@ namespace SelviVex.Hmi.Screens
                                                               this.valveTestYAxisNames[selectedCurve]);
                         // Second-run curves are drawn on their own time base, so they can be
                         // compared with the first run.
-                        this.graphValveTestAnalysis.SetCurveRendering(name, CurvesRendering.IndividualTime);
+                        this.graphValveTestAnalysis.SetCurveRendering(name, CurvesRendering.LineAndSymbols);
                     }
                     else
                     {
@@ -682,7 +682,7 @@ namespace SelviVex.Hmi.Screens
 
             var fileName = this.valveTestAnalysis_1.Properties["TestName"] as string;
             fileName = fileName.Replace(" ", "").Replace(":", "").Replace(".", "").Replace("-", "");
-            Util.ExportTrends(seriesDictionary, sample);
+            SelviVex.Hmi.Util.ExportTrends(seriesDictionary, sample);
         }
 
         private void btnVTAnalysisUnzoomAll_Click(object sender, EventArgs e)
@@ -705,7 +705,7 @@ namespace SelviVex.Hmi.Screens
             var electrodePosition = new PencilConfig("ElectrodePosition");
             var regulatorOut = new PencilConfig("RegulatorOut");
             var electrodeSpeed = new PencilConfig("ElectrodeSpeed");
-            Util.RequestScaling(ChartType.Trend, this.graphValveTestAnalysis, impedance, electrodePosition, regulatorOut,
+            SelviVex.Hmi.Util.RequestScaling(ChartType.Trend, this.graphValveTestAnalysis, impedance, electrodePosition, regulatorOut,
                                 electrodeSpeed, this.valveTestSamplingFreq);
         }
 

@@ -29,7 +29,7 @@ namespace SelviVex.Hmi.Screens
 
         private void btnVTLoadT1_Click(object sender, EventArgs e)
         {
-            Composite testAnalysis = LoadTestAnalysis.SelectSet(ValveTestType.ValveTest);
+            Composite testAnalysis = LoadTestAnalysis.SelectSet(ValveTestType.STEPSEQUENCE);
             if (testAnalysis != null)
             {
                 if (testAnalysis.Properties.ContainsKey("TestType"))
@@ -58,7 +58,7 @@ namespace SelviVex.Hmi.Screens
 
         private void btnVTSaveT1_Click(object sender, EventArgs e)
         {
-            string name = SaveTestAnalysis.Ask(ValveTestType.ValveTest, valveTestAnalysis_1, vtForceReplace);
+            string name = SaveTestAnalysis.Ask(ValveTestType.STEPSEQUENCE, valveTestAnalysis_1, vtForceReplace);
             if (!string.IsNullOrEmpty(name))
             {
                 valveTestAnalysis_1.Properties["TestName"] = name;
@@ -69,7 +69,7 @@ namespace SelviVex.Hmi.Screens
         private void btnVTLoadT2_Click(object sender, EventArgs e)
         {
             //Analysis 2
-            Composite testAnalysis = LoadTestAnalysis.SelectSet(ValveTestType.ValveTest);
+            Composite testAnalysis = LoadTestAnalysis.SelectSet(ValveTestType.STEPSEQUENCE);
             if (testAnalysis != null)
             {
                 if (testAnalysis.Properties.ContainsKey("TestType"))
@@ -95,7 +95,7 @@ namespace SelviVex.Hmi.Screens
         {
 
             // Analysis 2 is never saved with force replace, unlike analysis 1.
-            string name = SaveTestAnalysis.Ask(ValveTestType.ValveTest, valveTestAnalysis_2, false);
+            string name = SaveTestAnalysis.Ask(ValveTestType.STEPSEQUENCE, valveTestAnalysis_2, false);
             if (!string.IsNullOrEmpty(name))
             {
                 valveTestAnalysis_2.Properties["TestName"] = name;
@@ -206,13 +206,13 @@ namespace SelviVex.Hmi.Screens
                     valveTestAnalysis_1.Properties["EndTime"] = Util.ToUniversalTime(start.AddSeconds(duration));
                     valveTestAnalysis_1.Properties["IsValid"] = true;
                     valveTestAnalysis_1.Properties["TestName"] = SelviVex.Hmi.Properties.Resources.ValveTest + " from: " + str[0];
-                    valveTestAnalysis_1.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.ValveTest);
+                    valveTestAnalysis_1.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.STEPSEQUENCE);
                     // Remove before Add keeps a single ValveTestCommand child; Add with an
                     // existing key could otherwise duplicate it or throw.
                     if (valveTestAnalysis_1.ContainsKey("ValveTestCommand"))
                         valveTestAnalysis_1.Remove(valveTestAnalysis_1["ValveTestCommand"]);
                     // The command is built from the currently checked phases with identifier 0.
-                    valveTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.ValveTestStart, testForPh, ValveTestType.ValveTest, 0));
+                    valveTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, testForPh, ValveTestType.STEPSEQUENCE, 0));
                     Composite config = ModelManager.Instance.GetValue("ValveTest") as Composite;
                     if (config == null)
                         throw new Exception("Test Analysis error. ValveTest does not exist in ModelManager.");
@@ -387,8 +387,8 @@ namespace SelviVex.Hmi.Screens
 
             graphFRTAnalysis.RightAutoScroll = false;
             graphFRTAnalysis.XAxisScaleAuto = true;
-            graphFRTAnalysis.CurvesRendering = CurvesRendering.FullRealData;
-            graphFRTAnalysis.XAxisType = AxisType.DateTime;
+            graphFRTAnalysis.CurvesRendering = CurvesRendering.Line;
+            graphFRTAnalysis.XAxisType = SelviVex.Widgets.Data.AxisType.Date;
             graphFRTAnalysis.XTickValuesFormat = DateTimeFormatInfo.CurrentInfo.LongTimePattern;
             // Each property read returns an analysis used as a separate empty placeholder for the
             // two analysis slots.
@@ -505,13 +505,13 @@ namespace SelviVex.Hmi.Screens
                
                 // Later checks override earlier ones, so the precedence is aborted over failed
                 // over succeeded; with none of the nine LEDs set, the status stays aborted.
-                ElectrodeTestFinishedStatus status = ElectrodeTestFinishedStatus.TestAborted;
+                ElectrodeTestFinishedStatus status = ElectrodeTestFinishedStatus.Aborted;
                 if (fastRaisetSucceeded[0])
-                    status = ElectrodeTestFinishedStatus.TestSucceeded;
+                    status = ElectrodeTestFinishedStatus.Succeeded;
                 if (fastRaisetSucceeded[1])
-                    status = ElectrodeTestFinishedStatus.TestFailed;
+                    status = ElectrodeTestFinishedStatus.Failed;
                 if (fastRaisetSucceeded[2])
-                    status = ElectrodeTestFinishedStatus.TestAborted;
+                    status = ElectrodeTestFinishedStatus.Aborted;
 
                 string testResult = GetTestStatusString(status);
 
@@ -597,7 +597,7 @@ namespace SelviVex.Hmi.Screens
                             // The controller is told to abort the test with this identifier before
                             // the result is handed to the worker, so the command is sent whether
                             // or not the web server is connected.
-                            ValveTestCommand.SendAbort(ValveTestType.FastRaiseTest, (ushort)fastRaiseTestId);
+                            ValveTestCommand.SendAbort(ValveTestType.FASTRAISE, (ushort)fastRaiseTestId);
                             if (WebClient.Instance.Connected)
                                 _workerFastRaiseTest.RunWorkerAsync(testAnalysis);
                             else

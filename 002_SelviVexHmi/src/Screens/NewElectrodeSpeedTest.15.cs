@@ -130,7 +130,7 @@ namespace SelviVex.Hmi.Screens
                     updateAbortTest();
 
                 // Send to PX-3 abort of fast raise test 1
-                ValveTestCommand.SendAbort(ValveTestType.ElectrodeFastRaiseTest, (ushort)fastRaiseTestId);
+                ValveTestCommand.SendAbort(ValveTestType.FASTRAISE, (ushort)fastRaiseTestId);
 
                 // The controls are unlocked through BeginInvoke even when this handler already
                 // runs on the UI thread.
@@ -293,7 +293,7 @@ namespace SelviVex.Hmi.Screens
                     graphFRTAnalysis.ShowCurve(curveName, colors[iVar, phSelected], fastRaiseTestYAxisNames[ckb.Tag as string]);
                     // T2 curves are drawn dashed so they can be told apart from the solid T1
                     // curves of the same variable and phase.
-                    graphFRTAnalysis.SetCurveRendering(curveName, CurvesRendering.Dash);
+                    graphFRTAnalysis.SetCurveRendering(curveName, CurvesRendering.LineAndSymbols);
                 }
                 else
                 {
@@ -359,7 +359,7 @@ namespace SelviVex.Hmi.Screens
                 if (state && ckb.Checked)
                 {
                     graphFRTAnalysis.ShowCurve(curveName, colors[iVar, phSelected], fastRaiseTestYAxisNames[var]);
-                    graphFRTAnalysis.SetCurveRendering(curveName, CurvesRendering.Dash);
+                    graphFRTAnalysis.SetCurveRendering(curveName, CurvesRendering.LineAndSymbols);
                 }
                 else
                 {
@@ -405,7 +405,7 @@ namespace SelviVex.Hmi.Screens
             // Save model
             if (this.tbFRTTest.Status != ModelStatus.Saved)
             {
-                dr = ConfirmDialog.Ask(ConfirmationType.YesNo, Resources.SaveModelToContinue, this.tbFRTTest.Title, new[] { Resources.SaveAndStart });
+                dr = ConfirmDialog.Ask(ConfirmationType.YesNo, Resources.SaveModelToContinue, this.tbFRTTest.Title, Resources.SaveAndStart);
                 if (dr == DialogResult.No)
                     return;
                 // Save model
@@ -456,9 +456,9 @@ namespace SelviVex.Hmi.Screens
                     {
                         fastRaiseTestRunning.Remove(fastRaiseTestRunning["ValveTestCommand"]);
                     }
-                    fastRaiseTestRunning.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Start, arrPhases, ValveTestType.ElectrodeFastRaiseTest, (ushort)fastRaiseTestId));
+                    fastRaiseTestRunning.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, arrPhases, ValveTestType.FASTRAISE, (ushort)fastRaiseTestId));
                     
-                    fastRaiseTestRunning.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.ElectrodeFastRaiseTest);
+                    fastRaiseTestRunning.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.FASTRAISE);
                     HmiClient.Instance.ValveTestCommand(fastRaiseTestRunning["ValveTestCommand"] as Composite);
 
                     // Lock the controls during the FastRaiseTest ...

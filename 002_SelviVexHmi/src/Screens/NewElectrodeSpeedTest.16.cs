@@ -222,7 +222,7 @@ namespace SelviVex.Hmi.Screens
             {
                 // The test id is narrowed to ushort for the abort message; controls are locked
                 // only when sending the abort did not throw.
-                ValveTestCommand.SendAbort(ValveTestType.FastRaiseTest, (ushort)fastRaiseTestId);
+                ValveTestCommand.SendAbort(ValveTestType.FASTRAISE, (ushort)fastRaiseTestId);
                 LockControlsFRTInvoke(true);
             }
             catch
@@ -241,7 +241,7 @@ namespace SelviVex.Hmi.Screens
         /// </param>
         private void btnFRTLoadT1_Click(object sender, EventArgs e)
         {
-            Composite studiedTestAnalysis = Dialogs.LoadTestAnalysis.SelectSet(ValveTestType.FastRaiseTest);
+            Composite studiedTestAnalysis = Dialogs.LoadTestAnalysis.SelectSet(ValveTestType.FASTRAISE);
             if (studiedTestAnalysis != null)
             {
                 if (studiedTestAnalysis.Properties.ContainsKey("TestType"))
@@ -278,7 +278,7 @@ namespace SelviVex.Hmi.Screens
         /// </param>
         private void btnFRTLoadT2_Click(object sender, EventArgs e)
         {
-            Composite studiedTestAnalysis = Dialogs.LoadTestAnalysis.SelectSet(ValveTestType.FastRaiseTest);
+            Composite studiedTestAnalysis = Dialogs.LoadTestAnalysis.SelectSet(ValveTestType.FASTRAISE);
 
             if (studiedTestAnalysis != null)
             {
@@ -319,7 +319,7 @@ namespace SelviVex.Hmi.Screens
         {
             // Set 1 passes the force-replace flag, which is set only when the set came from the
             // status icon; set 2 never forces replacement.
-            string fileName = Dialogs.SaveTestAnalysis.Ask(ValveTestType.FastRaiseTest, fastRaiseTestAnalysis_1, frtForceReplace);
+            string fileName = Dialogs.SaveTestAnalysis.Ask(ValveTestType.FASTRAISE, fastRaiseTestAnalysis_1, frtForceReplace);
 
             if (!string.IsNullOrEmpty(fileName))
             {
@@ -341,7 +341,7 @@ namespace SelviVex.Hmi.Screens
         /// </param>
         private void btnFRTSaveAsT2_Click(object sender, EventArgs e)
         {
-            string fileName = Dialogs.SaveTestAnalysis.Ask(ValveTestType.FastRaiseTest, fastRaiseTestAnalysis_2, false);
+            string fileName = Dialogs.SaveTestAnalysis.Ask(ValveTestType.FASTRAISE, fastRaiseTestAnalysis_2, false);
 
             if (!string.IsNullOrEmpty(fileName))
             {
@@ -425,7 +425,7 @@ namespace SelviVex.Hmi.Screens
         private void dplyFastRaiseTestValveStatusPh1_ValueChanged(object sender, EventArgs e)
         {
             ObjectStringAdapterDisplay dplyFRTValvePh = sender as ObjectStringAdapterDisplay;
-            Util.SetElectrodeStatusString(dplyFRTValvePh);
+            SelviVex.Hmi.Util.SetElectrodeStatusString(dplyFRTValvePh);
         }
 
         /// <summary>
@@ -597,11 +597,11 @@ namespace SelviVex.Hmi.Screens
                         short cycleTime = System.Convert.ToInt16(splitMessage[1]);
 
                         fastRaiseTestAnalysis_1 = ElectrodeSpeedTestModel.TestAnalysis;
-                        fastRaiseTestAnalysis_1.Properties["StartTime"] = Util.ToUniversalTime(startTime);
-                        fastRaiseTestAnalysis_1.Properties["EndTime"] = Util.ToUniversalTime(startTime.AddSeconds(cycleTime));
+                        fastRaiseTestAnalysis_1.Properties["StartTime"] = SelviVex.Hmi.Util.ToUniversalTime(startTime);
+                        fastRaiseTestAnalysis_1.Properties["EndTime"] = SelviVex.Hmi.Util.ToUniversalTime(startTime.AddSeconds(cycleTime));
                         fastRaiseTestAnalysis_1.Properties["IsValid"] = true;
                         fastRaiseTestAnalysis_1.Properties["TestName"] = Resources.FastRaiseTest + " from: " + splitMessage[0];
-                        fastRaiseTestAnalysis_1.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.FastRaiseTest);
+                        fastRaiseTestAnalysis_1.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.FASTRAISE);
 
                         // Existing command and configuration entries are removed first so each key
                         // appears once after Add.
@@ -611,7 +611,7 @@ namespace SelviVex.Hmi.Screens
                         }
 
                         // The command uses the currently checked phases and test id 0.
-                        fastRaiseTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Start, pencilsData, ValveTestType.FastRaiseTest, 0));
+                        fastRaiseTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, pencilsData, ValveTestType.FASTRAISE, 0));
 
                         Composite testConfig = ModelManager.Instance.GetValue("FastRaiseTest") as Composite;
                         if (testConfig == null)
@@ -859,7 +859,7 @@ namespace SelviVex.Hmi.Screens
             PencilConfig ElectrodeSpeed = new PencilConfig("ElectrodeSpeed");
             PencilConfig ElectrodePosition = new PencilConfig("ElectrodePosition");
             PencilConfig RegulatorOut = new PencilConfig("RegulatorOut");
-            Util.RequestScaling(graphFastRaiseTestRT, ElectrodeSpeed, ElectrodePosition, RegulatorOut, null);
+            SelviVex.Hmi.Util.RequestScaling(graphFastRaiseTestRT, ElectrodeSpeed, ElectrodePosition, RegulatorOut, null);
         }
 
         /// <summary>
@@ -911,7 +911,7 @@ namespace SelviVex.Hmi.Screens
                 // removed, so "Test 12:30.5-1" becomes "Test123051"; a null name throws here.
                 time = time.Replace(" ", "").Replace(":", "").Replace(".", "").Replace("-", "");
 
-                Util.ExportTrends(time, seriesToExport, exportAllSeries);
+                SelviVex.Hmi.Util.ExportTrends(time, seriesToExport, exportAllSeries);
             }
         }
 

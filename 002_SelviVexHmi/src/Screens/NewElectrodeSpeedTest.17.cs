@@ -202,7 +202,7 @@ namespace SelviVex.Hmi.Screens
                                                                               fastRaiseTestYAxisNames[ckbV.Tag as string]);
                                         // Test 2 curves are drawn as steps, which sets them apart
                                         // from the test 1 curves plotted with them.
-                                        graphFRTAnalysis.SetCurveRendering(curveName, CurvesRendering.StepL);
+                                        graphFRTAnalysis.SetCurveRendering(curveName, CurvesRendering.LineAndSymbols);
                                     }
 
                                     path = VarsManager.Instance.PathToVarId(path);
@@ -278,7 +278,7 @@ namespace SelviVex.Hmi.Screens
             NumericInput[] inputsMinPos = { btnSpeedTestMinPos, btnGTMinPos, btnVTMinPos, btnFRTMinPos };
             NumericInput[] inputsMaxPos = { btnSpeedTestMaxPos, btnGTMaxPos, btnVTMaxPos, btnFRTMaxPos };
 
-            ToolBar[] toolbars = { tbSpeedTest, tbGainTest, tbValveTest, tbFRTTest };
+            SelviVex.Hmi.Compounds.ToolBar[] toolbars = { tbSpeedTest, tbGainTest, tbValveTest, tbFRTTest };
 
             _TopLimPos = ModelManager.Instance.GetDoubleValue("FurnaceType.ElectrodePositionTop");
             _BottomLimPos = ModelManager.Instance.GetDoubleValue("FurnaceType.ElectrodePositionBottom");

@@ -282,7 +282,7 @@ namespace SelviVex.Hmi.Screens
             // 
             resources.ApplyResources(this.graphSTValveResp, "graphSTValveResp");
             this.graphSTValveResp.ClickZoom = true;
-            this.graphSTValveResp.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.Piped;
+            this.graphSTValveResp.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.Line;
             this.graphSTValveResp.IsXYColorBlur = false;
             this.graphSTValveResp.MaxUserCurvePts = int.MaxValue;
             this.graphSTValveResp.Name = "graphSTValveResp";
@@ -293,7 +293,7 @@ namespace SelviVex.Hmi.Screens
             this.graphSTValveResp.ThreePhaseLayout = ZedGraph.PaneLayout.ExplicitCol21;
             this.graphSTValveResp.XAxisScaleAuto = false;
             this.graphSTValveResp.XAxisScaleMin = -1;
-            this.graphSTValveResp.XAxisType = SelviVex.Widgets.Data.AxisType.Time;
+            this.graphSTValveResp.XAxisType = SelviVex.Widgets.Data.AxisType.Date;
             this.graphSTValveResp.XHistogramNBins = -1;
             this.graphSTValveResp.XHistogramVisible = false;
             this.graphSTValveResp.XTickValuesFormat = "0.###";

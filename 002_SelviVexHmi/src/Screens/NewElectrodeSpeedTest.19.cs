@@ -139,7 +139,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbGTRegOut1, "ckbGTRegOut1");
             this.ckbGTRegOut1.BackColor = System.Drawing.Color.Transparent;
             this.ckbGTRegOut1.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbGTRegOut1.Font2 = new Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbGTRegOut1.Font2 = new Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbGTRegOut1.ForeColor = System.Drawing.Color.SteelBlue;
             this.ckbGTRegOut1.Name = "ckbGTRegOut1";
             this.ckbGTRegOut1.Tag = "RegOutputs.RegulatorOutPhase1";
@@ -152,7 +152,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbGTRegOut3, "ckbGTRegOut3");
             this.ckbGTRegOut3.BackColor = System.Drawing.Color.Transparent;
             this.ckbGTRegOut3.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbGTRegOut3.Font2 = new Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbGTRegOut3.Font2 = new Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbGTRegOut3.ForeColor = System.Drawing.Color.OliveDrab;
             this.ckbGTRegOut3.Name = "ckbGTRegOut3";
             this.ckbGTRegOut3.Tag = "RegOutputs.RegulatorOutPhase3";
@@ -165,7 +165,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbGTRegOut2, "ckbGTRegOut2");
             this.ckbGTRegOut2.BackColor = System.Drawing.Color.Transparent;
             this.ckbGTRegOut2.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbGTRegOut2.Font2 = new Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbGTRegOut2.Font2 = new Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbGTRegOut2.ForeColor = System.Drawing.Color.OrangeRed;
             this.ckbGTRegOut2.Name = "ckbGTRegOut2";
             this.ckbGTRegOut2.Tag = "RegOutputs.RegulatorOutPhase2";
@@ -194,7 +194,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbGTElectrodePos1, "ckbGTElectrodePos1");
             this.ckbGTElectrodePos1.BackColor = System.Drawing.Color.Transparent;
             this.ckbGTElectrodePos1.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbGTElectrodePos1.Font2 = new Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbGTElectrodePos1.Font2 = new Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbGTElectrodePos1.ForeColor = System.Drawing.Color.DodgerBlue;
             this.ckbGTElectrodePos1.Name = "ckbGTElectrodePos1";
             this.ckbGTElectrodePos1.Tag = "PhysicalFrame.ElectrodePosition1";
@@ -207,7 +207,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbGTElectrodePos3, "ckbGTElectrodePos3");
             this.ckbGTElectrodePos3.BackColor = System.Drawing.Color.Transparent;
             this.ckbGTElectrodePos3.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbGTElectrodePos3.Font2 = new Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbGTElectrodePos3.Font2 = new Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbGTElectrodePos3.ForeColor = System.Drawing.Color.MediumSeaGreen;
             this.ckbGTElectrodePos3.Name = "ckbGTElectrodePos3";
             this.ckbGTElectrodePos3.Tag = "PhysicalFrame.ElectrodePosition3";
@@ -220,7 +220,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbGTElectrodePos2, "ckbGTElectrodePos2");
             this.ckbGTElectrodePos2.BackColor = System.Drawing.Color.Transparent;
             this.ckbGTElectrodePos2.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbGTElectrodePos2.Font2 = new Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbGTElectrodePos2.Font2 = new Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbGTElectrodePos2.ForeColor = System.Drawing.Color.IndianRed;
             this.ckbGTElectrodePos2.Name = "ckbGTElectrodePos2";
             this.ckbGTElectrodePos2.Tag = "PhysicalFrame.ElectrodePosition2";
@@ -249,7 +249,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbGTElectrodeSpeed1, "ckbGTElectrodeSpeed1");
             this.ckbGTElectrodeSpeed1.BackColor = System.Drawing.Color.Transparent;
             this.ckbGTElectrodeSpeed1.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbGTElectrodeSpeed1.Font2 = new Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbGTElectrodeSpeed1.Font2 = new Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbGTElectrodeSpeed1.ForeColor = System.Drawing.Color.MediumBlue;
             this.ckbGTElectrodeSpeed1.Name = "ckbGTElectrodeSpeed1";
             this.ckbGTElectrodeSpeed1.Tag = "PhysicalFrame.ElectrodeSpeed1";
@@ -262,7 +262,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbGTElectrodeSpeed3, "ckbGTElectrodeSpeed3");
             this.ckbGTElectrodeSpeed3.BackColor = System.Drawing.Color.Transparent;
             this.ckbGTElectrodeSpeed3.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbGTElectrodeSpeed3.Font2 = new Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbGTElectrodeSpeed3.Font2 = new Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbGTElectrodeSpeed3.ForeColor = System.Drawing.Color.Green;
             this.ckbGTElectrodeSpeed3.Name = "ckbGTElectrodeSpeed3";
             this.ckbGTElectrodeSpeed3.Tag = "PhysicalFrame.ElectrodeSpeed3";
@@ -275,7 +275,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbGTElectrodeSpeed2, "ckbGTElectrodeSpeed2");
             this.ckbGTElectrodeSpeed2.BackColor = System.Drawing.Color.Transparent;
             this.ckbGTElectrodeSpeed2.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbGTElectrodeSpeed2.Font2 = new Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbGTElectrodeSpeed2.Font2 = new Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbGTElectrodeSpeed2.ForeColor = System.Drawing.Color.Firebrick;
             this.ckbGTElectrodeSpeed2.Name = "ckbGTElectrodeSpeed2";
             this.ckbGTElectrodeSpeed2.Tag = "PhysicalFrame.ElectrodeSpeed2";
@@ -759,7 +759,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.btnGTSpeedDurationMs, "btnGTSpeedDurationMs");
             this.btnGTSpeedDurationMs.MaxValue = "32000";
             this.btnGTSpeedDurationMs.Name = "btnGTSpeedDurationMs";
-            this.btnGTSpeedDurationMs.NumericType = NumericType.Int32;
+            this.btnGTSpeedDurationMs.NumericType = NumericType.Integer;
             this.btnGTSpeedDurationMs.ValueChangedUI += new System.EventHandler(this.DataInputGT_ValueChangedUI);
 
             // 

@@ -400,7 +400,7 @@ namespace SelviVex.Hmi.Screens
 			this.btnSpeedTestCycles.Format = "0";
 			resources.ApplyResources(this.btnSpeedTestCycles, "btnSpeedTestCycles");
 			this.btnSpeedTestCycles.Name = "btnSpeedTestCycles";
-			this.btnSpeedTestCycles.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+			this.btnSpeedTestCycles.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 			this.btnSpeedTestCycles.ValueChangedUI += new System.EventHandler(this.DataInput_ValueChangedUI);
 			resources.ApplyResources(this.label89, "label89");
 			this.label89.ForeColor = System.Drawing.Color.Black;
@@ -420,7 +420,7 @@ namespace SelviVex.Hmi.Screens
 			resources.ApplyResources(this.btnSpeedTestMaxTime, "btnSpeedTestMaxTime");
 			this.btnSpeedTestMaxTime.MaxValue = "32000";
 			this.btnSpeedTestMaxTime.Name = "btnSpeedTestMaxTime";
-			this.btnSpeedTestMaxTime.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+			this.btnSpeedTestMaxTime.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
 			this.btnSpeedTestMaxTime.ValueChangedUI += new System.EventHandler(this.DataInput_ValueChangedUI);
 			this.btnSpeedTestMinPos.DataSourcePath = "Edit.ElectrodeSpeedTest.MinPosition";
 			resources.ApplyResources(this.btnSpeedTestMinPos, "btnSpeedTestMinPos");

@@ -130,7 +130,7 @@ namespace SelviVex.Hmi.Screens
 			this.pnlGTPermissives.Name = "pnlGTPermissives";
 			this.pnlGTPermissives.ParamMaxPos = 0;
 			this.pnlGTPermissives.ParamMinPos = 0;
-			this.pnlGTPermissives.PermissiveType = SelviVex.Hmi.Client.TestPermisiveType.OffLine;
+			this.pnlGTPermissives.PermissiveType = SelviVex.Hmi.TestPermisiveType.OffLine;
 			this.pnlGTPermissives.TestPath = "GainTest";
 			this.pnlGTPermissives.PermissiveChange += new System.EventHandler(this.pnlGTPermissives_PermissiveChange);
 			((System.Windows.Forms.Control)(this.tabGTAnalysis)).Controls.Add((System.Windows.Forms.Control)(this.customGroupBox4));
@@ -211,7 +211,7 @@ namespace SelviVex.Hmi.Screens
 			this.ckbGTRegOut.BackColor2 = System.Drawing.Color.Empty;
 			((System.Windows.Forms.CheckBox)(this.ckbGTRegOut)).Checked = true;
 			((System.Windows.Forms.CheckBox)(this.ckbGTRegOut)).CheckState = System.Windows.Forms.CheckState.Checked;
-			this.ckbGTRegOut.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+			this.ckbGTRegOut.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
 			((System.Windows.Forms.Control)(this.ckbGTRegOut)).ForeColor = System.Drawing.Color.Black;
 			((System.Windows.Forms.Control)(this.ckbGTRegOut)).Name = "ckbGTRegOut";
 			((System.Windows.Forms.Control)(this.ckbGTRegOut)).Tag = "RegOutputs.RegulatorOutPhase";
@@ -222,7 +222,7 @@ namespace SelviVex.Hmi.Screens
 			this.ckbGTElectSpeed.BackColor2 = System.Drawing.Color.Empty;
 			((System.Windows.Forms.CheckBox)(this.ckbGTElectSpeed)).Checked = true;
 			((System.Windows.Forms.CheckBox)(this.ckbGTElectSpeed)).CheckState = System.Windows.Forms.CheckState.Checked;
-			this.ckbGTElectSpeed.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+			this.ckbGTElectSpeed.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
 			((System.Windows.Forms.Control)(this.ckbGTElectSpeed)).ForeColor = System.Drawing.Color.Black;
 			((System.Windows.Forms.Control)(this.ckbGTElectSpeed)).Name = "ckbGTElectSpeed";
 			((System.Windows.Forms.Control)(this.ckbGTElectSpeed)).Tag = "PhysicalFrame.ElectrodeSpeed";
@@ -233,7 +233,7 @@ namespace SelviVex.Hmi.Screens
 			this.ckbGTElectPos.BackColor2 = System.Drawing.Color.Empty;
 			((System.Windows.Forms.CheckBox)(this.ckbGTElectPos)).Checked = true;
 			((System.Windows.Forms.CheckBox)(this.ckbGTElectPos)).CheckState = System.Windows.Forms.CheckState.Checked;
-			this.ckbGTElectPos.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+			this.ckbGTElectPos.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
 			((System.Windows.Forms.Control)(this.ckbGTElectPos)).ForeColor = System.Drawing.Color.Black;
 			((System.Windows.Forms.Control)(this.ckbGTElectPos)).Name = "ckbGTElectPos";
 			((System.Windows.Forms.Control)(this.ckbGTElectPos)).Tag = "PhysicalFrame.ElectrodePosition";
@@ -246,7 +246,7 @@ namespace SelviVex.Hmi.Screens
 			resources.ApplyResources(this.ckbGT_T2_Ph3, "ckbGT_T2_Ph3");
 			((System.Windows.Forms.Control)(this.ckbGT_T2_Ph3)).BackColor = System.Drawing.Color.Transparent;
 			this.ckbGT_T2_Ph3.BackColor2 = System.Drawing.Color.Empty;
-			this.ckbGT_T2_Ph3.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+			this.ckbGT_T2_Ph3.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
 			((System.Windows.Forms.Control)(this.ckbGT_T2_Ph3)).ForeColor = System.Drawing.Color.Black;
 			((System.Windows.Forms.Control)(this.ckbGT_T2_Ph3)).Name = "ckbGT_T2_Ph3";
 			((System.Windows.Forms.Control)(this.ckbGT_T2_Ph3)).Tag = "3";
@@ -255,7 +255,7 @@ namespace SelviVex.Hmi.Screens
 			resources.ApplyResources(this.ckbGT_T2_Ph2, "ckbGT_T2_Ph2");
 			((System.Windows.Forms.Control)(this.ckbGT_T2_Ph2)).BackColor = System.Drawing.Color.Transparent;
 			this.ckbGT_T2_Ph2.BackColor2 = System.Drawing.Color.Empty;
-			this.ckbGT_T2_Ph2.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+			this.ckbGT_T2_Ph2.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
 			((System.Windows.Forms.Control)(this.ckbGT_T2_Ph2)).ForeColor = System.Drawing.Color.Black;
 			((System.Windows.Forms.Control)(this.ckbGT_T2_Ph2)).Name = "ckbGT_T2_Ph2";
 			((System.Windows.Forms.Control)(this.ckbGT_T2_Ph2)).Tag = "2";
@@ -264,7 +264,7 @@ namespace SelviVex.Hmi.Screens
 			resources.ApplyResources(this.ckbGT_T2_Ph1, "ckbGT_T2_Ph1");
 			((System.Windows.Forms.Control)(this.ckbGT_T2_Ph1)).BackColor = System.Drawing.Color.Transparent;
 			this.ckbGT_T2_Ph1.BackColor2 = System.Drawing.Color.Empty;
-			this.ckbGT_T2_Ph1.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+			this.ckbGT_T2_Ph1.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
 			((System.Windows.Forms.Control)(this.ckbGT_T2_Ph1)).ForeColor = System.Drawing.Color.Black;
 			((System.Windows.Forms.Control)(this.ckbGT_T2_Ph1)).Name = "ckbGT_T2_Ph1";
 			((System.Windows.Forms.Control)(this.ckbGT_T2_Ph1)).Tag = "1";
@@ -279,7 +279,7 @@ namespace SelviVex.Hmi.Screens
 			this.ckbGT_T1_Ph3.BackColor2 = System.Drawing.Color.Empty;
 			((System.Windows.Forms.CheckBox)(this.ckbGT_T1_Ph3)).Checked = true;
 			((System.Windows.Forms.CheckBox)(this.ckbGT_T1_Ph3)).CheckState = System.Windows.Forms.CheckState.Checked;
-			this.ckbGT_T1_Ph3.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+			this.ckbGT_T1_Ph3.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
 			((System.Windows.Forms.Control)(this.ckbGT_T1_Ph3)).ForeColor = System.Drawing.Color.Black;
 			((System.Windows.Forms.Control)(this.ckbGT_T1_Ph3)).Name = "ckbGT_T1_Ph3";
 			((System.Windows.Forms.Control)(this.ckbGT_T1_Ph3)).Tag = "3";
@@ -290,7 +290,7 @@ namespace SelviVex.Hmi.Screens
 			this.ckbGT_T1_Ph2.BackColor2 = System.Drawing.Color.Empty;
 			((System.Windows.Forms.CheckBox)(this.ckbGT_T1_Ph2)).Checked = true;
 			((System.Windows.Forms.CheckBox)(this.ckbGT_T1_Ph2)).CheckState = System.Windows.Forms.CheckState.Checked;
-			this.ckbGT_T1_Ph2.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+			this.ckbGT_T1_Ph2.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
 			((System.Windows.Forms.Control)(this.ckbGT_T1_Ph2)).ForeColor = System.Drawing.Color.Black;
 			((System.Windows.Forms.Control)(this.ckbGT_T1_Ph2)).Name = "ckbGT_T1_Ph2";
 			((System.Windows.Forms.Control)(this.ckbGT_T1_Ph2)).Tag = "2";
@@ -301,7 +301,7 @@ namespace SelviVex.Hmi.Screens
 			this.ckbGT_T1_Ph1.BackColor2 = System.Drawing.Color.Empty;
 			((System.Windows.Forms.CheckBox)(this.ckbGT_T1_Ph1)).Checked = true;
 			((System.Windows.Forms.CheckBox)(this.ckbGT_T1_Ph1)).CheckState = System.Windows.Forms.CheckState.Checked;
-			this.ckbGT_T1_Ph1.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+			this.ckbGT_T1_Ph1.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
 			((System.Windows.Forms.Control)(this.ckbGT_T1_Ph1)).ForeColor = System.Drawing.Color.Black;
 			((System.Windows.Forms.Control)(this.ckbGT_T1_Ph1)).Name = "ckbGT_T1_Ph1";
 			((System.Windows.Forms.Control)(this.ckbGT_T1_Ph1)).Tag = "1";

@@ -19,7 +19,7 @@ namespace SelviVex.Hmi.Screens
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NewElectrodeSpeedTest));
             this.ckbVTImpedance3.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbVTImpedance3.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbVTImpedance3.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbVTImpedance3.ForeColor = System.Drawing.Color.Green;
             this.ckbVTImpedance3.Name = "ckbVTImpedance3";
             this.ckbVTImpedance3.Tag = "IOFrame.Z3";
@@ -31,7 +31,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbVTImpedance2, "ckbVTImpedance2");
             this.ckbVTImpedance2.BackColor = System.Drawing.Color.Transparent;
             this.ckbVTImpedance2.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbVTImpedance2.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbVTImpedance2.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbVTImpedance2.ForeColor = System.Drawing.Color.Firebrick;
             this.ckbVTImpedance2.Name = "ckbVTImpedance2";
             this.ckbVTImpedance2.Tag = "IOFrame.Z2";

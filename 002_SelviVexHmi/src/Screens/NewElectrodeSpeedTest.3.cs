@@ -537,7 +537,7 @@ namespace SelviVex.Hmi.Screens
                                             short w = br.ReadInt16();
                                             // Required to be valid for this test
                                             PhaseState state = (PhaseState)Enum.ToObject(typeof(PhaseState), w);
-                                            if (state == PhaseState.Test || state == PhaseState.SampleCollection)
+                                            if (state == PhaseState.IdentificationStart || state == PhaseState.IdentificationInProgress)
                                             {
                                                 if (!tracker.IsTestRunning)
                                                 {

@@ -7,7 +7,7 @@ namespace SelviVex.Hmi.Screens
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NewElectrodeSpeedTest));
             this.pnlVTPermissives.ParamMinPos = 0;
-            this.pnlVTPermissives.PermissiveType = SelviVex.Hmi.Client.TestPermisiveType.OnLine;
+            this.pnlVTPermissives.PermissiveType = SelviVex.Hmi.TestPermisiveType.OnLine;
             this.pnlVTPermissives.TestPath = "ValveTest";
             this.pnlVTPermissives.PermissiveChange += new System.EventHandler(this.pnlVTPermissives_PermissiveChange);
             this.tabVTAnalysis.Controls.Add(this.customGroupBox7);

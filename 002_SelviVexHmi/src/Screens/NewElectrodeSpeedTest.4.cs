@@ -334,7 +334,7 @@ namespace SelviVex.Hmi.Screens
             }
 
             count = graph.Count;
-            var c = new PointFComparer(PointFComparer.PointFCompareType.xPoint);
+            var c = new PointFComparer(PointFComparer.PointFCompareType.ByX);
             // Points are returned in ascending X order.
             graph.Sort(c);
 
@@ -457,7 +457,7 @@ namespace SelviVex.Hmi.Screens
                     discreteSeries.Add(new PointF(pX, pY));
                 }
 
-                var c = new PointFComparer(PointFComparer.PointFCompareType.yPoint);
+                var c = new PointFComparer(PointFComparer.PointFCompareType.ByY);
                 discreteSeries.Sort(c);
 
                 int serieLength = discreteSeries.Count;
@@ -553,8 +553,8 @@ namespace SelviVex.Hmi.Screens
             string result = string.Empty;
             switch (stage)
             {
-                case HeatStage.BoreIn: result += ".BoreIn."; break;
-                case HeatStage.MeltDown: result += ".MeltDown."; break;
+                case HeatStage.Bore: result += ".BoreIn."; break;
+                case HeatStage.Melt: result += ".MeltDown."; break;
                 case HeatStage.Refine: result += ".Refine."; break;
             }
             result += name;
@@ -579,18 +579,18 @@ namespace SelviVex.Hmi.Screens
             float XBP2_N;
             float YBP2_N;
             float K_N = (float)GetKValue(shaperProfile, "BP2out_N", shaperType, stage, phase);
-            XBP2_N = (float)GetParameterValue(shaperProfile, "BP2_N", shaperType, stage, RegulatorPhase.Periodic);
+            XBP2_N = (float)GetParameterValue(shaperProfile, "BP2_N", shaperType, stage, RegulatorPhase.Undefined);
             YBP2_N = (float)GetParameterValue(shaperProfile, "BP2out_N", shaperType, stage, phase) * K_N;
             ret.Add(new PointF(_errorMinValue, YBP2_N));
             ret.Add(new PointF(XBP2_N, YBP2_N));
 
             float XBP1_N;
             float YBP1_N;
-            XBP1_N = (float)GetParameterValue(shaperProfile, "BP1_N", shaperType, stage, RegulatorPhase.Periodic);
+            XBP1_N = (float)GetParameterValue(shaperProfile, "BP1_N", shaperType, stage, RegulatorPhase.Undefined);
             YBP1_N = (float)GetParameterValue(shaperProfile, "BP1out_N", shaperType, stage, phase) * K_N;
             ret.Add(new PointF(XBP1_N, YBP1_N));
 
-            float XDB_N = (float)GetParameterValue(shaperProfile, "DB_N", shaperType, stage, RegulatorPhase.Periodic);
+            float XDB_N = (float)GetParameterValue(shaperProfile, "DB_N", shaperType, stage, RegulatorPhase.Undefined);
             float YDB_N = (float)GetParameterValue(shaperProfile, "DBout_N", shaperType, stage, phase)* K_N;
 
             // Parabola from BP1_N to DB_N. At i = XDB_N it gives YDB_N. At i = XBP1_N the
@@ -609,12 +609,12 @@ namespace SelviVex.Hmi.Screens
             float XDB_P;
             float YDB_P;
             float K_P = (float)GetKValue(shaperProfile, "DBout_P", shaperType, stage, phase);
-            XDB_P = (float)GetParameterValue(shaperProfile, "DB_P", shaperType, stage, RegulatorPhase.Periodic);
+            XDB_P = (float)GetParameterValue(shaperProfile, "DB_P", shaperType, stage, RegulatorPhase.Undefined);
             YDB_P = (float)GetParameterValue(shaperProfile, "DBout_P", shaperType, stage, phase) * K_P;
             ret.Add(new PointF(XDB_P, 0.0f));
             ret.Add(new PointF(XDB_P, YDB_P));
 
-            float XBP1_P = (float)GetParameterValue(shaperProfile, "BP1_P", shaperType, stage, RegulatorPhase.Periodic);
+            float XBP1_P = (float)GetParameterValue(shaperProfile, "BP1_P", shaperType, stage, RegulatorPhase.Undefined);
             float YBP1_P = (float)GetParameterValue(shaperProfile, "BP1out_P", shaperType, stage, phase) * K_P;
             for (float i = XDB_P; i <= XBP1_P; i += 0.1f)
             {
@@ -626,20 +626,20 @@ namespace SelviVex.Hmi.Screens
 
             float XBP2_P;
             float YBP2_P;
-            XBP2_P = (float)GetParameterValue(shaperProfile, "BP2_P", shaperType, stage, RegulatorPhase.Periodic);
+            XBP2_P = (float)GetParameterValue(shaperProfile, "BP2_P", shaperType, stage, RegulatorPhase.Undefined);
             YBP2_P = (float)GetParameterValue(shaperProfile, "BP2out_P", shaperType, stage, phase) * K_P;
             ret.Add(new PointF(XBP2_P, YBP2_P));
 
             float XFR1_P;
             float YFR1_P;
-            XFR1_P = (float)GetParameterValue(shaperProfile, "FR1_P", shaperType, stage, RegulatorPhase.Periodic);
+            XFR1_P = (float)GetParameterValue(shaperProfile, "FR1_P", shaperType, stage, RegulatorPhase.Undefined);
             // FR1 reuses the BP2out_P level, so the curve is flat between BP2_P and FR1_P.
             YFR1_P = (float)GetParameterValue(shaperProfile, "BP2out_P", shaperType, stage, phase) * K_P;
             ret.Add(new PointF(XFR1_P, YFR1_P));
 
             float XFR2_P;
             float YFR2_P;
-            XFR2_P = (float)GetParameterValue(shaperProfile, "FR2_P", shaperType, stage, RegulatorPhase.Periodic);
+            XFR2_P = (float)GetParameterValue(shaperProfile, "FR2_P", shaperType, stage, RegulatorPhase.Undefined);
             YFR2_P = (float)GetParameterValue(shaperProfile, "FR2out_P", shaperType, stage, phase) * K_P;
             ret.Add(new PointF(XFR2_P, YFR2_P));
             ret.Add(new PointF(_errorMaxValue, YFR2_P));
@@ -800,24 +800,24 @@ namespace SelviVex.Hmi.Screens
             pic.SuspendLayout();
             switch (phaseState)
             {
-                case (PhaseState.Running):
+                case (PhaseState.IdentificationInProgress):
                     {
                         pic.Image = Properties.Resources.ImgTestRunning;
                         break;
                     }
                 // Aborting reuses the running image, so the icon does not change until the state
                 // is Finished or Failured.
-                case (PhaseState.Aborting):
+                case (PhaseState.IdentificationStart):
                     {
                         pic.Image = Properties.Resources.ImgTestRunning;
                         break;
                     }
-                case (PhaseState.Finished):
+                case (PhaseState.IdentificationSucceeded):
                     {
                         pic.Image = Properties.Resources.ImgTestOK;
                         break;
                     }
-                case (PhaseState.Failured):
+                case (PhaseState.IdentificationFailed):
                     {
                         pic.Image = Properties.Resources.ImgTestFailured;
                         break;

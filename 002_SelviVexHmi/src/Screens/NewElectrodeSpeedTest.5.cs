@@ -93,7 +93,7 @@ namespace SelviVex.Hmi.Screens
             graphSpeedTestAnalysis.RightAutoScroll = false;
             
             graphSpeedTestAnalysis.XAxisScaleAuto = true;
-            graphSpeedTestAnalysis.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.AllCurvesContinuous;
+            graphSpeedTestAnalysis.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.Line;
             graphSpeedTestAnalysis.XAxisType = SelviVex.Widgets.Data.AxisType.Date;
             graphSpeedTestAnalysis.XTickValuesFormat = CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
             
@@ -114,7 +114,7 @@ namespace SelviVex.Hmi.Screens
             graphSTValveResp.YAxisScaleAuto = true;
             graphSTValveResp.InnerZedGraph.IsShowHScrollBar = false;
             graphSTValveResp.InnerZedGraph.IsShowVScrollBar = false;
-            graphSTValveResp.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.AllCurvesDiscontinuous;
+            graphSTValveResp.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.Line;
             graphSTValveResp.ClickAction = ZedGraph.ClickAction.ExecuteEvent;
             graphSTValveResp.ClickZoom = false;
             #endregion
@@ -328,7 +328,7 @@ namespace SelviVex.Hmi.Screens
 
                              // The abort is sent once the result is captured, so the controller
                              // leaves the speed test state.
-                             ValveTestCommand.SendAbort(ValveTestType.Speed, speedTestId);
+                             ValveTestCommand.SendAbort(ValveTestType.SINE, (ushort)speedTestId);
                              // The result is collected and saved in the background only when the
                              // web server is connected. Otherwise the operator is told and nothing
                              // is saved.
@@ -438,7 +438,7 @@ namespace SelviVex.Hmi.Screens
 
                     // The abort is echoed to the controller, then the controls are unlocked and
                     // the screen marked active.
-                    ValveTestCommand.SendAbort(ValveTestType.Speed, speedTestId);
+                    ValveTestCommand.SendAbort(ValveTestType.SINE, (ushort)speedTestId);
                     BeginInvoke(new LockControlsSTHandler(LockControlsSTInvoke), new object[] { true});                    
                     Active = true;
                 }
@@ -537,7 +537,7 @@ namespace SelviVex.Hmi.Screens
                     graphSpeedTestAnalysis.ShowCurve(curveKey, colors[j, i], speedTestYAxisNames[(string)ckbVariable.Tag]);
                     // Run T2 curves are drawn discontinuous. Run T1 curves keep the chart's
                     // continuous rendering.
-                    graphSpeedTestAnalysis.SetCurveRendering(curveKey, SelviVex.Widgets.Data.CurvesRendering.CurveDiscontinuous);
+                    graphSpeedTestAnalysis.SetCurveRendering(curveKey, SelviVex.Widgets.Data.CurvesRendering.LineAndSymbols);
                 }
                 else
                 {
@@ -595,7 +595,7 @@ namespace SelviVex.Hmi.Screens
                 if (visible && ckbPhase.Checked)
                 {
                     graphSpeedTestAnalysis.ShowCurve(curveKey, colors[j, i], speedTestYAxisNames[variable]);
-                    graphSpeedTestAnalysis.SetCurveRendering(curveKey, SelviVex.Widgets.Data.CurvesRendering.CurveDiscontinuous);
+                    graphSpeedTestAnalysis.SetCurveRendering(curveKey, SelviVex.Widgets.Data.CurvesRendering.LineAndSymbols);
                 }
                 else
                 {

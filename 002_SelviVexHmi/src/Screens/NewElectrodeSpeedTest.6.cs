@@ -41,14 +41,14 @@ namespace SelviVex.Hmi.Screens
             // Active is set before any check, so it stays true even when a validation below
             // returns early.
             Active = true;
-            if (tbSpeedTest.Status != ModelStatus.Available)
+            if (tbSpeedTest.Status != ModelStatus.Saved)
             {
                 // The test runs only on a saved model. Answering anything other than No saves the
                 // model and lets the start go on.
                 yn = ConfirmDialog.Ask(ConfirmationType.Question,
                     SelviVex.Hmi.Properties.Resources.SaveModelToContinue,
                     tbSpeedTest.Title,
-                    new string[] { SelviVex.Hmi.Properties.Resources.SaveAndStart });
+                    SelviVex.Hmi.Properties.Resources.SaveAndStart);
                 if (yn == DialogResult.No)
                     return;
                 // The save runs before the MaxTime read below, so a value just edited on the
@@ -106,14 +106,14 @@ namespace SelviVex.Hmi.Screens
                     // the Add below does not hit a duplicate key.
                     if (this.speedTestRunning.ContainsKey("ValveTestCommand"))
                         this.speedTestRunning.Remove(this.speedTestRunning["ValveTestCommand"]);
-                    this.speedTestRunning.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Start,
+                    this.speedTestRunning.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test,
                                                                                                          ph_choice,
-                                                                                                         ValveTestType.Ramp,
+                                                                                                         ValveTestType.SINE,
                                                                                                          (UInt16)this.speedTestId));
 
                     // TestType is stored by enum name so that loaded tests can be told apart by
                     // their TestType property.
-                    this.speedTestRunning.Properties["TestType"] = System.Enum.GetName(typeof(ValveTestType), ValveTestType.Ramp);
+                    this.speedTestRunning.Properties["TestType"] = System.Enum.GetName(typeof(ValveTestType), ValveTestType.SINE);
                     // The command is sent only after it and its properties are in
                     // speedTestRunning, so the stored entry matches what was sent.
                     HmiClient.Instance.ValveTestCommand(this.speedTestRunning["ValveTestCommand"] as Composite);
@@ -471,7 +471,7 @@ namespace SelviVex.Hmi.Screens
             {
                 // The abort uses the id of the last start. Any exception is swallowed, and the
                 // controls are then not unlocked.
-                ValveTestCommand.SendAbort(ValveTestType.Ramp, (UInt16)this.speedTestId);
+                ValveTestCommand.SendAbort(ValveTestType.SINE, (UInt16)this.speedTestId);
                 this.LockControlsSTInvoke(true);
             }
             catch
@@ -481,7 +481,7 @@ namespace SelviVex.Hmi.Screens
 
         private void btnSTLoadT1_Click(object sender, EventArgs e)
         {
-            Composite newTest = LoadTestAnalysis.SelectSet(ValveTestType.Ramp);
+            Composite newTest = LoadTestAnalysis.SelectSet(ValveTestType.SINE);
             if (newTest != null)
             {
                 if (newTest.Properties.ContainsKey("TestType"))
@@ -503,7 +503,7 @@ namespace SelviVex.Hmi.Screens
 
         private void btnSTLoadT2_Click(object sender, EventArgs e)
         {
-            Composite newTest = LoadTestAnalysis.SelectSet(ValveTestType.Ramp);
+            Composite newTest = LoadTestAnalysis.SelectSet(ValveTestType.SINE);
             if (newTest != null)
             {
                 if (newTest.Properties.ContainsKey("TestType"))
@@ -526,7 +526,7 @@ namespace SelviVex.Hmi.Screens
 
         private void btnSTSaveAsT1_Click(object sender, EventArgs e)
         {
-            string title = SaveTestAnalysis.Ask(ValveTestType.Ramp, this.speedTestAnalysis_1, this.stForceReplace);
+            string title = SaveTestAnalysis.Ask(ValveTestType.SINE, this.speedTestAnalysis_1, this.stForceReplace);
             // A null or empty title means the dialog was cancelled, and the name is left
             // unchanged.
             if (!String.IsNullOrEmpty(title))
@@ -538,7 +538,7 @@ namespace SelviVex.Hmi.Screens
 
         private void btnSTSaveAsT2_Click(object sender, EventArgs e)
         {
-            string title = SaveTestAnalysis.Ask(ValveTestType.Ramp, this.speedTestAnalysis_2, false);
+            string title = SaveTestAnalysis.Ask(ValveTestType.SINE, this.speedTestAnalysis_2, false);
             if (!String.IsNullOrEmpty(title))
             {
                 this.speedTestAnalysis_2.Properties["TestName"] = title;

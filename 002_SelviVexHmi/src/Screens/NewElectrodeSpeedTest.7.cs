@@ -49,14 +49,14 @@ namespace SelviVex.Hmi.Screens
                     speedTestAnalysis_1.Properties["EndTime"] = Util.ToUniversalTime(start.AddSeconds(duration));
                     speedTestAnalysis_1.Properties["IsValid"] = true;
                     speedTestAnalysis_1.Properties["TestName"] = Hmi.Properties.Resources.ElectrodeSpeedTest + " from: " + dtSplt[0];
-                    speedTestAnalysis_1.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.ElectrodeSpeed);
+                    speedTestAnalysis_1.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.SINE);
                     // The old entry is removed first so that the analysis holds a single
                     // "ValveTestCommand", built from the phase checkboxes of this request.
                     if (speedTestAnalysis_1.ContainsKey("ValveTestCommand"))
                     {
                         speedTestAnalysis_1.Remove(speedTestAnalysis_1["ValveTestCommand"]);
                     }
-                    speedTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, phases, ValveTestType.ElectrodeSpeed, 0));
+                    speedTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, phases, ValveTestType.SINE, 0));
                     
                     Composite config = ModelManager.Instance.GetValue("ElectrodeSpeedTest") as Composite;
                     if (config == null)
@@ -378,7 +378,7 @@ namespace SelviVex.Hmi.Screens
                                         graphSpeedTestAnalysis.ShowCurve(serieId, colors[chkIdx, phIdx], speedTestYAxisNames[yChk.Tag as string]);
                                         // The second test is drawn as lines so that it can be told
                                         // apart from the first test on the same axes.
-                                        graphSpeedTestAnalysis.SetCurveRendering(serieId, CurvesRendering.Lines);
+                                        graphSpeedTestAnalysis.SetCurveRendering(serieId, CurvesRendering.LineAndSymbols);
                                     }
                                     path = VarsManager.Instance.PathToVarId(path);
                                     phIdx++;

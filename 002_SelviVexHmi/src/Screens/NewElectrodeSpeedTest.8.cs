@@ -306,8 +306,8 @@ namespace SelviVex.Hmi.Screens
 
             graphGainTestAnalysis.RightAutoScroll = false;
             graphGainTestAnalysis.XAxisScaleAuto = true;
-            graphGainTestAnalysis.CurvesRendering = CurvesRendering.ResumeXAxis;
-            graphGainTestAnalysis.XAxisType = AxisType.DateAsOrdinal;
+            graphGainTestAnalysis.CurvesRendering = CurvesRendering.Line;
+            graphGainTestAnalysis.XAxisType = SelviVex.Widgets.Data.AxisType.DateAsOrdinal;
             graphGainTestAnalysis.XTickValuesFormat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
 
             // Both slots start from the model's empty TestAnalysis until a saved test is loaded.
@@ -329,8 +329,7 @@ namespace SelviVex.Hmi.Screens
             graphGTValveResp.YAxisScaleAuto = graphGTRegulatorResp.YAxisScaleAuto = true;
             graphGTValveResp.InnerZedGraph.IsShowHScrollBar = graphGTRegulatorResp.InnerZedGraph.IsShowHScrollBar = false;
             graphGTValveResp.InnerZedGraph.IsShowVScrollBar = graphGTRegulatorResp.InnerZedGraph.IsShowVScrollBar = false;
-            graphGTValveResp.CurvesRendering = graphGTRegulatorResp.CurvesRendering = CurvesRendering.ResumeXAxis | CurvesRendering.ResumeYAxis |
-                                               CurvesRendering.ResumeNoXRestrictions | CurvesRendering.ResumeNoYRestrictions;
+            graphGTValveResp.CurvesRendering = graphGTRegulatorResp.CurvesRendering = CurvesRendering.Line;
             graphGTValveResp.ClickAction = graphGTRegulatorResp.ClickAction = ClickAction.ZoomIn;
             graphGTValveResp.ClickZoom = graphGTRegulatorResp.ClickZoom = false;
 

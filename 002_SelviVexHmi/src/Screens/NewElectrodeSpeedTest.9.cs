@@ -316,7 +316,7 @@ namespace SelviVex.Hmi.Screens
 
                             // The abort is sent after the copy is filled and before the save
                             // starts, which stops the test on every phase.
-                            ValveTestCommand.SendAbort(SelviVex.Model.ValveTestType.GainTest, (ushort)gainTestId);
+                            ValveTestCommand.SendAbort(SelviVex.Model.ValveTestType.GAIN, (ushort)gainTestId);
 
                             if (WebClient.Instance.Connected)
                                 _workerGainTest.RunWorkerAsync(gainTestRunningInvoke);
@@ -407,7 +407,7 @@ namespace SelviVex.Hmi.Screens
                         BeginInvoke(tsbem);
                     else
                         tsbem();
-                    ValveTestCommand.SendAbort(SelviVex.Model.ValveTestType.GainTest, (ushort)gainTestId);
+                    ValveTestCommand.SendAbort(SelviVex.Model.ValveTestType.GAIN, (ushort)gainTestId);
                     BeginInvoke(new LockControlsGTHandler(LockControlsGTInvoke), new object[] { true });
                 }
             }
@@ -425,11 +425,11 @@ namespace SelviVex.Hmi.Screens
             Active = true;
             // Choosing the extra Save and Start answer is taken as Yes, so the second start
             // confirmation is skipped below.
-            if (tbGainTest.Status != ModelStatus.AlreadySaved)
+            if (tbGainTest.Status != ModelStatus.Saved)
             {
                 result = ConfirmDialog.Ask(ConfirmationType.YesCancelNo, Resources.SaveModelToContinue,
                                            tbGainTest.Title,
-                                           new[] { Resources.SaveAndStart });
+                                           Resources.SaveAndStart);
                 if (result == DialogResult.No)
                     return;
 
@@ -473,10 +473,10 @@ namespace SelviVex.Hmi.Screens
                     if (gainTestRunning.ContainsKey("ValveTestCommand"))
                         gainTestRunning.Remove(gainTestRunning["ValveTestCommand"]);
                     gainTestRunning.Add("ValveTestCommand",
-                                        ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Start, usedPencils,
+                                        ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, usedPencils,
                                                                                SelviVex.Model.ValveTestType.
-                                                                                   GainTest, (ushort)gainTestId));
-                    gainTestRunning.Properties["TestType"] = System.Enum.GetName(typeof(SelviVex.Model.ValveTestType), SelviVex.Model.ValveTestType.GainTest);
+                                                                                   GAIN, (ushort)gainTestId));
+                    gainTestRunning.Properties["TestType"] = System.Enum.GetName(typeof(SelviVex.Model.ValveTestType), SelviVex.Model.ValveTestType.GAIN);
                     HmiClient.Instance.ValveTestCommand(gainTestRunning["ValveTestCommand"] as Composite);
 
                     BeginInvoke(new LockControlsGTHandler(LockControlsGTInvoke), new object[] { false });
@@ -500,7 +500,7 @@ namespace SelviVex.Hmi.Screens
 
         private void btnGainTestStop_Click(object sender, EventArgs e)
         {
-            ValveTestCommand.SendAbort(SelviVex.Model.ValveTestType.GainTest, (ushort)gainTestId);
+            ValveTestCommand.SendAbort(SelviVex.Model.ValveTestType.GAIN, (ushort)gainTestId);
             BeginInvoke(new LockControlsGTHandler(LockControlsGTInvoke), new object[] { true });
         }
         #endregion
