@@ -18,9 +18,19 @@ namespace Regulator
         private volatile bool _running = true;
 
         public readonly RegulatorModels Models = new RegulatorModels();
+        internal readonly ElectrodeTests Tests;
 
         private RegulatorHost(IPAddress address, int port, int timePort, int modbusPort)
         {
+            Tests = new ElectrodeTests(this);
+            // The simulated plant stands ready for the off-line electrode tests: hydraulics ok, no
+            // current, electrodes half-way.
+            Models.SetValue("PhysicalFrame.HydraulicOk", true);
+            for (int ph = 1; ph <= 3; ph++)
+            {
+                Models.SetValue("PhysicalFrame.NCCPhase" + ph, true);
+                Models.SetValue("PhysicalFrame.ElectrodePosition" + ph, 1000.0);
+            }
             _listener = new TcpListener(address, port);
             _listener.Start();
             _acceptThread = new Thread(Accept) { IsBackground = true, Name = "Regulator link" };
@@ -70,6 +80,15 @@ namespace Regulator
                     if (session.IsActive && session.LoggedOn)
                         session.PostMessage(message);
             }
+        }
+
+        /// <summary>Sends the model at a path, as it is now, to every logged-on client.</summary>
+        public void Publish(string path)
+        {
+            Composite message = new Composite("ModelUpdated");
+            message.Properties.Add("Path", path);
+            message.Add("Model", Models.Get(path));
+            Broadcast(message);
         }
 
         public void Dispose()

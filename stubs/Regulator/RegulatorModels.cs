@@ -29,6 +29,11 @@ namespace Regulator
             // those the objects map names.
             _root = DataModel.HmiModel;
             _root.Remove(_root["Edit"]);
+            // The frames it streams (004's objects map collections), full, so the electrode tests have
+            // their flags, positions and outputs.
+            foreach (FrameBase frame in new FrameBase[] { IOCombinedModel.PhysicalFrame, IOCombinedModel.RegOutputs, IOCombinedModel.RegStatus, Misc.CaveInBreakpoints })
+                if (!_root.ContainsKey(frame.Name))
+                    _root.Add(frame.Name, frame);
         }
 
         /// <summary>A copy of the model at a path, or null when there is none.</summary>

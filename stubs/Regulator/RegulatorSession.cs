@@ -89,6 +89,9 @@ namespace Regulator
                             Console.WriteLine("Regulator stand-in: version {0} stored ({1})", codeName, description);
                         }
                         break;
+                    case "ValveTestCommand":
+                        _host.Tests.Command((string)((Composite)message["Command"]).Properties["Command"]);
+                        break;
                     case "MessageReceived":
                         break;
                     default:

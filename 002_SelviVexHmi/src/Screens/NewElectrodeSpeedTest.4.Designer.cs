@@ -439,7 +439,8 @@ namespace SelviVex.Hmi.Screens
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            // The list's images are not in the tree: three blank ones stand for them.
+            this.imageList.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "testOK.gif");
             this.imageList.Images.SetKeyName(1, "TestFailured.gif");

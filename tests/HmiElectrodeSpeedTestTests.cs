@@ -1,0 +1,177 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using SelviVex.Hmi;
+using SelviVex.Hmi.Client;
+using SelviVex.Widgets;
+using SelviVex.Widgets.Data;
+using Xunit;
+
+namespace SelviVex.Tests
+{
+    /// <summary>
+    /// The electrode test screen (tag ElectrodeSpeedTest, class NewElectrodeSpeedTest) as RegulatorMenu opens it,
+    /// logged on to the regulator stand-in, which runs the tests it is sent.
+    /// </summary>
+    [Collection("WinForms")]
+    public class HmiElectrodeSpeedTestTests
+    {
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static bool Pump(Func<bool> condition, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                try { if (condition()) return true; } catch (Exception) { }
+                System.Threading.Thread.Sleep(20);
+            }
+            return false;
+        }
+
+        /// <summary>Asserts inside the program's domain (xunit's exceptions do not cross domains).</summary>
+        private static void Check(bool condition, string what)
+        {
+            if (!condition) throw new InvalidOperationException(what);
+        }
+
+        private static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        /// <summary>
+        /// Opens the screen logged on to a fresh stand-in, starts the test of one tab on phase 1 (the confirmations
+        /// answered Yes, message boxes closed) and waits for the stand-in's result; returns what the screen and the
+        /// stand-in then show, as "stand-in command id|phase-1 outcome|screen's command id".
+        /// </summary>
+        private static void RunTest()
+        {
+            string tab = (string)AppDomain.CurrentDomain.GetData("tab");
+            string result;
+            int port = FreePort(), modbusPort = FreePort();
+            using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(IPAddress.Loopback, port, 0, modbusPort))
+            {
+                // Short tests: a 1 s sine, 1 s gain steps, two 0.5 s valve steps, a 1 s fast raise.
+                regulator.Models.SetValue("ElectrodeSpeedTest.Frequency", 2.0);
+                regulator.Models.SetValue("GainTest.MaxTime", (short)1);
+                regulator.Models.SetValue("GainTest.StepDurationMs", (short)250);
+                regulator.Models.SetValue("ValveTest.NumSteps", 2);
+                regulator.Models.SetValue("ValveTest.Steps.[Step=0].Amplitude", 2000.0);
+                regulator.Models.SetValue("ValveTest.Steps.[Step=0].Duration", 0.5);
+                regulator.Models.SetValue("ValveTest.Steps.[Step=1].Amplitude", -2000.0);
+                regulator.Models.SetValue("ValveTest.Steps.[Step=1].Duration", 0.5);
+                regulator.Models.SetValue("FastRaiseTest.TimeOn", (short)1);
+                regulator.Models.SetValue("FastRaiseTest.MaxPosition", 5000.0);
+                // The furnace's electrode travel: the screen keeps the tests 10 % inside it.
+                regulator.Models.SetValue("FurnaceType.ElectrodePositionTop", 3000.0);
+                regulator.Models.SetValue("FurnaceType.ElectrodePositionBottom", 0.0);
+                HmiClient.RegulatorHost = "127.0.0.1";
+                HmiClient.RegulatorPort = port;
+                HmiClient.RegulatorModbusPort = modbusPort;
+                Check(HmiClient.Instance.Connect(), "no link");
+                Check(Pump(() => HmiClient.Instance.LoggedOn, 15), "not logged on");
+
+                var answer = new Timer { Interval = 100 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f is ConfirmDialog) f.DialogResult = DialogResult.Yes;
+                        else if (f.GetType().Name.Contains("MessageBox")) f.Close();
+                };
+                answer.Start();
+
+                ModelManager.Instance.Select("FurnaceType");
+                Check(Pump(() => ModelManager.Instance.GetDoubleValue("FurnaceType.ElectrodePositionTop") == 3000.0, 10), "no furnace type");
+                ScreenManager manager = ScreenManager.Instance;
+                manager.ShowScreen("ElectrodeSpeedTest");
+                Control screen = manager.MainScreen.Body.Controls.Find("NewElectrodeSpeedTest", false).Single();
+                // ScreenManager shows the screen without binding it (reported): bound here as a view is.
+                ((IView)screen).BindData();
+                // The frames the regulator streams (positions, hydraulics, no current) reach the screen.
+                regulator.Publish("PhysicalFrame");
+
+                string[] marker = { "Edit.ElectrodeSpeedTest.Frequency", "Edit.GainTest.MaxTime", "Edit.ValveTest.NumSteps", "Edit.FastRaiseTest.TimeOn" };
+                double[] value = { 2, 1, 2, 1 };
+                Check(Pump(() => ModelManager.Instance.GetDoubleValue(marker[Array.IndexOf(new[] { "ST", "GT", "VT", "FRT" }, tab)]) == value[Array.IndexOf(new[] { "ST", "GT", "VT", "FRT" }, tab)], 10), "test models not delivered " + ModelManager.Instance.GetValue("Edit.ElectrodeSpeedTest.Frequency") + ";" + ModelManager.Instance.GetValue("ElectrodeSpeedTest.Frequency")+ ";" + ModelManager.Instance.GetValue("Edit.GainTest.MaxTime")+ ";" + ModelManager.Instance.GetValue("Edit.ValveTest.NumSteps")+ ";" + ModelManager.Instance.GetValue("Edit.FastRaiseTest.TimeOn"));
+                string[] keys = { "ST", "GT", "VT", "FRT" };
+                string[] start = { "btnSpeedTestStart", "btnGainTestStart", "btnValveTestStart", "btnFRTStart" };
+                string[] phase = { "ckbSpeedTestForPh1", "ckbGainTestForPh1", "ckbValveTestForPh1", "ckbFastRaiseTestForPh1" };
+                string[] id = { "speedTestId", "gainTestId", "valveTestId", "fastRaiseTestId" };
+                int t = Array.IndexOf(keys, tab);
+                Field<TabControl>(screen, "tabControlTest").SelectedIndex = t;
+                Field<CheckBox>(screen, phase[t]).Checked = true;
+                CustomButton button = Field<CustomButton>(screen, start[t]);
+                Check(Pump(() => button.Enabled, 10), "start stays disabled");
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+
+                string outcome = null;
+                DataLed led = Field<DataLed>(screen, "led" + tab + "IdSucceededPh1");
+                NumericDisplay position = Field<NumericDisplay>(screen, "dply" + tab + "ElectrodePositionPh1");
+                bool shownSucceeded = false;
+                double moved = 0;
+                Pump(() =>
+                {
+                    shownSucceeded |= led.Value;
+                    moved = Math.Max(moved, Math.Abs(Convert.ToDouble(position.Value) - 1000.0));
+                    foreach (string o in new[] { "Succeeded", "Failed", "Aborted" })
+                        if ((bool)regulator.Models.GetValue("RegStatus.Id" + o + "Phase1")) outcome = o;
+                    return outcome != null;
+                }, 15);
+                Pump(() => shownSucceeded |= led.Value, 3);
+                result = regulator.Models.GetValue("CaveInBreakpoints.CommandIdentifier") + "|" + outcome + "|" + Convert.ToUInt16(screen.GetType().GetField(id[t], BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen)) + "|" + shownSucceeded + "|" + (moved > 1);
+                answer.Stop();
+                HmiClient.Instance.Disconnect();
+            }
+            AppDomain.CurrentDomain.SetData("result", result);
+        }
+
+        private static string InProgramDomain(string tab)
+        {
+            AppDomain domain = AppDomain.CreateDomain("HmiSpeedTest", null,
+                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+            try
+            {
+                domain.ExecuteAssembly(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelviVex.Tools.RphColRen.exe"), new string[0]);
+                domain.SetData("tab", tab);
+                domain.DoCallBack(RunTest);
+                return (string)domain.GetData("result");
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        /// <summary>
+        /// Speed (ST), gain (GT), valve (VT) and fast-raise (FRT) tests: the start sends the test with the screen's
+        /// command id to the regulator, which moves the electrode and ends it Succeeded; the screen shows the
+        /// moving electrode and the phase's success.
+        /// </summary>
+        [Theory]
+        [InlineData("ST")]
+        [InlineData("GT")]
+        [InlineData("VT")]
+        [InlineData("FRT")]
+        public void Test_RunsOnTheRegulatorAndTheScreenShowsItsResult(string tab)
+        {
+            string all = InProgramDomain(tab);
+            string[] r = all.Split('|');
+            Assert.Equal(r[2], r[0]);
+            Assert.Equal("Succeeded", r[1]);
+            Assert.True(r[3] == "True", "the screen shows no success: " + all);
+            Assert.True(r[4] == "True", "the screen shows no electrode move: " + all);
+        }
+    }
+}
