@@ -59,6 +59,7 @@ namespace SelviVex.Tests
         private static void RunTest()
         {
             string tab = (string)AppDomain.CurrentDomain.GetData("tab");
+            string screenTag = (string)AppDomain.CurrentDomain.GetData("screen");
             string result;
             int port = FreePort(), modbusPort = FreePort();
             using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(IPAddress.Loopback, port, 0, modbusPort))
@@ -95,22 +96,31 @@ namespace SelviVex.Tests
                 ModelManager.Instance.Select("FurnaceType");
                 Check(Pump(() => ModelManager.Instance.GetDoubleValue("FurnaceType.ElectrodePositionTop") == 3000.0, 10), "no furnace type");
                 ScreenManager manager = ScreenManager.Instance;
-                manager.ShowScreen("ElectrodeSpeedTest");
-                Control screen = manager.MainScreen.Body.Controls.Find("NewElectrodeSpeedTest", false).Single();
+                manager.ShowScreen(screenTag);
+                Control screen = manager.MainScreen.Body.Controls.Find(screenTag == "ElectrodeSpeedTest" ? "NewElectrodeSpeedTest" : "ElectrodeSpeedTest", false).Single();
                 // ScreenManager shows the screen without binding it (reported): bound here as a view is.
                 ((IView)screen).BindData();
-                // The frames the regulator streams (positions, hydraulics, no current) reach the screen.
+                // The valve test runs on-line: the furnace is on (current on every phase).
+                if (tab == "VT")
+                    for (int ph = 1; ph <= 3; ph++)
+                        regulator.Models.SetValue("PhysicalFrame.NCCPhase" + ph, false);
+                // The frames the regulator streams (positions, hydraulics, current) reach the screen.
                 regulator.Publish("PhysicalFrame");
 
-                string[] marker = { "Edit.ElectrodeSpeedTest.Frequency", "Edit.GainTest.MaxTime", "Edit.ValveTest.NumSteps", "Edit.FastRaiseTest.TimeOn" };
+                // The test's model as the regulator delivers it, taken into the edit copy the screen saves.
+                string[] model = { "ElectrodeSpeedTest", "GainTest", "ValveTest", "FastRaiseTest" };
+                string[] marker = { "Frequency", "MaxTime", "NumSteps", "TimeOn" };
                 double[] value = { 2, 1, 2, 1 };
-                Check(Pump(() => ModelManager.Instance.GetDoubleValue(marker[Array.IndexOf(new[] { "ST", "GT", "VT", "FRT" }, tab)]) == value[Array.IndexOf(new[] { "ST", "GT", "VT", "FRT" }, tab)], 10), "test models not delivered " + ModelManager.Instance.GetValue("Edit.ElectrodeSpeedTest.Frequency") + ";" + ModelManager.Instance.GetValue("ElectrodeSpeedTest.Frequency")+ ";" + ModelManager.Instance.GetValue("Edit.GainTest.MaxTime")+ ";" + ModelManager.Instance.GetValue("Edit.ValveTest.NumSteps")+ ";" + ModelManager.Instance.GetValue("Edit.FastRaiseTest.TimeOn"));
+                int m = Array.IndexOf(new[] { "ST", "GT", "VT", "FRT" }, tab);
+                Check(Pump(() => ModelManager.Instance.GetDoubleValue(model[m] + "." + marker[m]) == value[m], 10), "test model not delivered");
+                ModelManager.Instance.CopyModel(model[m], "Edit." + model[m]);
                 string[] keys = { "ST", "GT", "VT", "FRT" };
                 string[] start = { "btnSpeedTestStart", "btnGainTestStart", "btnValveTestStart", "btnFRTStart" };
                 string[] phase = { "ckbSpeedTestForPh1", "ckbGainTestForPh1", "ckbValveTestForPh1", "ckbFastRaiseTestForPh1" };
                 string[] id = { "speedTestId", "gainTestId", "valveTestId", "fastRaiseTestId" };
                 int t = Array.IndexOf(keys, tab);
-                Field<TabControl>(screen, "tabControlTest").SelectedIndex = t;
+                object tabs = Field<object>(screen, "tabControlTest");
+                (tabs.GetType().GetProperty("SelectedTabPageIndex") ?? tabs.GetType().GetProperty("SelectedIndex")).SetValue(tabs, t);
                 Field<CheckBox>(screen, phase[t]).Checked = true;
                 CustomButton button = Field<CustomButton>(screen, start[t]);
                 Check(Pump(() => button.Enabled, 10), "start stays disabled");
@@ -137,7 +147,7 @@ namespace SelviVex.Tests
             AppDomain.CurrentDomain.SetData("result", result);
         }
 
-        private static string InProgramDomain(string tab)
+        private static string InProgramDomain(string screen, string tab)
         {
             AppDomain domain = AppDomain.CreateDomain("HmiSpeedTest", null,
                 new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
@@ -145,6 +155,7 @@ namespace SelviVex.Tests
             {
                 domain.ExecuteAssembly(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelviVex.Tools.RphColRen.exe"), new string[0]);
                 domain.SetData("tab", tab);
+                domain.SetData("screen", screen);
                 domain.DoCallBack(RunTest);
                 return (string)domain.GetData("result");
             }
@@ -157,16 +168,21 @@ namespace SelviVex.Tests
         /// <summary>
         /// Speed (ST), gain (GT), valve (VT) and fast-raise (FRT) tests: the start sends the test with the screen's
         /// command id to the regulator, which moves the electrode and ends it Succeeded; the screen shows the
-        /// moving electrode and the phase's success.
+        /// moving electrode and the phase's success; through NewElectrodeSpeedTest (tag ElectrodeSpeedTest) and
+        /// the older ElectrodeSpeedTest (RegulatorMenu's Shift-click, OldElectrodeSpeedTest).
         /// </summary>
         [Theory]
-        [InlineData("ST")]
-        [InlineData("GT")]
-        [InlineData("VT")]
-        [InlineData("FRT")]
-        public void Test_RunsOnTheRegulatorAndTheScreenShowsItsResult(string tab)
+        [InlineData("ElectrodeSpeedTest", "ST")]
+        [InlineData("ElectrodeSpeedTest", "GT")]
+        [InlineData("ElectrodeSpeedTest", "VT")]
+        [InlineData("ElectrodeSpeedTest", "FRT")]
+        [InlineData("OldElectrodeSpeedTest", "ST")]
+        [InlineData("OldElectrodeSpeedTest", "GT")]
+        [InlineData("OldElectrodeSpeedTest", "VT")]
+        [InlineData("OldElectrodeSpeedTest", "FRT")]
+        public void Test_RunsOnTheRegulatorAndTheScreenShowsItsResult(string screen, string tab)
         {
-            string all = InProgramDomain(tab);
+            string all = InProgramDomain(screen, tab);
             string[] r = all.Split('|');
             Assert.Equal(r[2], r[0]);
             Assert.Equal("Succeeded", r[1]);

@@ -173,7 +173,7 @@ namespace SelviVex.Hmi.Screens
                                     {
                                         graphValveTestAnalysis.ShowCurve(test2CurveID, colors[varTypeIndex, phIndex], valveTestYAxisNames[type.Tag as string]);
                                         //Both curves: Vref1, Vref2 ha Vref3 at Ph2 are red, so to differentiate test 1 from test 2, draw it with points.
-                                        graphValveTestAnalysis.SetCurveRendering(test2CurveID, CurvesRendering.LinesPoints);
+                                        graphValveTestAnalysis.SetCurveRendering(test2CurveID, CurvesRendering.LineAndSymbols);
                                     }
                                     varName = VarsManager.Instance.PathToVarId(varName);
                                     phIndex++;
@@ -552,7 +552,7 @@ namespace SelviVex.Hmi.Screens
                 }
 
                 //Get test result
-                ElectrodeTestFinishedStatus testStatus = ElectrodeTestFinishedStatus.Error;
+                ElectrodeTestFinishedStatus testStatus = ElectrodeTestFinishedStatus.Unknown;
                 // Later checks win: aborted beats failed, failed beats succeeded, and Error
                 // remains only when no phase reported.
                 if (bExecuting[0]) testStatus = ElectrodeTestFinishedStatus.Succeeded;// foundSucceeded
@@ -646,7 +646,7 @@ namespace SelviVex.Hmi.Screens
                             test.Properties.Add("ElectrodeSpeedDecimals", speedDecimals);
 
                             //If time client is using NTP synchronization, abort command can be delayed
-                            ValveTestCommand.SendAbort(ValveTestType.DynamicsTest, ((ushort)valveTestId));
+                            ValveTestCommand.SendAbort(ValveTestType.STEPSEQUENCE, ((ushort)valveTestId));
 
                             // Without a web server connection the result is only logged and
                             // reported, never saved.

@@ -61,7 +61,7 @@ namespace SelviVex.Hmi.Screens
                         valveTestAnalysis_1.Properties["EndTime"] = Util.ToUniversalTime(dt.AddSeconds(duration));
                         valveTestAnalysis_1.Properties["IsValid"] = true;
                         valveTestAnalysis_1.Properties["TestName"] = SelviVex.Hmi.Properties.Resources.ValveTest + " from: " + parameters[0];
-                        valveTestAnalysis_1.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.PerformanceValveTest);
+                        valveTestAnalysis_1.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.STEPSEQUENCE);
                         // Existing entries are removed before Add, so a second load with the same
                         // key does not fail on a duplicate.
                         if (valveTestAnalysis_1.ContainsKey("ValveTestCommand"))
@@ -69,7 +69,7 @@ namespace SelviVex.Hmi.Screens
                             valveTestAnalysis_1.Remove(valveTestAnalysis_1["ValveTestCommand"]);
                         }
                         valveTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(
-                            ValveTestCommandVerb.Execute, activePhases, ValveTestType.PerformanceValveTest, 0));
+                            ValveTestCommandVerb.Test, activePhases, ValveTestType.STEPSEQUENCE, 0));
 
                         Composite vt = ModelManager.Instance.GetValue("ValveTest") as Composite;
                         if (vt == null)
@@ -264,8 +264,8 @@ namespace SelviVex.Hmi.Screens
             graphFRTAnalysis.RightAutoScroll = false;
             
             graphFRTAnalysis.XAxisScaleAuto = true;
-            graphFRTAnalysis.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.Min;
-            graphFRTAnalysis.XAxisType = SelviVex.Widgets.Data.AxisType.Scalar;
+            graphFRTAnalysis.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.Line;
+            graphFRTAnalysis.XAxisType = SelviVex.Widgets.Data.AxisType.Linear;
             graphFRTAnalysis.XTickValuesFormat = CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
 
             // Both analysis slots start from TestAnalysis, the same source the valve test load
@@ -389,12 +389,12 @@ namespace SelviVex.Hmi.Screens
                     }
                 }
 
-                ElectrodeTestFinishedStatus status = ElectrodeTestFinishedStatus.NoDataCollected;
+                ElectrodeTestFinishedStatus status = ElectrodeTestFinishedStatus.Unknown;
 
                 // Later checks override earlier ones, so Aborted outranks Failed and Failed
                 // outranks Success when several phases report different outcomes. With no outcome
                 // LED set the status stays NoDataCollected.
-                if (phases[0]) { status = ElectrodeTestFinishedStatus.Success; }
+                if (phases[0]) { status = ElectrodeTestFinishedStatus.Succeeded; }
                 if (phases[1]) { status = ElectrodeTestFinishedStatus.Failed; }
                 if (phases[2]) { status = ElectrodeTestFinishedStatus.Aborted; }
 
@@ -504,7 +504,7 @@ namespace SelviVex.Hmi.Screens
                             // An abort is sent for this test id after the result is captured. This
                             // frees the controller's test slot before the data packages are
                             // collected.
-                            ValveTestCommand.SendAbort(ValveTestType.FastRaiseTest, (ushort)fastRaiseTestId);
+                            ValveTestCommand.SendAbort(ValveTestType.FASTRAISE, (ushort)fastRaiseTestId);
                             
                             if (WebClient.Instance.Connected)
                             {
@@ -637,7 +637,7 @@ namespace SelviVex.Hmi.Screens
 
                     // The abort is sent again and the controls are unlocked, so the operator can
                     // start a new test right after an abort.
-                    ValveTestCommand.SendAbort(ValveTestType.FastRaiseTest, (ushort)fastRaiseTestId);
+                    ValveTestCommand.SendAbort(ValveTestType.FASTRAISE, (ushort)fastRaiseTestId);
                     BeginInvoke(new LockControlsFRTHandler(this.LockControlsFRTInvoke), true);
                     Active = true;
                 }

@@ -55,7 +55,7 @@ namespace SelviVex.Hmi.Screens
                 if (igobool && cb1.Checked)
                 {
                     graphFRTAnalysis.ShowCurve(curveName, colors[k, j], fastRaiseTestYAxisNames[cb1.Tag as string]);
-                    graphFRTAnalysis.SetCurveRendering(curveName, CurvesRendering.Point);
+                    graphFRTAnalysis.SetCurveRendering(curveName, CurvesRendering.Symbols);
                 }
                 else
                     graphFRTAnalysis.HideCurve(curveName);
@@ -114,7 +114,7 @@ namespace SelviVex.Hmi.Screens
                     graphFRTAnalysis.ShowCurve(curveName, colors[s, j], fastRaiseTestYAxisNames[wd]);
                     // Test 2 curves are drawn as points so they can be told apart from the test 1
                     // curves, which share the same colours.
-                    graphFRTAnalysis.SetCurveRendering(curveName, CurvesRendering.Point);
+                    graphFRTAnalysis.SetCurveRendering(curveName, CurvesRendering.Symbols);
                 }
                 else
                     graphFRTAnalysis.HideCurve(curveName);
@@ -197,7 +197,7 @@ namespace SelviVex.Hmi.Screens
                         fastRaiseTestRunning.Remove(fastRaiseTestRunning["ValveTestCommand"]);
 
                     fastRaiseTestRunning.Add("ValveTestCommand",
-                                           ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.START, dch,
+                                           ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, dch,
                                                ValveTestType.FASTRAISE, (ushort)fastRaiseTestId));
 
                     fastRaiseTestRunning.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.FASTRAISE);

@@ -250,7 +250,7 @@ namespace SelviVex.Hmi.Screens
                fastRaiseTestAnalysis_1.Properties["EndTime"] = Util.ToUniversalTime(d.AddSeconds(seconds));
                fastRaiseTestAnalysis_1.Properties["IsValid"] = true;
                fastRaiseTestAnalysis_1.Properties["TestName"] = Resources.FastRaiseTest + " from: " + datetimes[0];
-               fastRaiseTestAnalysis_1.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.FastRaiseTest);
+               fastRaiseTestAnalysis_1.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.FASTRAISE);
 
                //Build and attach the test command
                if (fastRaiseTestAnalysis_1.ContainsKey("ValveTestCommand"))
@@ -261,7 +261,7 @@ namespace SelviVex.Hmi.Screens
                }
                // The command is built from the phase checkboxes captured above with the Start
                // verb. It requests a reload of stored data for those phases.
-               fastRaiseTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Start, aux, ValveTestType.FastRaiseTest, 0));
+               fastRaiseTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, aux, ValveTestType.FASTRAISE, 0));
 
                //Get the Fast Raise ARTCONFIG values
                Composite config = ModelManager.Instance.GetValue("FastRaiseTest") as Composite;

@@ -466,7 +466,7 @@ namespace SelviVex.Hmi.Screens
             // 
             resources.ApplyResources(this.graphGTValveResp, "graphGTValveResp");
             this.graphGTValveResp.ClickZoom = true;
-            this.graphGTValveResp.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.ThreePhaseRegulatorRelayErrorLines;
+            this.graphGTValveResp.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.Line;
             this.graphGTValveResp.DragZoom = false;
             this.graphGTValveResp.IsXYColorBlur = false;
             this.graphGTValveResp.MaxUserCurvePts = 2147483647;
@@ -476,11 +476,11 @@ namespace SelviVex.Hmi.Screens
             this.graphGTValveResp.PointValueFormat = "0.####";
             this.graphGTValveResp.RightAutoScroll = false;
             this.graphGTValveResp.ShowCurvesColorStamp = true;
-            this.graphGTValveResp.ThreePhaseLayout = ZedGraph.PaneLayout.ExplicitRow;
+            this.graphGTValveResp.ThreePhaseLayout = ZedGraph.PaneLayout.SingleRow;
             this.toolTip.SetToolTip(this.graphGTValveResp, resources.GetString("graphGTValveResp.ToolTip"));
             this.graphGTValveResp.XAxisScaleAuto = false;
             this.graphGTValveResp.XAxisScaleMin = -1D;
-            this.graphGTValveResp.XAxisType = SelviVex.Widgets.Data.AxisType.Default;
+            this.graphGTValveResp.XAxisType = SelviVex.Widgets.Data.AxisType.Linear;
             this.graphGTValveResp.XTickValuesFormat = "0.###";
             this.graphGTValveResp.Y2AxisVisible = false;
             this.graphGTValveResp.YAxisScaleAuto = false;
@@ -495,7 +495,7 @@ namespace SelviVex.Hmi.Screens
             // 
             resources.ApplyResources(this.graphGTRegulatorResp, "graphGTRegulatorResp");
             this.graphGTRegulatorResp.ClickZoom = true;
-            this.graphGTRegulatorResp.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.ThreePhaseValveSpeedLines;
+            this.graphGTRegulatorResp.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.Line;
             this.graphGTRegulatorResp.DragZoom = false;
             this.graphGTRegulatorResp.IsXYColorBlur = false;
             this.graphGTRegulatorResp.MaxUserCurvePts = 2147483647;
@@ -505,11 +505,11 @@ namespace SelviVex.Hmi.Screens
             this.graphGTRegulatorResp.PointValueFormat = "0.####";
             this.graphGTRegulatorResp.RightAutoScroll = false;
             this.graphGTRegulatorResp.ShowCurvesColorStamp = true;
-            this.graphGTRegulatorResp.ThreePhaseLayout = ZedGraph.PaneLayout.ExplicitRow;
+            this.graphGTRegulatorResp.ThreePhaseLayout = ZedGraph.PaneLayout.SingleRow;
             this.toolTip.SetToolTip(this.graphGTRegulatorResp, resources.GetString("graphGTRegulatorResp.ToolTip"));
             this.graphGTRegulatorResp.XAxisScaleAuto = false;
             this.graphGTRegulatorResp.XAxisScaleMin = -1D;
-            this.graphGTRegulatorResp.XAxisType = SelviVex.Widgets.Data.AxisType.Default;
+            this.graphGTRegulatorResp.XAxisType = SelviVex.Widgets.Data.AxisType.Linear;
             this.graphGTRegulatorResp.XTickValuesFormat = "0.###";
             this.graphGTRegulatorResp.Y2AxisVisible = false;
             this.graphGTRegulatorResp.YAxisScaleAuto = false;

@@ -507,7 +507,7 @@ namespace SelviVex.Hmi.Screens
             this.btnVTMaxTime.Format = "0";
             this.btnVTMaxTime.MaxValue = "32000";
             this.btnVTMaxTime.Name = "btnVTMaxTime";
-            this.btnVTMaxTime.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+            this.btnVTMaxTime.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
             this.btnVTMaxTime.ValueChangedUI += new System.EventHandler(this.DataInputVT_ValueChangedUI);
             resources.ApplyResources(this.btnVTMinPos, "btnVTMinPos");
             this.btnVTMinPos.DataSourcePath = "Edit.ValveTest.MinPosition";
@@ -571,7 +571,7 @@ namespace SelviVex.Hmi.Screens
             this.pnlVTPermissives.Name = "pnlVTPermissives";
             this.pnlVTPermissives.ParamMaxPos = 0;
             this.pnlVTPermissives.ParamMinPos = 0;
-            this.pnlVTPermissives.PermissiveType = SelviVex.Hmi.Screens.TestPermisiveType.OnLine;
+            this.pnlVTPermissives.PermissiveType = SelviVex.Hmi.TestPermisiveType.OnLine;
             this.pnlVTPermissives.TestPath = "ValveTest";
             this.toolTip.SetToolTip(this.pnlVTPermissives, resources.GetString("pnlVTPermissives.ToolTip"));
             this.pnlVTPermissives.PermissiveChange += new System.EventHandler(this.pnlVTPermissives_PermissiveChange);

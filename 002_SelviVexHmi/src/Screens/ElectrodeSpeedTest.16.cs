@@ -562,7 +562,7 @@ namespace SelviVex.Hmi.Screens
             // 
             resources.ApplyResources(this.graphSTValveResp, "graphSTValveResp");
             this.graphSTValveResp.ClickZoom = true;
-            this.graphSTValveResp.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.ScatterPlot;
+            this.graphSTValveResp.CurvesRendering = SelviVex.Widgets.Data.CurvesRendering.Symbols;
             this.graphSTValveResp.IsXYColorBlur = false;
             this.graphSTValveResp.MaxUserCurvePts = 2147483647;
             this.graphSTValveResp.Name = "graphSTValveResp";
@@ -666,7 +666,7 @@ namespace SelviVex.Hmi.Screens
             this.btnCustomShiftPh1.ManualInputUI = true;
             this.btnCustomShiftPh1.MaxValue = "1000";
             this.btnCustomShiftPh1.Name = "btnCustomShiftPh1";
-            this.btnCustomShiftPh1.NumericType = SelviVex.Widgets.Data.NumericType.Distance;
+            this.btnCustomShiftPh1.NumericType = SelviVex.Widgets.Data.NumericType.Double;
             this.btnCustomShiftPh1.Tag = "1";
             this.btnCustomShiftPh1.Click += new System.EventHandler(this.btnCustomShift_Click);
             // 
@@ -766,7 +766,7 @@ namespace SelviVex.Hmi.Screens
             this.btnCustomShiftPh2.ManualInputUI = true;
             this.btnCustomShiftPh2.MaxValue = "1000";
             this.btnCustomShiftPh2.Name = "btnCustomShiftPh2";
-            this.btnCustomShiftPh2.NumericType = SelviVex.Widgets.Data.NumericType.Distance;
+            this.btnCustomShiftPh2.NumericType = SelviVex.Widgets.Data.NumericType.Double;
             this.btnCustomShiftPh2.Tag = "2";
             this.btnCustomShiftPh2.Click += new System.EventHandler(this.btnCustomShift_Click);
             // 
@@ -850,7 +850,7 @@ namespace SelviVex.Hmi.Screens
             this.btnCustomShiftPh3.ManualInputUI = true;
             this.btnCustomShiftPh3.MaxValue = "1000";
             this.btnCustomShiftPh3.Name = "btnCustomShiftPh3";
-            this.btnCustomShiftPh3.NumericType = SelviVex.Widgets.Data.NumericType.Distance;
+            this.btnCustomShiftPh3.NumericType = SelviVex.Widgets.Data.NumericType.Double;
             this.btnCustomShiftPh3.Tag = "3";
             this.btnCustomShiftPh3.Click += new System.EventHandler(this.btnCustomShift_Click);
             // 

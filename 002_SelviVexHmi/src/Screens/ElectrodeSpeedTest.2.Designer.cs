@@ -801,7 +801,7 @@ namespace SelviVex.Hmi.Screens
             this.btnSpeedTestCycles.DataSourcePath = "Edit.ElectrodeSpeedTest.Cycles";
             this.btnSpeedTestCycles.Format = "0";
             this.btnSpeedTestCycles.Name = "btnSpeedTestCycles";
-            this.btnSpeedTestCycles.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+            this.btnSpeedTestCycles.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
             this.btnSpeedTestCycles.ValueChangedUI += new System.EventHandler(this.DataInput_ValueChangedUI);
             // 
             // label89
@@ -840,7 +840,7 @@ namespace SelviVex.Hmi.Screens
             this.btnSpeedTestMaxTime.Format = "0";
             this.btnSpeedTestMaxTime.MaxValue = "32000";
             this.btnSpeedTestMaxTime.Name = "btnSpeedTestMaxTime";
-            this.btnSpeedTestMaxTime.NumericType = SelviVex.Widgets.Data.NumericType.Int;
+            this.btnSpeedTestMaxTime.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
             this.btnSpeedTestMaxTime.ValueChangedUI += new System.EventHandler(this.DataInput_ValueChangedUI);
             // 
             // btnSpeedTestMinPos
@@ -912,7 +912,7 @@ namespace SelviVex.Hmi.Screens
             this.pnlSTPermissives.Name = "pnlSTPermissives";
             this.pnlSTPermissives.ParamMaxPos = 0D;
             this.pnlSTPermissives.ParamMinPos = 0D;
-            this.pnlSTPermissives.PermissiveType = SelviVex.Widgets.TestPermisiveType.OffLine;
+            this.pnlSTPermissives.PermissiveType = SelviVex.Hmi.TestPermisiveType.OffLine;
             this.pnlSTPermissives.TestPath = "ElectrodeSpeedTest";
             this.toolTip.SetToolTip(this.pnlSTPermissives, resources.GetString("pnlSTPermissives.ToolTip"));
             this.pnlSTPermissives.PermissiveChange += new System.EventHandler(this.pnlSTPermissives_PermissiveChange);

@@ -631,7 +631,7 @@ namespace SelviVex.Hmi.Screens
                                                     // - 1) * 2 from the start of the record.
                                                     short valRaw = br.ReadInt16();
                                                     PhaseState phase = (PhaseState)Enum.ToObject(typeof(PhaseState), valRaw);
-                                                    if (phase == PhaseState.Brake || phase == PhaseState.Grip)
+                                                    if (phase == PhaseState.IdentificationStart || phase == PhaseState.IdentificationInProgress)
                                                     {
                                                         // The output StartTime moves to the first record of
                                                         // each new Brake or Grip run, so it ends up at the

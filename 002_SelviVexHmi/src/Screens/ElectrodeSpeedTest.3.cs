@@ -502,7 +502,7 @@ namespace SelviVex.Hmi.Screens
 
             n = list.Count;
             // The points are returned ordered by Y first, then X.
-            PointFComparer comparerYX = new PointFComparer(PointFComparer.PointFCompareType.SortYX);
+            PointFComparer comparerYX = new PointFComparer(PointFComparer.PointFCompareType.ByY);
             list.Sort(comparerYX);
 
             return list;
@@ -630,7 +630,7 @@ namespace SelviVex.Hmi.Screens
                 }
 
                 //Sort values
-                PointFComparer comparerXY = new PointFComparer(PointFComparer.PointFCompareType.SortXY);
+                PointFComparer comparerXY = new PointFComparer(PointFComparer.PointFCompareType.ByX);
                 // Sorting by X is required because the interpolation below assumes ascending X
                 // between neighbours.
                 dataReceived.Sort(comparerXY);
@@ -715,18 +715,18 @@ namespace SelviVex.Hmi.Screens
         /// <summary>
         /// Builds ".Stage.name.Phase". For example, BoreIn, "DB_N", Phase2 gives
         /// ".BoreIn.DB_N.Phase2". A stage or phase outside the cases adds no segment. This is how
-        /// RegulatorPhase.Generic is used for the breakpoints shared by all phases.
+        /// RegulatorPhase.Undefined is used for the breakpoints shared by all phases.
         /// </summary>
         public static string GetParameterPath(string name, HeatStage stage, RegulatorPhase phase)
         {
             string Path = string.Empty;
             switch (stage)
             {
-                case HeatStage.BoreIn:
+                case HeatStage.Bore:
                     Path += ".BoreIn.";
                     break;
                 
-                case HeatStage.MeltDown:
+                case HeatStage.Melt:
                     Path += ".MeltDown.";
                     break;
                 
@@ -771,16 +771,16 @@ namespace SelviVex.Hmi.Screens
 
             float K_BP2out_N = (float)GetKValue(shaperProfile, "BP2out_N", shaperType, stage, phase);
             
-            xValue = (float)GetParameterValue(shaperProfile, "BP2_N", shaperType, stage, RegulatorPhase.Generic);
+            xValue = (float)GetParameterValue(shaperProfile, "BP2_N", shaperType, stage, RegulatorPhase.Undefined);
             yValue = (float)GetParameterValue(shaperProfile, "BP2out_N", shaperType, stage, phase) * K_BP2out_N;
             shaperSerie.Add(new PointF((float)_errorMinValue, yValue));
             shaperSerie.Add(new PointF(xValue, yValue));
 
-            xValue = (float)GetParameterValue(shaperProfile, "BP1_N", shaperType, stage, RegulatorPhase.Generic);
+            xValue = (float)GetParameterValue(shaperProfile, "BP1_N", shaperType, stage, RegulatorPhase.Undefined);
             yValue = (float)GetParameterValue(shaperProfile, "BP1out_N", shaperType, stage, phase) * K_BP2out_N;
             shaperSerie.Add(new PointF(xValue, yValue));
 
-            float DB_N = (float)GetParameterValue(shaperProfile, "DB_N", shaperType, stage, RegulatorPhase.Generic);
+            float DB_N = (float)GetParameterValue(shaperProfile, "DB_N", shaperType, stage, RegulatorPhase.Undefined);
             float DBout_N = (float)GetParameterValue(shaperProfile, "DBout_N", shaperType, stage, phase) * K_BP2out_N;
 
             //DB_N series
@@ -797,12 +797,12 @@ namespace SelviVex.Hmi.Screens
 
             float K_DBout_P = (float)GetKValue(shaperProfile, "DBout_P", shaperType, stage, phase);
 
-            float DB_P = (float)GetParameterValue(shaperProfile, "DB_P", shaperType, stage, RegulatorPhase.Generic);
+            float DB_P = (float)GetParameterValue(shaperProfile, "DB_P", shaperType, stage, RegulatorPhase.Undefined);
             float DBout_P = (float)GetParameterValue(shaperProfile, "DBout_P", shaperType, stage, phase) * K_DBout_P;
             shaperSerie.Add(new PointF(DB_P, 0.0f));
             shaperSerie.Add(new PointF(DB_P, DBout_P));
 
-            float BP1_P = (float)GetParameterValue(shaperProfile, "BP1_P", shaperType, stage, RegulatorPhase.Generic);
+            float BP1_P = (float)GetParameterValue(shaperProfile, "BP1_P", shaperType, stage, RegulatorPhase.Undefined);
             float BP1out_P = (float)GetParameterValue(shaperProfile, "BP1out_P", shaperType, stage, phase) * K_DBout_P;
             //BP1_P series
             for (float x = DB_P; x <= BP1_P; x += 0.1f)
@@ -815,16 +815,16 @@ namespace SelviVex.Hmi.Screens
             
             shaperSerie.Add(new PointF(BP1_P, BP1out_P));
             
-            float BP2_P = (float)GetParameterValue(shaperProfile, "BP2_P", shaperType, stage, RegulatorPhase.Generic);
+            float BP2_P = (float)GetParameterValue(shaperProfile, "BP2_P", shaperType, stage, RegulatorPhase.Undefined);
             float BP2out_P = (float)GetParameterValue(shaperProfile, "BP2out_P", shaperType, stage, phase) * K_DBout_P;
             shaperSerie.Add(new PointF(BP2_P, BP2out_P));
 
-            float FR1_P = (float)GetParameterValue(shaperProfile, "FR1_P", shaperType, stage, RegulatorPhase.Generic);
+            float FR1_P = (float)GetParameterValue(shaperProfile, "FR1_P", shaperType, stage, RegulatorPhase.Undefined);
             // The FR1 point takes the BP2 output, so the curve is level between BP2_P and FR1_P.
             float FR1_Pout = (float)GetParameterValue(shaperProfile, "BP2out_P", shaperType, stage, phase) * K_DBout_P;
             shaperSerie.Add(new PointF(FR1_P, FR1_Pout));
 
-            float FR2_P = (float)GetParameterValue(shaperProfile, "FR2_P", shaperType, stage, RegulatorPhase.Generic);
+            float FR2_P = (float)GetParameterValue(shaperProfile, "FR2_P", shaperType, stage, RegulatorPhase.Undefined);
             float FR2_Pout = (float)GetParameterValue(shaperProfile, "FR2out_P", shaperType, stage, phase) * K_DBout_P;
             shaperSerie.Add(new PointF(FR2_P, FR2_Pout));
 
@@ -984,19 +984,19 @@ namespace SelviVex.Hmi.Screens
 
             switch (phaseState)
             {
-                case PhaseState.CollectingStage:
+                case PhaseState.IdentificationStart:
                     pic.Image = Resources.ImgTestRunning;
                     break;
 
-                case PhaseState.AnalysingStage:
+                case PhaseState.IdentificationInProgress:
                     pic.Image = Resources.ImgTestRunning;
                     break;
 
-                case PhaseState.FinishedWithSuccess:
+                case PhaseState.IdentificationSucceeded:
                     pic.Image = Resources.ImgTestOK;
                     break;
 
-                case PhaseState.FinishedWithFailure:
+                case PhaseState.IdentificationFailed:
                     pic.Image = Resources.ImgTestFailured;
                     break;
 
@@ -1022,11 +1022,11 @@ namespace SelviVex.Hmi.Screens
         {
             switch (state)
             {
-                case ElectrodeTestFinishedStatus.Success:
+                case ElectrodeTestFinishedStatus.Succeeded:
                     return Resources.TestSucceeded;
-                case ElectrodeTestFinishedStatus.Failure:
+                case ElectrodeTestFinishedStatus.Failed:
                     return Resources.TestFailed;
-                case ElectrodeTestFinishedStatus.Abort:
+                case ElectrodeTestFinishedStatus.Aborted:
                     return Resources.TestAborted;
             }
             // Any status outside the three cases shows this fixed text, which is not localised.

@@ -37,7 +37,7 @@ namespace SelviVex.Hmi.Screens
             graphSpeedTestRT.Y2AxisScaleMax = VarsManager.Instance["RegulatorOut"].MaxLimit;
             graphSpeedTestRT.Y2AxisScaleMin = VarsManager.Instance["RegulatorOut"].MinLimit;
 
-            Client.Util.AddSeriesToGraph(graphSpeedTestRT, new string[] { "Timestamps" });
+            SelviVex.Hmi.Util.AddSeriesToGraph(graphSpeedTestRT, new string[] { "Timestamps" });
 
             // The X axis reference is set once, straight after the Timestamps series is added,
             // because the reference needs that series to exist.
@@ -73,8 +73,8 @@ namespace SelviVex.Hmi.Screens
             // point and its X range fits the data.
             graphSpeedTestAnalysis.RightAutoScroll = false;
             graphSpeedTestAnalysis.XAxisScaleAuto = true;
-            graphSpeedTestAnalysis.CurvesRendering = CurvesRendering.Lines;
-            graphSpeedTestAnalysis.XAxisType = SelviVex.Widgets.Data.AxisType.DateTimeAxis_QuinaryTimeStamps;
+            graphSpeedTestAnalysis.CurvesRendering = CurvesRendering.Line;
+            graphSpeedTestAnalysis.XAxisType = SelviVex.Widgets.Data.AxisType.Date;
             graphSpeedTestAnalysis.XTickValuesFormat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
             
             // Both analysis slots are filled from the same ElectrodeSpeedTestModel.TestAnalysis
@@ -94,7 +94,7 @@ namespace SelviVex.Hmi.Screens
             graphSTValveResp.YAxisScaleAuto = true;
             graphSTValveResp.InnerZedGraph.IsShowHScrollBar = false;
             graphSTValveResp.InnerZedGraph.IsShowVScrollBar = false;
-            graphSTValveResp.CurvesRendering = CurvesRendering.Curves;
+            graphSTValveResp.CurvesRendering = CurvesRendering.Line;
             graphSTValveResp.ClickAction = ClickAction.ScaleHorizontal;
             graphSTValveResp.ClickZoom = false;
             #endregion
@@ -227,7 +227,7 @@ namespace SelviVex.Hmi.Screens
                 // the previous result. Aborted therefore takes priority over Failed, and Failed
                 // over Succeeded, when phases end differently. If no result LED is on, the status
                 // stays None.
-                ElectrodeTestFinishedStatus ElectrodeTestFinishStatus = ElectrodeTestFinishedStatus.None;
+                ElectrodeTestFinishedStatus ElectrodeTestFinishStatus = ElectrodeTestFinishedStatus.Unknown;
                 if (AnyLedsChecked[0])
                 {
                     ElectrodeTestFinishStatus = ElectrodeTestFinishedStatus.Succeeded;
@@ -355,7 +355,7 @@ namespace SelviVex.Hmi.Screens
 
                             // The device is sent an abort for this test id even after it ends
                             // normally, so the command stops being active on the controller side.
-                            ValveTestCommand.SendAbort(ValveTestType.SpeedTest, (ushort)speedTestId);
+                            ValveTestCommand.SendAbort(ValveTestType.SINE, (ushort)speedTestId);
 
                             // Saving needs a server connection. Without one, the test is lost
                             // after an error message, and the controls stay unlocked.
@@ -489,7 +489,7 @@ namespace SelviVex.Hmi.Screens
                     {
                         mi();
                     }
-                    ValveTestCommand.SendAbort(ValveTestType.SpeedTest, (ushort) speedTestId);
+                    ValveTestCommand.SendAbort(ValveTestType.SINE, (ushort) speedTestId);
                     BeginInvoke(new LockControlsSTHandler(LockControlsSTInvoke), true);
                     Active = true; // Unlocks the ValveTest main tab.
                 }
@@ -603,7 +603,7 @@ namespace SelviVex.Hmi.Screens
                     graphSpeedTestAnalysis.ShowCurve(serieName, colors[index, ind] , speedTestYAxisNames[ckbST.Tag as string]);
                     // T2 curves are drawn as step lines so they can be told apart from T1 curves,
                     // which use the graph's default line rendering.
-                    graphSpeedTestAnalysis.SetCurveRendering(serieName, CurvesRendering.StepLines);
+                    graphSpeedTestAnalysis.SetCurveRendering(serieName, CurvesRendering.LineAndSymbols);
                 }
                 else
                 {
@@ -668,7 +668,7 @@ namespace SelviVex.Hmi.Screens
                 if (IsChecked && ckbT2.Checked)
                 {
                     graphSpeedTestAnalysis.ShowCurve(serieName, colors[index, ind], speedTestYAxisNames[var]);
-                    graphSpeedTestAnalysis.SetCurveRendering(serieName, CurvesRendering.StepLines);
+                    graphSpeedTestAnalysis.SetCurveRendering(serieName, CurvesRendering.LineAndSymbols);
                 }
                 else
                 {

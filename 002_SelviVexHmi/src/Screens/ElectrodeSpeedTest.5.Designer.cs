@@ -302,7 +302,7 @@ namespace SelviVex.Hmi.Screens {
             this.btnGTSpeedDurationMs.Format = "0";
             this.btnGTSpeedDurationMs.MaxValue = "32000";
             this.btnGTSpeedDurationMs.Name = "btnGTSpeedDurationMs";
-            this.btnGTSpeedDurationMs.NumericType = SelviVex.Widgets.Data.NumericType.Int32;
+            this.btnGTSpeedDurationMs.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
             this.btnGTSpeedDurationMs.ValueChangedUI += new System.EventHandler(this.DataInputGT_ValueChangedUI);
             resources.ApplyResources(this.label144, "label144");
             this.label144.BackColor = System.Drawing.Color.WhiteSmoke;
@@ -537,7 +537,7 @@ namespace SelviVex.Hmi.Screens {
             this.btnGTSpeedDuration.Format = "0";
             this.btnGTSpeedDuration.MaxValue = "32000";
             this.btnGTSpeedDuration.Name = "btnGTSpeedDuration";
-            this.btnGTSpeedDuration.NumericType = SelviVex.Widgets.Data.NumericType.Int32;
+            this.btnGTSpeedDuration.NumericType = SelviVex.Widgets.Data.NumericType.Integer;
             resources.ApplyResources(this.btnGTSpeedInterval, "btnGTSpeedInterval");
             this.btnGTSpeedInterval.DataSourcePath = "Edit.GainTest.SpeedInterval";
             this.btnGTSpeedInterval.MaxValue = "10000";
@@ -566,7 +566,7 @@ namespace SelviVex.Hmi.Screens {
             this.btnGTMaxTime.Format = "0";
             this.btnGTMaxTime.MaxValue = "32000";
             this.btnGTMaxTime.Name = "btnGTMaxTime";
-            this.btnGTMaxTime.NumericType = SelviVex.Widgets.Data.NumericType.Int16;
+            this.btnGTMaxTime.NumericType = SelviVex.Widgets.Data.NumericType.Short;
             this.btnGTMaxTime.ValueChangedUI += new System.EventHandler(this.DataInputGT_ValueChangedUI);
             resources.ApplyResources(this.btnGTMinPos, "btnGTMinPos");
             this.btnGTMinPos.DataSourcePath = "Edit.GainTest.MinPosition";
@@ -608,7 +608,7 @@ namespace SelviVex.Hmi.Screens {
             this.pnlGTPermissives.Name = "pnlGTPermissives";
             this.pnlGTPermissives.ParamMaxPos = ((double)(0));
             this.pnlGTPermissives.ParamMinPos = ((double)(0));
-            this.pnlGTPermissives.PermissiveType = SelviVex.Hmi.Screens.TestPermisiveType.OffLine;
+            this.pnlGTPermissives.PermissiveType = SelviVex.Hmi.TestPermisiveType.OffLine;
             this.pnlGTPermissives.TestPath = "GainTest";
             this.toolTip.SetToolTip(this.pnlGTPermissives, resources.GetString("pnlGTPermissives.ToolTip"));
             this.pnlGTPermissives.PermissiveChange += new System.EventHandler(this.pnlGTPermissives_PermissiveChange);

@@ -47,10 +47,10 @@ namespace SelviVex.Hmi.Screens
 
             // A test can only start from a persisted model. If the operator answers No the test is
             // not started; otherwise the model is saved first.
-            if (tbSpeedTest.Status != ModelStatus.Persisted) {
+            if (tbSpeedTest.Status != ModelStatus.Saved) {
 
                 lResult = ConfirmDialog.Ask(ConfirmationType.YesNo, Properties.Resources.SaveModelToContinue
-                    , tbSpeedTest.Title, new string[] { Properties.Resources.SaveAndStart });
+                    , tbSpeedTest.Title, Properties.Resources.SaveAndStart);
 
                 if (lResult == DialogResult.No) return;
                 tbSpeedTest.PerformSaveAction();
@@ -114,15 +114,15 @@ namespace SelviVex.Hmi.Screens
                     speedTestRunning.Add(
                         "ValveTestCommand",
                         ValveTestCommand.BuildValveTestCommand(
-                            ValveTestCommandVerb.StartTest,
+                            ValveTestCommandVerb.Test,
                             lPhases,
-                            ValveTestType.SpeedTest,
+                            ValveTestType.SINE,
                             (ushort)speedTestId
                         )
                     );
 
                     // Inserta el tipo de test
-                    speedTestRunning.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.SpeedTest);
+                    speedTestRunning.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.SINE);
 
                     // Controls are locked only after the command has been sent. If sending throws,
                     // the catch logs the error and the screen stays unlocked.
@@ -551,7 +551,7 @@ namespace SelviVex.Hmi.Screens
             {
                 // Aborts by the id generated at start, so it targets the last test this screen
                 // started.
-                ValveTestCommand.SendAbort(ValveTestType.SpeedTest, (ushort)speedTestId);
+                ValveTestCommand.SendAbort(ValveTestType.SINE, (ushort)speedTestId);
                 // Called directly, unlike the start path, so this handler must run on the UI
                 // thread.
                 LockControlsSTInvoke(true);
@@ -561,7 +561,7 @@ namespace SelviVex.Hmi.Screens
 
         private void btnSTLoadT1_Click(object sender, EventArgs e)
         {
-            Composite cmp = LoadTestAnalysis.SelectSet(ValveTestType.SpeedTest);
+            Composite cmp = LoadTestAnalysis.SelectSet(ValveTestType.SINE);
             if (cmp != null)
             {
                 if (cmp.Properties.ContainsKey("TestType"))
@@ -586,7 +586,7 @@ namespace SelviVex.Hmi.Screens
 
         private void btnSTLoadT2_Click(object sender, EventArgs e)
         {
-            Composite cmp = LoadTestAnalysis.SelectSet(ValveTestType.SpeedTest);
+            Composite cmp = LoadTestAnalysis.SelectSet(ValveTestType.SINE);
             if (cmp != null)
             {
                 if (cmp.Properties.ContainsKey("TestType"))
@@ -617,7 +617,7 @@ namespace SelviVex.Hmi.Screens
         {
             // An empty or null name means the save was cancelled, and the labels keep the old
             // name.
-            string lName = SaveTestAnalysis.Ask(ValveTestType.SpeedTest, speedTestAnalysis_1, stForceReplace);
+            string lName = SaveTestAnalysis.Ask(ValveTestType.SINE, speedTestAnalysis_1, stForceReplace);
             if (!string.IsNullOrEmpty(lName))
             {
                 speedTestAnalysis_1.Properties["TestName"] = lName;
@@ -628,7 +628,7 @@ namespace SelviVex.Hmi.Screens
         private void btnSTSaveAsT2_Click(object sender, EventArgs e)
         {
             // Test 2 is never saved with forced replacement.
-            string lName = SaveTestAnalysis.Ask(ValveTestType.SpeedTest, speedTestAnalysis_2, false);
+            string lName = SaveTestAnalysis.Ask(ValveTestType.SINE, speedTestAnalysis_2, false);
             if (!string.IsNullOrEmpty(lName))
             {
                 speedTestAnalysis_2.Properties["TestName"] = lName;

@@ -153,7 +153,7 @@ namespace SelviVex.Hmi.Screens
             this.pnlFRTPermissives.Name = "pnlFRTPermissives";
             this.pnlFRTPermissives.ParamMaxPos = 0D;
             this.pnlFRTPermissives.ParamMinPos = 0D;
-            this.pnlFRTPermissives.PermissiveType = SelviVex.Widgets.TestPermisiveType.OffLine;
+            this.pnlFRTPermissives.PermissiveType = SelviVex.Hmi.TestPermisiveType.OffLine;
             this.pnlFRTPermissives.TestPath = "ElectrodeSpeedTest";
             this.toolTip.SetToolTip(this.pnlFRTPermissives, resources.GetString("pnlFRTPermissives.ToolTip"));
             this.pnlFRTPermissives.PermissiveChange += new System.EventHandler(this.pnlFRTPermissives_PermissiveChange);
@@ -231,7 +231,7 @@ namespace SelviVex.Hmi.Screens
             this.ckbFRTFastRaise.BackColor2 = System.Drawing.Color.Empty;
             this.ckbFRTFastRaise.Checked = true;
             this.ckbFRTFastRaise.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ckbFRTFastRaise.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbFRTFastRaise.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbFRTFastRaise.ForeColor = System.Drawing.Color.Black;
             this.ckbFRTFastRaise.Name = "ckbFRTFastRaise";
             this.ckbFRTFastRaise.Tag = "RegOutputs.FastRaisePhase";
@@ -243,7 +243,7 @@ namespace SelviVex.Hmi.Screens
             this.ckbFRTElectSpeed.BackColor2 = System.Drawing.Color.Empty;
             this.ckbFRTElectSpeed.Checked = true;
             this.ckbFRTElectSpeed.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ckbFRTElectSpeed.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbFRTElectSpeed.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbFRTElectSpeed.ForeColor = System.Drawing.Color.Black;
             this.ckbFRTElectSpeed.Name = "ckbFRTElectSpeed";
             this.ckbFRTElectSpeed.Tag = "PhysicalFrame.ElectrodeSpeed";
@@ -255,7 +255,7 @@ namespace SelviVex.Hmi.Screens
             this.ckbFRTElectPos.BackColor2 = System.Drawing.Color.Empty;
             this.ckbFRTElectPos.Checked = true;
             this.ckbFRTElectPos.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ckbFRTElectPos.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbFRTElectPos.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbFRTElectPos.ForeColor = System.Drawing.Color.Black;
             this.ckbFRTElectPos.Name = "ckbFRTElectPos";
             this.ckbFRTElectPos.Tag = "PhysicalFrame.ElectrodePosition";
@@ -270,7 +270,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbFRT_T2_Ph3, "ckbFRT_T2_Ph3");
             this.ckbFRT_T2_Ph3.BackColor = System.Drawing.Color.Transparent;
             this.ckbFRT_T2_Ph3.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbFRT_T2_Ph3.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbFRT_T2_Ph3.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbFRT_T2_Ph3.ForeColor = System.Drawing.Color.Black;
             this.ckbFRT_T2_Ph3.Name = "ckbFRT_T2_Ph3";
             this.ckbFRT_T2_Ph3.Tag = "3";
@@ -280,7 +280,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbFRT_T2_Ph2, "ckbFRT_T2_Ph2");
             this.ckbFRT_T2_Ph2.BackColor = System.Drawing.Color.Transparent;
             this.ckbFRT_T2_Ph2.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbFRT_T2_Ph2.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbFRT_T2_Ph2.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbFRT_T2_Ph2.ForeColor = System.Drawing.Color.Black;
             this.ckbFRT_T2_Ph2.Name = "ckbFRT_T2_Ph2";
             this.ckbFRT_T2_Ph2.Tag = "2";
@@ -290,7 +290,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbFRT_T2_Ph1, "ckbFRT_T2_Ph1");
             this.ckbFRT_T2_Ph1.BackColor = System.Drawing.Color.Transparent;
             this.ckbFRT_T2_Ph1.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbFRT_T2_Ph1.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbFRT_T2_Ph1.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbFRT_T2_Ph1.ForeColor = System.Drawing.Color.Black;
             this.ckbFRT_T2_Ph1.Name = "ckbFRT_T2_Ph1";
             this.ckbFRT_T2_Ph1.Tag = "1";
@@ -307,7 +307,7 @@ namespace SelviVex.Hmi.Screens
             this.ckbFRT_T1_Ph3.BackColor2 = System.Drawing.Color.Empty;
             this.ckbFRT_T1_Ph3.Checked = true;
             this.ckbFRT_T1_Ph3.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ckbFRT_T1_Ph3.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbFRT_T1_Ph3.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbFRT_T1_Ph3.ForeColor = System.Drawing.Color.Black;
             this.ckbFRT_T1_Ph3.Name = "ckbFRT_T1_Ph3";
             this.ckbFRT_T1_Ph3.Tag = "3";
@@ -319,7 +319,7 @@ namespace SelviVex.Hmi.Screens
             this.ckbFRT_T1_Ph2.BackColor2 = System.Drawing.Color.Empty;
             this.ckbFRT_T1_Ph2.Checked = true;
             this.ckbFRT_T1_Ph2.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ckbFRT_T1_Ph2.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbFRT_T1_Ph2.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbFRT_T1_Ph2.ForeColor = System.Drawing.Color.Black;
             this.ckbFRT_T1_Ph2.Name = "ckbFRT_T1_Ph2";
             this.ckbFRT_T1_Ph2.Tag = "2";
@@ -331,7 +331,7 @@ namespace SelviVex.Hmi.Screens
             this.ckbFRT_T1_Ph1.BackColor2 = System.Drawing.Color.Empty;
             this.ckbFRT_T1_Ph1.Checked = true;
             this.ckbFRT_T1_Ph1.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ckbFRT_T1_Ph1.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbFRT_T1_Ph1.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbFRT_T1_Ph1.ForeColor = System.Drawing.Color.Black;
             this.ckbFRT_T1_Ph1.Name = "ckbFRT_T1_Ph1";
             this.ckbFRT_T1_Ph1.Tag = "1";

@@ -67,7 +67,7 @@ namespace SelviVex.Hmi.Screens
                     speedTestAnalysis_1.Properties["EndTime"] = Util.ToUniversalTime(StartTime.AddSeconds(Duration));
                     speedTestAnalysis_1.Properties["IsValid"] = true;
                     speedTestAnalysis_1.Properties["TestName"] = SelviVex.Hmi.Properties.Resources.ElectrodeSpeedTest + " from: " + dateData[0];
-                    speedTestAnalysis_1.Properties["TestType"] = System.Enum.GetName(typeof(SelviVex.Model.ValveTestType), SelviVex.Model.ValveTestType.SpeedTest);
+                    speedTestAnalysis_1.Properties["TestType"] = System.Enum.GetName(typeof(SelviVex.Model.ValveTestType), SelviVex.Model.ValveTestType.SINE);
                     // The analysis object comes from the model and is reused, so a command left by
                     // an earlier run is removed before the new one is added. Add would otherwise
                     // meet a duplicate key.
@@ -75,7 +75,7 @@ namespace SelviVex.Hmi.Screens
                         speedTestAnalysis_1.Remove(speedTestAnalysis_1["ValveTestCommand"]);
                     // The command carries the three phase check boxes as read above. Phases
                     // unchecked at click time are not requested.
-                    speedTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Start, phases, SelviVex.Model.ValveTestType.SpeedTest, 0));
+                    speedTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, phases, SelviVex.Model.ValveTestType.SINE, 0));
                     Composite configuration = ModelManager.Instance.GetValue("ElectrodeSpeedTest") as Composite;
                     if (configuration == null)
                         throw new Exception("Test Analysis error. ElectrodeSpeedTest does not exist in ModelManager.");

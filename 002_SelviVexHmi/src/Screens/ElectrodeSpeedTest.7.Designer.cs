@@ -288,7 +288,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbVTElectrodoPos1, "ckbVTElectrodoPos1");
             this.ckbVTElectrodoPos1.BackColor = System.Drawing.Color.Transparent;
             this.ckbVTElectrodoPos1.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbVTElectrodoPos1.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbVTElectrodoPos1.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbVTElectrodoPos1.ForeColor = System.Drawing.Color.DodgerBlue;
             this.ckbVTElectrodoPos1.Name = "ckbVTElectrodoPos1";
             this.ckbVTElectrodoPos1.Tag = "PhysicalFrame.ElectrodePosition1";
@@ -301,7 +301,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbVTElectrodoPos3, "ckbVTElectrodoPos3");
             this.ckbVTElectrodoPos3.BackColor = System.Drawing.Color.Transparent;
             this.ckbVTElectrodoPos3.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbVTElectrodoPos3.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbVTElectrodoPos3.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbVTElectrodoPos3.ForeColor = System.Drawing.Color.MediumSeaGreen;
             this.ckbVTElectrodoPos3.Name = "ckbVTElectrodoPos3";
             this.ckbVTElectrodoPos3.Tag = "PhysicalFrame.ElectrodePosition3";
@@ -314,7 +314,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbVTElectrodoPos2, "ckbVTElectrodoPos2");
             this.ckbVTElectrodoPos2.BackColor = System.Drawing.Color.Transparent;
             this.ckbVTElectrodoPos2.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbVTElectrodoPos2.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbVTElectrodoPos2.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbVTElectrodoPos2.ForeColor = System.Drawing.Color.IndianRed;
             this.ckbVTElectrodoPos2.Name = "ckbVTElectrodoPos2";
             this.ckbVTElectrodoPos2.Tag = "PhysicalFrame.ElectrodePosition2";
@@ -343,7 +343,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbVTImpedance1, "ckbVTImpedance1");
             this.ckbVTImpedance1.BackColor = System.Drawing.Color.Transparent;
             this.ckbVTImpedance1.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbVTImpedance1.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbVTImpedance1.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbVTImpedance1.ForeColor = System.Drawing.Color.MediumBlue;
             this.ckbVTImpedance1.Name = "ckbVTImpedance1";
             this.ckbVTImpedance1.Tag = "IOFrame.Z1";
@@ -356,7 +356,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbVTImpedance3, "ckbVTImpedance3");
             this.ckbVTImpedance3.BackColor = System.Drawing.Color.Transparent;
             this.ckbVTImpedance3.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbVTImpedance3.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbVTImpedance3.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbVTImpedance3.ForeColor = System.Drawing.Color.Green;
             this.ckbVTImpedance3.Name = "ckbVTImpedance3";
             this.ckbVTImpedance3.Tag = "IOFrame.Z3";
@@ -369,7 +369,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.ckbVTImpedance2, "ckbVTImpedance2");
             this.ckbVTImpedance2.BackColor = System.Drawing.Color.Transparent;
             this.ckbVTImpedance2.BackColor2 = System.Drawing.Color.Empty;
-            this.ckbVTImpedance2.Font2 = new System.Drawing.Font("Microsoft Sans Serif", this._errorMaxValue);
+            this.ckbVTImpedance2.Font2 = new System.Drawing.Font("Microsoft Sans Serif", _errorMaxValue);
             this.ckbVTImpedance2.ForeColor = System.Drawing.Color.Firebrick;
             this.ckbVTImpedance2.Name = "ckbVTImpedance2";
             this.ckbVTImpedance2.Tag = "IOFrame.Z2";
@@ -528,7 +528,8 @@ namespace SelviVex.Hmi.Screens
             //
             // imageList
             //
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            // The list's images are not in the tree: three blank ones stand for them.
+            this.imageList.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "testOK.gif");
             this.imageList.Images.SetKeyName(1, "TestFailured.gif");

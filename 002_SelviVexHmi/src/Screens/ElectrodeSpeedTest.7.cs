@@ -321,8 +321,8 @@ namespace SelviVex.Hmi.Screens
 
             graphGainTestAnalysis.RightAutoScroll = false;
             graphGainTestAnalysis.XAxisScaleAuto = true;
-            graphGainTestAnalysis.CurvesRendering = CurvesRendering.None;
-            graphGainTestAnalysis.XAxisType = AxisType.Text;
+            graphGainTestAnalysis.CurvesRendering = CurvesRendering.Line;
+            graphGainTestAnalysis.XAxisType = AxisType.Ordinal;
             graphGainTestAnalysis.XTickValuesFormat = CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
 
             // Both analysis slots start from the same model TestAnalysis object until a stored
@@ -348,7 +348,7 @@ namespace SelviVex.Hmi.Screens
             graphGTValveResp.YAxisScaleAuto = graphGTRegulatorResp.YAxisScaleAuto = true;
             graphGTValveResp.InnerZedGraph.IsShowHScrollBar = graphGTRegulatorResp.InnerZedGraph.IsShowHScrollBar = false;
             graphGTValveResp.InnerZedGraph.IsShowVScrollBar = graphGTRegulatorResp.InnerZedGraph.IsShowVScrollBar = false;
-            graphGTValveResp.CurvesRendering = graphGTRegulatorResp.CurvesRendering = CurvesRendering.All;
+            graphGTValveResp.CurvesRendering = graphGTRegulatorResp.CurvesRendering = CurvesRendering.Line;
             graphGTValveResp.ClickAction = graphGTRegulatorResp.ClickAction = ZedGraph.ClickAction.None;
             graphGTValveResp.ClickZoom = graphGTRegulatorResp.ClickZoom = false;
 

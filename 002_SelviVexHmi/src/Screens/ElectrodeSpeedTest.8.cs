@@ -199,7 +199,7 @@ namespace SelviVex.Hmi.Screens
         /// </summary>
         private void btnGTLoadT1_Click(object sender, EventArgs e)
         {
-            var test = LoadTestAnalysis.SelectSet(ValveTestType.GainTest);
+            var test = LoadTestAnalysis.SelectSet(ValveTestType.GAIN);
 
             if (test != null)
             {
@@ -221,7 +221,7 @@ namespace SelviVex.Hmi.Screens
 
         private void btnGTLoadT2_Click(object sender, EventArgs e)
         {
-            var test = LoadTestAnalysis.SelectSet(ValveTestType.GainTest);
+            var test = LoadTestAnalysis.SelectSet(ValveTestType.GAIN);
 
             if (test != null)
             {
@@ -283,7 +283,7 @@ namespace SelviVex.Hmi.Screens
         {
             // Only slot 1 passes gtForceReplace. It is cleared on each load and each
             // load-from-date, so a stored test is not overwritten silently.
-            var testName = SaveTestAnalysis.Ask(ValveTestType.GainTest, gainTestAnalysis_1, this.gtForceReplace);
+            var testName = SaveTestAnalysis.Ask(ValveTestType.GAIN, gainTestAnalysis_1, this.gtForceReplace);
             if (!string.IsNullOrEmpty(testName))
             {
                 this.gainTestAnalysis_1.Properties["TestName"] = testName;
@@ -294,7 +294,7 @@ namespace SelviVex.Hmi.Screens
         private void btnGTSaveAsT2_Click(object sender, EventArgs e)
         {
 
-            var testName = SaveTestAnalysis.Ask(ValveTestType.GainTest, gainTestAnalysis_2, false);
+            var testName = SaveTestAnalysis.Ask(ValveTestType.GAIN, gainTestAnalysis_2, false);
             if (!string.IsNullOrEmpty(testName))
             {
                 this.gainTestAnalysis_2.Properties["TestName"] = testName;
@@ -733,7 +733,7 @@ namespace SelviVex.Hmi.Screens
                     gainTestAnalysis_1.Properties["IsValid"] = true;
 
                     gainTestAnalysis_1.Properties["TestName"] = SelviVex.Hmi.Properties.Resources.GainTest + " from: " + values[0];
-                    gainTestAnalysis_1.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.GainTest);
+                    gainTestAnalysis_1.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.GAIN);
 
                     if (gainTestAnalysis_1.ContainsKey("ValveTestCommand"))
                     {
@@ -741,7 +741,7 @@ namespace SelviVex.Hmi.Screens
                     }
                     // The command is replaced rather than added, so only one ValveTestCommand
                     // exists. Only the phases checked at this moment are included.
-                    gainTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Run, chks, ValveTestType.GainTest, 0));
+                    gainTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, chks, ValveTestType.GAIN, 0));
 
                     var gt = ModelManager.Instance.GetValue("GainTest") as Composite;
                     if (gt == null)

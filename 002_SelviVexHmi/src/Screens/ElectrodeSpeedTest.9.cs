@@ -71,7 +71,7 @@ DataInputGT_ValueChangedUI(sender, e);
             // Zoom is captured before the graph is cleared and restored after all series are
             // rebuilt, so a data refresh keeps the operator's view. A pending zoom reset from
             // gainTestZoomReset skips the capture, and the flag is consumed on line 96 either way.
-            CustomZoomState currZoomState = null;
+            CustomZedGraph.CustomZoomState currZoomState = null;
             graphGainTestAnalysis.Clear();
 
             // Save last zoom if needed
@@ -216,7 +216,7 @@ DataInputGT_ValueChangedUI(sender, e);
                                         graphGainTestAnalysis.ShowCurve(name, colors[vIdx, idx], gainTestYAxisNames[variable.Tag as string]);
                                         // Unlike transformer 1, transformer 2 curves are rendered
                                         // in X value order.
-                                        graphGainTestAnalysis.SetCurveRendering(name, CurvesRendering.XValueOrdered);
+                                        graphGainTestAnalysis.SetCurveRendering(name, CurvesRendering.Symbols);
                                     }
                                     tag = VarsManager.Instance.PathToVarId(tag);
                                     ++idx;
@@ -251,7 +251,7 @@ DataInputGT_ValueChangedUI(sender, e);
         private void UpdateGTValveResponseGraph(bool keepZoom)
         {
             // Save previous zoom
-            CustomZoomState currZoom = null;
+            CustomZedGraph.CustomZoomState currZoom = null;
             if (graphGTValveResp.Zoomed)
             {
                 if (keepZoom)
@@ -399,7 +399,7 @@ DataInputGT_ValueChangedUI(sender, e);
         private void UpdateGTRegulatorResponseGraph(bool keepZoom)
         {
             // Save previous zoom
-            CustomZoomState currZoom = null;
+            CustomZedGraph.CustomZoomState currZoom = null;
             if (graphGTRegulatorResp.Zoomed)
             {
                 if (keepZoom)
@@ -595,7 +595,7 @@ DataInputGT_ValueChangedUI(sender, e);
             graphValveTestAnalysis.RightAutoScroll = false;
 
             graphValveTestAnalysis.XAxisScaleAuto = true;
-            graphValveTestAnalysis.CurvesRendering = CurvesRendering.Ordered;
+            graphValveTestAnalysis.CurvesRendering = CurvesRendering.Line;
             graphValveTestAnalysis.XAxisType = AxisType.DateAsOrdinal;
             graphValveTestAnalysis.XTickValuesFormat = CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
 

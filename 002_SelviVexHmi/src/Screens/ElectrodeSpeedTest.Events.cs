@@ -103,7 +103,7 @@ public partial class ElectrodeSpeedTest : BaseScreen, IView
 
         // The abort is echoed back with the same id before the controls are unlocked, so the
         // controller and the screen agree the test is over.
-        ValveTestCommand.SendAbort(ValveTestType.ElectrodeSpeed, (UInt16)valveTestId);
+        ValveTestCommand.SendAbort(ValveTestType.STEPSEQUENCE, (UInt16)valveTestId);
         this.BeginInvoke(new LockControlsVTHandler(LockControlsVTInvoke), true);
       }
     }
@@ -160,8 +160,8 @@ public partial class ElectrodeSpeedTest : BaseScreen, IView
         // exactly one command.
         if (valveTestRunning.ContainsKey("ValveTestCommand"))
           valveTestRunning.Remove(valveTestRunning["ValveTestCommand"]);
-        valveTestRunning.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Start, phasesTest, ValveTestType.ElectrodeSpeed, (UInt16)valveTestId));          
-        valveTestRunning.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.ElectrodeSpeed);
+        valveTestRunning.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, phasesTest, ValveTestType.STEPSEQUENCE, (UInt16)valveTestId));          
+        valveTestRunning.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.STEPSEQUENCE);
         HmiClient.Instance.ValveTestCommand(valveTestRunning["ValveTestCommand"] as Composite);
         // The controls are locked (false) only after the command has been sent; if sending throws,
         // the catch returns and the controls stay unlocked.
@@ -187,7 +187,7 @@ public partial class ElectrodeSpeedTest : BaseScreen, IView
   {
     // The abort uses the id of the last started test, so the controller can match it to the
     // running command.
-    ValveTestCommand.SendAbort(ValveTestType.ElectrodeSpeed, (UInt16) valveTestId);
+    ValveTestCommand.SendAbort(ValveTestType.STEPSEQUENCE, (UInt16) valveTestId);
     this.BeginInvoke(new LockControlsVTHandler(LockControlsVTInvoke), true);
   }
   private void ckbVTElectrodePos1_CheckedChanged(object sender, EventArgs e)
@@ -255,7 +255,7 @@ public partial class ElectrodeSpeedTest : BaseScreen, IView
     PencilConfig ElectrodePos = new PencilConfig("ElectrodePosition");
     PencilConfig RegulatorOut = new PencilConfig("RegulatorOut");
     PencilConfig ElectrodeSpeed = new PencilConfig("ElectrodeSpeed");
-    Util.RequestScaling(graphValveTestRT, Impedance, ElectrodePos, RegulatorOut, ElectrodeSpeed);
+    SelviVex.Hmi.Util.RequestScaling(graphValveTestRT, Impedance, ElectrodePos, RegulatorOut, ElectrodeSpeed);
   }
 
   /// <summary>
@@ -274,7 +274,7 @@ public partial class ElectrodeSpeedTest : BaseScreen, IView
   private void dplyValveTestValveStatusPh1_ValueChanged(object sender, EventArgs e)
   {
     ObjectStringAdapterDisplay statusDisplay = sender as ObjectStringAdapterDisplay;
-    Util.SetElectrodeStatusString(statusDisplay);
+    SelviVex.Hmi.Util.SetElectrodeStatusString(statusDisplay);
   }
   /// <summary>
   /// Selecting a phase turns all of its curves on or off, then re-evaluates whether the start
@@ -408,7 +408,7 @@ public partial class ElectrodeSpeedTest : BaseScreen, IView
         graphValveTestAnalysis.ShowCurve(curveName, colors[i, phIndex], valveTestYAxisNames[variable]);
         // Curves of the second test are drawn as lines, so they stay distinguishable from the
         // first test on the same axes.
-        graphValveTestAnalysis.SetCurveRendering(curveName, CurvesRendering.Lines);
+        graphValveTestAnalysis.SetCurveRendering(curveName, CurvesRendering.LineAndSymbols);
       }
       else
         graphValveTestAnalysis.HideCurve(curveName);
@@ -425,7 +425,7 @@ public partial class ElectrodeSpeedTest : BaseScreen, IView
       var series = GetAllSeries(ref data);
       string testName = valveTestAnalysis_1.Properties["TestName"] as String;
       testName = testName.Replace(" ", "").Replace(":", "").Replace(".", "").Replace("-", "");
-      Util.ExportTrends(series, showAllSeries);
+      SelviVex.Hmi.Util.ExportTrends(series, showAllSeries);
     }
   }
   private void btnVTAnalysisUnzoomAll_Click(object sender, EventArgs e)
@@ -443,11 +443,11 @@ public partial class ElectrodeSpeedTest : BaseScreen, IView
     PencilConfig RegulatorOut = new PencilConfig("RegulatorOut");
     PencilConfig ElectrodeSpeed = new PencilConfig("ElectrodeSpeed");
 
-    Util.RequestScaling(ChartType.Trend, graphValveTestAnalysis, Impedance, ElectrodePos, RegulatorOut, ElectrodeSpeed, valveTestSamplingFreq);
+    SelviVex.Hmi.Util.RequestScaling(ChartType.Trend, graphValveTestAnalysis, Impedance, ElectrodePos, RegulatorOut, ElectrodeSpeed, valveTestSamplingFreq);
   }
   private void btnVTLoadT1_Click(object sender, EventArgs e)
   {
-    Composite package2 = LoadTestAnalysis.SelectSet(ValveTestType.ElectrodeSpeed);
+    Composite package2 = LoadTestAnalysis.SelectSet(ValveTestType.STEPSEQUENCE);
     if (package2 != null)
     {
       if (package2.Properties.ContainsKey("TestType"))
@@ -470,7 +470,7 @@ public partial class ElectrodeSpeedTest : BaseScreen, IView
   }
   private void btnVTSaveT1_Click(object sender, EventArgs e)
   {
-    String name = SaveTestAnalysis.Ask(ValveTestType.ElectrodeSpeed, valveTestAnalysis_1, vtForceReplace);
+    String name = SaveTestAnalysis.Ask(ValveTestType.STEPSEQUENCE, valveTestAnalysis_1, vtForceReplace);
     if (!String.IsNullOrEmpty(name))
     {
       valveTestAnalysis_1.Properties["TestName"] = name;
@@ -479,7 +479,7 @@ public partial class ElectrodeSpeedTest : BaseScreen, IView
   }
   private void btnVTLoadT2_Click(object sender, EventArgs e)
   {
-    Composite package2 = LoadTestAnalysis.SelectSet(ValveTestType.ElectrodeSpeed);
+    Composite package2 = LoadTestAnalysis.SelectSet(ValveTestType.STEPSEQUENCE);
     if (package2 != null)
     {
       if (package2.Properties.ContainsKey("TestType"))
@@ -498,7 +498,7 @@ public partial class ElectrodeSpeedTest : BaseScreen, IView
   }
   private void btnVTSaveT2_Click(object sender, EventArgs e)
   {
-    String name = SaveTestAnalysis.Ask(ValveTestType.ElectrodeSpeed, valveTestAnalysis_2, false);
+    String name = SaveTestAnalysis.Ask(ValveTestType.STEPSEQUENCE, valveTestAnalysis_2, false);
     if (!String.IsNullOrEmpty(name))
     {
       valveTestAnalysis_2.Properties["TestName"] = name;

@@ -24,6 +24,23 @@ namespace SelviVex.Hmi.Screens
         /// entry is also the middle segment of the "Edit.&lt;test&gt;.MinPosition" / "MaxPosition"
         /// model paths, so renaming or reordering one breaks the limit clamping for that test.
         /// </summary>
+        // Markers of the valve response when it is saved from the log data (as in NewElectrodeSpeedTest).
+        private const float _errorMaxValue = 10f;
+        private const float _errorMinValue = -10f;
+        private const float _voutMaxValue = 10000F;
+        private const float _voutMinValue = -10000F;
+        private double _TopLimPos;
+        private double _BottomLimPos;
+        private bool _active = true;
+        private short speedTestSamplingFreq;
+        private bool stForceReplace;
+        private bool gainTestZoomReset = false;
+        private short gainTestSamplingFreq;
+        private bool valveTestZoomReset = false;
+        private short valveTestSamplingFreq;
+        private bool vtForceReplace;
+        private short fastRaiseTestSamplingFreq;
+        private bool frtForceReplace;
         private readonly string[] testsPaths = { "ElectrodeSpeedTest", "GainTest", "ValveTest", "FastRaiseTest" };
         /// <summary>
         /// One row per packet source (phases A, B, C, then RMS) and three colours per row; the row

@@ -374,7 +374,7 @@ namespace SelviVex.Hmi.Screens
 
                             // An abort is sent even after success. This closes the command on the
                             // target before the results are downloaded in the background.
-                            ValveTestCommand.SendAbort(ValveTestType.ElectrodeSpeed, (ushort)gainTestId);
+                            ValveTestCommand.SendAbort(ValveTestType.GAIN, (ushort)gainTestId);
                             if (WebClient.Instance.Connected)
                             {
                                 _workerGainTest.RunWorkerAsync(tstRunning);
@@ -485,7 +485,7 @@ namespace SelviVex.Hmi.Screens
                         mtdUpdate();
 
                     // Invoke an order to test abortion.
-                    ValveTestCommand.SendAbort(ValveTestType.ElectrodeSpeed, (ushort)gainTestId);
+                    ValveTestCommand.SendAbort(ValveTestType.GAIN, (ushort)gainTestId);
                     BeginInvoke(new LockControlsGTHandler(LockControlsGTInvoke), true);
                 }
             }
@@ -504,7 +504,7 @@ namespace SelviVex.Hmi.Screens
             if (!(tbGainTest.Status == ModelStatus.Saved))
             {
                 DialogResult resSave = ConfirmDialog.Ask(ConfirmationType.YesNo,
-                    Resources.SaveModelToContinue, tbGainTest.Title, new string[] { Resources.SaveAndStart });
+                    Resources.SaveModelToContinue, tbGainTest.Title, Resources.SaveAndStart);
                 resSaveModel = resSave;
                 if (resSave == DialogResult.No)
                     return;
@@ -559,12 +559,12 @@ namespace SelviVex.Hmi.Screens
                         gainTestRunning.Remove(gainTestRunning["ValveTestCommand"]);
 
                     gainTestRunning.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(
-                        ValveTestCommandVerb.Execute,
+                        ValveTestCommandVerb.Test,
                         ph,
-                        ValveTestType.ElectrodeSpeed,
+                        ValveTestType.GAIN,
                         (ushort)gainTestId));
 
-                    gainTestRunning.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.ElectrodeSpeed);
+                    gainTestRunning.Properties["TestType"] = Enum.GetName(typeof(ValveTestType), ValveTestType.GAIN);
 
                     // Execute test order in the target.
                     HmiClient.Instance.ValveTestCommand(gainTestRunning["ValveTestCommand"] as Composite);
@@ -593,7 +593,7 @@ namespace SelviVex.Hmi.Screens
         {
             // This uses the identifier of the last started test. It is 0 if no test has started
             // yet.
-            ValveTestCommand.SendAbort(ValveTestType.ElectrodeSpeed, (ushort)gainTestId);
+            ValveTestCommand.SendAbort(ValveTestType.GAIN, (ushort)gainTestId);
             BeginInvoke(new LockControlsGTHandler(LockControlsGTInvoke), true);
         }
 
