@@ -234,7 +234,9 @@ namespace SelviVex.Model
         /// WaveLog is pinned to 12, leaving 9 to 11 unassigned. Members added before it must not
         /// take 12.
         /// </summary>
-        WaveLog = 12
+        WaveLog = 12,
+        /// <summary>Placeholder type of an event not loaded yet.</summary>
+        Unknown
     }
 
     public enum HeatStage : int
@@ -387,7 +389,13 @@ namespace SelviVex.Model
         Unsaved,
         Set,
         SetAndUnsaved,
-        Reset
+        Reset,
+        // States of the advanced control (GPC) profiles: a factory profile becomes Edited, one that
+        // needs tuning becomes Tuning on the first edit (PhaseControlSimulation).
+        Factory,
+        Edited,
+        NeedsTuning,
+        Tuning
     }
 
     public enum Protocol : int
@@ -411,7 +419,9 @@ namespace SelviVex.Model
         Phase1 = 1,
         Phase2,
         Phase3,
-        Undefined = 0
+        Undefined = 0,
+        /// <summary>A value common to all phases (no ".PhaseN" in its path).</summary>
+        Single = 4
     }
 
     public enum ResolversResolution : int
