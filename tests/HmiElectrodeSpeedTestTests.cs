@@ -106,6 +106,7 @@ namespace SelviVex.Tests
                         regulator.Models.SetValue("PhysicalFrame.NCCPhase" + ph, false);
                 // The frames the regulator streams (positions, hydraulics, current) reach the screen.
                 regulator.Publish("PhysicalFrame");
+                Pump(() => false, 1);
 
                 // The test's model as the regulator delivers it, taken into the edit copy the screen saves.
                 string[] model = { "ElectrodeSpeedTest", "GainTest", "ValveTest", "FastRaiseTest" };

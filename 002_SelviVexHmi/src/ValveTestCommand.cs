@@ -182,11 +182,11 @@ namespace SelviVex.Hmi
         {
             switch (type)
             {
-                case ValveTestType.STEPSEQUENCE:
+                case ValveTestType.SINE:
                     return Properties.Resources.ElectrodeSpeedTest;
                 case ValveTestType.GAIN:
                     return Properties.Resources.GainTest;
-                case ValveTestType.SINE:
+                case ValveTestType.STEPSEQUENCE:
                     return  Properties.Resources.ValveTest;
                 case ValveTestType.FASTRAISE:
                     return Properties.Resources.FastRaiseTest;
