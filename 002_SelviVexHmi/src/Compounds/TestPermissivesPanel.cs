@@ -11,7 +11,7 @@ namespace SelviVex.Hmi.Compounds
     /// The conditions an electrode test needs on each phase, shown as one lamp per condition and
     /// phase (lit when the condition is not met). Its sources are data displays bound to the
     /// regulator's frame, so subscribing the panel that holds it feeds it. Faults[i] is true when
-    /// phase i+1 has any condition not met; PermissiveChange is raised when Faults changes.
+    /// phase i+1 has any condition not met; PermissiveChange is raised each time they are evaluated.
     /// </summary>
     public class TestPermissivesPanel : CustomPanel
     {
@@ -53,12 +53,28 @@ namespace SelviVex.Hmi.Compounds
 
         public event EventHandler PermissiveChange;
 
+        private bool _invert;
+        private double _minPos, _maxPos;
+
         [DefaultValue(false)]
-        public bool InvertPosition { get; set; }
+        public bool InvertPosition
+        {
+            get { return _invert; }
+            set { _invert = value; Evaluate(); }
+        }
 
-        public double ParamMinPos { get; set; }
+        /// <summary>The test's position window; the electrode must stand inside it.</summary>
+        public double ParamMinPos
+        {
+            get { return _minPos; }
+            set { _minPos = value; Evaluate(); }
+        }
 
-        public double ParamMaxPos { get; set; }
+        public double ParamMaxPos
+        {
+            get { return _maxPos; }
+            set { _maxPos = value; Evaluate(); }
+        }
 
         /// <summary>Model path of the test these permissives are for.</summary>
         public string TestPath { get; set; }
@@ -95,12 +111,8 @@ namespace SelviVex.Hmi.Compounds
                 for (int c = 0; c < 4; c++)
                     faults[ph] |= fault[ph, c];
             }
-            bool changed;
             lock (_sources)
-            {
-                changed = faults[0] != _faults[0] || faults[1] != _faults[1] || faults[2] != _faults[2];
                 _faults = faults;
-            }
             MethodInvoker show = delegate
             {
                 for (int ph = 0; ph < 3; ph++)
@@ -111,7 +123,9 @@ namespace SelviVex.Hmi.Compounds
                 BeginInvoke(show);
             else if (!InvokeRequired)
                 show();
-            if (changed && PermissiveChange != null)
+            // Raised on every evaluation: the owner's lamps take the faults as they are, also when the
+            // first change came before the owner listened.
+            if (PermissiveChange != null)
                 PermissiveChange(this, EventArgs.Empty);
         }
 
@@ -119,9 +133,6 @@ namespace SelviVex.Hmi.Compounds
         {
             base.OnCreateControl();
             Evaluate();
-            // The owner's lamps start from the current state.
-            if (PermissiveChange != null)
-                PermissiveChange(this, EventArgs.Empty);
         }
 
         private static double ToDouble(object value)
