@@ -1541,6 +1541,7 @@ namespace SelviVex.Hmi
                     }
                     catch
                     {   // Por si no lo consigue cargar
+                        pfc = null; // tried again next time, not read empty
                         return FontFamily.GenericMonospace;
                     }
                 }
