@@ -9,6 +9,7 @@ using SelviVex.Hmi;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds.PowerCurves;
 using SelviVex.Widgets.Data;
+using Kernel.Message;
 using Xunit;
 
 namespace SelviVex.Tests
@@ -40,33 +41,6 @@ namespace SelviVex.Tests
         }
 
         [Fact]
-        public void NewPowerCurves_ChartsThePowerCurveOfTheTapsInEachChartTab()
-        {
-            RateTransformers();
-            Type type = ScreenManager.GetScreenType("NewPowerCurves");
-            using (var form = new Form { ClientSize = new Size(1280, 900) })
-            using (var screen = (BaseScreen)Activator.CreateInstance(type))
-            {
-                screen.Dock = DockStyle.Fill;
-                form.Controls.Add(screen);
-                form.Show();
-                var pages = (Dictionary<string, TabPage>)Field(screen, "_chartViewPages");
-                Func<CustomZedGraph> primary = () => (CustomZedGraph)Field(Field(pages["Circle (Primary)"].Controls[0], "_chart"), "graph");
-                for (int i = 0; i < 500 && !primary().GraphPane.CurveList.Any(c => c.Label.Text == "[1,1,1] MW"); i++)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
-                Assert.Equal(new[] { "American", "Circle (Secondary)", "Circle (Primary)" }, pages.Keys.ToArray());
-                ZedGraph.CurveItem curve = primary().GraphPane.CurveList["[1,1,1] MW"];
-                Assert.True(curve.Points.Count > 100);
-                // MW against MVAR: the curve rises from the origin and comes back down toward the short circuit.
-                double peak = Enumerable.Range(0, curve.Points.Count).Max(i => curve.Points[i].Y);
-                Assert.True(peak > curve.Points[curve.Points.Count - 1].Y && peak > 10);
-            }
-        }
-
-        [Fact]
         public void RegulationSetpoint_CurrentModeIsTheSetpointInAmps_AndImpedanceModeLiesOnTheCurve()
         {
             RateTransformers();
@@ -79,6 +53,79 @@ namespace SelviVex.Tests
             DataRow row = curve.Rows[curve.Rows.Count / 2];
             double isec = (double)Call("GetIsecForRegulationSetpoint", Convert.ToDouble(row["Zsec"]), (int)SelviVex.Model.IntLoopRegulationMode.Impedance, vars);
             Assert.Equal(Convert.ToDouble(row["Isec"]), isec / 1000, 2);
+        }
+
+        private static bool Wait(Func<bool> done)
+        {
+            for (int i = 0; i < 750 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        /// <summary>
+        /// A heat the web-services stand-in serves, whose sub-report names the taps it ran on (furnace 2) and whose log
+        /// package the stand-in keeps: the screen takes the heat's taps and charts their curve.
+        /// </summary>
+        [Fact]
+        public void NewPowerCurves_TakesTheTapsOfTheHeatTheWebServicesServe()
+        {
+            RateTransformers();
+            DateTime start = DataTests.Start.AddDays(80);
+            Composite heat = DataTests.HeatSheet(4711, start, 5);
+            Composite extra = new Composite("ExtraReports");
+            Composite report = DataTests.HeatSheet(4711, start, 5);
+            report.Name = "FurnaceTap2,ReactorTap1,SubstationTap1";
+            extra.Add(report.Name, report);
+            heat.Add("ExtraReports", extra);
+
+            // The registers the screen reads over the heat (each three-phase one as 1, 2 and 3), the heat's taps among them.
+            string[] single = { "PrimaryFrame.MVAR", "PrimaryFrame.MW", "PrimaryFrame.MVA", "PrimaryFrame.PF", "IOFrame.MVARTot", "IOFrame.MWTot", "IOFrame.MVATot", "IOFrame.TotPF",
+                "Operation.Charges.ActualCharge", "RegStatus.HeatStage", "TapStatus.FurnaceTapActual", "TapStatus.ReactorTapActual", "TapStatus.SubstationTapActual",
+                "RegStatus.RegulationMode", "RegStatus.ExtMultiplier", "RegStatus.IntMultiplier" };
+            string[] threePhase = { "IOFrame.Current", "IOFrame.R", "IOFrame.Z", "IOFrame.Y", "IOFrame.Voltage", "IOFrame.ArcMeanPower", "IOFrame.ArcVoltage", "IOFrame.L", "IOFrame.RWI" };
+            string[] fields = single.Concat(threePhase.SelectMany(f => new[] { f + "1", f + "2", f + "3" })).ToArray();
+            string definition = "<objects><object name='Log' logged='y' startAddress='100'>" +
+                string.Concat(fields.Select(f => "<field type='s' datatype='short'>" + f + "</field>")) + "</object></objects>";
+            byte[] raw = Enumerable.Range(0, 400).SelectMany(k => fields.Select(f => (short)(f == "TapStatus.FurnaceTapActual" ? 2 : f.StartsWith("TapStatus") ? 1 : f == "RegStatus.RegulationMode" ? 0 : f == "RegStatus.ExtMultiplier" ? 100 : f == "RegStatus.IntMultiplier" ? 10 : 50 + k % 7)))
+                .SelectMany(BitConverter.GetBytes).ToArray();
+
+            string dir = DataTests.TempDir();
+            int port = WebServicesTestsPort();
+            using (global::WebServices.Store store = new global::WebServices.Store(dir))
+            using (global::WebServices.Program.Start(port, store))
+            {
+                store.HeatSheets.SaveHeatSheet(heat);
+                store.StandardLogs.SavePackage(DataTests.LogPackage(start.AddSeconds(10), 400, definition, raw));
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                WebClient.Instance.WebServerNotified += (s, e) => { };
+                Assert.True(WebClient.Instance.Connect());
+
+                using (var form = new Form { ClientSize = new Size(1280, 900) })
+                using (var screen = (SelviVex.Hmi.Screens.NewPowerCurves)Activator.CreateInstance(ScreenManager.GetScreenType("NewPowerCurves")))
+                {
+                    screen.Dock = DockStyle.Fill;
+                    form.Controls.Add(screen);
+                    form.Show();
+                    Assert.True(Wait(() => Field(screen, "_selectedTaps") != null));
+                    screen.RequestHeat(new HeatSheet(heat));
+                    var pages = (Dictionary<string, TabPage>)Field(screen, "_chartViewPages");
+                    var graph = (CustomZedGraph)Field(Field(pages["Circle (Primary)"].Controls[0], "_chart"), "graph");
+                    Assert.True(Wait(() => graph.GraphPane.CurveList.Any(c => c.Label.Text == "[2,1,1] MW" && c.Points.Count > 100)));
+                    Assert.Equal(new double[] { 2 }, screen.CurrenteTaps["FurnaceTap"]);
+                }
+            }
+        }
+
+        private static int WebServicesTestsPort()
+        {
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
         }
     }
 }
