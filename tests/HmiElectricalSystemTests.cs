@@ -82,24 +82,6 @@ namespace SelviVex.Tests
             return screen;
         }
 
-        [Fact]
-        public void TapEditReachesTheModelAndMarksItUnsaved()
-        {
-            ModelManager.Instance.SetValue("Edit.ElectricalSystem.Status", (short)ModelStatus.Saved);
-            using (var screen = Open())
-            {
-                Assert.Equal("Edit.ElectricalSystem", Field<ToolBar>(screen, "toolBar1").BasePath);
-                FurnaceTap tap1 = Field<FlowLayoutPanel>(screen, "fpnlFurnaceTaps").Controls.OfType<FurnaceTap>().Single(t => t.TapNumber == 1);
-                NumericInput lvCurrent = tap1.Controls.OfType<NumericInput>().Single(i => i.DataSourcePath.EndsWith(".LV_AL"));
-                Assert.Equal(ModelManager.Instance.GetDoubleValue("Edit.ElectricalSystem.Furnace.[Number=1].LV_AL"), lvCurrent.DoubleValue);
-
-                EnterOnKeypad(lvCurrent, "6", "5", "0", "0", "0", "Enter");
-
-                Assert.Equal(65000.0, ModelManager.Instance.GetDoubleValue("Edit.ElectricalSystem.Furnace.[Number=1].LV_AL"));
-                Assert.Equal(ModelStatus.Unsaved, Field<ToolBar>(screen, "toolBar1").Status);
-            }
-        }
-
         private static bool WaitFor(Func<bool> condition, int seconds = 15)
         {
             for (int i = 0; i < seconds * 20; i++)
@@ -158,6 +140,7 @@ namespace SelviVex.Tests
                         Assert.Equal(70000.0, lvCurrent.DoubleValue);
 
                         EnterOnKeypad(lvCurrent, "6", "5", "0", "0", "0", "Enter");
+                        Assert.Equal(ModelStatus.Unsaved, Field<ToolBar>(screen, "toolBar1").Status);
                         Save(screen);
 
                         Assert.True(WaitFor(() => Convert.ToDouble(regulator.Models.GetValue("ElectricalSystem.Furnace.[Number=1].LV_AL")) == 65000.0));
