@@ -120,6 +120,8 @@ namespace SelviVex.Tests
             int port = FreePort(), modbusPort = FreePort();
             using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(IPAddress.Loopback, port, 0, modbusPort))
             {
+                // RegulatorMenu's button tag opens this screen.
+                Assert.Equal(typeof(ElectricalSystem), SelviVex.Hmi.ScreenManager.GetScreenType("ElectricalSystem"));
                 regulator.Models.SetValue("ElectricalSystem.Furnace.[Number=1].LV_AL", 70000.0);
                 int savedPort = HmiClient.RegulatorPort, savedModbusPort = HmiClient.RegulatorModbusPort;
                 HmiClient.RegulatorHost = "127.0.0.1";

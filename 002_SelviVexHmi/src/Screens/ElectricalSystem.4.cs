@@ -75,7 +75,7 @@ namespace SelviVex.Hmi.Screens
         /// <summary>The regulator sends each counter as two 16-bit words, Ctr1 the low and Ctr2 the high one.</summary>
         private static int Counter(Widgets.Data.DataHolder low, Widgets.Data.DataHolder high)
         {
-            return (ushort)Convert.ToInt16(low.Value) | ((ushort)Convert.ToInt16(high.Value) << 16);
+            return (ushort)Convert.ToInt32(low.Value) | ((ushort)Convert.ToInt32(high.Value) << 16);
         }
 
         private void dataHolderFceCtr_ValueChanged(object sender, EventArgs e)

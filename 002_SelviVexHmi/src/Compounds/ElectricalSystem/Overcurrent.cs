@@ -152,6 +152,14 @@ namespace SelviVex.Hmi.Compounds.ElectricalSystem
 
             public bool Filling { get; private set; }
 
+            /// <summary>The model manager walks only leaf controls when it unsubscribes a screen; the grid has scroll bars.</summary>
+            protected override void Dispose(bool disposing)
+            {
+                if (disposing)
+                    ModelManager.Instance.Unsubscribe((IDataDisplay)this);
+                base.Dispose(disposing);
+            }
+
             public string DataSourcePath { get; set; }
 
             public object Value
