@@ -210,7 +210,7 @@ namespace SelviVex.Model
 			comp.Properties.Add("WinAvailable", false);
 			rootModel.Add(comp.Name, comp);
 
-			comp = new Composite("ErrorHistogram");
+			comp = Misc.ErrorHistogramModel;
 			rootModel.Add(comp.Name, comp);
 
 			comp = new Composite("CurrentHeat");
