@@ -91,6 +91,10 @@ namespace SelviVex.Widgets
                 case PointColor.Teal:
                     brush = new LinearGradientBrush(r, Color.MediumTurquoise, Color.Teal, LinearGradientMode.Vertical);
                     break;
+
+                case PointColor.Yellow:
+                    brush = new LinearGradientBrush(r, Color.LightYellow, Color.Gold, LinearGradientMode.Vertical);
+                    break;
             }
 
             G.SmoothingMode = SmoothingMode.AntiAlias;
