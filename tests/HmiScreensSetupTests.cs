@@ -151,6 +151,19 @@ namespace SelviVex.Tests
             }
         }
         [Fact]
+        public void GeneralSettings_SaveButtonSavesTheEditedModel()
+        {
+            using (var screen = new GeneralSettings())
+            {
+                screen.BindData();
+                var bar = Field<ToolBar>(screen, "toolBar1");
+                bar.ModelModified();
+                bar.PerformSaveButtonAction();
+                Assert.Equal(ModelStatus.Saved, bar.Status);
+            }
+        }
+
+        [Fact]
         public void CommSetup_IOMapRowsFollowTheMapAndAnEditReachesTheModel()
         {
             using (var screen = new CommSetup())

@@ -31,6 +31,7 @@ namespace SelviVex.Hmi.Screens
 
         private void toolBar1_SaveButtonPressed(object sender, EventArgs e)
         {
+            toolBar1.PerformSaveAction();
         }
 
         private void toolBar1_ImportButtonPressed(object sender, EventArgs e)
