@@ -93,6 +93,22 @@ namespace SelviVex.Tests
             Assert.Equal("FCRStatus:1,FCROverview:1", InProgramDomain(ShowFcrScreens));
         }
 
+        private static void EditShownGeneralSettings()
+        {
+            ScreenManager manager = ScreenManager.Instance;
+            ModelManager.Instance.Select("GeneralSettings");
+            manager.ShowScreen("GeneralSettings");
+            Control screen = manager.MainScreen.Body.Controls.Find("GeneralSettings", false).Single();
+            Click(Field<Control>(screen, "ckbBackPressureControl"));
+            AppDomain.CurrentDomain.SetData("result", ModelManager.Instance.GetValue("Edit.GeneralSettings.Regulation.BackPressureControl").ToString());
+        }
+
+        [Fact]
+        public void ScreenManager_AScreenShownIsBoundToTheModel()
+        {
+            Assert.Equal("True", InProgramDomain(EditShownGeneralSettings));
+        }
+
         private static void ClickCaveInBlock()
         {
             ScreenManager manager = ScreenManager.Instance;

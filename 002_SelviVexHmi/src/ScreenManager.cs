@@ -359,6 +359,10 @@ namespace SelviVex.Hmi
             if (view != null)
             {
                 view.Active = active;
+                if (active)
+                {
+                    view.BindData();
+                }
             }
             screen.Visible = active;
         }
