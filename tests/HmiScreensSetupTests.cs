@@ -158,7 +158,7 @@ namespace SelviVex.Tests
                 screen.BindData();
                 var bar = Field<ToolBar>(screen, "toolBar1");
                 bar.ModelModified();
-                bar.PerformSaveButtonAction();
+                typeof(ToolBar).GetMethod("SaveButtonClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, null);
                 Assert.Equal(ModelStatus.Saved, bar.Status);
             }
         }
