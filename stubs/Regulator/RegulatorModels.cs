@@ -31,9 +31,16 @@ namespace Regulator
             _root.Remove(_root["Edit"]);
             // The frames it streams (004's objects map collections), full, so the electrode tests have
             // their flags, positions and outputs.
-            foreach (FrameBase frame in new FrameBase[] { IOCombinedModel.PhysicalFrame, IOCombinedModel.RegOutputs, IOCombinedModel.RegStatus, Misc.CaveInBreakpoints })
+            // The objects map (when beside the program) names only the fields it streams: the rest are added.
+            foreach (Collection frame in new Collection[] { IOCombinedModel.PhysicalFrame, IOCombinedModel.RegOutputs, IOCombinedModel.RegStatus, Misc.CaveInBreakpoints })
+            {
                 if (!_root.ContainsKey(frame.Name))
                     _root.Add(frame.Name, frame);
+                else if (_root[frame.Name] is Collection mapped)
+                    foreach (Column column in frame.Columns)
+                        if (!mapped.ContainsKey(column.Name))
+                            mapped.Add(column.Name, column.Type, frame[column.Name]);
+            }
         }
 
         /// <summary>A copy of the model at a path, or null when there is none.</summary>
