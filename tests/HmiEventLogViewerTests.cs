@@ -34,6 +34,19 @@ namespace SelviVex.Tests
             return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
         }
 
+        /// <summary>Closes the viewer's modal message popups (e.g. no event data), so a broken load fails instead of waiting.</summary>
+        private static Timer ClosePopups()
+        {
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is SelviVex.Widgets.MessagePopup).ToArray())
+                    f.Close();
+            };
+            t.Start();
+            return t;
+        }
+
         private static void Wait(Func<bool> done)
         {
             DateTime until = DateTime.Now.AddSeconds(20);
@@ -75,6 +88,7 @@ namespace SelviVex.Tests
                 Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
 
                 var info = new EventInfo(901, RegulatorPhase.Phase2, HeatEventType.CaveIn, start.AddSeconds(10), start.AddSeconds(20), "cave-in", (int)HeatEventType.CaveIn, "CaveIn");
+                using (ClosePopups())
                 using (var viewer = new EventLogViewer(info, new List<EventInfo> { info }))
                 {
                     viewer.Show();
@@ -89,6 +103,52 @@ namespace SelviVex.Tests
                     Assert.Equal(55.9, phase2.Points[59].Y, 6);
                     Ruler ruler = pane.XAxis.Scale.Rulers.Single(r => r.Tag == info);
                     Assert.Equal(CustomZedGraph.DateTimeToCustomFormat(TimeClient.Instance.ToLocalTime(info.StartTime)), ruler.Value, 6);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A wave event (IsWaveType) fetches its package from the wave logs and plots its default variable
+        /// (WaveformCurrent) over milliseconds from the start of the wave.
+        /// </summary>
+        [Fact]
+        public void EventLogViewer_PlotsTheWaveLogOfAWaveEvent()
+        {
+            Composite vars = (Composite)ModelManager.Instance.GetValue("VarsConfig");
+            vars.Properties["XmlDefault"] = "<VarsConfig><var id='WaveformCurrent' minLimit='-100' maxLimit='100' span='10' format='0.0'>" +
+                "<path>Waveform.Current1</path><path>Waveform.Current2</path><path>Waveform.Current3</path></var></VarsConfig>";
+            VarsManager.Instance.ResetToSystemDefault();
+            string definition = "<objects><object name='Wave' logged='y' startAddress='100'>" +
+                "<field type='s' datatype='short' div='10'>Waveform.Current1</field>" +
+                "<field type='s' datatype='short' div='10'>Waveform.Current2</field>" +
+                "<field type='s' datatype='short' div='10'>Waveform.Current3</field></object></objects>";
+            short[] words = Enumerable.Range(0, 200).SelectMany(k => new[] { (short)(k - 100), (short)0, (short)0 }).ToArray();
+            Composite pack = DataTests.LogPackage(DataTests.Start.AddDays(51), 1, definition, words.SelectMany(BitConverter.GetBytes).ToArray());
+            pack.Properties["Increment"] = 1.0;
+
+            string dir = DataTests.TempDir();
+            DateTime start = DataTests.Start.AddDays(51);
+            int port = FreePort();
+            using (global::WebServices.Store store = new global::WebServices.Store(dir))
+            using (global::WebServices.Program.Start(port, store))
+            {
+                store.WaveLogs.SavePackage(pack);
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
+                Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
+
+                var info = new EventInfo(902, RegulatorPhase.Phase1, HeatEventType.WaveLog, start, start.AddMilliseconds(100), "wave", (int)HeatEventType.WaveLog, "WaveLog") { IsWaveType = true };
+                using (ClosePopups())
+                using (var viewer = new EventLogViewer(info, new List<EventInfo> { info }))
+                {
+                    viewer.Show();
+                    GraphPane pane = Field<CustomZedGraph>(viewer, "graphEvent").GraphPane;
+                    Wait(() => pane.CurveList.Any(c => c.Points.Count > 0));
+
+                    CurveItem phase1 = pane.CurveList.Single(c => c.Points.Count > 0);
+                    Assert.Equal("Waveform.Current1", phase1.Label.Text);
+                    Assert.Equal(200, phase1.Points.Count);
+                    Assert.Equal(new[] { 0.0, -10.0, 1.0, -9.9 }, new[] { phase1.Points[0].X, phase1.Points[0].Y, phase1.Points[1].X, phase1.Points[1].Y });
                 }
             }
         }
