@@ -152,5 +152,40 @@ namespace SelviVex.Tests
                 }
             }
         }
+
+        /// <summary>A recorded trend file (.rpd) in the layout RPDModel reads: header, track names, samples, timestamps.</summary>
+        private static string RpdFile(uint magic)
+        {
+            string path = System.IO.Path.Combine(DataTests.TempDir(), "trend.rpd");
+            using (var w = new System.IO.BinaryWriter(System.IO.File.Create(path)))
+            {
+                w.Write(magic); w.Write(1u); w.Write(100u); w.Write(200u); w.Write(1000u); w.Write("PX3");
+                w.Write((ushort)2); w.Write("I"); w.Write("V");
+                w.Write(3u);
+                for (int k = 0; k < 3; k++) { w.Write((ushort)2); w.Write(10f + k); w.Write(400f - k); }
+                w.Write((ushort)3);
+                for (int k = 0; k < 3; k++) { w.Write(1000u + (uint)k); w.Write((ushort)500); w.Write((ushort)2026); w.Write((ushort)1); w.Write((ushort)1); }
+                w.Write(7);
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// RPDModel (the model DataFileImport charts in the viewer) reads each track of a recorded trend file into a
+        /// series and takes the start and end from its first and last timestamps; a file without the trend magic
+        /// number does not load.
+        /// </summary>
+        [Fact]
+        public void RpdModel_ReadsTracksAndTimestamps_AndRefusesOtherFiles()
+        {
+            IExternalDataModel model = BaseExternalDataModel.LoadFile(new[] { RpdFile(ExternalDataFileInfo.MagicNumber) });
+            Assert.True(model.Load());
+            Assert.Equal(new[] { 10.0, 11.0, 12.0 }, model.GetSerie("I").Items);
+            Assert.Equal(new[] { 400.0, 399.0, 398.0 }, model.GetSerie("V").Items);
+            Assert.Equal(ExternalDataFileInfo.IsoTime.AddSeconds(1000.5).ToLocalTime(), model.Info.InitTime, TimeSpan.FromMilliseconds(1));
+            Assert.Equal(ExternalDataFileInfo.IsoTime.AddSeconds(1002.5).ToLocalTime(), model.Info.EndTime, TimeSpan.FromMilliseconds(1));
+
+            Assert.False(BaseExternalDataModel.LoadFile(new[] { RpdFile(0x12345678) }).Load());
+        }
     }
 }
