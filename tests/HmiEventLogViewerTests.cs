@@ -153,6 +153,46 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>
+        /// The two-second heat-log window (TwoSecondHeatSheets, as the heat-sheet screens open it on
+        /// TwoSecondHeatSheetModel) plots the phases of a variable from the heat's decoded packages.
+        /// </summary>
+        [Fact]
+        public void EventLogViewer_PlotsTheTwoSecondLogOfAHeat()
+        {
+            Composite vars = (Composite)ModelManager.Instance.GetValue("VarsConfig");
+            vars.Properties["XmlDefault"] = "<VarsConfig><var id='I' minLimit='0' maxLimit='100' span='10' format='0.0'>" +
+                "<path>IOFrame.Current1</path><path>IOFrame.Current2</path><path>IOFrame.Current3</path></var></VarsConfig>";
+            VarsManager.Instance.ResetToSystemDefault();
+            DateTime start = new DateTime(2026, 2, 3, 10, 0, 0, DateTimeKind.Utc);
+            Composite pack = new Composite("Pack");
+            pack.Properties.Add("Version", 2);
+            pack.Properties.Add("Definition", "<objects><object name='Log' logged='y' startAddress='100'>" +
+                "<field type='s' datatype='short' div='10'>IOFrame.Current1</field><field type='s' datatype='short' div='10'>IOFrame.Current2</field>" +
+                "<field type='s' datatype='short' div='10'>IOFrame.Current3</field><field type='s' datatype='ushort'>RegStatus.RegulationMode</field>" +
+                "<field type='s' datatype='ushort'>RegStatus.ExtMultiplier</field><field type='s' datatype='ushort'>RegStatus.IntMultiplier</field></object></objects>");
+            pack.Properties.Add("StartTime", start);
+            pack.Properties.Add("Increment", 2000.0);
+            ushort[] words = { 10, 11, 12, 0, 100, 10, 20, 21, 22, 0, 100, 10, 30, 31, 32, 0, 100, 10 };
+            pack.Add("RawData", new Binary { Memory = words.SelectMany(BitConverter.GetBytes).ToArray() });
+            TwoSecondHeatSheetModel model = TwoSecondHeatSheetModel.Instance;
+            model.ClearSeries();
+            model.LoadHeatLog(new List<Composite> { MessageHandler.Unserialize(MessageHandler.Serialize(pack)) });
+            model.HeatStartTime = start;
+            model.HeatEndTime = start.AddSeconds(10);
+            model.ProcessHeatLogs();
+
+            using (ClosePopups())
+            using (var viewer = new EventLogViewer(model, ChartModelType.TwoSecondHeatSheets, new[] { "I", "None", "None", "None" }))
+            {
+                viewer.Show();
+                GraphPane pane = Field<CustomZedGraph>(viewer, "graphEvent").GraphPane;
+                Wait(() => pane.CurveList.Count(c => c.Points.Count > 0) == 3);
+                Assert.Equal(new[] { "IOFrame.Current1", "IOFrame.Current2", "IOFrame.Current3" }, pane.CurveList.Where(c => c.Points.Count > 0).Select(c => c.Label.Text).OrderBy(n => n).ToArray());
+                Assert.Equal(new[] { 1.1, 2.1, 3.1 }, Enumerable.Range(0, 3).Select(i => pane.CurveList["IOFrame.Current2"].Points[i].Y).ToArray());
+            }
+        }
+
         /// <summary>A recorded trend file (.rpd) in the layout RPDModel reads: header, track names, samples, timestamps.</summary>
         private static string RpdFile(uint magic)
         {

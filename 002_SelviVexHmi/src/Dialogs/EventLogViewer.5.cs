@@ -493,7 +493,7 @@ namespace SelviVex.Hmi.Dialogs
 				                           + _heatSheetEndTimeLocal.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
 
 			}
-			else if(_chartModelType == ChartModelType.TwoSecondHeatData)
+			else if(_chartModelType == ChartModelType.TwoSecondHeatSheets)
 			{
 				saveFileDialog1.FileName = string.Format("Heat_{0}_{1:yyyyMMddHHmmss}", TwoSecondHeatSheetHelper.Instance.CurrentHeatId, Util.ToLocalTime(TwoSecondHeatSheetHelper.Instance.CurrentHeatTimeFinished));
 			}
@@ -618,7 +618,7 @@ namespace SelviVex.Hmi.Dialogs
 				{
 					bool fromGraph =
 						_chartingModel != null && _chartModelType != ChartModelType.Alarm &&
-						_chartModelType != ChartModelType.Event && _chartModelType != ChartModelType.TwoSecondHeatData;
+						_chartModelType != ChartModelType.Event && _chartModelType != ChartModelType.TwoSecondHeatSheets;
 
 					timeStamps = fromGraph ? _chartingModel.TimeStampSerie.Items : CreateTimestampsSerieAndRetrieve().Items;
 

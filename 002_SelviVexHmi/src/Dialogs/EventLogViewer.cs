@@ -240,8 +240,8 @@ namespace SelviVex.Hmi.Dialogs
             pnlEventInfo.Visible = type == ChartModelType.RtHmiLogWindow;
             pnlMoveEvent.Visible = type == ChartModelType.RtHmiLogWindow || type == ChartModelType.TimeLogWindow;
             lblEvents.Text = type == ChartModelType.TimeLogWindow ? Properties.Resources.Time : type == ChartModelType.RtHmiLogWindow ? Properties.Resources.Event : string.Empty;
-            pnlTimeSpan.Visible = type == ChartModelType.RtHmiLogWindow || type == ChartModelType.HeatSheetEasyWindow;
-            lblTimeSpan.Text = type == ChartModelType.HeatSheetEasyWindow ? Properties.Resources.Heat : type == ChartModelType.RtHmiLogWindow ? Properties.Resources.TimeSpan : string.Empty;
+            pnlTimeSpan.Visible = type == ChartModelType.RtHmiLogWindow || type == ChartModelType.TwoSecondHeatSheets;
+            lblTimeSpan.Text = type == ChartModelType.TwoSecondHeatSheets ? Properties.Resources.Heat : type == ChartModelType.RtHmiLogWindow ? Properties.Resources.TimeSpan : string.Empty;
             Text = type != ChartModelType.RtHmiLogWindow ? Properties.Resources.LogViewer : Text;
 
 
@@ -252,7 +252,7 @@ namespace SelviVex.Hmi.Dialogs
             _defaultRendering = defaultRendering;
 
             string longDatePattern = CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
-            if (type == ChartModelType.HeatSheetEasyWindow)
+            if (type == ChartModelType.TwoSecondHeatSheets)
             {
                 try
                 {
@@ -268,7 +268,7 @@ namespace SelviVex.Hmi.Dialogs
                     graphEvent.XAxisType = AxisType.Date;
                     graphEvent.XTickValuesFormat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
                     
-                    // This branch runs only for HeatSheetEasyWindow, so the WaveRecord and
+                    // This branch runs only for TwoSecondHeatSheets, so the WaveRecord and
                     // TimeLogWindow checks here and in the external-data branch cannot match. Only
                     // the last branch can change the format.
                     if (_chartModelType == ChartModelType.WaveRecord)
@@ -422,7 +422,7 @@ namespace SelviVex.Hmi.Dialogs
 
             _packVarNameToIndex = new Dictionary<string, int>();
             _packVarNameToType = new Dictionary<string, string>();
-            if (_chartModelType == ChartModelType.HeatSheetEasyWindow)
+            if (_chartModelType == ChartModelType.TwoSecondHeatSheets)
             {
                 // The heat-sheet window takes its name-to-index map from the shared model
                 // instance, not a copy, so any change made through this window is seen there.
