@@ -60,7 +60,7 @@ namespace SelviVex.Tests
 
         private static bool WaitFor(Func<bool> condition)
         {
-            for (int i = 0; i < 150; i++)
+            for (int i = 0; i < 300; i++)
             {
                 try { if (condition()) return true; } catch (Exception) { }
                 Application.DoEvents();

@@ -155,9 +155,10 @@ namespace SelviVex.Hmi.Screens
             UpdateSelectRogowskiFbk();
         }
 
+        /// <summary>A model (re)loaded or saved: the toolbar shows its status again.</summary>
         private void dhModelVersion_ValueChanged(object sender, EventArgs e)
         {
-            toolBarIOConfig.Title = string.Format(CultureInfo.InvariantCulture, "IOConfiguration v{0}", dhModelVersion.Value);
+            toolBarIOConfig.BasePath = toolBarIOConfig.BasePath;
         }
 
         private void dhStatus_ValueChanged(object sender, EventArgs e)
