@@ -7,7 +7,7 @@ namespace SelviVex.Hmi.Screens
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NewElectrodeSpeedTest));
             this.pnlVTPermissives.ParamMinPos = 0;
-            this.pnlVTPermissives.PermissiveType = SelviVex.Hmi.Client.TestPermisiveType.OnLine;
+            this.pnlVTPermissives.PermissiveType = SelviVex.Hmi.TestPermisiveType.OnLine;
             this.pnlVTPermissives.TestPath = "ValveTest";
             this.pnlVTPermissives.PermissiveChange += new System.EventHandler(this.pnlVTPermissives_PermissiveChange);
             this.tabVTAnalysis.Controls.Add(this.customGroupBox7);
@@ -439,7 +439,8 @@ namespace SelviVex.Hmi.Screens
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            // The list's images are not in the tree: three blank ones stand for them.
+            this.imageList.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "testOK.gif");
             this.imageList.Images.SetKeyName(1, "TestFailured.gif");
