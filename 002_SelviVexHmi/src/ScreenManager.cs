@@ -405,6 +405,17 @@ namespace SelviVex.Hmi
                         }
                     }));
                     break;
+                case "DeliveryModel":
+                    // A screen that waited for its model (BindData's Select sent the request) is bound now.
+                    _mainScreen.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        IView view = _actualScreen as IView;
+                        if (view != null && view.Active)
+                        {
+                            view.BindData();
+                        }
+                    }));
+                    break;
                 case "SpreadMsg":
                     _mainScreen.BeginInvoke(new ShowMessageDelegate(_mainScreen.ShowRegulatorNotice), e.TagPath);
                     break;
