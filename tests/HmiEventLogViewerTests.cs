@@ -34,6 +34,19 @@ namespace SelviVex.Tests
             return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
         }
 
+        /// <summary>Closes the viewer's modal message popups (e.g. no event data), so a broken load fails instead of waiting.</summary>
+        private static Timer ClosePopups()
+        {
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is SelviVex.Widgets.MessagePopup).ToArray())
+                    f.Close();
+            };
+            t.Start();
+            return t;
+        }
+
         private static void Wait(Func<bool> done)
         {
             DateTime until = DateTime.Now.AddSeconds(20);
@@ -75,6 +88,7 @@ namespace SelviVex.Tests
                 Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
 
                 var info = new EventInfo(901, RegulatorPhase.Phase2, HeatEventType.CaveIn, start.AddSeconds(10), start.AddSeconds(20), "cave-in", (int)HeatEventType.CaveIn, "CaveIn");
+                using (ClosePopups())
                 using (var viewer = new EventLogViewer(info, new List<EventInfo> { info }))
                 {
                     viewer.Show();
@@ -91,6 +105,127 @@ namespace SelviVex.Tests
                     Assert.Equal(CustomZedGraph.DateTimeToCustomFormat(TimeClient.Instance.ToLocalTime(info.StartTime)), ruler.Value, 6);
                 }
             }
+        }
+
+        /// <summary>
+        /// A wave event (IsWaveType) fetches its package from the wave logs and plots its default variable
+        /// (WaveformCurrent) over milliseconds from the start of the wave.
+        /// </summary>
+        [Fact]
+        public void EventLogViewer_PlotsTheWaveLogOfAWaveEvent()
+        {
+            Composite vars = (Composite)ModelManager.Instance.GetValue("VarsConfig");
+            vars.Properties["XmlDefault"] = "<VarsConfig><var id='WaveformCurrent' minLimit='-100' maxLimit='100' span='10' format='0.0'>" +
+                "<path>Waveform.Current1</path><path>Waveform.Current2</path><path>Waveform.Current3</path></var></VarsConfig>";
+            VarsManager.Instance.ResetToSystemDefault();
+            string definition = "<objects><object name='Wave' logged='y' startAddress='100'>" +
+                "<field type='s' datatype='short' div='10'>Waveform.Current1</field>" +
+                "<field type='s' datatype='short' div='10'>Waveform.Current2</field>" +
+                "<field type='s' datatype='short' div='10'>Waveform.Current3</field></object></objects>";
+            short[] words = Enumerable.Range(0, 200).SelectMany(k => new[] { (short)(k - 100), (short)0, (short)0 }).ToArray();
+            Composite pack = DataTests.LogPackage(DataTests.Start.AddDays(51), 1, definition, words.SelectMany(BitConverter.GetBytes).ToArray());
+            pack.Properties["Increment"] = 1.0;
+
+            string dir = DataTests.TempDir();
+            DateTime start = DataTests.Start.AddDays(51);
+            int port = FreePort();
+            using (global::WebServices.Store store = new global::WebServices.Store(dir))
+            using (global::WebServices.Program.Start(port, store))
+            {
+                store.WaveLogs.SavePackage(pack);
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
+                Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
+
+                var info = new EventInfo(902, RegulatorPhase.Phase1, HeatEventType.WaveLog, start, start.AddMilliseconds(100), "wave", (int)HeatEventType.WaveLog, "WaveLog") { IsWaveType = true };
+                using (ClosePopups())
+                using (var viewer = new EventLogViewer(info, new List<EventInfo> { info }))
+                {
+                    viewer.Show();
+                    GraphPane pane = Field<CustomZedGraph>(viewer, "graphEvent").GraphPane;
+                    Wait(() => pane.CurveList.Any(c => c.Points.Count > 0));
+
+                    CurveItem phase1 = pane.CurveList.Single(c => c.Points.Count > 0);
+                    Assert.Equal("Waveform.Current1", phase1.Label.Text);
+                    Assert.Equal(200, phase1.Points.Count);
+                    Assert.Equal(new[] { 0.0, -10.0, 1.0, -9.9 }, new[] { phase1.Points[0].X, phase1.Points[0].Y, phase1.Points[1].X, phase1.Points[1].Y });
+                }
+            }
+        }
+
+        /// <summary>
+        /// The two-second heat-log window (TwoSecondHeatSheets, as the heat-sheet screens open it on
+        /// TwoSecondHeatSheetModel) plots the phases of a variable from the heat's decoded packages.
+        /// </summary>
+        [Fact]
+        public void EventLogViewer_PlotsTheTwoSecondLogOfAHeat()
+        {
+            Composite vars = (Composite)ModelManager.Instance.GetValue("VarsConfig");
+            vars.Properties["XmlDefault"] = "<VarsConfig><var id='I' minLimit='0' maxLimit='100' span='10' format='0.0'>" +
+                "<path>IOFrame.Current1</path><path>IOFrame.Current2</path><path>IOFrame.Current3</path></var></VarsConfig>";
+            VarsManager.Instance.ResetToSystemDefault();
+            DateTime start = new DateTime(2026, 2, 3, 10, 0, 0, DateTimeKind.Utc);
+            Composite pack = new Composite("Pack");
+            pack.Properties.Add("Version", 2);
+            pack.Properties.Add("Definition", "<objects><object name='Log' logged='y' startAddress='100'>" +
+                "<field type='s' datatype='short' div='10'>IOFrame.Current1</field><field type='s' datatype='short' div='10'>IOFrame.Current2</field>" +
+                "<field type='s' datatype='short' div='10'>IOFrame.Current3</field><field type='s' datatype='ushort'>RegStatus.RegulationMode</field>" +
+                "<field type='s' datatype='ushort'>RegStatus.ExtMultiplier</field><field type='s' datatype='ushort'>RegStatus.IntMultiplier</field></object></objects>");
+            pack.Properties.Add("StartTime", start);
+            pack.Properties.Add("Increment", 2000.0);
+            ushort[] words = { 10, 11, 12, 0, 100, 10, 20, 21, 22, 0, 100, 10, 30, 31, 32, 0, 100, 10 };
+            pack.Add("RawData", new Binary { Memory = words.SelectMany(BitConverter.GetBytes).ToArray() });
+            TwoSecondHeatSheetModel model = TwoSecondHeatSheetModel.Instance;
+            model.ClearSeries();
+            model.LoadHeatLog(new List<Composite> { MessageHandler.Unserialize(MessageHandler.Serialize(pack)) });
+            model.HeatStartTime = start;
+            model.HeatEndTime = start.AddSeconds(10);
+            model.ProcessHeatLogs();
+
+            using (ClosePopups())
+            using (var viewer = new EventLogViewer(model, ChartModelType.TwoSecondHeatSheets, new[] { "I", "None", "None", "None" }))
+            {
+                viewer.Show();
+                GraphPane pane = Field<CustomZedGraph>(viewer, "graphEvent").GraphPane;
+                Wait(() => pane.CurveList.Count(c => c.Points.Count > 0) == 3);
+                Assert.Equal(new[] { "IOFrame.Current1", "IOFrame.Current2", "IOFrame.Current3" }, pane.CurveList.Where(c => c.Points.Count > 0).Select(c => c.Label.Text).OrderBy(n => n).ToArray());
+                Assert.Equal(new[] { 1.1, 2.1, 3.1 }, Enumerable.Range(0, 3).Select(i => pane.CurveList["IOFrame.Current2"].Points[i].Y).ToArray());
+            }
+        }
+
+        /// <summary>A recorded trend file (.rpd) in the layout RPDModel reads: header, track names, samples, timestamps.</summary>
+        private static string RpdFile(uint magic)
+        {
+            string path = System.IO.Path.Combine(DataTests.TempDir(), "trend.rpd");
+            using (var w = new System.IO.BinaryWriter(System.IO.File.Create(path)))
+            {
+                w.Write(magic); w.Write(1u); w.Write(100u); w.Write(200u); w.Write(1000u); w.Write("PX3");
+                w.Write((ushort)2); w.Write("I"); w.Write("V");
+                w.Write(3u);
+                for (int k = 0; k < 3; k++) { w.Write((ushort)2); w.Write(10f + k); w.Write(400f - k); }
+                w.Write((ushort)3);
+                for (int k = 0; k < 3; k++) { w.Write(1000u + (uint)k); w.Write((ushort)500); w.Write((ushort)2026); w.Write((ushort)1); w.Write((ushort)1); }
+                w.Write(7);
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// RPDModel (the model DataFileImport charts in the viewer) reads each track of a recorded trend file into a
+        /// series and takes the start and end from its first and last timestamps; a file without the trend magic
+        /// number does not load.
+        /// </summary>
+        [Fact]
+        public void RpdModel_ReadsTracksAndTimestamps_AndRefusesOtherFiles()
+        {
+            IExternalDataModel model = BaseExternalDataModel.LoadFile(new[] { RpdFile(ExternalDataFileInfo.MagicNumber) });
+            Assert.True(model.Load());
+            Assert.Equal(new[] { 10.0, 11.0, 12.0 }, model.GetSerie("I").Items);
+            Assert.Equal(new[] { 400.0, 399.0, 398.0 }, model.GetSerie("V").Items);
+            Assert.Equal(ExternalDataFileInfo.IsoTime.AddSeconds(1000.5).ToLocalTime(), model.Info.InitTime, TimeSpan.FromMilliseconds(1));
+            Assert.Equal(ExternalDataFileInfo.IsoTime.AddSeconds(1002.5).ToLocalTime(), model.Info.EndTime, TimeSpan.FromMilliseconds(1));
+
+            Assert.False(BaseExternalDataModel.LoadFile(new[] { RpdFile(0x12345678) }).Load());
         }
     }
 }

@@ -359,6 +359,10 @@ namespace SelviVex.Hmi
             if (view != null)
             {
                 view.Active = active;
+                if (active)
+                {
+                    view.BindData();
+                }
             }
             screen.Visible = active;
         }
@@ -398,6 +402,17 @@ namespace SelviVex.Hmi
                         if (handler != null)
                         {
                             handler(this, EventArgs.Empty);
+                        }
+                    }));
+                    break;
+                case "DeliveryModel":
+                    // A screen that waited for its model (BindData's Select sent the request) is bound now.
+                    _mainScreen.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        IView view = _actualScreen as IView;
+                        if (view != null && view.Active)
+                        {
+                            view.BindData();
                         }
                     }));
                     break;
