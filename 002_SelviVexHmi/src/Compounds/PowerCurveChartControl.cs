@@ -355,9 +355,9 @@ namespace SelviVex.Hmi.Compounds {
                                     }
 
                                     foreach (XopOption option in Enum.GetValues(typeof(XopOption))) {
-                                        // AllStages and Undefined have no per-stage series and no
+                                        // None, AllStages and Undefined have no per-stage series and no
                                         // colour entry.
-                                        if (option == XopOption.AllStages || option == XopOption.Undefined) {
+                                        if (option == XopOption.None || option == XopOption.AllStages || option == XopOption.Undefined) {
                                             continue;
                                         }
 
