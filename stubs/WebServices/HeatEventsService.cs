@@ -106,7 +106,7 @@ namespace WebServices
         }
 
         /// <summary>
-        /// &lt;HeatEventsType&gt;&lt;EventType EventId BitNumber QNXName WinName .../&gt;: one per HeatEventType member, under the
+        /// &lt;HeatEventsType&gt;&lt;EventType EventId BitNumber QNXName WinName .../&gt;: one per HeatEventType member (but Unknown), under the
         /// display name given for the product type if any. Nothing here keeps phases, classifications or time
         /// margins: they go as 0 and empty.
         /// </summary>
@@ -117,6 +117,7 @@ namespace WebServices
             StringBuilder sb = new StringBuilder("<HeatEventsType>");
             foreach (HeatEventType type in Enum.GetValues(typeof(HeatEventType)))
             {
+                if (type == HeatEventType.Unknown) continue;   // the HMI's placeholder, no event type
                 int id = (int)type;
                 string name;
                 if (!names.TryGetValue(id, out name)) name = type.ToString();
