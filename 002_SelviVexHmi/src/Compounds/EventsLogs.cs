@@ -11,6 +11,7 @@ using SelviVex.Model;
 using SelviVex.Widgets;
 using SelviVex.Diagnostics;
 using SYNOLIO.CommonUtilities;
+using Misc = SYNOLIO.CommonUtilities.Misc;
 
 namespace SelviVex.Hmi.Compounds {
 

@@ -43,6 +43,12 @@ namespace SelviVex.Hmi.Compounds
             Start(request);
         }
 
+        /// <summary>Loads the newest heat sheet (the one before now).</summary>
+        public void RequestLatestHeatSheet(bool useUDF)
+        {
+            RequestHeatSheet(DateTime.UtcNow, false, useUDF);
+        }
+
         private void Start(LoaderRequest request)
         {
             if (RequestPreview != null)
