@@ -218,6 +218,9 @@ namespace SelviVex.Widgets
 				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
 			this.button.Font = new System.Drawing.Font("Tahoma", 10F);
+			// The button holds its own fore colour (the default this control declares): ForeColor is read
+			// through it, and an unset one would be read back from this control without end.
+			this.button.ForeColor = System.Drawing.Color.Black;
 			this.button.Location = new System.Drawing.Point(0, 0);
 			this.button.Margin = new System.Windows.Forms.Padding(0);
 			this.button.Name = "button";

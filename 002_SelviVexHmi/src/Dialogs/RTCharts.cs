@@ -24,6 +24,9 @@ namespace SelviVex.Hmi.Dialogs {
 
         public RTCharts ()
         {
+            // The samples' time series, which the chart binds as its X axis when it loads.
+            if (!SerieCollection.RTInstance.Contains (TimestampsSerieName))
+                SerieCollection.RTInstance.Add (TimestampsSerieName, 3600);
             InitializeComponent ();
             XPathDocument doc= new XPathDocument (ModbusListener.OutputsMapFile);
             _packDef = new PackageDefinition (doc.CreateNavigator ().InnerXml, 
@@ -59,9 +62,10 @@ namespace SelviVex.Hmi.Dialogs {
                     _listener.Client.ReceiveTimeout = 5000;
                     while (_running) {
 
-                        // Waits while only the timestamp series exists or the GUI is busy, so no
-                        // values are added without variable series to receive them.
-                        if (SerieCollection.RTInstance.Contains (TimestampsSerieName) && SerieCollection.RTInstance.GetAllSeriesItems ().Count == 1 || dataHandling1.BusyGUI) {
+                        // Waits while the timestamp series (added when the chart loads) is missing,
+                        // is the only series, or the GUI is busy, so no values are added without
+                        // series to receive them.
+                        if (!SerieCollection.RTInstance.Contains (TimestampsSerieName) || SerieCollection.RTInstance.GetAllSeriesItems ().Count == 1 || dataHandling1.BusyGUI) {
                             Thread.Sleep (1000);
                             continue;
                         }

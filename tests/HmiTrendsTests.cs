@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using IPAddress = System.Net.IPAddress;
+using IPEndPoint = System.Net.IPEndPoint;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using SelviVex.Hmi;
+using SelviVex.Hmi.Client;
+using SelviVex.Hmi.Compounds;
+using SelviVex.Hmi.Dialogs;
+using SelviVex.Widgets;
+using SelviVex.Widgets.Data;
+using Xunit;
+
+namespace SelviVex.Tests
+{
+    /// <summary>
+    /// The trends compounds (RTDataHandling, DataHandling) and the screens that open them (SystemMaintenance,
+    /// HeatSheetsExplorer), shown by ScreenManager in the main screen as the RegulatorMenu buttons do.
+    /// </summary>
+    [Collection("WinForms")]
+    public class HmiTrendsTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        private static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null,
+                args.Select(a => a.GetType()).ToArray(), null).Invoke(owner, args);
+        }
+
+        private static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        private static bool PumpUntil(Func<bool> done, int ms = 15000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (sw.ElapsedMilliseconds > ms) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        private static readonly List<string> Popups = new List<string>();
+
+        /// <summary>Closes the modal popups the screens open (a message, a text), keeping what they showed.</summary>
+        private static void CloseModalsWhenIdle()
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    Popups.Add("[" + f.GetType().Name + ":" + string.Join("|", Controls(f).Where(c => c is Label || c is TextBoxBase).Select(c => c.Text)) + "]");
+                    f.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        private static IEnumerable<Control> Controls(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Controls(k)));
+        }
+
+        /// <summary>ScreenManager's main screen reads the program's entry assembly: the screens are shown in a domain that has run a program.</summary>
+        private static string InProgramDomain(CrossAppDomainDelegate check)
+        {
+            AppDomain domain = AppDomain.CreateDomain("HmiTrends", null,
+                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+            try
+            {
+                domain.ExecuteAssembly(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelviVex.Tools.RphColRen.exe"), new string[0]);
+                domain.DoCallBack(check);
+                return (string)domain.GetData("result");
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        /// <summary>The regulator's real-time stream: a UDP packet every 50 ms, time (units of 10 ticks) then words from byte 24.</summary>
+        private static void StreamRealTimeSamples(short firstWord)
+        {
+            using (UdpClient regulator = new UdpClient())
+            {
+                DateTime t = DateTime.Now;
+                while (true)
+                {
+                    t = t.AddMilliseconds(50);
+                    byte[] packet = new byte[64];
+                    BitConverter.GetBytes(t.Ticks / 10).CopyTo(packet, 0);
+                    BitConverter.GetBytes(firstWord).CopyTo(packet, 24);
+                    regulator.Send(packet, packet.Length, "127.0.0.1", 11000);
+                    System.Threading.Thread.Sleep(50);
+                }
+            }
+        }
+
+        private static void PlotRtChartFromSystemMaintenance()
+        {
+            new System.Threading.Thread(() => StreamRealTimeSamples(123)) { IsBackground = true }.Start();
+            ScreenManager manager = ScreenManager.Instance;
+            manager.ShowScreen("SystemMaintenance");
+            Control screen = manager.MainScreen.Body.Controls.Find("SystemMaintenance", false).Single();
+            Click(Field<CustomButton>(screen, "btnRTChart"));
+            RTCharts charts = Application.OpenForms.OfType<RTCharts>().Single();
+            PumpUntil(() => false, 300);
+            RTDataHandling rt = Field<RTDataHandling>(charts, "dataHandling1");
+            // Pencil 1 on the electrode positions (word 1 of the logged RegStatus object, in tenths).
+            Call(rt, "SelectVariable", "Electrode;RegStatus.ElectrodePhase1;RegStatus.ElectrodePhase2;RegStatus.ElectrodePhase3", 1);
+
+            Serie serie = SerieCollection.RTInstance["RegStatus.ElectrodePhase1"];
+            PumpUntil(() => serie.Count >= 3);
+            CustomZedGraph graph = Field<CustomZedGraph>(rt, "graphCustomTrendings");
+            PumpUntil(() => false, 500);
+            string result = serie[serie.Count - 1] + ":" + string.Join(",", graph.GraphPane.CurveList
+                .Where(c => c.Points.Count > 0 && c.Label.Text.EndsWith("Phase1")).Select(c => c.Label.Text + "=" + c.Points[c.Points.Count - 1].Y));
+            charts.Close();
+            AppDomain.CurrentDomain.SetData("result", result);
+        }
+
+        [Fact]
+        public void SystemMaintenance_RTChart_PlotsTheRegulatorsRealTimeSamples()
+        {
+            string result = InProgramDomain(PlotRtChartFromSystemMaintenance);
+            Assert.Equal("12.3:RegStatus.ElectrodePhase1=12.3", result);
+        }
+    
+        private static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        private static void ChartSourceImpedanceFromHeatSheetsExplorer()
+        {
+            // Two heats of this month (the explorer opens on the month) with their source impedance results.
+            DateTime start = DateTime.UtcNow.AddHours(-3);
+            int port = FreePort();
+            using (global::WebServices.Store store = new global::WebServices.Store(DataTests.TempDir()))
+            using (global::WebServices.Program.Start(port, store))
+            {
+                for (int i = 0; i < 3; i++)
+                {
+                    DateTime heatStart = start.AddMinutes(55 * i);
+                    store.HeatSheets.SaveHeatSheet(DataTests.HeatSheet(601 + i, heatStart, 50));
+                    var values = new Dictionary<string, double>
+                    {
+                        { "ControlledPriV", 1.0 + i }, { "ZSys", 1.5 - 0.5 * i }, { "ISaturation", 10 + i }, { "R2", 0.9 },
+                        { "NumberOfSamples", 20 }, { "MVAscPCC", 900 }, { "MVAscPlant", 800 },
+                        { "SubstationTap", 1 }, { "FurnaceTap", 1 }, { "ReactorTap", 1 }
+                    };
+                    store.PrimarySC.SavePrimarySC(SelviVex.Data.Entities.PrimarySCMethod.SourceImpedance, 601 + i, heatStart, heatStart.AddMinutes(50), values);
+                }
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                WebClient.Instance.WebServerNotified += (s, e) => { };
+                WebClient.Instance.Connect();
+
+                ScreenManager manager = ScreenManager.Instance;
+                CloseModalsWhenIdle();
+                manager.MainScreen.Show();
+                manager.ShowScreen("HeatSheetsExplorer");
+                Control screen = manager.MainScreen.Body.Controls.Find("HeatSheetsExplorer", false).Single();
+                HeatSheetsChartSelector selector = Field<HeatSheetsChartSelector>(screen, "heatSheetsChartSelector");
+                DataGridView grid = Field<DataGridView>(selector, "dataGridView1");
+                PumpUntil(() => grid.Rows.Count == 3 && !Field<bool>(selector, "_retrievingHeatSheets"));
+                string result = string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colHeatNumber"].Value));
+
+                Click(Field<CustomButton>(Field<AsyncActionButton>(selector, "btnSourceImpedance"), "button"));
+                PumpUntil(() => Application.OpenForms.OfType<HeatSheetsSourceImpedance>().Any());
+                HeatSheetsSourceImpedance dialog = Application.OpenForms.OfType<HeatSheetsSourceImpedance>().Single();
+                ZSourceEqShortCircuitPCCChart chart = Field<ZSourceEqShortCircuitPCCChart>(dialog, "zSourceEqShortCircuitPCCChart");
+                PumpUntil(() => chart.Fitting != null);
+                result += ":" + string.Join(",", dialog.SourceImpedanceList.Select(h => h.HeatId)) + ":" + (chart.Fitting == null ? "no fit" : Math.Round(chart.Fitting.b, 6).ToString()) + string.Concat(Popups);
+                dialog.Close();
+                AppDomain.CurrentDomain.SetData("result", result);
+            }
+        }
+
+        [Fact]
+        public void HeatSheetsExplorer_ListsTheMonthsHeatsAndChartsTheirSourceImpedance()
+        {
+            string result = InProgramDomain(ChartSourceImpedanceFromHeatSheetsExplorer);
+            Assert.Equal("603,602,601:601,602,603:-0.5", result);
+        }
+    }
+}
