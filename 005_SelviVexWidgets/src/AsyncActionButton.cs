@@ -222,9 +222,6 @@ namespace SelviVex.Widgets
 			this.button.BackColor = System.Drawing.Color.Gray;
 			this.button.ForeColor = System.Drawing.Color.Black;
 			this.button.Font = new System.Drawing.Font("Tahoma", 10F);
-			// The button holds its own fore colour (the default this control declares): ForeColor is read
-			// through it, and an unset one would be read back from this control without end.
-			this.button.ForeColor = System.Drawing.Color.Black;
 			this.button.Location = new System.Drawing.Point(0, 0);
 			this.button.Margin = new System.Windows.Forms.Padding(0);
 			this.button.Name = "button";
