@@ -59,8 +59,8 @@ namespace SelviVex.Tests
 
         private static readonly List<string> Popups = new List<string>();
 
-        /// <summary>Closes the modal popups the screens open (a message, a text), keeping what they showed.</summary>
-        private static void CloseModalsWhenIdle()
+        /// <summary>Closes the modal popups the screens open (a message, a text) as a user would, keeping what they showed.</summary>
+        private static void CloseModals()
         {
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
@@ -117,6 +117,7 @@ namespace SelviVex.Tests
         private static void PlotRtChartFromSystemMaintenance()
         {
             new System.Threading.Thread(() => StreamRealTimeSamples(123)) { IsBackground = true }.Start();
+            CloseModals();
             ScreenManager manager = ScreenManager.Instance;
             manager.ShowScreen("SystemMaintenance");
             Control screen = manager.MainScreen.Body.Controls.Find("SystemMaintenance", false).Single();
@@ -134,7 +135,7 @@ namespace SelviVex.Tests
             string result = serie[serie.Count - 1] + ":" + string.Join(",", graph.GraphPane.CurveList
                 .Where(c => c.Points.Count > 0 && c.Label.Text.EndsWith("Phase1")).Select(c => c.Label.Text + "=" + c.Points[c.Points.Count - 1].Y));
             charts.Close();
-            AppDomain.CurrentDomain.SetData("result", result);
+            AppDomain.CurrentDomain.SetData("result", result + string.Concat(Popups));
         }
 
         [Fact]
@@ -178,7 +179,7 @@ namespace SelviVex.Tests
                 WebClient.Instance.Connect();
 
                 ScreenManager manager = ScreenManager.Instance;
-                CloseModalsWhenIdle();
+                CloseModals();
                 manager.MainScreen.Show();
                 manager.ShowScreen("HeatSheetsExplorer");
                 Control screen = manager.MainScreen.Body.Controls.Find("HeatSheetsExplorer", false).Single();
@@ -203,6 +204,65 @@ namespace SelviVex.Tests
         {
             string result = InProgramDomain(ChartSourceImpedanceFromHeatSheetsExplorer);
             Assert.Equal("603,602,601:601,602,603:-0.5", result);
+        }
+    
+        private static void ShowModbusMapFromSystemMaintenance()
+        {
+            HmiClient.SwitchMode(new DisconnectedHmiClient());
+            ScreenManager manager = ScreenManager.Instance;
+            CloseModals();
+            manager.MainScreen.Show();
+            manager.ShowScreen("SystemMaintenance");
+            Control screen = manager.MainScreen.Body.Controls.Find("SystemMaintenance", false).Single();
+            Click(Field<CustomButton>(screen, "btnViewModbusMap"));
+            AppDomain.CurrentDomain.SetData("result", string.Concat(Popups));
+        }
+
+        [Fact]
+        public void SystemMaintenance_ModbusMap_ShowsTheObjectsMapTheHmiReads()
+        {
+            string result = InProgramDomain(ShowModbusMapFromSystemMaintenance);
+            Assert.StartsWith("[TextBoxPopup:", result);
+            Assert.Contains("<field type=\"s\" datatype=\"double\" div=\"10\" display=\"y\" log=\"y\">RegStatus.ElectrodePhase1</field>", result);
+        }
+    
+        private static void PlotTrendsPopupFromRtChart()
+        {
+            int modbusPort = FreePort();
+            using (Regulator.RegulatorHost.Start(IPAddress.Loopback, FreePort(), FreePort(), modbusPort))
+            {
+                // The regulator's registers polled into the trend series (one per logged variable, with their times).
+                HiSpeedModbusListener.Instance.Initialize(new System.Xml.XPath.XPathDocument(ModbusListener.OutputsMapFile).CreateNavigator().InnerXml, "127.0.0.1", modbusPort);
+                HiSpeedModbusListener.Instance.Start();
+                new System.Threading.Thread(() => StreamRealTimeSamples(123)) { IsBackground = true }.Start();
+                CloseModals();
+                ScreenManager manager = ScreenManager.Instance;
+                manager.ShowScreen("SystemMaintenance");
+                Control screen = manager.MainScreen.Body.Controls.Find("SystemMaintenance", false).Single();
+                Click(Field<CustomButton>(screen, "btnRTChart"));
+                RTCharts charts = Application.OpenForms.OfType<RTCharts>().Single();
+                PumpUntil(() => false, 300);
+                RTDataHandling rt = Field<RTDataHandling>(charts, "dataHandling1");
+                Call(rt, "SelectVariable", "Electrode;RegStatus.ElectrodePhase1;RegStatus.ElectrodePhase2;RegStatus.ElectrodePhase3", 1);
+                Click(Field<CustomButton>(rt, "btnOpenInPopup"));
+                NewTrendsViewer viewer = Application.OpenForms.OfType<NewTrendsViewer>().Single();
+                CustomZedGraph graph = Field<CustomZedGraph>(Field<DataHandling>(viewer, "dataHandling1"), "graphCustomTrendings");
+                Serie serie = SerieCollection.Instance["RegStatus.ElectrodePhase1"];
+                Func<ZedGraph.CurveItem> curve = () => graph.GraphPane.CurveList.FirstOrDefault(c => c.Label.Text == "RegStatus.ElectrodePhase1");
+                PumpUntil(() => curve() != null && curve().Points.Count >= 3);
+                HiSpeedModbusListener.Instance.Stop();
+                PumpUntil(() => false, 500);
+                string result = curve() == null ? "no curve" : curve().Points.Count == serie.Count && curve().Points[serie.Count - 1].Y == serie[serie.Count - 1] ? "live" : curve().Points.Count + "/" + serie.Count;
+                viewer.Close();
+                charts.Close();
+                AppDomain.CurrentDomain.SetData("result", result + string.Concat(Popups));
+            }
+        }
+
+        [Fact]
+        public void RTChart_OpenInPopup_TrendsViewerPlotsTheRegulatorsPolledValues()
+        {
+            Assert.Equal("live", InProgramDomain(PlotTrendsPopupFromRtChart));
         }
     }
 }
