@@ -264,5 +264,35 @@ namespace SelviVex.Tests
         {
             Assert.Equal("live", InProgramDomain(PlotTrendsPopupFromRtChart));
         }
+    
+        private static void PlotTrendsViewer()
+        {
+            int modbusPort = FreePort();
+            using (Regulator.RegulatorHost.Start(IPAddress.Loopback, FreePort(), FreePort(), modbusPort))
+            {
+                HiSpeedModbusListener.Instance.Initialize(new System.Xml.XPath.XPathDocument(ModbusListener.OutputsMapFile).CreateNavigator().InnerXml, "127.0.0.1", modbusPort);
+                HiSpeedModbusListener.Instance.Start();
+                CloseModals();
+                var pencil = new PencilConfig("Electrode;RegStatus.ElectrodePhase1;RegStatus.ElectrodePhase2;RegStatus.ElectrodePhase3");
+                pencil.AdditionalData.Phase1 = true;
+                var viewer = new TrendsViewer(pencil, null, null, null);
+                viewer.Show();
+                CustomZedGraph graph = Field<CustomZedGraph>(viewer, "graphTrends");
+                Serie serie = SerieCollection.Instance["RegStatus.ElectrodePhase1"];
+                Func<ZedGraph.CurveItem> curve = () => graph.GraphPane.CurveList.FirstOrDefault(c => c.Label.Text == "RegStatus.ElectrodePhase1");
+                PumpUntil(() => curve() != null && curve().Points.Count >= 3);
+                HiSpeedModbusListener.Instance.Stop();
+                PumpUntil(() => false, 500);
+                string result = curve() == null ? "no curve" : curve().Points.Count == serie.Count && curve().Points[serie.Count - 1].Y == serie[serie.Count - 1] ? "live" : curve().Points.Count + "/" + serie.Count;
+                viewer.Close();
+                AppDomain.CurrentDomain.SetData("result", result + string.Concat(Popups));
+            }
+        }
+
+        [Fact]
+        public void TrendsViewer_PlotsTheRegulatorsPolledValues()
+        {
+            Assert.Equal("live", InProgramDomain(PlotTrendsViewer));
+        }
     }
 }
