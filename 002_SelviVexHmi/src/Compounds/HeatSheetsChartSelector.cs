@@ -226,7 +226,7 @@ namespace SelviVex.Hmi.Compounds
                     }
                     else
                     {
-                        var logViewer = new EventLogViewer(TwoSecondHeatSheetModel.Instance, ChartModelType.HeatLog, new[] { "I", "V", "Z", "RegulatorOut" });
+                        var logViewer = new EventLogViewer(TwoSecondHeatSheetModel.Instance, ChartModelType.TwoSecondHeatSheets, new[] { "I", "V", "Z", "RegulatorOut" });
                         logViewer.Show();
                     }
                 }
