@@ -464,8 +464,8 @@ namespace SelviVex.Hmi.Dialogs
             }
 
 
-            double shadowMode = Convert.ToDouble(_heatSheetModel.GetValue("General.ShadowModePwrOnPercent", 0), CultureInfo.InvariantCulture);
-            var powerMode = (ControlMode) Convert.ToInt32(_heatSheetModel.GetValue("General.ControlMode", 0), CultureInfo.InvariantCulture);
+            double shadowMode = Convert.ToDouble(KernelMessageUtils.GetValue(_heatSheetModel, "General.ShadowModePwrOnPercent", 0), CultureInfo.InvariantCulture);
+            var powerMode = (ControlMode) Convert.ToInt32(KernelMessageUtils.GetValue(_heatSheetModel, "General.ControlMode", 0), CultureInfo.InvariantCulture);
 
             // Below 1 percent shadow mode the control mode name is shown; otherwise "Other" with
             // the whole-number percent, e.g. 37.8 shows 37%.
@@ -476,13 +476,13 @@ namespace SelviVex.Hmi.Dialogs
                     case ControlMode.PowerProgram:
                         SetDplyText(dplyControlMode, Resources.PowerProgram);
                         break;
-                    case ControlMode.SmartARC:
+                    case ControlMode.SmartArc:
                         SetDplyText(dplyControlMode, "SmartARC");
                         break;
                     case ControlMode.Manual:
                         SetDplyText(dplyControlMode, Resources.Manual);
                         break;
-                    case ControlMode.Unknown:
+                    case ControlMode.None:
                         SetDplyText(dplyControlMode, Resources.None);
                         break;
                     default:

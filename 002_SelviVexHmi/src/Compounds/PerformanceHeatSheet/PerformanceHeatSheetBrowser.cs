@@ -174,7 +174,7 @@ namespace SelviVex.Hmi.Compounds.PerformanceHeatSheet
                 // differs afterwards, that heat is requested so the browser follows the dialog.
                 Int64 orgHeatNumber = SelectedHeatSheet.HeatNumber;
 
-                HeatSheetsSourceImpedance.Show(TwoSecondHeatSheetModel.Instance, ref orgHeatNumber);
+                HeatSheetSourceImpedance.Show(TwoSecondHeatSheetModel.Instance, ref orgHeatNumber);
 
                 if (orgHeatNumber != SelectedHeatSheet.HeatNumber)
                 {
