@@ -488,6 +488,7 @@ namespace SelviVex.Hmi.Screens
             this.gpbHeatSheet.SuspendLayout();
             this.pnlRoot.SuspendLayout();
             this.SuspendLayout();
+            this.InitializeComponentPhysical();
             this.InitializeComponentPart2();
             this.InitializeComponentPart3();
             this.InitializeComponentPart4();
