@@ -548,12 +548,12 @@ namespace SelviVex.Hmi.Screens
 
         private void CallUpdateHeatTrends()
         {
-            // The chart button in the Powder style is the active one. If none of the first four
+            // The chart button in the Selected style is the active one. If none of the first four
             // is, the fifth is used.
-            CustomButton btnChart = (btnChartType1.VisualStyle == ButtonStyle.Powder) ? btnChartType1 :
-                                            (btnChartType2.VisualStyle == ButtonStyle.Powder) ? btnChartType2:
-                                            (btnChartType3.VisualStyle == ButtonStyle.Powder) ? btnChartType3:
-                                            (btnChartType4.VisualStyle == ButtonStyle.Powder) ? btnChartType4: btnChartType5;
+            CustomButton btnChart = (btnChartType1.VisualStyle == ButtonStyle.Selected) ? btnChartType1 :
+                                            (btnChartType2.VisualStyle == ButtonStyle.Selected) ? btnChartType2:
+                                            (btnChartType3.VisualStyle == ButtonStyle.Selected) ? btnChartType3:
+                                            (btnChartType4.VisualStyle == ButtonStyle.Selected) ? btnChartType4: btnChartType5;
             
             bool autoScale = AssignPencilSets(btnChart.Text);
             // A button with an empty or missing Tag has no variables to chart, so nothing is
@@ -566,10 +566,10 @@ namespace SelviVex.Hmi.Screens
 
         private void CallUpdateHeatTrends(bool autoScale)
         {
-            CustomButton btnChart = (btnChartType1.VisualStyle == ButtonStyle.Powder) ? btnChartType1 :
-                                            (btnChartType2.VisualStyle == ButtonStyle.Powder) ? btnChartType2 :
-                                            (btnChartType3.VisualStyle == ButtonStyle.Powder) ? btnChartType3 :
-                                            (btnChartType4.VisualStyle == ButtonStyle.Powder) ? btnChartType4 : btnChartType5;
+            CustomButton btnChart = (btnChartType1.VisualStyle == ButtonStyle.Selected) ? btnChartType1 :
+                                            (btnChartType2.VisualStyle == ButtonStyle.Selected) ? btnChartType2 :
+                                            (btnChartType3.VisualStyle == ButtonStyle.Selected) ? btnChartType3 :
+                                            (btnChartType4.VisualStyle == ButtonStyle.Selected) ? btnChartType4 : btnChartType5;
             if (btnChart.Tag != null && !string.IsNullOrEmpty(btnChart.Tag.ToString()))
             {
                 CallUpdateHeatTrends(btnChart.Tag.ToString().Split(new char[] { ',' }), autoScale);

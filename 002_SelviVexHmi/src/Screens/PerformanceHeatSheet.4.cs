@@ -500,7 +500,7 @@ namespace SelviVex.Hmi.Screens {
                 foreach (CustomButton btn in _timeButtons) {
                     // Only the first highlighted time button is used; the break below stops the
                     // scan there.
-                    if (btn.VisualStyle == ButtonStyle.Highlight) {
+                    if (btn.VisualStyle == ButtonStyle.Selected) {
                         if (btn == btnTimeCustom) {
                             // The custom button holds its span as a TimeSpan in Tag and is skipped
                             // when Tag holds anything else. The window is that span back from the

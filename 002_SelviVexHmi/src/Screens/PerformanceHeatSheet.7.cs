@@ -412,7 +412,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.btnTime1, "btnTime1");
             this.btnTime1.Name = "btnTime1";
             this.btnTime1.Tag = "1w";
-            this.btnTime1.VisualStyle = SelviVex.Widgets.ButtonStyle.Gold;
+            this.btnTime1.VisualStyle = SelviVex.Widgets.ButtonStyle.Selected;
             this.btnTime1.Click += new System.EventHandler(this.btnTime_Click);
             //
             // btnTime2
@@ -505,7 +505,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.btnChartType1, "btnChartType1");
             this.btnChartType1.Name = "btnChartType1";
             this.btnChartType1.Tag = "TapToTap,EnergyPerHeat,PowerOn,HeatAvgMW";
-            this.btnChartType1.VisualStyle = SelviVex.Widgets.ButtonStyle.Gold;
+            this.btnChartType1.VisualStyle = SelviVex.Widgets.ButtonStyle.Selected;
             this.btnChartType1.Click += new System.EventHandler(this.btnChartType_Click);
             //
             // wscHeatTrends

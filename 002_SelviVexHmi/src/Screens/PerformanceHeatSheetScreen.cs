@@ -163,11 +163,11 @@ namespace SelviVex.Hmi.Screens
             // with no gap and no overlap.
             _chartEndtime = _chartStartTime;
 
-            // The pressed time button, the one in NoPress style, decides the span. Only the first
+            // The pressed time button, the one in Selected style, decides the span. Only the first
             // one found is used. If none is pressed, start and end become equal.
             foreach (CustomButton item in _timeButtons)
             {
-                if (item.VisualStyle == ButtonStyle.NoPress)
+                if (item.VisualStyle == ButtonStyle.Selected)
                 {
                     if (item == btnTimeCustom)
                     {
@@ -243,7 +243,7 @@ namespace SelviVex.Hmi.Screens
             // after the current UTC time.
             foreach (CustomButton item in _timeButtons)
             {
-                if (item.VisualStyle == ButtonStyle.NoPress)
+                if (item.VisualStyle == ButtonStyle.Selected)
                 {
                     if (item == btnTimeCustom)
                     {
@@ -406,7 +406,7 @@ namespace SelviVex.Hmi.Screens
 
             foreach (CustomButton item in _timeButtons)
             {
-                if (item.VisualStyle == ButtonStyle.NoPress)
+                if (item.VisualStyle == ButtonStyle.Selected)
                 {
                     // The pressed time button's Tag, either a preset code or a TimeSpan, is passed
                     // to the viewer along with the title.
@@ -417,7 +417,7 @@ namespace SelviVex.Hmi.Screens
 
             // Only the first pressed chart-type button in the order 1 to 5 supplies the title and
             // variables.
-            if (btnChartType1.VisualStyle == ButtonStyle.NoPress)
+            if (btnChartType1.VisualStyle == ButtonStyle.Selected)
             {
                 if (!object.ReferenceEquals(btnChartType1.Tag, null) && !String.IsNullOrEmpty(btnChartType1.Tag.ToString()))
                 {
@@ -425,7 +425,7 @@ namespace SelviVex.Hmi.Screens
                     variablesToShow = btnChartType1.Tag.ToString().Split(',');
                 }
             }
-            else if (btnChartType2.VisualStyle == ButtonStyle.NoPress)
+            else if (btnChartType2.VisualStyle == ButtonStyle.Selected)
             {
                 if (!object.ReferenceEquals(btnChartType2.Tag, null) && !String.IsNullOrEmpty(btnChartType2.Tag.ToString()))
                 {
@@ -433,7 +433,7 @@ namespace SelviVex.Hmi.Screens
                     variablesToShow = btnChartType2.Tag.ToString().Split(',');
                 }
             }
-            else if (btnChartType3.VisualStyle == ButtonStyle.NoPress)
+            else if (btnChartType3.VisualStyle == ButtonStyle.Selected)
             {
                 if (!object.ReferenceEquals(btnChartType3.Tag, null) && !String.IsNullOrEmpty(btnChartType3.Tag.ToString()))
                 {
@@ -441,7 +441,7 @@ namespace SelviVex.Hmi.Screens
                     variablesToShow = btnChartType3.Tag.ToString().Split(',');
                 }
             }
-            else if (btnChartType4.VisualStyle == ButtonStyle.NoPress)
+            else if (btnChartType4.VisualStyle == ButtonStyle.Selected)
             {
                 if (!object.ReferenceEquals(btnChartType4.Tag, null) && !String.IsNullOrEmpty(btnChartType4.Tag.ToString()))
                 {
@@ -449,7 +449,7 @@ namespace SelviVex.Hmi.Screens
                     variablesToShow = btnChartType4.Tag.ToString().Split(',');
                 }
             }
-            else if (btnChartType5.VisualStyle == ButtonStyle.NoPress)
+            else if (btnChartType5.VisualStyle == ButtonStyle.Selected)
             {
                 if (!object.ReferenceEquals(btnChartType5.Tag, null) && !String.IsNullOrEmpty(btnChartType5.Tag.ToString()))
                 {
