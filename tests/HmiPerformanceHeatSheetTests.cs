@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using Kernel.Message;
+using SelviVex.Data.DataAccess;
+using SelviVex.Hmi.Client;
+using SelviVex.Hmi.Screens;
+using SelviVex.Model;
+using SelviVex.Widgets.Data;
+using Xunit;
+using WebClient = SelviVex.Hmi.Client.WebClient;
+
+namespace SelviVex.Tests
+{
+    /// <summary>
+    /// The PerformanceHeatSheet screen (MainScreen tag RegulatorPerformance) on a heat served by the web-services
+    /// stand-in, and the dialogs it opens.
+    /// </summary>
+    [Collection("WinForms")]
+    public class HmiPerformanceHeatSheetTests
+    {
+        private const long Heat = 801;
+        // Within the last day, so that the screen's heat trends (the last heats up to now) hold it.
+        private static readonly DateTime Start = new DateTime(DateTime.UtcNow.AddHours(-3).Ticks / TimeSpan.TicksPerSecond * TimeSpan.TicksPerSecond, DateTimeKind.Utc);
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        private static bool WaitFor(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        /// <summary>
+        /// Opens the screen, as ScreenManager finds it by its button tag, on heat 801 (47 min tap to tap) kept in the
+        /// web-services store; prepare fills the store first. onForm sees each modal form the screen opens, which is
+        /// then closed.
+        /// </summary>
+        private static void OnScreen(Action<string> prepare, Action<Form> onForm, Action<PerformanceHeatSheet> act)
+        {
+            string dir = DataTests.TempDir();
+            DateTime start = Start;
+            IHeatSheetRepository heats = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, new DataAccessContext(Path.Combine(dir, "HeatSheets")));
+            Composite heat = DataTests.HeatSheet(Heat, start, 47);
+            heats.SaveHeatSheet(heat);
+            // The heat file gets the sheet with its events (the heat list can't take the events' columns, see 001).
+            File.WriteAllBytes(Directory.GetFiles(dir, "*.heat", SearchOption.AllDirectories).Single(), MessageHandler.Serialize(WithEvents(heat, start)));
+            prepare(dir);
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var seen = new HashSet<Form>();
+            var driver = new Timer { Interval = 100 };
+            driver.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f) && f.Modal).ToList())
+                {
+                    seen.Add(f);
+                    onForm(f);
+                    f.Close();
+                }
+            };
+            using (global::WebServices.Store store = new global::WebServices.Store(dir))
+            using (global::WebServices.Program.Start(port, store))
+            using (var form = new Form())
+            {
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                WebClient.Instance.WebServerNotified += (s, e) => { };
+                Assert.True(WebClient.Instance.Connect());
+                var screen = (PerformanceHeatSheet)Activator.CreateInstance(SelviVex.Hmi.ScreenManager.GetScreenType("RegulatorPerformance"));
+                form.Controls.Add(screen);
+                driver.Start();
+                try
+                {
+                    ModelManager.Instance.SetValue("Edit.HeatSheet.General.TapToTap", 0.0);
+                    form.Show();
+                    screen.Active = true;
+                    var browser = Field<SelviVex.Hmi.Compounds.HeatSheetBrowser>(screen, "heatSheetBrowser");
+                    Assert.True(WaitFor(() => browser.SelectedHeatSheet != null && Convert.ToDouble(Field<NumericDisplay>(screen, "dplyTapToTap").Value) == 47.0));
+                    act(screen);
+                }
+                finally
+                {
+                    driver.Stop();
+                    screen.Unload();
+                }
+            }
+        }
+
+        /// <summary>The heat's event log, as the regulator's heat sheets carry it (the screen's events grid).</summary>
+        private static Composite WithEvents(Composite heat, DateTime start)
+        {
+            Table events = new Table("Events");
+            ColumnSet columns = new ColumnSet();
+            foreach (string name in new[] { "Event" })
+                columns.Add(name, typeof(string));
+            columns.Add("DateTime", typeof(DateTime));
+            foreach (string name in new[] { "RegMode", "ActualCharge", "FceTap", "Reactor", "Subst" })
+                columns.Add(name, typeof(short));
+            foreach (string name in new[] { "Setpoint", "PowerOn", "MWh", "RealPower", "I2t", "AvgCtlVar", "StdDev" })
+                columns.Add(name, typeof(double));
+            events.Columns.Add(columns);
+            DataLine line = events.NewDataLine();
+            line["Event"] = "PowerOn";
+            line["DateTime"] = start.AddMinutes(2);
+            foreach (string name in new[] { "RegMode", "ActualCharge", "FceTap", "Reactor", "Subst" })
+                line[name] = (short)1;
+            foreach (string name in new[] { "Setpoint", "PowerOn", "MWh", "RealPower", "I2t", "AvgCtlVar", "StdDev" })
+                line[name] = 1.0;
+            events.Add(line);
+            heat.Add("Events", events);
+            return heat;
+        }
+
+        [Fact]
+        public void ShowsTheHeatSheetServedByTheWebServices()
+        {
+            OnScreen(dir => { }, f => { }, screen =>
+            {
+                Assert.Equal(Heat, Field<SelviVex.Hmi.Compounds.HeatSheetBrowser>(screen, "heatSheetBrowser").SelectedHeatSheet.HeatNumber);
+                Assert.Equal(47.0, Convert.ToDouble(Field<NumericDisplay>(screen, "dplyTapToTap").Value));
+            });
+        }
+
+        /// <summary>The alarm limits the web services keep colour a heat value beyond its critical limit red.</summary>
+        [Fact]
+        public void AlarmLimitsFromTheWebServicesColourTheValueBeyondThem()
+        {
+            OnScreen(dir => File.WriteAllText(Path.Combine(dir, "HeatSheets", "HeatSheetAlarmConfig.xml"),
+                "<HeatSheetAlarmLimits><HeatSheetAlarmLimit CriticalLow='0' NormalLow='10' NormalHigh='40' CriticalHigh='45'>TapToTap</HeatSheetAlarmLimit></HeatSheetAlarmLimits>"),
+                f => { }, screen =>
+            {
+                NumericDisplay tapToTap = Field<NumericDisplay>(screen, "dplyTapToTap");
+                Assert.True(WaitFor(() => tapToTap.NumberColor == System.Drawing.Color.Red));
+            });
+        }
+
+        /// <summary>
+        /// The heat report prints on two pages (here rendered to image files: Mono has no printer to print to).
+        /// </summary>
+        [Fact]
+        public void HeatReportPrintsItsTwoPages()
+        {
+            OnScreen(dir => { }, f => { }, screen =>
+            {
+                var doc = Field<System.Drawing.Printing.PrintDocument>(screen, "printHeatSheetDoc");
+                MethodInfo printPage = typeof(System.Drawing.Printing.PrintDocument).GetMethod("OnPrintPage", BindingFlags.Instance | BindingFlags.NonPublic);
+                var pages = new List<string>();
+                bool more = true;
+                while (more && pages.Count < 5)
+                {
+                    using (var page = new System.Drawing.Bitmap(850, 1100))
+                    using (var g = System.Drawing.Graphics.FromImage(page))
+                    {
+                        g.Clear(System.Drawing.Color.White);
+                        var e = new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(50, 50, 750, 1000), new System.Drawing.Rectangle(0, 0, 850, 1100), null);
+                        printPage.Invoke(doc, new object[] { e });
+                        more = e.HasMorePages;
+                        string file = Path.Combine(DataTests.TempDir(), "page" + pages.Count + ".png");
+                        page.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+                        pages.Add(file);
+                        int inked = 0;
+                        for (int x = 0; x < page.Width; x += 3)
+                            for (int y = 0; y < page.Height; y += 3)
+                                if (page.GetPixel(x, y).ToArgb() != System.Drawing.Color.White.ToArgb()) inked++;
+                        Assert.True(inked > 500, "page " + pages.Count + " is blank");
+                    }
+                }
+                Assert.Equal(2, pages.Count);
+            });
+        }
+
+        /// <summary>The error histogram button opens ErrorHistViewer on the heat's histogram from the web services.</summary>
+        [Fact]
+        public void ErrorHistogramButtonShowsTheHeatsHistogram()
+        {
+            object samples = null;
+            OnScreen(dir =>
+            {
+                Composite hist = Misc.AccumErrorHistogramModel;
+                hist.Properties.Add("HeatId", Heat);
+                hist.Properties.Add("Timestamp", Start.AddMinutes(47));
+                hist.SetValue("Heat.Phase1.Bin20", 30f);
+                hist.SetValue("Heat.Phase1.Bin21", 12f);
+                RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, new DataAccessContext(Path.Combine(dir, "HeatSheets"))).SaveHeatErrorHistogram(hist);
+            }, f =>
+            {
+                if (f.GetType().Name == "ErrorHistViewer")
+                    samples = Field<NumericDisplay>(f, "dplyHeatSamplesPh1").Value;
+            }, screen =>
+            {
+                Assert.True(WaitFor(() => Field<Composite>(screen, "_errorHist") != null));
+                Click(Field<Control>(screen, "btnErrorHistogram"));
+                Assert.Equal(42.0, Convert.ToDouble(samples));
+            });
+        }
+
+        /// <summary>Detach opens the heat trends in EventLogViewer.</summary>
+        [Fact]
+        public void DetachOpensTheHeatTrendsInEventLogViewer()
+        {
+            OnScreen(dir => { }, f => { }, screen =>
+            {
+                Assert.True(WaitFor(() => Field<object>(screen, "_scalePencil1") != null));
+                Click(Field<Control>(screen, "btnDetachHeatTrends"));
+                Form viewer = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "EventLogViewer");
+                Assert.NotNull(viewer);
+                viewer.Close();
+            });
+        }
+    }
+}
