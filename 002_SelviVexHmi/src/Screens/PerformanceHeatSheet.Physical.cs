@@ -14,6 +14,10 @@ namespace SelviVex.Hmi.Screens
         private void InitializeComponentPhysical()
         {
             this.tmrUpdateSheet = new System.Windows.Forms.Timer(this.components);
+            this.gpbPhysical.Name = "gpbPhysical";
+            this.gpbPhysical.Title = "Physical";
+            this.gpbPhysical.Location = new Point(305, 0);
+            this.gpbPhysical.Size = new Size(300, 455);
             this.lblHeatFceTapChanges = new Label { Name = "lblHeatFceTapChanges", Text = "Heat fce tap changes", AutoSize = true };
 
             NumericDisplay[] weights =
@@ -49,13 +53,14 @@ namespace SelviVex.Hmi.Screens
 
         private void AddPhysicalRow(Label label, NumericDisplay display, ref int y)
         {
+            label.ForeColor = Color.Black;
             label.Location = new Point(10, y);
             label.Size = new Size(145, 22);
             display.Location = new Point(160, y);
             display.Size = new Size(130, 22);
             this.gpbPhysical.Controls.Add(label);
             this.gpbPhysical.Controls.Add(display);
-            y += 26;
+            y += 23;
         }
     }
 }
