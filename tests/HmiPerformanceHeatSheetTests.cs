@@ -141,17 +141,39 @@ namespace SelviVex.Tests
             });
         }
 
-        /// <summary>The alarm limits the web services keep colour a heat value beyond its critical limit red.</summary>
+        /// <summary>
+        /// The alarm limits the web services keep colour a heat value beyond its critical limit red; an administrator's
+        /// edit of the limit (double click on the value) is stored by the web services and colours it again.
+        /// </summary>
         [Fact]
-        public void AlarmLimitsFromTheWebServicesColourTheValueBeyondThem()
+        public void AlarmLimitsFromTheWebServicesColourTheValueAndAnEditIsStored()
         {
-            OnScreen(dir => File.WriteAllText(Path.Combine(dir, "HeatSheets", "HeatSheetAlarmConfig.xml"),
-                "<HeatSheetAlarmLimits><HeatSheetAlarmLimit CriticalLow='0' NormalLow='10' NormalHigh='40' CriticalHigh='45'>TapToTap</HeatSheetAlarmLimit></HeatSheetAlarmLimits>"),
-                f => { }, screen =>
+            string config = null;
+            FieldInfo role = typeof(BaseHmiClient).GetField("_userRole", BindingFlags.Instance | BindingFlags.NonPublic);
+            object before = role.GetValue(HmiClient.Instance);
+            role.SetValue(HmiClient.Instance, UserRoleStr.Administrator);
+            try
             {
-                NumericDisplay tapToTap = Field<NumericDisplay>(screen, "dplyTapToTap");
-                Assert.True(WaitFor(() => tapToTap.NumberColor == System.Drawing.Color.Red));
-            });
+                OnScreen(dir => File.WriteAllText(config = Path.Combine(dir, "HeatSheets", "HeatSheetAlarmConfig.xml"),
+                    "<HeatSheetAlarmLimits><HeatSheetAlarmLimit CriticalLow='0' NormalLow='10' NormalHigh='40' CriticalHigh='45'>TapToTap</HeatSheetAlarmLimit></HeatSheetAlarmLimits>"),
+                    f =>
+                    {
+                        if (f.GetType().Name != "HeatSheetAlarmLimitEditor") return;
+                        Field<NumericInput>(f, "dplyCriticalHigh").Value = 60.0;
+                        Click(Field<Control>(f, "btnSave"));
+                    }, screen =>
+                {
+                    NumericDisplay tapToTap = Field<NumericDisplay>(screen, "dplyTapToTap");
+                    Assert.True(WaitFor(() => tapToTap.NumberColor == System.Drawing.Color.Red));
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tapToTap, new object[] { EventArgs.Empty });
+                    Assert.True(WaitFor(() => tapToTap.NumberColor == System.Drawing.Color.Yellow));
+                    Assert.Contains("60", File.ReadAllText(config));
+                });
+            }
+            finally
+            {
+                role.SetValue(HmiClient.Instance, before);
+            }
         }
 
         /// <summary>
