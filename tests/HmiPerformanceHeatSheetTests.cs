@@ -111,8 +111,7 @@ namespace SelviVex.Tests
         {
             Table events = new Table("Events");
             ColumnSet columns = new ColumnSet();
-            foreach (string name in new[] { "Event" })
-                columns.Add(name, typeof(string));
+            columns.Add("Event", typeof(string));
             columns.Add("DateTime", typeof(DateTime));
             foreach (string name in new[] { "RegMode", "ActualCharge", "FceTap", "Reactor", "Subst" })
                 columns.Add(name, typeof(short));
