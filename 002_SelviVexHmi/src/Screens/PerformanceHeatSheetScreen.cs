@@ -382,7 +382,7 @@ namespace SelviVex.Hmi.Screens
                     }
 
                     EventLogViewer log = new EventLogViewer(TwoSecondHeatSheetModel.Instance,
-                                                            ChartModelType.TwoSecondHeatSheetModel);
+                                                            ChartModelType.TwoSecondHeatSheets);
                     log.Show();
                 }
                 catch (Exception ex)
