@@ -17,10 +17,11 @@ namespace SelviVex.Tests
         /// <summary>Runs act on the first visible form of type T as soon as it is open (the dialogs are modal).</summary>
         private static void OnForm<T>(Action<T> act) where T : Form
         {
+            var before = Application.OpenForms.OfType<T>().ToList();   // forms left open by earlier tests
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && !before.Contains(x));
                 if (f == null) return;
                 t.Stop();
                 act(f);

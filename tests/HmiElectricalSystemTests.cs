@@ -40,10 +40,11 @@ namespace SelviVex.Tests
         /// <summary>Runs act on the first visible form of type T as soon as it opens (it is modal).</summary>
         private static void WhenOpen<T>(Action<T> act, Func<T, bool> which = null) where T : Form
         {
+            var before = Application.OpenForms.OfType<T>().ToList();   // forms left open by earlier tests
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (which == null || which(f)));
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !before.Contains(f) && (which == null || which(f)));
                 if (form == null) return;
                 t.Stop();
                 act(form);
