@@ -21,7 +21,7 @@ namespace SelviVex.Hmi.Compounds
         public event HeatSheetLoadedHandler HeatSheetLoaded;
         public event MessageEventHandler MessageEvent;
         public event EventHandler LinkToClick;
-        /// <summary>Raised with the sub-report combo as sender (the screens read its SelectedIndex).</summary>
+        /// <summary>Raised when the user picks a sub-report, with the combo as sender (the screens read its SelectedIndex).</summary>
         public event EventHandler SubReportSelected;
 
         protected Panel pnlButtons;
@@ -51,7 +51,7 @@ namespace SelviVex.Hmi.Compounds
             btnPrev.Click += (s, e) => PerformPrevHeatRequest();
             btnNext.Click += (s, e) => PerformNextHeatRequest();
             btnLinkTo.Click += (s, e) => { if (LinkToClick != null) LinkToClick(this, e); };
-            cbSubReport.SelectedIndexChanged += (s, e) => { if (SubReportSelected != null) SubReportSelected(s, e); };
+            cbSubReport.SelectionChangeCommitted += (s, e) => { if (SubReportSelected != null) SubReportSelected(s, e); };
             _loader.HeatSheetLoaded += Loader_HeatSheetLoaded;
         }
 
