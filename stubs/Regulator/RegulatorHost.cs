@@ -8,7 +8,7 @@ using Kernel.Message;
 
 namespace Regulator
 {
-    public sealed class RegulatorHost : IDisposable
+    public sealed partial class RegulatorHost : IDisposable
     {
         private readonly TcpListener _listener;
         private readonly Thread _acceptThread;
@@ -39,6 +39,7 @@ namespace Regulator
                 _time = new TimeService(address, timePort);
             if (modbusPort > 0)
                 _modbus = new ModbusService(address, modbusPort, Models);
+            new RtStream(this);
         }
 
         public static RegulatorHost Start(IPAddress address, int port, int timePort, int modbusPort)
