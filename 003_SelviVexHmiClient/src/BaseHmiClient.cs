@@ -259,9 +259,14 @@ namespace SelviVex.Hmi.Client
             _listener.Client = null;
         }
 
-        /// <summary>Starts decoding the Modbus values into the model and the trends.</summary>
+        /// <summary>
+        /// Starts decoding the Modbus values into the model and the trends: the live series (one per
+        /// logged variable of the objects map, and Timestamps) are made first, for the listener fills
+        /// only series that exist.
+        /// </summary>
         public void StartReading()
         {
+            HiSpeedModbusListener.Instance.Initialize(ModbusMap, HmiClient.RegulatorHost, HmiClient.RegulatorModbusPort);
             _modbusListener.Start();
         }
 

@@ -1,6 +1,8 @@
 // Stand-in for the regulator (see Program.cs): its Modbus TCP slave. The registers are those the objects map files
-// (SelviFenPX3ObjectsMap.xml, SelviFenPX3InputObjectsMap.xml beside the program) name; every second each "s" field
-// gets a value moving on a slow sine (scaled by its divisor), "m" fields a bit pattern that turns.
+// (SelviFenPX3ObjectsMap.xml, SelviFenPX3InputObjectsMap.xml beside the program) name; every 200 ms each "s" field
+// gets its value: the regulator's own state (electrodes and outputs, which the electrode tests move, and the taps)
+// from its model, the measurements a value moving on a slow sine (scaled by its divisor, held in a 16-bit register);
+// "m" fields a bit pattern that turns.
 using System;
 using System.Globalization;
 using System.IO;
@@ -20,10 +22,14 @@ namespace Regulator
         private readonly DataStore _store = DataStoreFactory.CreateDefaultDataStore();
         private readonly Timer _timer;
         private readonly XmlDocument[] _maps;
+        private readonly RegulatorModels _models;
+        private const int PeriodMs = 200;
+        private static readonly string[] ModelFrames = { "PhysicalFrame.", "RegOutputs.", "TapStatus." };
         private int _tick;
 
         public ModbusService(IPAddress address, int port, RegulatorModels models)
         {
+            _models = models;
             _maps = new XmlDocument[MapFiles.Length];
             for (int i = 0; i < MapFiles.Length; i++)
             {
@@ -36,7 +42,7 @@ namespace Regulator
             ModbusTcpSlave slave = ModbusTcpSlave.CreateTcp(1, _listener);
             slave.DataStore = _store;
             new Thread(slave.Listen) { IsBackground = true, Name = "Regulator Modbus" }.Start();
-            _timer = new Timer(Update, null, 1000, 1000);
+            _timer = new Timer(Update, null, PeriodMs, PeriodMs);
         }
 
         /// <summary>
@@ -69,8 +75,11 @@ namespace Regulator
                             float div;
                             if (!float.TryParse(field.GetAttribute("div"), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out div) || div == 0)
                                 div = 1;
-                            double physical = 50 + 40 * Math.Sin((tick + address) / 10.0);
-                            value = (ushort)(short)Math.Round(physical * div);
+                            string path = field.InnerText.Trim();
+                            double physical = Array.Exists(ModelFrames, path.StartsWith)
+                                ? Convert.ToDouble(_models.GetValue(path), CultureInfo.InvariantCulture)
+                                : 50 + 40 * Math.Sin((tick * PeriodMs / 1000.0 + address) / 10.0);
+                            value = (ushort)(short)Math.Max(short.MinValue, Math.Min(short.MaxValue, Math.Round(physical * div)));
                         }
                         lock (_store)
                             _store.HoldingRegisters[address] = value;

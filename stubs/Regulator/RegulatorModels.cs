@@ -41,6 +41,10 @@ namespace Regulator
                         if (!mapped.ContainsKey(column.Name))
                             mapped.Add(column.Name, column.Type, frame[column.Name]);
             }
+            // The variables the HMI's charts know (004's XmlDefault is empty): the file beside the program.
+            string vars = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VarsConfig.xml");
+            if (File.Exists(vars))
+                ((Composite)_root["VarsConfig"]).Properties["XmlDefault"] = File.ReadAllText(vars);
         }
 
         /// <summary>A copy of the model at a path, or null when there is none.</summary>
