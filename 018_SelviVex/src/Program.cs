@@ -346,6 +346,10 @@ namespace SelviVex
                     if (HmiClient.Instance.ModbusConnected)
                     {
                         HmiClient.Instance.StartReading();
+                        // The live charts follow the series being read: every chart that allows it is
+                        // rescaled and redrawn each second.
+                        System.Windows.Forms.Timer chartsTimer = new System.Windows.Forms.Timer { Interval = 1000, Enabled = true };
+                        chartsTimer.Tick += delegate { SelviVex.Widgets.Data.CustomZedGraph.UpdateInstancesView(); };
                     }
                     splash.SetProgressBarValue(100);                    
                     splash.Close();
