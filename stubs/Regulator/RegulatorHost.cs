@@ -24,8 +24,9 @@ namespace Regulator
         {
             Tests = new ElectrodeTests(this);
             // The simulated plant stands ready for the off-line electrode tests: hydraulics ok, no
-            // current, electrodes half-way.
+            // current, electrodes half-way, the furnace transformer on its first tap.
             Models.SetValue("PhysicalFrame.HydraulicOk", true);
+            Models.SetValue("TapStatus.FurnaceTapActual", (short)1);
             for (int ph = 1; ph <= 3; ph++)
             {
                 Models.SetValue("PhysicalFrame.NCCPhase" + ph, true);
