@@ -76,7 +76,7 @@ namespace Regulator
                             if (!float.TryParse(field.GetAttribute("div"), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out div) || div == 0)
                                 div = 1;
                             string path = field.InnerText.Trim();
-                            double physical = Array.Exists(ModelFrames, path.StartsWith)
+                            double physical = Array.Exists(ModelFrames, path.StartsWith) && _models.Holds(path)
                                 ? Convert.ToDouble(_models.GetValue(path), CultureInfo.InvariantCulture)
                                 : 50 + 40 * Math.Sin((tick * PeriodMs / 1000.0 + address) / 10.0);
                             value = (ushort)(short)Math.Max(short.MinValue, Math.Min(short.MaxValue, Math.Round(physical * div)));

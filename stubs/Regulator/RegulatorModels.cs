@@ -30,9 +30,9 @@ namespace Regulator
             _root = DataModel.HmiModel;
             _root.Remove(_root["Edit"]);
             // The frames it streams (004's objects map collections), full, so the electrode tests have
-            // their flags, positions and outputs.
+            // their flags, positions and outputs, and the taps are there.
             // The objects map (when beside the program) names only the fields it streams: the rest are added.
-            foreach (Collection frame in new Collection[] { IOCombinedModel.PhysicalFrame, IOCombinedModel.RegOutputs, IOCombinedModel.RegStatus, Misc.CaveInBreakpoints })
+            foreach (Collection frame in new Collection[] { IOCombinedModel.PhysicalFrame, IOCombinedModel.RegOutputs, IOCombinedModel.RegStatus, IOCombinedModel.TapStatus, Misc.CaveInBreakpoints })
             {
                 if (!_root.ContainsKey(frame.Name))
                     _root.Add(frame.Name, frame);
@@ -73,6 +73,12 @@ namespace Regulator
                 else
                     parent.Add(name, model);
             }
+        }
+
+        public bool Holds(string path)
+        {
+            lock (_root)
+                return _root.PathExist(path);
         }
 
         public void SetValue(string path, object value)
