@@ -61,9 +61,13 @@ namespace SelviVex.Tests
             string tab = (string)AppDomain.CurrentDomain.GetData("tab");
             string screenTag = (string)AppDomain.CurrentDomain.GetData("screen");
             string result;
-            int port = FreePort(), modbusPort = FreePort();
+            int port = FreePort(), modbusPort = FreePort(), webPort = FreePort();
+            // The web services, whose standard logs the regulator's log packages go to.
+            using (global::WebServices.Store store = new global::WebServices.Store(DataTests.TempDir()))
+            using (global::WebServices.Program.Start(webPort, store))
             using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(IPAddress.Loopback, port, 0, modbusPort))
             {
+                new Regulator.LogRecorder(regulator, store.StandardLogs);
                 // Short tests: a 1 s sine, 1 s gain steps, two 0.5 s valve steps, a 1 s fast raise.
                 regulator.Models.SetValue("ElectrodeSpeedTest.Frequency", 2.0);
                 regulator.Models.SetValue("GainTest.MaxTime", (short)1);
@@ -83,6 +87,9 @@ namespace SelviVex.Tests
                 HmiClient.RegulatorModbusPort = modbusPort;
                 Check(HmiClient.Instance.Connect(), "no link");
                 Check(Pump(() => HmiClient.Instance.LoggedOn, 15), "not logged on");
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + webPort);
+                WebClient.Instance.WebServerNotified += (s, e) => { };
+                Check(WebClient.Instance.Connect(), "no web services");
 
                 var answer = new Timer { Interval = 100 };
                 answer.Tick += (s, e) =>
@@ -141,7 +148,11 @@ namespace SelviVex.Tests
                     return outcome != null;
                 }, 15);
                 Pump(() => shownSucceeded |= led.Value, 3);
-                result = regulator.Models.GetValue("CaveInBreakpoints.CommandIdentifier") + "|" + outcome + "|" + Convert.ToUInt16(screen.GetType().GetField(id[t], BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen)) + "|" + shownSucceeded + "|" + (moved > 1);
+                // The speed test's analysis: the samples of the regulator's log packages while the test ran.
+                int samples = -1;
+                if (screenTag == "ElectrodeSpeedTest" && tab == "ST")
+                    Pump(() => (samples = (int)((Kernel.Message.Composite)((Kernel.Message.Composite)((Kernel.Message.Composite)Field<Control>(screen, "picSTStatus").Tag)["DataPackages"])[0]).Properties["TestSamples"]) > 0, 40);
+                result = regulator.Models.GetValue("CaveInBreakpoints.CommandIdentifier") + "|" + outcome + "|" + Convert.ToUInt16(screen.GetType().GetField(id[t], BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen)) + "|" + shownSucceeded + "|" + (moved > 1) + "|" + samples;
                 answer.Stop();
                 HmiClient.Instance.Disconnect();
             }
@@ -170,7 +181,8 @@ namespace SelviVex.Tests
         /// Speed (ST), gain (GT), valve (VT) and fast-raise (FRT) tests: the start sends the test with the screen's
         /// command id to the regulator, which moves the electrode and ends it Succeeded; the screen shows the
         /// moving electrode and the phase's success; through NewElectrodeSpeedTest (tag ElectrodeSpeedTest) and
-        /// the older ElectrodeSpeedTest (RegulatorMenu's Shift-click, OldElectrodeSpeedTest).
+        /// the older ElectrodeSpeedTest (RegulatorMenu's Shift-click, OldElectrodeSpeedTest); the speed test's analysis
+        /// takes the samples of the test from the log packages the regulator stored in the web services.
         /// </summary>
         [Theory]
         [InlineData("ElectrodeSpeedTest", "ST")]
@@ -189,6 +201,8 @@ namespace SelviVex.Tests
             Assert.Equal("Succeeded", r[1]);
             Assert.True(r[3] == "True", "the screen shows no success: " + all);
             Assert.True(r[4] == "True", "the screen shows no electrode move: " + all);
+            if (screen == "ElectrodeSpeedTest" && tab == "ST")
+                Assert.True(int.Parse(r[5]) > 0, "the analysis has no samples of the regulator's log packages: " + all);
         }
     }
 }

@@ -3,7 +3,8 @@
 // encodes them). It moves the simulated electrodes of the selected phases by the test's own model
 // (ElectrodeSpeedTest, GainTest, ValveTest, FastRaiseTest), and reports the identification flags of each
 // phase in RegStatus (Started, Executed, then Succeeded or Failed; Aborted on ABORT) under the command id
-// in CaveInBreakpoints.CommandIdentifier, sending the frames it changes to the HMIs as they move.
+// in CaveInBreakpoints.CommandIdentifier, and the phase's state in RegStatus.ElectrodePhase (logged), sending the
+// frames it changes to the HMIs as they move.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -167,7 +168,10 @@ namespace Regulator
                 _host.Models.SetValue("CaveInBreakpoints.CommandIdentifier", run.Id);
                 for (int ph = 0; ph < 3; ph++)
                     if (run.Phases[ph])
+                    {
                         _host.Models.SetValue("RegStatus.IdStartedPhase" + (ph + 1), true);
+                        _host.Models.SetValue("RegStatus.ElectrodePhase" + (ph + 1), (short)SelviVex.Model.PhaseState.IdentificationInProgress);
+                    }
                 _host.Publish("CaveInBreakpoints");
                 _host.Publish("RegStatus");
 
@@ -223,6 +227,8 @@ namespace Regulator
                     _host.Models.SetValue("RegStatus.IdExecutedPhase" + n, false);
                     string outcome = run.Abort ? "Aborted" : failed[ph] ? "Failed" : "Succeeded";
                     _host.Models.SetValue("RegStatus.Id" + outcome + "Phase" + n, true);
+                    _host.Models.SetValue("RegStatus.ElectrodePhase" + n, (short)(run.Abort ? SelviVex.Model.PhaseState.NoAction
+                        : failed[ph] ? SelviVex.Model.PhaseState.IdentificationFailed : SelviVex.Model.PhaseState.IdentificationSucceeded));
                 }
                 _host.Publish("RegStatus");
                 Console.WriteLine("Regulator stand-in: test {0} {1} ended{2}", test, run.Id, run.Abort ? " (aborted)" : string.Empty);

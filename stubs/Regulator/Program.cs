@@ -5,8 +5,10 @@
 //    .tgz package of those models;
 //  - the time service on TCP 10001 that 003 TimeClient syncs with;
 //  - a Modbus TCP slave (stubs/Modbus) serving the registers the objects map files name, values changing over time.
-// Usage: mono Regulator.exe [--port 10000] [--time-port 10001] [--modbus-port 1502] [--web-server 127.0.0.1:8080] ;
-// everything on 127.0.0.1. --web-server is the NetworkSettings.WebServerIP it serves (the web-services stand-in).
+// Usage: mono Regulator.exe [--port 10000] [--time-port 10001] [--modbus-port 1502] [--web-server 127.0.0.1:8080]
+//   [--web-data DIR] ;
+// everything on 127.0.0.1. --web-server is the NetworkSettings.WebServerIP it serves (the web-services stand-in);
+// --web-data that stand-in's data folder, where LogRecorder stores its log packages.
 using System;
 using System.Net;
 using System.Threading;
@@ -18,10 +20,11 @@ namespace Regulator
         public static void Main(string[] args)
         {
             int port = 10000, timePort = 10001, modbusPort = 1502;
-            string webServer = "127.0.0.1:8080";
+            string webServer = "127.0.0.1:8080", webData = null;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--web-server") { webServer = args[i + 1]; continue; }
+                if (args[i] == "--web-data") { webData = args[i + 1]; continue; }
                 int value = int.Parse(args[i + 1]);
                 switch (args[i])
                 {
@@ -33,6 +36,8 @@ namespace Regulator
             }
             RegulatorHost host = RegulatorHost.Start(IPAddress.Loopback, port, timePort, modbusPort);
             host.Models.SetValue("NetworkSettings.WebServerIP", webServer);
+            if (webData != null)
+                new LogRecorder(host, webData);
             Console.WriteLine("Regulator stand-in on 127.0.0.1: link {0}, time {1}, Modbus {2}", port, timePort, modbusPort);
             Thread.Sleep(Timeout.Infinite);
             GC.KeepAlive(host);

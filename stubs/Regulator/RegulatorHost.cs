@@ -19,6 +19,7 @@ namespace Regulator
 
         public readonly RegulatorModels Models = new RegulatorModels();
         internal readonly ElectrodeTests Tests;
+        internal readonly RtStream Stream;
 
         private RegulatorHost(IPAddress address, int port, int timePort, int modbusPort)
         {
@@ -27,6 +28,9 @@ namespace Regulator
             // current, electrodes half-way, the furnace transformer on its first tap.
             Models.SetValue("PhysicalFrame.HydraulicOk", true);
             Models.SetValue("TapStatus.FurnaceTapActual", (short)1);
+            // Its electrode positions and speeds are logged with the decimals of the objects map's divisors.
+            Models.SetValue("FurnaceType.ElectrodePositionDecimals", (short)0);
+            Models.SetValue("FurnaceType.ElectrodeSpeedDecimals", (short)1);
             for (int ph = 1; ph <= 3; ph++)
             {
                 Models.SetValue("PhysicalFrame.NCCPhase" + ph, true);
@@ -40,7 +44,7 @@ namespace Regulator
                 _time = new TimeService(address, timePort);
             if (modbusPort > 0)
                 _modbus = new ModbusService(address, modbusPort, Models);
-            new RtStream(this);
+            Stream = new RtStream(this);
         }
 
         public static RegulatorHost Start(IPAddress address, int port, int timePort, int modbusPort)

@@ -21,7 +21,7 @@ namespace Regulator
     {
         public const int HmiPort = 11000;
         private const int PeriodMs = 100;
-        private const int WordsOffset = 24;
+        internal const int WordsOffset = 24;
 
         private readonly RegulatorHost _host;
         // Per word: the divisor and the model paths (one for an "s" field, the bits' for an "m" field; null when not held).
@@ -70,7 +70,7 @@ namespace Regulator
             return value is bool ? ((bool)value ? 1 : 0) : Convert.ToDouble(value, CultureInfo.InvariantCulture);
         }
 
-        private byte[] Packet()
+        internal byte[] Packet()
         {
             byte[] packet = new byte[WordsOffset + 2 * _words.Count];
             BitConverter.GetBytes(DateTime.Now.Ticks / 10).CopyTo(packet, 0);
