@@ -88,8 +88,8 @@ namespace SelviVex.Tests
                 Check(HmiClient.Instance.Connect(), "no link");
                 Check(Pump(() => HmiClient.Instance.LoggedOn, 15), "not logged on");
                 ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + webPort);
-                WebClient.Instance.WebServerNotified += (s, e) => { };
-                Check(WebClient.Instance.Connect(), "no web services");
+                SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
+                Check(SelviVex.Hmi.Client.WebClient.Instance.Connect(), "no web services");
 
                 var answer = new Timer { Interval = 100 };
                 answer.Tick += (s, e) =>
@@ -107,6 +107,8 @@ namespace SelviVex.Tests
                 Control screen = manager.MainScreen.Body.Controls.Find(screenTag == "ElectrodeSpeedTest" ? "NewElectrodeSpeedTest" : "ElectrodeSpeedTest", false).Single();
                 // ScreenManager shows the screen without binding it (reported): bound here as a view is.
                 ((IView)screen).BindData();
+                // The screen posts its results to its window (BeginInvoke), which the shown HMI has.
+                IntPtr handle = screen.Handle;
                 // The valve test runs on-line: the furnace is on (current on every phase).
                 if (tab == "VT")
                     for (int ph = 1; ph <= 3; ph++)
