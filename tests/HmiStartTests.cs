@@ -192,7 +192,7 @@ namespace SelviVex.Tests
                         {
                             form.DialogResult = DialogResult.OK;
                         }
-                        else if (kind.Contains("MessageBox"))
+                        else if (kind.Contains("MessageBox") || form is SelviVex.Widgets.MessagePopup)
                         {
                             messages.Add(MessageBoxText(form));
                             form.DialogResult = DialogResult.OK;
@@ -293,7 +293,7 @@ namespace SelviVex.Tests
                                 form.Close();
                                 break;
                             default:
-                                if (form.GetType().Name.Contains("MessageBox"))
+                                if (form.GetType().Name.Contains("MessageBox") || form is SelviVex.Widgets.MessagePopup)
                                 {
                                     domain.SetData("step", domain.GetData("step") + " [" + MessageBoxText(form) + "]");
                                     form.DialogResult = DialogResult.OK;
