@@ -1,6 +1,6 @@
 // Stand-in for the server PC's SOAP web services (not in this repository): HeatSheets.asmx. The heat sheets,
 // their lists and queries, error histograms, alarm/UDF definitions and UDF values come from 001's SQLite heat-sheet
-// repository and HeatSheetUDFService, the balance from 001's balance repository. Operations not served here answer as an unknown web method, and WebClient falls back to the
+// repository and HeatSheetUDFService, the balance from 001's balance repository, the PDF reports from HeatSheetReport. Operations not served here answer as an unknown web method, and WebClient falls back to the
 // older ones it knows.
 using System;
 using System.Collections.Generic;
@@ -139,6 +139,18 @@ namespace WebServices
                 Repo.SaveHeatUDF(sheet, true, DateTime.UtcNow, udf.ProcessHeatSheetUDF(sheet, definitions));
             }
             return MessageHandler.Serialize(sheet);
+        }
+
+        /// <summary>The PDF of the heat sheet the HMI sends; English is the only language served.</summary>
+        public byte[] GeneratePDFHeatReport(byte[] heatSheet, PrintLanguage language)
+        {
+            return HeatSheetReport.Pdf(MessageHandler.Unserialize(heatSheet), false);
+        }
+
+        /// <summary>The PDF of the Events table of the heat sheet the HMI sends.</summary>
+        public byte[] GeneratePDFHeatEventsReport(byte[] heatEvents, PrintLanguage language)
+        {
+            return HeatSheetReport.Pdf(MessageHandler.Unserialize(heatEvents), true);
         }
 
         public byte[] GetHeatSheetsTable(DateTime utcFrom, DateTime utcTo)
