@@ -30,7 +30,9 @@ namespace SelviVex.Tests
 
         private static T Field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+            Type t = o.GetType();
+            while (t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null) t = t.BaseType;
+            return (T)t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
         private static void Click(Control c)
@@ -208,6 +210,46 @@ namespace SelviVex.Tests
                 }
                 Assert.Equal(2, pages.Count);
             });
+        }
+
+        /// <summary>
+        /// Print saves the heat report and the heat events report, which the web services render, as PDF files: the
+        /// browser shows its save dialog once for each, answered here with a file name and its Save button.
+        /// </summary>
+        [Fact]
+        public void PrintSavesTheHeatAndItsEventsAsPdfFiles()
+        {
+            string dir = DataTests.TempDir();
+            var saved = new List<string>();
+            Action<Form> answer = f =>
+            {
+                var dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as SaveFileDialog;
+                // The dialog shows the browser's file name until it is answered with a full path.
+                if (dialog == null || !f.Visible || Path.IsPathRooted(Field<ComboBox>(dialog, "fileNameComboBox").Text)) return;
+                saved.Add(Path.Combine(dir, saved.Count + ".pdf"));
+                Field<ComboBox>(dialog, "fileNameComboBox").Text = saved.Last();
+                Field<Button>(dialog, "openSaveButton").PerformClick();
+            };
+            OnScreen(d => { }, answer, screen =>
+            {
+                // The browser shows the same dialog twice; the screen's driver answers each form once.
+                var again = new Timer { Interval = 100 };
+                again.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(answer);
+                again.Start();
+                Click(Field<Control>(Field<Control>(screen, "heatSheetBrowser"), "btnPrintHeatSheet"));
+                again.Stop();
+                Assert.Equal(2, saved.Count);
+                Assert.Matches(@"Heat 801:[\s\S]*TapToTap\s+47[.,]00", PdfText(saved[0]));
+                Assert.Matches(@"Heat events 801:[\s\S]*\nPowerOn[^\n]*(1[.,]00\s+){7}", PdfText(saved[1]));
+            });
+        }
+
+        private static string PdfText(string file)
+        {
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return text;
         }
 
         /// <summary>The error histogram button opens ErrorHistViewer on the heat's histogram from the web services.</summary>
