@@ -8,7 +8,7 @@ using Kernel.Message;
 
 namespace Regulator
 {
-    public sealed class RegulatorHost : IDisposable
+    public sealed partial class RegulatorHost : IDisposable
     {
         private readonly TcpListener _listener;
         private readonly Thread _acceptThread;
@@ -24,8 +24,9 @@ namespace Regulator
         {
             Tests = new ElectrodeTests(this);
             // The simulated plant stands ready for the off-line electrode tests: hydraulics ok, no
-            // current, electrodes half-way.
+            // current, electrodes half-way, the furnace transformer on its first tap.
             Models.SetValue("PhysicalFrame.HydraulicOk", true);
+            Models.SetValue("TapStatus.FurnaceTapActual", (short)1);
             for (int ph = 1; ph <= 3; ph++)
             {
                 Models.SetValue("PhysicalFrame.NCCPhase" + ph, true);
@@ -39,6 +40,7 @@ namespace Regulator
                 _time = new TimeService(address, timePort);
             if (modbusPort > 0)
                 _modbus = new ModbusService(address, modbusPort, Models);
+            new RtStream(this);
         }
 
         public static RegulatorHost Start(IPAddress address, int port, int timePort, int modbusPort)
