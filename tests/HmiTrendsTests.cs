@@ -125,7 +125,7 @@ namespace SelviVex.Tests
             RTCharts charts = Application.OpenForms.OfType<RTCharts>().Single();
             PumpUntil(() => false, 300);
             RTDataHandling rt = Field<RTDataHandling>(charts, "dataHandling1");
-            // Pencil 1 on the electrode positions (word 1 of the logged RegStatus object, in tenths).
+            // Pencil 1 on the electrodes' phase states (word 1 of the logged RegStatus object).
             Call(rt, "SelectVariable", "Electrode;RegStatus.ElectrodePhase1;RegStatus.ElectrodePhase2;RegStatus.ElectrodePhase3", 1);
 
             Serie serie = SerieCollection.RTInstance["RegStatus.ElectrodePhase1"];
@@ -142,7 +142,7 @@ namespace SelviVex.Tests
         public void SystemMaintenance_RTChart_PlotsTheRegulatorsRealTimeSamples()
         {
             string result = InProgramDomain(PlotRtChartFromSystemMaintenance);
-            Assert.Equal("12.3:RegStatus.ElectrodePhase1=12.3", result);
+            Assert.Equal("123:RegStatus.ElectrodePhase1=123", result);
         }
 
         private static void PlotStandInsStreamInRtChart()
@@ -262,7 +262,7 @@ namespace SelviVex.Tests
         {
             string result = InProgramDomain(ShowModbusMapFromSystemMaintenance);
             Assert.StartsWith("[TextBoxPopup:", result);
-            Assert.Contains("<field type=\"s\" datatype=\"double\" div=\"10\" display=\"y\" log=\"y\">RegStatus.ElectrodePhase1</field>", result);
+            Assert.Contains("<field type=\"s\" datatype=\"short\" div=\"\" display=\"y\" log=\"y\">RegStatus.ElectrodePhase1</field>", result);
         }
     
         private static void PlotTrendsPopupFromRtChart()
