@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Kernel.Message;
 using SelviVex.Hmi;
@@ -118,6 +120,39 @@ namespace SelviVex.Tests
             bar.ModelModified();
             Assert.Equal(SelviVex.Model.ModelStatus.Unsaved, bar.Status);
             Assert.Equal((int)SelviVex.Model.ModelStatus.Unsaved, ModelManager.Instance.GetIntValue("Edit.GeneralSettings.Status"));
+        }
+        /// <summary>A setup screen's Save sends the edited model stamped Saved, and the regulator keeps it so.</summary>
+        [Fact]
+        public void ToolBar_SaveSendsTheModelStampedSaved()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(IPAddress.Loopback, port, 0, port + 1))
+            {
+                int savedPort = HmiClient.RegulatorPort, savedModbusPort = HmiClient.RegulatorModbusPort;
+                HmiClient.RegulatorHost = "127.0.0.1";
+                HmiClient.RegulatorPort = port;
+                HmiClient.RegulatorModbusPort = port + 1;
+                try
+                {
+                    Assert.True(HmiClient.Instance.Connect());
+                    ModelManager.Instance.SetValue("Edit.IOConfiguration.Status", (short)SelviVex.Model.ModelStatus.Unsaved);
+                    for (int i = 0; i < 100 && !HmiClient.Instance.LoggedOn; i++)
+                        System.Threading.Thread.Sleep(100);
+                    new SelviVex.Hmi.Compounds.ToolBar { BasePath = "Edit.IOConfiguration" }.PerformSaveAction();
+                    for (int i = 0; i < 100 && Convert.ToInt32(regulator.Models.GetValue("IOConfiguration.Status")) != (int)SelviVex.Model.ModelStatus.Saved; i++)
+                        System.Threading.Thread.Sleep(100);
+                    Assert.Equal((int)SelviVex.Model.ModelStatus.Saved, Convert.ToInt32(regulator.Models.GetValue("IOConfiguration.Status")));
+                }
+                finally
+                {
+                    HmiClient.Instance.Disconnect();
+                    HmiClient.RegulatorPort = savedPort;
+                    HmiClient.RegulatorModbusPort = savedModbusPort;
+                }
+            }
         }
             /// <summary>
         /// Saving a profile under another number: SaveProfileAs returns the number pressed on its

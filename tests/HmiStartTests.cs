@@ -65,9 +65,10 @@ namespace SelviVex.Tests
         }
 
         [Fact]
-        public void Start_GeneralSettingsNeverComes_SaysCannotGetModel()
+        public void Start_LogsOnAsTheUserTypedThenGeneralSettingsNeverComes_SaysCannotGetModel()
         {
-            // A regulator that logs the HMI on and serves Modbus but delivers no model.
+            // A regulator that logs the HMI on (as the user and password typed in the log-on dialog) and
+            // serves Modbus but delivers no model.
             TcpListener link = new TcpListener(IPAddress.Loopback, 0);
             link.Start();
             List<SilentRegulator> sessions = new List<SilentRegulator>();
@@ -99,8 +100,9 @@ namespace SelviVex.Tests
             HmiClient.RegulatorModbusPort = ((IPEndPoint)modbus.LocalEndpoint).Port;
             try
             {
-                List<string> messages = RunProgram("Logon");
+                List<string> messages = RunProgram("Logon/Admin/pw");
 
+                Assert.Equal("Admin/pw", SilentRegulator.LastLogon);
                 Assert.Contains(Text("CannotGetModel"), messages);
                 Assert.False(ModelManager.Instance.GeneralSettingsPresent);
             }
@@ -170,6 +172,7 @@ namespace SelviVex.Tests
             HmiClient.ConnSettingsNextTime = true;
 
             List<string> messages = new List<string>();
+            Queue<string> typed = new Queue<string>();
             Exception failure = null;
             Thread thread = new Thread(() =>
             {
@@ -185,8 +188,24 @@ namespace SelviVex.Tests
                         string kind = form.GetType().Name;
                         if (kind == "LogOnDialog")
                         {
-                            string action = logOnActions[Math.Min(logOns++, logOnActions.Length - 1)];
-                            form.GetType().GetMethod("btn" + action + "_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+                            // "Logon/user/password" types the user and password on the dialog's keyboards first.
+                            // (out of the tick, which does not come again while it runs).
+                            string[] action = logOnActions[Math.Min(logOns++, logOnActions.Length - 1)].Split('/');
+                            Form dialog = form;
+                            dialog.BeginInvoke((MethodInvoker)delegate
+                            {
+                                for (int i = 1; i < action.Length; i++)
+                                {
+                                    typed.Enqueue(action[i]);
+                                    dialog.GetType().GetMethod(i == 1 ? "btnUser_Click" : "btnPassword_Click", Any).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                                }
+                                dialog.GetType().GetMethod("btn" + action[0] + "_Click", Any).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                            });
+                        }
+                        else if (kind == "Keyboard")
+                        {
+                            ((Control)form.GetType().GetField("lblValue", Any).GetValue(form)).Text = typed.Dequeue();
+                            form.GetType().GetMethod("KeyPressed", Any).Invoke(form, new object[] { "Enter" });
                         }
                         else if (kind == "GoOffLineBox")
                         {
@@ -341,6 +360,8 @@ namespace SelviVex.Tests
         /// <summary>The regulator's message link answering log-on only.</summary>
         private sealed class SilentRegulator : BaseHmiServer
         {
+            public static string LastLogon;
+
             public SilentRegulator(Socket client) : base(client)
             {
             }
@@ -349,6 +370,7 @@ namespace SelviVex.Tests
             {
                 if (message.Name != "Logon")
                     return;
+                LastLogon = message.Properties["UserName"] + "/" + message.Properties["Password"];
                 Composite result = new Composite("LogonResult");
                 result.Properties.Add("Successful", true);
                 result.Properties.Add("User", (string)message.Properties["UserName"]);

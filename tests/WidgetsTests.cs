@@ -116,6 +116,10 @@ namespace SelviVex.Tests
                 Application.DoEvents();
                 Assert.True(splash.Visible);
                 Assert.True(logon.Visible);
+                // Laid out: the fields and the buttons lie apart.
+                Func<string, Control> c = name => logon.Controls.Find(name, true).Single();
+                Assert.False(c("btnUser").Bounds.IntersectsWith(c("btnPassword").Bounds));
+                Assert.False(c("btnLogon").Bounds.IntersectsWith(c("btnCancel").Bounds));
                 splash.Close();
                 logon.Close();
             }

@@ -175,7 +175,6 @@ namespace SelviVex.Hmi
             _conn.Port = Convert.ToInt32(btnPort.Text);
             _conn.ModbusPort = Convert.ToInt32(btnModbusPort.Text);
             _conn.User = btnUser.Text;
-            _conn.Password = btnPassword.Text;
             DialogResult = DialogResult.OK;
         }
 
@@ -286,11 +285,13 @@ namespace SelviVex.Hmi
         private void btnPassword_Click(object sender, EventArgs e)
         {
             // The password keypad does not show the earlier value, and the button only shows one
-            // asterisk per character, for example four asterisks for a four-character entry.
+            // asterisk per character, for example four asterisks for a four-character entry; the
+            // typed value is kept in the connection, not read back from the button.
             KeyboardResult res = Keyboard.CapturePassword(lblPassword.Text);
             if (res.DialogResult == DialogResult.OK)
             {
                 string val = res.GetStringValue();
+                _conn.Password = val;
                 btnPassword.Text = string.Empty.PadLeft(val.Length, '*');
                 btnLogon.Focus();
             }
@@ -448,7 +449,6 @@ namespace SelviVex.Hmi
                             _conn.Port = Convert.ToInt32(btnPort.Text);
                             _conn.ModbusPort = Convert.ToInt32(btnModbusPort.Text);
                             _conn.User = btnUser.Text;
-                            _conn.Password = btnPassword.Text;
                         }
                         gpbConnections.BringToFront();
                         btnLogon.Visible = false;

@@ -34,6 +34,8 @@ namespace SelviVex.Hmi.Client
         private TcpClient _modbusSocket;
         private bool _loggedOn;
         private string _userName = DefaultUserName;
+        // User and password of the last log-on asked for; the answer to the regulator's LogonRequest.
+        private string _logonUser = DefaultUserName, _logonPassword = DefaultUserPwd;
         private string _userRole = UserRoleStr.Operator;
         private string _controllerVersion = "X.XX.XX";
         private string _cpuType = string.Empty;
@@ -316,7 +318,8 @@ namespace SelviVex.Hmi.Client
 
         /// <summary>
         /// Sends a request to the regulator: a Composite named after the request type. Log-on
-        /// requests go at once; all others are queued until the log-on succeeded.
+        /// requests go at once (a Logon's user and password also answer the regulator's later
+        /// LogonRequests); all others are queued until the log-on succeeded.
         /// </summary>
         public virtual void Request(HmiRequestType requestType, params object[] args)
         {
@@ -329,6 +332,11 @@ namespace SelviVex.Hmi.Client
                 case HmiRequestType.Login:
                 case HmiRequestType.RegulatorBlockLogon:
                 case HmiRequestType.PowerProgramsLogon:
+                    if (requestType == HmiRequestType.Logon)
+                    {
+                        _logonUser = (string)args[0];
+                        _logonPassword = (string)args[1];
+                    }
                     if (_listener.Client == null)
                         return;
                     message.Properties.Add("UserName", (string)args[0]);
@@ -448,7 +456,7 @@ namespace SelviVex.Hmi.Client
                 switch (message.Name)
                 {
                     case "LogonRequest":
-                        Request(HmiRequestType.Logon, DefaultUserName, DefaultUserPwd);
+                        Request(HmiRequestType.Logon, _logonUser, _logonPassword);
                         break;
                     case "LogonResult":
                     case "RegulatorBlockLogonResult":

@@ -119,6 +119,9 @@ namespace SelviVex
                                 HmiClient.RegulatorModbusPort = log.ModbusPort;
                                 HmiClient.ConnectionName = log.ConnectionName;
                                 HmiClient.ConnSettingsNextTime = log.ConnNextTime;
+                                // The typed user logs on when the regulator asks; none typed: the default operator.
+                                if (!string.IsNullOrEmpty(log.UserName))
+                                    HmiClient.Instance.Request(HmiRequestType.Logon, log.UserName, log.Password ?? string.Empty);
                                 tries = 0;
                                 log.Dispose();
                             }

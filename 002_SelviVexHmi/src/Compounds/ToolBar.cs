@@ -129,9 +129,9 @@ namespace SelviVex.Hmi.Compounds
             if (edited == null)
                 return;
             Composite model = (Composite)edited.Copy();
-            if (model.ContainsKey("Status"))
+            if (model.Properties.ContainsKey("Status"))
                 model.SetValue("Status", (int)ModelStatus.Saved);
-            if (model.ContainsKey("TimeStamp"))
+            if (model.Properties.ContainsKey("TimeStamp"))
                 model.SetValue("TimeStamp", TimeClient.Instance.DateTimeUtcNow);
             Composite saved = ModelManager.Instance.Contains(SavedPath) ? ModelManager.Instance.GetValue(SavedPath) as Composite : null;
             _localCopy = saved == null ? null : (Composite)saved.Copy();
