@@ -30,9 +30,9 @@ namespace Regulator
             _root = DataModel.HmiModel;
             _root.Remove(_root["Edit"]);
             // The frames it streams (004's objects map collections), full, so the electrode tests have
-            // their flags, positions and outputs.
+            // their flags, positions and outputs, and the taps are there.
             // The objects map (when beside the program) names only the fields it streams: the rest are added.
-            foreach (Collection frame in new Collection[] { IOCombinedModel.PhysicalFrame, IOCombinedModel.RegOutputs, IOCombinedModel.RegStatus, Misc.CaveInBreakpoints })
+            foreach (Collection frame in new Collection[] { IOCombinedModel.PhysicalFrame, IOCombinedModel.RegOutputs, IOCombinedModel.RegStatus, IOCombinedModel.TapStatus, Misc.CaveInBreakpoints })
             {
                 if (!_root.ContainsKey(frame.Name))
                     _root.Add(frame.Name, frame);
@@ -41,6 +41,10 @@ namespace Regulator
                         if (!mapped.ContainsKey(column.Name))
                             mapped.Add(column.Name, column.Type, frame[column.Name]);
             }
+            // The variables the HMI's charts know (004's XmlDefault is empty): the file beside the program.
+            string vars = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VarsConfig.xml");
+            if (File.Exists(vars))
+                ((Composite)_root["VarsConfig"]).Properties["XmlDefault"] = File.ReadAllText(vars);
         }
 
         /// <summary>A copy of the model at a path, or null when there is none.</summary>
@@ -69,6 +73,12 @@ namespace Regulator
                 else
                     parent.Add(name, model);
             }
+        }
+
+        public bool Holds(string path)
+        {
+            lock (_root)
+                return _root.PathExist(path);
         }
 
         public void SetValue(string path, object value)

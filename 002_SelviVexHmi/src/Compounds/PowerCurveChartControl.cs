@@ -243,7 +243,7 @@ namespace SelviVex.Hmi.Compounds {
                             // An all-zero tap combination ends the loop, so enabled rows after it
                             // are not drawn either.
                             if (undefinedTaps.Equals(tapsStr)) {
-                                ((ZedGraphControl)graph).Invalidate();
+                                graph.InnerZedGraph.Invalidate();
                                 break;
                             }
 
@@ -355,9 +355,9 @@ namespace SelviVex.Hmi.Compounds {
                                     }
 
                                     foreach (XopOption option in Enum.GetValues(typeof(XopOption))) {
-                                        // AllStages and Undefined have no per-stage series and no
+                                        // None, AllStages and Undefined have no per-stage series and no
                                         // colour entry.
-                                        if (option == XopOption.AllStages || option == XopOption.Undefined) {
+                                        if (option == XopOption.None || option == XopOption.AllStages || option == XopOption.Undefined) {
                                             continue;
                                         }
 
