@@ -26,6 +26,8 @@ namespace Regulator
         private const int PeriodMs = 200;
         private static readonly string[] ModelFrames = { "PhysicalFrame.", "RegOutputs.", "TapStatus." };
         private int _tick;
+        // Register of each "s" field's path, so the RT stream sends the words the registers hold.
+        private readonly System.Collections.Generic.Dictionary<string, int> _registers = new System.Collections.Generic.Dictionary<string, int>();
 
         public ModbusService(IPAddress address, int port, RegulatorModels models)
         {
@@ -80,6 +82,8 @@ namespace Regulator
                                 ? Convert.ToDouble(_models.GetValue(path), CultureInfo.InvariantCulture)
                                 : 50 + 40 * Math.Sin((tick * PeriodMs / 1000.0 + address) / 10.0);
                             value = (ushort)(short)Math.Max(short.MinValue, Math.Min(short.MaxValue, Math.Round(physical * div)));
+                            lock (_store)
+                                _registers[path] = address;
                         }
                         lock (_store)
                             _store.HoldingRegisters[address] = value;
@@ -87,6 +91,14 @@ namespace Regulator
                     }
                 }
             }
+        }
+
+        /// <summary>The word the register of an "s" field's path holds; null when no map names the path.</summary>
+        internal short? Word(string path)
+        {
+            int address;
+            lock (_store)
+                return _registers.TryGetValue(path, out address) ? (short?)(short)_store.HoldingRegisters[address] : null;
         }
 
         public void Dispose()

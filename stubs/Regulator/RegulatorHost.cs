@@ -47,6 +47,12 @@ namespace Regulator
             Stream = new RtStream(this);
         }
 
+        /// <summary>The word the Modbus register of a field's path holds (null without Modbus or register).</summary>
+        internal short? MeasuredWord(string path)
+        {
+            return _modbus == null ? null : _modbus.Word(path);
+        }
+
         public static RegulatorHost Start(IPAddress address, int port, int timePort, int modbusPort)
         {
             return new RegulatorHost(address, port, timePort, modbusPort);

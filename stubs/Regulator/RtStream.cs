@@ -4,7 +4,8 @@
 // zero, then from byte 24 one 16-bit word per field of the logged objects of the objects map beside the program
 // (//object[@logged='y']/field, in order, as the HMI's PackageDefinition numbers them): an "s" field is the model value
 // at its path times its divisor, an "m" field has bit i set when the model value of its i-th bit entry is set.
-// Fields whose path the stand-in's model does not hold are 0. The map missing, nothing is sent.
+// With Modbus served, an "s" field carries the word its Modbus register holds (the model's value, or a measurement's
+// slow sine); without, fields whose path the stand-in's model does not hold are 0. The map missing, nothing is sent.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -26,6 +27,7 @@ namespace Regulator
         private readonly RegulatorHost _host;
         // Per word: the divisor and the model paths (one for an "s" field, the bits' for an "m" field; null when not held).
         private readonly List<KeyValuePair<double, string[]>> _words = new List<KeyValuePair<double, string[]>>();
+        private readonly List<string> _fields = new List<string>();
 
         public RtStream(RegulatorHost host)
         {
@@ -47,6 +49,7 @@ namespace Regulator
                     ? field.ChildNodes.OfType<XmlElement>().Select(bit => bit.InnerText.Trim())
                     : field.GetAttribute("type") == "s" ? new[] { field.InnerText.Trim() } : new string[0];
                 _words.Add(new KeyValuePair<double, string[]>(div, paths.Select(p => Held(p) ? p : null).ToArray()));
+                _fields.Add(field.InnerText.Trim());
             }
             new Thread(Send) { IsBackground = true, Name = "Regulator RT stream" }.Start();
         }
@@ -78,7 +81,10 @@ namespace Regulator
             {
                 string[] paths = _words[i].Value;
                 int word = 0;
-                if (paths.Length == 1)
+                short? measured = paths.Length == 1 ? _host.MeasuredWord(_fields[i]) : null;
+                if (measured.HasValue)
+                    word = measured.Value;
+                else if (paths.Length == 1)
                     word = (int)Math.Max(short.MinValue, Math.Min(short.MaxValue, Math.Round(Value(paths[0]) * _words[i].Key)));
                 else
                     for (int bit = 0; bit < paths.Length && bit < 16; bit++)
