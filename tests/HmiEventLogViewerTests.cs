@@ -193,6 +193,38 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>
+        /// A timespan detached from the real-time chart (RTDataHandling's DetachTimespan: a MemorySeriesModel on the
+        /// samples, CHART_TIMESPAN, the pencils' variables) plots the phases of its variable.
+        /// </summary>
+        [Fact]
+        public void EventLogViewer_PlotsATimespanDetachedFromTheRtChart()
+        {
+            Composite vars = (Composite)ModelManager.Instance.GetValue("VarsConfig");
+            vars.Properties["XmlDefault"] = "<VarsConfig><var id='I' minLimit='0' maxLimit='100' span='10' format='0.0'>" +
+                "<path>IOFrame.Current1</path><path>IOFrame.Current2</path><path>IOFrame.Current3</path></var></VarsConfig>";
+            VarsManager.Instance.ResetToSystemDefault();
+            DateTime t0 = new DateTime(2026, 2, 3, 10, 0, 0);
+            var data = new Dictionary<string, double[]>
+            {
+                { "Timestamps", Enumerable.Range(0, 5).Select(k => CustomZedGraph.DateTimeToCustomFormat(t0.AddMilliseconds(100 * k))).ToArray() },
+                { "IOFrame.Current1", new[] { 10.0, 11, 12, 13, 14 } },
+                { "IOFrame.Current2", new[] { 20.0, 21, 22, 23, 24 } },
+                { "IOFrame.Current3", new[] { 30.0, 31, 32, 33, 34 } },
+            };
+            Type modelType = typeof(EventLogViewer).Assembly.GetType("SelviVex.Hmi.Models.MemorySeriesModel", true);
+            var model = (IChartModel)Activator.CreateInstance(modelType, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new object[] { data, VarsManager.Instance }, null);
+            using (ClosePopups())
+            using (var viewer = new EventLogViewer(model, ChartModelType.CHART_TIMESPAN, new[] { "I", "None", "None", "None" }))
+            {
+                viewer.Show();
+                GraphPane pane = Field<CustomZedGraph>(viewer, "graphEvent").GraphPane;
+                Wait(() => pane.CurveList.Count(c => c.Points.Count > 0) == 3);
+                Assert.Equal(new[] { "IOFrame.Current1", "IOFrame.Current2", "IOFrame.Current3" }, pane.CurveList.Where(c => c.Points.Count > 0).Select(c => c.Label.Text).OrderBy(n => n).ToArray());
+                Assert.Equal(new[] { 20.0, 21, 22, 23, 24 }, Enumerable.Range(0, 5).Select(i => pane.CurveList["IOFrame.Current2"].Points[i].Y).ToArray());
+            }
+        }
+
         /// <summary>A recorded trend file (.rpd) in the layout RPDModel reads: header, track names, samples, timestamps.</summary>
         private static string RpdFile(uint magic)
         {

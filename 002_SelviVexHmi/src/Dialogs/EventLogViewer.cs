@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Collections;
 using System.Windows.Forms;
@@ -430,16 +431,21 @@ namespace SelviVex.Hmi.Dialogs
             }
             else
             {
-                // Indexes follow the order of GetVarsConfig. A duplicate Id keeps its first index
-                // and does not use up a number. For example, the Ids A, B, A, C give A=0, B=1,
-                // C=2.
+                // Indexes follow the order of GetVarsConfig, each variable by its paths (the names
+                // the series carry, as a pack's are), or its Id when it has none. A duplicate keeps
+                // its first index and does not use up a number. For example, the names A, B, A, C
+                // give A=0, B=1, C=2.
                 int index = 0;
                 foreach (VarConfig v in _varsManager.GetVarsConfig())
                 {
-                    if (!_packVarNameToIndex.ContainsKey(v.Id))
+                    string[] nameAndPath = _varsManager.GetVarNameAndPath(v.Id);
+                    foreach (string name in nameAndPath.Length > 1 ? nameAndPath.Skip(1) : new[] { v.Id })
                     {
-                        _packVarNameToIndex.Add(v.Id, index);
-                        index++;
+                        if (!_packVarNameToIndex.ContainsKey(name))
+                        {
+                            _packVarNameToIndex.Add(name, index);
+                            index++;
+                        }
                     }
                 }
             }
