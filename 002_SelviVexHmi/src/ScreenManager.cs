@@ -117,6 +117,7 @@ namespace SelviVex.Hmi
                         ModelManager.Instance.Subscribe(holder);
                     }
                     HmiClient.Instance.ServerNotified += new ServerNotifiedEventHandler(Client_ServerNotified);
+                    WebClient.Instance.WebServerNotified += new ServerNotifiedEventHandler(Client_ServerNotified);
                 }
                 return _mainScreen;
             }

@@ -338,6 +338,8 @@ namespace SelviVex
                     ModelManager.Instance.Select("ElectricalSystem");
                     ModelManager.Instance.Select("UserDefinedVariables");
                     ModelManager.Instance.Select("GainTest");
+                    // The web services at NetworkSettings.WebServerIP (heat sheets, versions ...); Connect waits for the main screen's subscription.
+                    ThreadPool.QueueUserWorkItem(delegate { WebClient.Instance.Connect(); });
                     splash.SetProgressBarValue(70);
                     splash.SetLoadingMessage(Resources.BuildingViews);
                     ScreenManager.Instance.ShowScreen("FurnaceOverview");

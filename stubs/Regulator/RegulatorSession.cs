@@ -30,6 +30,8 @@ namespace Regulator
                     case "RegulatorBlockLogon":
                     case "PowerProgramsLogon":
                         PostMessage(LogonResult(message));
+                        // The plant's frame as it stands (hydraulics, current, electrodes), which the test permissives read.
+                        PostMessage(ModelUpdated("PhysicalFrame"));
                         break;
                     case "Ping":
                         PostMessage(new Composite("PingResponse"));
@@ -127,10 +129,15 @@ namespace Regulator
 
         private void BroadcastModel(string path)
         {
+            _host.Broadcast(ModelUpdated(path));
+        }
+
+        private Composite ModelUpdated(string path)
+        {
             Composite answer = new Composite("ModelUpdated");
             answer.Properties.Add("Path", path);
             answer.Add("Model", _host.Models.Get(path));
-            _host.Broadcast(answer);
+            return answer;
         }
 
         private static Composite SpreadMsg(string text)
