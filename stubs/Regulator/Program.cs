@@ -4,13 +4,16 @@
 //    requests and selects answered from 004's default models, model updates kept, ActualVersion answered with a
 //    .tgz package of those models;
 //  - the time service on TCP 10001 that 003 TimeClient syncs with;
-//  - a Modbus TCP slave (stubs/Modbus) serving the registers the objects map files name, values changing over time.
+//  - a Modbus TCP slave (stubs/Modbus) serving the registers the objects map files name, values changing over time;
+//  - the status port 10005 (QNX upgrades, dumps, time settings), which takes connections and sends nothing.
 // Usage: mono Regulator.exe [--port 10000] [--time-port 10001] [--modbus-port 1502] [--web-server 127.0.0.1:8080]
 //   [--web-data DIR] ;
 // everything on 127.0.0.1. --web-server is the NetworkSettings.WebServerIP it serves (the web-services stand-in);
 // --web-data that stand-in's data folder, where LogRecorder stores its log packages.
 using System;
+using System.Collections.Generic;
 using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 
 namespace Regulator
@@ -38,6 +41,12 @@ namespace Regulator
             host.Models.SetValue("NetworkSettings.WebServerIP", webServer);
             if (webData != null)
                 new LogRecorder(host, webData);
+            // The controller's status port (10005), where the HMI's QNXUpgradeListener waits for the codes of upgrades, dumps
+            // and time settings: its connections are taken and held; the stand-in runs none of those, so it sends no code.
+            TcpListener status = new TcpListener(IPAddress.Loopback, 10005);
+            status.Start();
+            List<TcpClient> held = new List<TcpClient>();
+            new Thread(() => { while (true) held.Add(status.AcceptTcpClient()); }) { IsBackground = true }.Start();
             Console.WriteLine("Regulator stand-in on 127.0.0.1: link {0}, time {1}, Modbus {2}", port, timePort, modbusPort);
             Thread.Sleep(Timeout.Infinite);
             GC.KeepAlive(host);
