@@ -334,7 +334,7 @@ namespace SelviVex.Tests
                 manager.ShowScreen("ManualOperation");
                 if (manager.ActualScreenName != shown || !manager.MainScreen.StatusHeader.Controls[0].Text.Contains("ManualOperation"))
                     failures.Add("ManualOperation");
-                foreach (string tag in new[] { "FurnaceOverview", "Alarms", "Integral", "CaveIn", "QNXSettings", "SpecialVariables" })
+                foreach (string tag in new[] { "FurnaceOverview", "Alarms", "RegulatorPerformance", "Integral", "CaveIn", "QNXSettings", "SpecialVariables" })
                 {
                     Type type = ScreenManager.GetScreenType(tag);
                     if (type == null)

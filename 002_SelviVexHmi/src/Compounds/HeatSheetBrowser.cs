@@ -128,6 +128,10 @@ namespace SelviVex.Hmi.Compounds
 
         private void Loader_HeatSheetLoaded(object sender, LoaderResponseEvenArg e)
         {
+            // A load that ends after the browser is gone (its screen closed with the main screen) is dropped:
+            // its message popup would open after the HMI was asked to end (Mono's modal loop then takes the quit).
+            if (IsDisposed)
+                return;
             Composite model = e.Response == null ? null : e.Response.Result as Composite;
             if (model == null)
             {
