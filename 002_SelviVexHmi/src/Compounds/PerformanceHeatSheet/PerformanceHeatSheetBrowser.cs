@@ -127,9 +127,9 @@ namespace SelviVex.Hmi.Compounds.PerformanceHeatSheet
         {
             List<Composite> heatLogs = new List<Composite>();
 
-            // A heat whose start and end times are equal gets no log query, and heatLogs stays
-            // empty, so the not-available message below is shown.
-            if (SelectedHeatSheet.StartTime != SelectedHeatSheet.EndTime)
+            // No heat, or a heat whose start and end times are equal, gets no log query, and heatLogs
+            // stays empty, so the not-available message below is shown.
+            if (SelectedHeatSheet != null && SelectedHeatSheet.StartTime != SelectedHeatSheet.EndTime)
             {
                 heatLogs = WebClient.Instance.Connected ? WebClient.Instance.GetHeatLogPackages(SelectedHeatSheet.StartTime, SelectedHeatSheet.StartTime.AddMinutes(10), false) : new List<Composite>();
 
