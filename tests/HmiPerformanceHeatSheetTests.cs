@@ -40,6 +40,18 @@ namespace SelviVex.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts every BackgroundWorker completion through one static control,
+        /// made on the first thread that used WinForms; another test class's UI thread (HmiStartTests runs the HMI on
+        /// threads of its own) would never see its completions. The control is made again on the calling thread.
+        /// </summary>
+        internal static void CompletionsToThisThread()
+        {
+            Control invoker = new Control();
+            invoker.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, invoker);
+        }
+
         private static bool WaitFor(Func<bool> done)
         {
             DateTime until = DateTime.Now.AddSeconds(20);
@@ -58,6 +70,7 @@ namespace SelviVex.Tests
         /// </summary>
         private static void OnScreen(Action<string> prepare, Action<Form> onForm, Action<PerformanceHeatSheet> act)
         {
+            CompletionsToThisThread();
             string dir = DataTests.TempDir();
             DateTime start = Start;
             IHeatSheetRepository heats = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, new DataAccessContext(Path.Combine(dir, "HeatSheets")));

@@ -223,6 +223,7 @@ namespace SelviVex.Tests
                     }
                 };
                 driver.Start();
+                HmiPerformanceHeatSheetTests.CompletionsToThisThread();
                 try
                 {
                     ProgramType.GetMethod("Main", Any).Invoke(null, null);
