@@ -290,6 +290,30 @@ namespace SelviVex.Tests
             });
         }
 
+        /// <summary>UDF with no heat loaded says the 2 s data is not available (it ended the HMI).</summary>
+        [Fact]
+        public void UdfWithNoHeatSaysTheTwoSecondDataIsNotAvailable()
+        {
+            string said = null;
+            var driver = new Timer { Interval = 100 };
+            driver.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.OfType<SelviVex.Widgets.MessagePopup>().Where(f => f.Visible).ToList())
+                {
+                    said = Field<Control>(f, "lblMessage").Text;
+                    f.Close();
+                }
+            };
+            using (var browser = new global::SelviVex.Hmi.Compounds.PerformanceHeatSheet.PerformanceHeatSheetBrowser())
+            {
+                driver.Start();
+                Click(Field<Control>(browser, "btnUDF"));
+                driver.Stop();
+            }
+            Type messages = typeof(PerformanceHeatSheet).Assembly.GetType("SelviVex.Hmi.Properties.Messages", true);
+            Assert.Equal(messages.GetProperty("TwoSecDataNotAvailable", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null, null), said);
+        }
+
         /// <summary>Detach opens the heat trends in EventLogViewer.</summary>
         [Fact]
         public void DetachOpensTheHeatTrendsInEventLogViewer()
