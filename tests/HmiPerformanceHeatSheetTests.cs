@@ -40,6 +40,18 @@ namespace SelviVex.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts every BackgroundWorker completion through one static control,
+        /// made on the first thread that used WinForms; another test class's UI thread (HmiStartTests runs the HMI on
+        /// threads of its own) would never see its completions. The control is made again on the calling thread.
+        /// </summary>
+        internal static void CompletionsToThisThread()
+        {
+            Control invoker = new Control();
+            invoker.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, invoker);
+        }
+
         private static bool WaitFor(Func<bool> done)
         {
             DateTime until = DateTime.Now.AddSeconds(20);
@@ -58,6 +70,7 @@ namespace SelviVex.Tests
         /// </summary>
         private static void OnScreen(Action<string> prepare, Action<Form> onForm, Action<PerformanceHeatSheet> act)
         {
+            CompletionsToThisThread();
             string dir = DataTests.TempDir();
             DateTime start = Start;
             IHeatSheetRepository heats = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, new DataAccessContext(Path.Combine(dir, "HeatSheets")));
@@ -275,6 +288,30 @@ namespace SelviVex.Tests
                 Click(Field<Control>(screen, "btnErrorHistogram"));
                 Assert.Equal(42.0, Convert.ToDouble(samples));
             });
+        }
+
+        /// <summary>UDF with no heat loaded says the 2 s data is not available (it ended the HMI).</summary>
+        [Fact]
+        public void UdfWithNoHeatSaysTheTwoSecondDataIsNotAvailable()
+        {
+            string said = null;
+            var driver = new Timer { Interval = 100 };
+            driver.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.OfType<SelviVex.Widgets.MessagePopup>().Where(f => f.Visible).ToList())
+                {
+                    said = Field<Control>(f, "lblMessage").Text;
+                    f.Close();
+                }
+            };
+            using (var browser = new global::SelviVex.Hmi.Compounds.PerformanceHeatSheet.PerformanceHeatSheetBrowser())
+            {
+                driver.Start();
+                Click(Field<Control>(browser, "btnUDF"));
+                driver.Stop();
+            }
+            Type messages = typeof(PerformanceHeatSheet).Assembly.GetType("SelviVex.Hmi.Properties.Messages", true);
+            Assert.Equal(messages.GetProperty("TwoSecDataNotAvailable", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null, null), said);
         }
 
         /// <summary>Detach opens the heat trends in EventLogViewer.</summary>
