@@ -1,7 +1,7 @@
 // Stand-in for the server PC's SOAP web services (not in this repository): Overcurrent.asmx,
 // GeneralHmiSettings.asmx and HeatLogs.asmx. Relay shapes come from 001's SQLite overcurrent
 // repository, HMI settings (preference files, pencil sets, expressions, chart annotations, trends maps, user-data
-// backups) from 001's user-preferences repository, log packages and source impedance results from 001's
+// backups) from 001's user-preferences repository, whether upgrade scripts run (through sh), log packages and source impedance results from 001's
 // SQLite log and primary short-circuit repositories. Operations not served here answer as an unknown web method.
 using System;
 using System.Collections;
@@ -72,6 +72,15 @@ namespace WebServices
         public byte[] Ping(byte[] data)
         {
             return data;
+        }
+
+        /// <summary>Whether this server can run the scripts of a services upgrade (PreUpgrade/PostUpgrade): a script is run through sh.</summary>
+        public bool ValidateScriptExecution()
+        {
+            using (System.Diagnostics.Process sh = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sh", "-c \"exit 0\"") { UseShellExecute = false }))
+            {
+                return sh.WaitForExit(10000) && sh.ExitCode == 0;
+            }
         }
 
         public string RetrievePreferenceStringFile(string screenName, string userName, string fileName)

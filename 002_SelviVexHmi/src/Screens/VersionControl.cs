@@ -59,9 +59,11 @@ namespace SelviVex.Hmi.Screens
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
 
-            // Column 0 holds the version code. "Running" and "Offline" are sentinel codes with
-            // their own Load and Backup behaviour.
+            // Column 0 holds the version code; the running version's row stands for the sentinel
+            // "Running" (or "Offline"), which has its own Backup and Store behaviour.
             string version = dataGridViewVersions[0, e.RowIndex].Value.ToString();
+            if (version == ModelManager.Instance.GetStringValue("Version"))
+                version = HmiClient.IsOnLineMode ? "Running" : "Offline";
             switch (e.ColumnIndex)
             {
                 case 5: // Preview
