@@ -154,7 +154,14 @@ namespace SelviVex.Tests
                 int samples = -1;
                 if (screenTag == "ElectrodeSpeedTest" && tab == "ST")
                     Pump(() => (samples = (int)((Kernel.Message.Composite)((Kernel.Message.Composite)((Kernel.Message.Composite)Field<Control>(screen, "picSTStatus").Tag)["DataPackages"])[0]).Properties["TestSamples"]) > 0, 40);
-                result = regulator.Models.GetValue("CaveInBreakpoints.CommandIdentifier") + "|" + outcome + "|" + Convert.ToUInt16(screen.GetType().GetField(id[t], BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen)) + "|" + shownSucceeded + "|" + (moved > 1) + "|" + samples;
+                // The operator opens the finished test from its status icon: the analysis chart takes its curves.
+                int charted = 0;
+                if (samples > 0)
+                {
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(screen, "picSTStatus"), new object[] { EventArgs.Empty });
+                    Pump(() => (charted = Field<CustomZedGraph>(screen, "graphSTValveResp").GraphPane.CurveList.Sum(c => c.Points.Count)) > 0, 10);
+                }
+                result = regulator.Models.GetValue("CaveInBreakpoints.CommandIdentifier") + "|" + outcome + "|" + Convert.ToUInt16(screen.GetType().GetField(id[t], BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen)) + "|" + shownSucceeded + "|" + (moved > 1) + "|" + samples + "|" + charted;
                 answer.Stop();
                 HmiClient.Instance.Disconnect();
             }
@@ -204,7 +211,10 @@ namespace SelviVex.Tests
             Assert.True(r[3] == "True", "the screen shows no success: " + all);
             Assert.True(r[4] == "True", "the screen shows no electrode move: " + all);
             if (screen == "ElectrodeSpeedTest" && tab == "ST")
+            {
                 Assert.True(int.Parse(r[5]) > 0, "the analysis has no samples of the regulator's log packages: " + all);
+                Assert.True(int.Parse(r[6]) > 0, "the analysis chart shows no points: " + all);
+            }
         }
     }
 }

@@ -47,6 +47,32 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>The running version's row (its code is the model's Version) stores the running version: its last link asks for the new code.</summary>
+        [Fact]
+        public void VersionControl_StoreOnTheRunningVersionsRowAsksForTheNewVersionsCode()
+        {
+            using (var screen = new VersionControl())
+            {
+                DataGridView grid = Field<DataGridView>(screen, "dataGridViewVersions");
+                grid.Rows.Add(ModelManager.Instance.GetStringValue("Version"), "", "", "", "", "", "", "Backup", "Store");
+                var opened = new List<string>();
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        opened.Add(f.GetType().Name);
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                timer.Start();
+                typeof(VersionControl).GetMethod("dataGridViewVersions_CellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(screen, new object[] { grid, new DataGridViewCellEventArgs(8, 0) });
+                timer.Stop();
+                Assert.Equal(new[] { "StoreVersion" }, opened);
+            }
+        }
+
         private static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
