@@ -117,6 +117,9 @@ namespace SelviVex.Hmi
                         ModelManager.Instance.Subscribe(holder);
                     }
                     HmiClient.Instance.ServerNotified += new ServerNotifiedEventHandler(Client_ServerNotified);
+                    // The web services at NetworkSettings.WebServerIP (heat sheets, logs, preferences); Connect sets Alarms.WebAvailable.
+                    WebClient.Instance.WebServerNotified += new ServerNotifiedEventHandler(Client_ServerNotified);
+                    WebClient.Instance.Connect();
                 }
                 return _mainScreen;
             }
@@ -418,6 +421,19 @@ namespace SelviVex.Hmi
                     break;
                 case "SpreadMsg":
                     _mainScreen.BeginInvoke(new ShowMessageDelegate(_mainScreen.ShowRegulatorNotice), e.TagPath);
+                    break;
+                case "LoginResult":
+                    // The power-programs password (PowerPrograms' EDIT) accepted: the screen turns editable.
+                    Kernel.Message.Composite result = e.AltTag as Kernel.Message.Composite;
+                    if (result != null && true.Equals(result.Properties["Successful"]))
+                    {
+                        _mainScreen.BeginInvoke(new MethodInvoker(delegate
+                        {
+                            foreach (Control screen in _mainScreen.Body.Controls)
+                                if (screen is SelviVex.Hmi.Screens.PowerPrograms)
+                                    ((SelviVex.Hmi.Screens.PowerPrograms)screen).SetEditableView(true);
+                        }));
+                    }
                     break;
             }
         }
