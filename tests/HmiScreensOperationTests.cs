@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using SelviVex.Diagnostics;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Hmi.Screens;
@@ -72,6 +73,45 @@ namespace SelviVex.Tests
             Assert.Equal("Half", SelviVex.Hmi.UserSettings.Default.InputsVisualStyle);
             using (var reopened = new UserPreferences())
                 Assert.True(Field<CustomRadioButton>(reopened, "rdbInputsHalfStyle").Checked);
+        }
+
+        [Fact]
+        public void UserPreferences_SaveKeepsTheTrendsRefreshOnceTheOperatorConfirms()
+        {
+            short freq = (short)(SelviVex.Hmi.UserSettings.Default.UpdateTrendsFreq % 10 + 1);
+            using (var screen = new UserPreferences())
+            {
+                Field<NumericUpDown>(screen, "numericUpDown1").Value = freq;
+                var t = new Timer { Interval = 50 };
+                t.Tick += (s, e) =>
+                {
+                    ConfirmDialog d = Application.OpenForms.OfType<ConfirmDialog>().FirstOrDefault(f => f.Visible);
+                    if (d == null) return;
+                    t.Stop();
+                    ((Button)d.Controls.Find("btnOK", true)[0]).PerformClick();
+                };
+                t.Start();
+                Click(Field<Control>(screen, "btnSave"));
+            }
+            Assert.Equal(freq, SelviVex.Hmi.UserSettings.Default.UpdateTrendsFreq);
+        }
+
+        [Fact]
+        public void AlarmDetails_ListsTheLoggedAlarms()
+        {
+            Logger.Instance.Publish(Priority.Warning, DateTime.UtcNow, "HMI.Test", "Furnace door open", string.Empty, true, false);
+            using (var details = new SelviVex.Hmi.Dialogs.AlarmDetails())
+            {
+                details.Show();
+                ListView list = Field<ListView>(details, "lsvMessages");
+                Func<bool> listed = () => list.Items.Cast<ListViewItem>().Any(i => i.SubItems[3].Text.StartsWith("Furnace door open"));
+                for (int i = 0; i < 250 && !listed(); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.True(listed());
+            }
         }
 
         private static void Click(Control c)

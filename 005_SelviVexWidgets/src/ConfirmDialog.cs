@@ -7,8 +7,8 @@ namespace SelviVex.Widgets
     /// <summary>
     /// Modal question to the operator (written from its callers, beside MessagePopup). The
     /// ConfirmationType picks the buttons: information types show only an OK button, YesCancelNo
-    /// shows Yes, No and Cancel, every other type Yes and No. The affirmative button returns
-    /// DialogResult.Yes (as the callers test), No returns No and Cancel returns Cancel.
+    /// shows Yes, No and Cancel, every other type Yes and No. The information OK returns DialogResult.OK
+    /// (UserPreferences tests it), every other affirmative button DialogResult.Yes, No returns No and Cancel returns Cancel.
     /// </summary>
     public class ConfirmDialog : Form
     {
@@ -34,7 +34,7 @@ namespace SelviVex.Widgets
 
             if (IsInformation(type))
             {
-                AddButton("btnOK", string.IsNullOrEmpty(yesText) ? "OK" : yesText, DialogResult.Yes, ButtonStyle.Action1);
+                AddButton("btnOK", string.IsNullOrEmpty(yesText) ? "OK" : yesText, DialogResult.OK, ButtonStyle.Action1);
                 return;
             }
             if (type == ConfirmationType.YesCancelNo)
@@ -47,7 +47,7 @@ namespace SelviVex.Widgets
         {
             var b = new CustomButton { Name = name, Text = text, DialogResult = result, VisualStyle = style, Size = new Size(100, 34) };
             pnlButtons.Controls.Add(b);
-            if (result == DialogResult.Yes) AcceptButton = b;
+            if (result == DialogResult.Yes || result == DialogResult.OK) AcceptButton = b;
             if (result == DialogResult.No || result == DialogResult.Cancel) CancelButton = b;
         }
 

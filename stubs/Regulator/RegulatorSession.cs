@@ -50,6 +50,10 @@ namespace Regulator
                             PostMessage(answer);
                         }
                         break;
+                    case "GetModelValidationInfo":
+                        // The power programs' validation as the stand-in holds it (it checks no programs itself).
+                        message.Properties["Path"] = "PowerProgramValidation";
+                        goto case "ModelRequest";
                     case "UpdateModel":
                     case "Save":
                         {
