@@ -6,6 +6,8 @@ using SelviVex.Hmi;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Hmi.Dialogs;
 using SelviVex.Widgets.Data;
+using SelviVex.Data.DataAccess;
+using SelviVex.Model;
 using Xunit;
 
 namespace SelviVex.Tests
@@ -70,6 +72,33 @@ namespace SelviVex.Tests
                 var chart = (ZSourceEqShortCircuitPCCChart)typeof(HeatSheetsSourceImpedance).GetField("zSourceEqShortCircuitPCCChart", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
                 Assert.NotNull(chart.Fitting);
                 Assert.Equal(-0.5, chart.Fitting.b, 6);
+            }
+        }
+
+        /// <summary>"Chart heats": the heat sheets' model names its fields (TapToTap) to the viewer and serves their values per heat.</summary>
+        [Fact]
+        public void HeatSheetManager_NamesAndServesTheHeatSheetFields()
+        {
+            string dir = DataTests.TempDir();
+            DateTime start = DataTests.Start.AddDays(40);
+            IHeatSheetRepository heats = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, new DataAccessContext(System.IO.Path.Combine(dir, "HeatSheets")));
+            heats.SaveHeatSheet(DataTests.HeatSheet(801, start, 50));
+            heats.SaveHeatSheet(DataTests.HeatSheet(802, start.AddHours(1), 45));
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            using (global::WebServices.Store store = new global::WebServices.Store(dir))
+            using (global::WebServices.Program.Start(port, store))
+            {
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
+                Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
+
+                var manager = new HeatSheetManager();
+                manager.AddHeatSheetsInterval(start.AddHours(-1), start.AddHours(3));
+                Assert.NotEmpty(manager.VarManager.GetVarNameAndPath("TapToTap"));
+                Assert.Equal(new[] { 50.0, 45.0 }, manager.GetSerie("TapToTap").Items.OrderByDescending(v => v));
             }
         }
     }

@@ -66,7 +66,7 @@ namespace SelviVex.Hmi
 
         public IVarsManager VarManager
         {
-            get { return VarsManager.Instance; }
+            get { return HeatSheetVarsManager.Instance; }
         }
 
         public ChartModelType ParentType
