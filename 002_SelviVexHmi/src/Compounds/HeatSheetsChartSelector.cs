@@ -1014,9 +1014,11 @@ namespace SelviVex.Hmi.Compounds
                     }
                     // The header check box is shown only when there are rows. It is positioned
                     // again here because adding rows can change the header geometry.
-                    if (ckbCheckAll.InvokeRequired)
+                    // Asked of the grid: the box has no handle before it is first shown, and Mono then
+                    // answers false and creates it on this thread, whose end loses later invokes.
+                    if (dataGridView1.InvokeRequired)
                     {
-                            ckbCheckAll.Invoke((MethodInvoker)delegate 
+                            dataGridView1.Invoke((MethodInvoker)delegate 
                             {ckbCheckAll.Visible = dataGridView1.Rows.Count > 0;
                             System.Drawing.Rectangle headerRect = dataGridView1.GetCellDisplayRectangle(0, -1, true);
                             ckbCheckAll.Size = new System.Drawing.Size(headerRect.Width, headerRect.Height);

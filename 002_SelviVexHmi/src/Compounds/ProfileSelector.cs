@@ -1066,6 +1066,7 @@ namespace SelviVex.Hmi.Compounds
             // 
             resources.ApplyResources(this.profileButtons, "profileButtons");
             this.profileButtons.BackColor = System.Drawing.Color.Transparent;
+            this.profileButtons.Buttons = 10;
             this.profileButtons.HighlightButton = 0;
             this.profileButtons.Name = "profileButtons";
             this.toolTip1.SetToolTip(this.profileButtons, resources.GetString("profileButtons.ToolTip"));
