@@ -7,7 +7,6 @@ using SelviVex.Hmi.Compounds;
 using SelviVex.Hmi.Dialogs;
 using SelviVex.Widgets.Data;
 using SelviVex.Data.DataAccess;
-using SelviVex.Model;
 using Xunit;
 
 namespace SelviVex.Tests
@@ -91,7 +90,7 @@ namespace SelviVex.Tests
             using (global::WebServices.Store store = new global::WebServices.Store(dir))
             using (global::WebServices.Program.Start(port, store))
             {
-                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                SelviVex.Hmi.Client.ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
                 SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
                 Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
 
