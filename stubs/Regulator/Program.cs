@@ -7,9 +7,10 @@
 //  - a Modbus TCP slave (stubs/Modbus) serving the registers the objects map files name, values changing over time;
 //  - the status port 10005 (QNX upgrades, dumps, time settings), which takes connections and sends nothing.
 // Usage: mono Regulator.exe [--port 10000] [--time-port 10001] [--modbus-port 1502] [--web-server 127.0.0.1:8080]
-//   [--web-data DIR] ;
+//   [--web-data DIR] [--product-type 0] ;
 // everything on 127.0.0.1. --web-server is the NetworkSettings.WebServerIP it serves (the web-services stand-in);
-// --web-data that stand-in's data folder, where LogRecorder stores its log packages.
+// --web-data that stand-in's data folder, where LogRecorder stores its log packages; --product-type the kind of
+// furnace it regulates as the log-on answers it (004 ProductTypeEnum: 0 EAF AC, 1 LMF AC, 2 EAF DC, 3 LMF DC).
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -34,6 +35,7 @@ namespace Regulator
                     case "--port": port = value; break;
                     case "--time-port": timePort = value; break;
                     case "--modbus-port": modbusPort = value; break;
+                    case "--product-type": RegulatorSession.ProductType = value; break;
                     default: throw new ArgumentException("Unknown option " + args[i]);
                 }
             }

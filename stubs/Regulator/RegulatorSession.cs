@@ -10,6 +10,9 @@ namespace Regulator
 {
     internal sealed class RegulatorSession : BaseHmiServer
     {
+        /// <summary>The furnace kind the log-on answers (Program's --product-type; 0: EAF AC).</summary>
+        public static int ProductType;
+
         private readonly RegulatorHost _host;
 
         public RegulatorSession(Socket client, RegulatorHost host) : base(client)
@@ -126,7 +129,7 @@ namespace Regulator
             result.Properties.Add("Role", role);
             result.Properties.Add("SystemVersion", RegulatorModels.SystemVersion);
             result.Properties.Add("RegulatorId", RegulatorModels.RegulatorId);
-            result.Properties.Add("ProductType", 0);
+            result.Properties.Add("ProductType", ProductType);
             result.Properties.Add("CPUType", "stand-in");
             return result;
         }
