@@ -66,6 +66,36 @@ namespace SelviVex.Tests
         }
 
         [Fact]
+        public void FurnaceOverview_OfALadleFurnaceIsTheLmfScreenShowingTheSetpoint()
+        {
+            object client = HmiClient.Instance;
+            FieldInfo product = typeof(BaseHmiClient).GetField("_productType", BindingFlags.NonPublic | BindingFlags.Instance);
+            object kind = product.GetValue(client);
+            product.SetValue(client, SelviVex.Model.ProductTypeEnum.LMF_AC);
+            try
+            {
+                Assert.Equal(typeof(FurnaceOverviewLMF), SelviVex.Hmi.ScreenManager.GetScreenType("FurnaceOverview"));
+            }
+            finally
+            {
+                product.SetValue(client, kind);
+            }
+            ModelManager.Instance.LoadPathInHMIModel("RegStatus.SetpointActual", 0.0);
+            using (var screen = new FurnaceOverviewLMF())
+            {
+                screen.BindData();
+                ModelManager.Instance.SetValue("RegStatus.SetpointActual", 42.5);
+                var setpoint = Field<NumericDisplay>(screen, "numericDisplay1");
+                for (int i = 0; i < 100 && setpoint.DoubleValue != 42.5; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.Equal(42.5, setpoint.DoubleValue);
+            }
+        }
+
+        [Fact]
         public void UserPreferences_StyleChoiceIsKeptForTheNextOpening()
         {
             using (var screen = new UserPreferences())
