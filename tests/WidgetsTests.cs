@@ -58,6 +58,46 @@ namespace SelviVex.Tests
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
         }
 
+        /// <summary>Runs act on the first visible form of type T as soon as it is open (for modal dialogs).</summary>
+        private static void OnOpen<T>(Action<T> act) where T : Form
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Stop();
+                act(f);
+            };
+            t.Start();
+        }
+
+        [Fact]
+        public void MessagePopup_AskShowsItsMessage_YesAnswersYes()
+        {
+            string shown = null;
+            OnOpen<MessagePopup>(p =>
+            {
+                shown = p.Controls.Find("lblMessage", false).Single().Text;
+                ((Button)p.Controls.Find("btnYes", false).Single()).PerformClick();
+            });
+            Assert.Equal(DialogResult.Yes, MessagePopup.Ask("Save", "Save the changes?"));
+            Assert.Equal("Save the changes?", shown);
+        }
+
+        [Fact]
+        public void Keyboard_KeysTypeTheValue_EnterReturnsIt()
+        {
+            OnOpen<Keyboard>(k =>
+            {
+                foreach (string tag in new[] { "A", "D", "Shift", "M", "Enter" })
+                    k.Controls.Find("pnlKeys", false).Single().Controls.OfType<CustomButton>().First(b => (string)b.Tag == tag).PerformClick();
+            });
+            KeyboardResult r = Keyboard.CaptureString("User");
+            Assert.Equal(DialogResult.OK, r.DialogResult);
+            Assert.Equal("adM", r.StringValue);
+        }
+
         [Fact]
         public void BoundForm_ShowsModel_WritesKeypadValue_RefusesOutOfRange()
         {
