@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using SelviVex.Diagnostics;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds;
 using SelviVex.Hmi.Screens;
@@ -65,6 +66,36 @@ namespace SelviVex.Tests
         }
 
         [Fact]
+        public void FurnaceOverview_OfALadleFurnaceIsTheLmfScreenShowingTheSetpoint()
+        {
+            object client = HmiClient.Instance;
+            FieldInfo product = typeof(BaseHmiClient).GetField("_productType", BindingFlags.NonPublic | BindingFlags.Instance);
+            object kind = product.GetValue(client);
+            product.SetValue(client, SelviVex.Model.ProductTypeEnum.LMF_AC);
+            try
+            {
+                Assert.Equal(typeof(FurnaceOverviewLMF), SelviVex.Hmi.ScreenManager.GetScreenType("FurnaceOverview"));
+            }
+            finally
+            {
+                product.SetValue(client, kind);
+            }
+            ModelManager.Instance.LoadPathInHMIModel("RegStatus.SetpointActual", 0.0);
+            using (var screen = new FurnaceOverviewLMF())
+            {
+                screen.BindData();
+                ModelManager.Instance.SetValue("RegStatus.SetpointActual", 42.5);
+                var setpoint = Field<NumericDisplay>(screen, "numericDisplay1");
+                for (int i = 0; i < 100 && setpoint.DoubleValue != 42.5; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.Equal(42.5, setpoint.DoubleValue);
+            }
+        }
+
+        [Fact]
         public void UserPreferences_StyleChoiceIsKeptForTheNextOpening()
         {
             using (var screen = new UserPreferences())
@@ -72,6 +103,45 @@ namespace SelviVex.Tests
             Assert.Equal("Half", SelviVex.Hmi.UserSettings.Default.InputsVisualStyle);
             using (var reopened = new UserPreferences())
                 Assert.True(Field<CustomRadioButton>(reopened, "rdbInputsHalfStyle").Checked);
+        }
+
+        [Fact]
+        public void UserPreferences_SaveKeepsTheTrendsRefreshOnceTheOperatorConfirms()
+        {
+            short freq = (short)(SelviVex.Hmi.UserSettings.Default.UpdateTrendsFreq % 10 + 1);
+            using (var screen = new UserPreferences())
+            {
+                Field<NumericUpDown>(screen, "numericUpDown1").Value = freq;
+                var t = new Timer { Interval = 50 };
+                t.Tick += (s, e) =>
+                {
+                    ConfirmDialog d = Application.OpenForms.OfType<ConfirmDialog>().FirstOrDefault(f => f.Visible);
+                    if (d == null) return;
+                    t.Stop();
+                    ((Button)d.Controls.Find("btnOK", true)[0]).PerformClick();
+                };
+                t.Start();
+                Click(Field<Control>(screen, "btnSave"));
+            }
+            Assert.Equal(freq, SelviVex.Hmi.UserSettings.Default.UpdateTrendsFreq);
+        }
+
+        [Fact]
+        public void AlarmDetails_ListsTheLoggedAlarms()
+        {
+            Logger.Instance.Publish(Priority.Warning, DateTime.UtcNow, "HMI.Test", "Furnace door open", string.Empty, true, false);
+            using (var details = new SelviVex.Hmi.Dialogs.AlarmDetails())
+            {
+                details.Show();
+                ListView list = Field<ListView>(details, "lsvMessages");
+                Func<bool> listed = () => list.Items.Cast<ListViewItem>().Any(i => i.SubItems[3].Text.StartsWith("Furnace door open"));
+                for (int i = 0; i < 250 && !listed(); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.True(listed());
+            }
         }
 
         private static void Click(Control c)
