@@ -20,6 +20,7 @@ namespace Regulator
         public readonly RegulatorModels Models = new RegulatorModels();
         internal readonly ElectrodeTests Tests;
         internal readonly RtStream Stream;
+        private readonly ErrorHistogram _errorHistogram;
 
         private RegulatorHost(IPAddress address, int port, int timePort, int modbusPort)
         {
@@ -46,6 +47,7 @@ namespace Regulator
             if (modbusPort > 0)
                 _modbus = new ModbusService(address, modbusPort, Models);
             Stream = new RtStream(this);
+            _errorHistogram = new ErrorHistogram(this);
         }
 
         /// <summary>The word the Modbus register of a field's path holds (null without Modbus or register).</summary>

@@ -94,6 +94,9 @@ namespace Regulator
                     case "ValveTestCommand":
                         _host.Tests.Command((string)((Composite)message["Command"]).Properties["Command"]);
                         break;
+                    case "UpdateErrorHistogram":
+                        PostMessage(ModelUpdated("ErrorHistogram"));
+                        break;
                     case "MessageReceived":
                         break;
                     default:
