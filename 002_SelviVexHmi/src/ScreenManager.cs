@@ -420,6 +420,19 @@ namespace SelviVex.Hmi
                 case "SpreadMsg":
                     _mainScreen.BeginInvoke(new ShowMessageDelegate(_mainScreen.ShowRegulatorNotice), e.TagPath);
                     break;
+                case "LoginResult":
+                    // The power-programs password (PowerPrograms' EDIT) accepted: the screen turns editable.
+                    Kernel.Message.Composite result = e.AltTag as Kernel.Message.Composite;
+                    if (result != null && true.Equals(result.Properties["Successful"]))
+                    {
+                        _mainScreen.BeginInvoke(new MethodInvoker(delegate
+                        {
+                            foreach (Control screen in _mainScreen.Body.Controls)
+                                if (screen is SelviVex.Hmi.Screens.PowerPrograms)
+                                    ((SelviVex.Hmi.Screens.PowerPrograms)screen).SetEditableView(true);
+                        }));
+                    }
+                    break;
             }
         }
 
