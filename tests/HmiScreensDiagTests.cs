@@ -150,5 +150,55 @@ namespace SelviVex.Tests
         {
             Assert.Equal("CaveInSetUp", InProgramDomain(ClickCaveInBlock));
         }
+
+        /// <summary>
+        /// ErrorMonitoring's instant histogram, logged on to a regulator stand-in: the screen asks for the
+        /// histogram (UpdateErrorHistogram) and charts its bins; returns the samples charted on phase 1 (percent).
+        /// </summary>
+        private static void ShowInstantErrorHistogram()
+        {
+            Func<int> freePort = () =>
+            {
+                var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                l.Start();
+                int free = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+                l.Stop();
+                return free;
+            };
+            int port = freePort(), modbusPort = freePort();
+            using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(System.Net.IPAddress.Loopback, port, 0, modbusPort))
+            {
+                HmiClient.RegulatorHost = "127.0.0.1";
+                HmiClient.RegulatorPort = port;
+                HmiClient.RegulatorModbusPort = modbusPort;
+                HmiClient.Instance.Connect();
+                DateTime end = DateTime.Now.AddSeconds(40);
+                while (DateTime.Now < end && !HmiClient.Instance.LoggedOn)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                ScreenManager.Instance.MainScreen.Show();
+                ScreenManager.Instance.ShowScreen("ErrorMonitoring");
+                Control screen = ScreenManager.Instance.MainScreen.Body.Controls.Find("ErrorMonitoring", false).Single();
+                var curves = Field<System.Collections.IDictionary>(Field<GraphPanel>(screen, "graphInstantError"), "_curves");
+                Func<double> charted = () => curves.Contains("Ph1")
+                    ? ((List<System.Drawing.PointF>)curves["Ph1"].GetType().GetProperty("Points").GetValue(curves["Ph1"])).Sum(p => p.Y) : 0;
+                end = DateTime.Now.AddSeconds(20);
+                while (DateTime.Now < end && !(charted() >= 99))
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                AppDomain.CurrentDomain.SetData("result", Math.Round(charted()).ToString());
+                HmiClient.Instance.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void ErrorMonitoring_ChartsTheErrorHistogramTheRegulatorAnswers()
+        {
+            Assert.Equal("100", InProgramDomain(ShowInstantErrorHistogram));
+        }
     }
 }
