@@ -1324,7 +1324,6 @@ namespace SelviVex.Hmi.Dialogs
             this.zSourceEqShortCircuitPCCChart.ShowRulerZSub = true;
             this.zSourceEqShortCircuitPCCChart.ShowVLocalSPRuler = true;
             this.zSourceEqShortCircuitPCCChart.ShowVSourceRuler = true;
-            this.toolTip.SetToolTip(this.zSourceEqShortCircuitPCCChart, resources.GetString("zSourceEqShortCircuitPCCChart.ToolTip"));
             this.zSourceEqShortCircuitPCCChart.UseVolts = false;
             this.zSourceEqShortCircuitPCCChart.VlocalSP = double.NaN;
             this.zSourceEqShortCircuitPCCChart.Vsource = double.NaN;
@@ -1345,7 +1344,6 @@ namespace SelviVex.Hmi.Dialogs
             this.zSourceISaturationChart.BackColor = System.Drawing.Color.White;
             this.zSourceISaturationChart.Fitting = null;
             this.zSourceISaturationChart.Name = "zSourceISaturationChart";
-            this.toolTip.SetToolTip(this.zSourceISaturationChart, resources.GetString("zSourceISaturationChart.ToolTip"));
             this.zSourceISaturationChart.UseVolts = false;
             this.zSourceISaturationChart.VlocalSP = double.NaN;
             this.zSourceISaturationChart.Vsource = double.NaN;
@@ -1371,7 +1369,6 @@ namespace SelviVex.Hmi.Dialogs
             this.zSourceTrendsChart.ShowMVAscPCCCurve = true;
             this.zSourceTrendsChart.ShowMVAscPlantCurve = true;
             this.zSourceTrendsChart.ShowZSysCurve = true;
-            this.toolTip.SetToolTip(this.zSourceTrendsChart, resources.GetString("zSourceTrendsChart.ToolTip"));
             this.zSourceTrendsChart.UseVolts = false;
             // 
             // tabPageHistogram
@@ -1393,7 +1390,6 @@ namespace SelviVex.Hmi.Dialogs
             this.zSourceHistChart1.ShowMVAscPCCCurve = true;
             this.zSourceHistChart1.ShowMVAscPlantCurve = true;
             this.zSourceHistChart1.ShowZSysCurve = true;
-            this.toolTip.SetToolTip(this.zSourceHistChart1, resources.GetString("zSourceHistChart1.ToolTip"));
             this.zSourceHistChart1.UseVolts = false;
             // 
             // gbFiltering
