@@ -7,6 +7,7 @@ using Kernel.Message;
 using SelviVex.Hmi;
 using SelviVex.Hmi.Client;
 using SelviVex.Hmi.Compounds;
+using SelviVex.Hmi.Dialogs;
 using SelviVex.Hmi.Screens;
 using SelviVex.Model;
 using SelviVex.Widgets;
@@ -199,6 +200,63 @@ namespace SelviVex.Tests
         public void ErrorMonitoring_ChartsTheErrorHistogramTheRegulatorAnswers()
         {
             Assert.Equal("100", InProgramDomain(ShowInstantErrorHistogram));
+        }
+        /// <summary>
+        /// A stored version reviewed in VersionsDiffViewer against the running one of a regulator stand-in whose
+        /// electrode travel changed since: Compare fetches the running version and lists the model that differs.
+        /// </summary>
+        private static void CompareStoredVersion()
+        {
+            Func<int> freePort = () =>
+            {
+                var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                l.Start();
+                int free = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+                l.Stop();
+                return free;
+            };
+            int port = freePort(), modbusPort = freePort();
+            using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(System.Net.IPAddress.Loopback, port, 0, modbusPort))
+            {
+                HmiClient.RegulatorHost = "127.0.0.1";
+                HmiClient.RegulatorPort = port;
+                HmiClient.RegulatorModbusPort = modbusPort;
+                HmiClient.Instance.Connect();
+                var stored = new System.IO.MemoryStream(regulator.Models.Package());
+                regulator.Models.SetValue("FurnaceType.ElectrodePositionTop", 2500.0);
+                string listed = null;
+                var timer = new Timer { Interval = 200 };
+                DateTime end = DateTime.Now.AddSeconds(60);
+                timer.Tick += (s, e) =>
+                {
+                    VersionsDiffViewer viewer = Application.OpenForms.OfType<VersionsDiffViewer>().SingleOrDefault();
+                    if (viewer == null)
+                        return;
+                    CustomButton compare = Field<CustomButton>(viewer, "btnCompare");
+                    ListView models = Field<ListView>(viewer, "lstModels");
+                    if (listed == null && HmiClient.Instance.LoggedOn)
+                    {
+                        listed = string.Empty;
+                        compare.PerformClick();
+                    }
+                    else if (listed == string.Empty && compare.Enabled || DateTime.Now > end)
+                    {
+                        listed = string.Join(",", models.Items.Cast<ListViewItem>().Select(i => i.Text));
+                        Field<CustomButton>(viewer, "btnClose").PerformClick();
+                    }
+                };
+                timer.Start();
+                DialogResult result = VersionsDiffViewer.ShowDiff("V0001", stored, false);
+                timer.Stop();
+                AppDomain.CurrentDomain.SetData("result", result + ":" + listed);
+                HmiClient.Instance.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void VersionsDiffViewer_CompareListsTheModelsThatDifferFromTheRunningVersion()
+        {
+            Assert.Equal("Cancel:FurnaceType", InProgramDomain(CompareStoredVersion));
         }
     }
 }

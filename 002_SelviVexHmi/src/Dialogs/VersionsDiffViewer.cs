@@ -658,7 +658,6 @@ namespace SelviVex.Hmi.Dialogs {
          // btnCompare
          // 
          resources.ApplyResources(this.btnCompare, "btnCompare");
-         this.btnCompare.DialogResult = System.Windows.Forms.DialogResult.Yes;
          this.btnCompare.Name = "btnCompare";
          this.toolTip.SetToolTip(this.btnCompare, resources.GetString("btnCompare.ToolTip"));
          this.btnCompare.VisualStyle = SelviVex.Widgets.ButtonStyle.OK;
