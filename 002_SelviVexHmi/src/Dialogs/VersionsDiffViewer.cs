@@ -388,7 +388,7 @@ namespace SelviVex.Hmi.Dialogs {
 
          //update list
          lstModels.Items.Clear();
-         lstModels.SuspendLayout();
+         lstModels.BeginUpdate();
 
          foreach (var modelDiff in _models) {
             if (modelDiff.Value != null) {
@@ -463,7 +463,7 @@ namespace SelviVex.Hmi.Dialogs {
             lstModels.Groups.Add(modifiedGroup);
          }
 
-         lstModels.ResumeLayout();
+         lstModels.EndUpdate();
          // Selecting the first item raises ItemSelectionChanged, which fills diffCtrl for it.
          if (lstModels.Items.Count > 0) {
             lstModels.Items[0].Selected = true;
