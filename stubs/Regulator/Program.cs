@@ -9,10 +9,13 @@
 // Usage: mono Regulator.exe [--port 10000] [--time-port 10001] [--modbus-port 1502] [--web-server 127.0.0.1:8080]
 //   [--web-data DIR] [--product-type 0] ;
 // everything on 127.0.0.1. --web-server is the NetworkSettings.WebServerIP it serves (the web-services stand-in);
-// --web-data that stand-in's data folder, where LogRecorder stores its log packages; --product-type the kind of
+// --web-data that stand-in's data folder, where LogRecorder stores its log packages and stored versions are filed; --product-type the kind of
 // furnace it regulates as the log-on answers it (004 ProductTypeEnum: 0 EAF AC, 1 LMF AC, 2 EAF DC, 3 LMF DC).
 using System;
 using System.Collections.Generic;
+using System.IO;
+using SelviVex.Data;
+using SelviVex.Data.DataAccess;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -42,7 +45,13 @@ namespace Regulator
             RegulatorHost host = RegulatorHost.Start(IPAddress.Loopback, port, timePort, modbusPort);
             host.Models.SetValue("NetworkSettings.WebServerIP", webServer);
             if (webData != null)
+            {
                 new LogRecorder(host, webData);
+                // Stored versions are filed in the web services' version history; the running one from the start.
+                host.Models.History = RepositoryFactory.CreateModificationHistoryRepository(DataSourceType.SQLite,
+                    new DataAccessContext(Directory.CreateDirectory(Path.Combine(webData, "ModificationHistory")).FullName));
+                host.Models.StoreVersion(Convert.ToString(host.Models.GetValue("Version")), "Running at start");
+            }
             // The controller's status port (10005), where the HMI's QNXUpgradeListener waits for the codes of upgrades, dumps
             // and time settings: its connections are taken and held; the stand-in runs none of those, so it sends no code.
             TcpListener status = new TcpListener(IPAddress.Loopback, 10005);

@@ -93,14 +93,22 @@ namespace Regulator
                 return _root.GetValue(path);
         }
 
-        /// <summary>Keeps the actual version as a stored version; returns its code name.</summary>
-        public string StoreVersion(string description)
+        /// <summary>The web services' version history (Program's --web-data), where stored versions are filed, as the
+        /// plant's configuration client files them; null: kept here only.</summary>
+        public SelviVex.Data.DataAccess.IModificationHistoryRepository History;
+
+        /// <summary>Keeps the actual version as a stored version under the code asked for (none: a new one) and files it in
+        /// the History; returns its code name.</summary>
+        public string StoreVersion(string codeName, string description)
         {
             byte[] package = Package();
             lock (_versions)
             {
-                string codeName = string.Format("V{0:0000}", _versions.Count + 1);
+                if (string.IsNullOrEmpty(codeName))
+                    codeName = string.Format("V{0:0000}", _versions.Count + 1);
                 _versions.Add(new StoredVersion { CodeName = codeName, Description = description, Package = package });
+                if (History != null && History.GetVersionInfo(codeName) == null)
+                    History.SaveVersion(codeName, Convert.ToString(GetValue("Version")), description, "Regulator", DateTime.UtcNow, package);
                 return codeName;
             }
         }

@@ -89,10 +89,12 @@ namespace Regulator
                     case "CSM_StoreActualVersion":
                         {
                             // A backup of the models as they are now, kept under a new code name.
-                            string description = message.Properties.ContainsKey("Description") ? Convert.ToString(message.Properties["Description"]) : string.Empty;
+                            // The HMI sends the code and the description as Arg0 and Arg1 (ModelManager.StoreVersion).
+                            string description = message.Properties.ContainsKey("Arg1") ? Convert.ToString(message.Properties["Arg1"]) : string.Empty;
+                            string code = message.Properties.ContainsKey("Arg0") ? Convert.ToString(message.Properties["Arg0"]) : null;
                             Composite answer = new Composite("VersionStored");
                             answer.Properties.Add("Successful", true);
-                            string codeName = _host.Models.StoreVersion(description);
+                            string codeName = _host.Models.StoreVersion(code, description);
                             answer.Properties.Add("CodeName", codeName);
                             PostMessage(answer);
                             Console.WriteLine("Regulator stand-in: version {0} stored ({1})", codeName, description);
