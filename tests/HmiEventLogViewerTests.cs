@@ -259,5 +259,31 @@ namespace SelviVex.Tests
 
             Assert.False(BaseExternalDataModel.LoadFile(new[] { RpdFile(0x12345678) }).Load());
         }
+
+        /// <summary>
+        /// The viewer's Statistics window: its Charts button opens the Fourier and histogram tabs under the variables'
+        /// grid, across the window, the Fourier chart below its buttons (the pane stayed a small box at the grid's side).
+        /// </summary>
+        [Fact]
+        public void Statistics_ChartsButtonOpensTheFourierPaneAcrossTheWindow()
+        {
+            using (var owner = new Form())
+            {
+                var graph = new CustomZedGraph();
+                owner.Controls.Add(graph);
+                owner.Show();
+                using (var stats = new Statistics(owner, graph))
+                {
+                    stats.Show();
+                    Field<SelviVex.Widgets.CustomButton>(stats, "btnCharts").PerformClick();
+                    Application.DoEvents();
+                    TabControl charts = Field<TabControl>(stats, "tcCharts");
+                    Control ft = Field<CustomZedGraph>(stats, "graphFT");
+                    Assert.True(charts.Visible);
+                    Assert.True(charts.Width > stats.ClientSize.Width * 3 / 4, "charts " + charts.Width + " of " + stats.ClientSize.Width);
+                    Assert.True(ft.Top >= Field<Panel>(stats, "pnlChartControls").Bottom && ft.Height > 100, "Fourier chart " + ft.Bounds);
+                }
+            }
+        }
     }
 }
