@@ -222,6 +222,9 @@ namespace SelviVex.Tests
                 Wait(() => pane.CurveList.Count(c => c.Points.Count > 0) == 3);
                 Assert.Equal(new[] { "IOFrame.Current1", "IOFrame.Current2", "IOFrame.Current3" }, pane.CurveList.Where(c => c.Points.Count > 0).Select(c => c.Label.Text).OrderBy(n => n).ToArray());
                 Assert.Equal(new[] { 20.0, 21, 22, 23, 24 }, Enumerable.Range(0, 5).Select(i => pane.CurveList["IOFrame.Current2"].Points[i].Y).ToArray());
+                // The click action picked in the list is the graph's (the list's position is taken for the action).
+                Field<ComboBox>(viewer, "cmbClickAction").SelectedItem = ZedGraph.ClickAction.Rule;
+                Assert.Equal(ZedGraph.ClickAction.Rule, Field<CustomZedGraph>(viewer, "graphEvent").ClickAction);
             }
         }
 

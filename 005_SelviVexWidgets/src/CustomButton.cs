@@ -151,7 +151,8 @@ namespace SelviVex.Widgets
 
         protected override void OnClick(EventArgs e)
         {
-            if (_type == ButtonType.Toggle || _type == ButtonType.ToggleButton || _type == ButtonType.CheckBox || _type == ButtonType.Check)
+            if (_type == ButtonType.Toggle || _type == ButtonType.ToggleButton || _type == ButtonType.CheckBox || _type == ButtonType.Check
+                || _type == ButtonType.Style1)   // EventLogViewer's Style1 buttons read Checked when clicked
                 Checked = !_checked;
             base.OnClick(e);
         }

@@ -67,6 +67,16 @@ namespace ZedGraph
             foreach (Axis a in PaneExtras.Axes(pane))
                 if (a.Scale.FindNearestRuler(pane, a, e.Location, out i) && a.Scale.Rulers[i].Editable) { DraggedRuler = a.Scale.Rulers[i]; return true; }
             if (IsRangeAction) { Selecting = true; return true; }
+            if (ClickAction == ClickAction.Rule)
+            {
+                // The Rule action: a click puts a user ruler on the X scale there, dragged until the button is let go.
+                double x, y;
+                pane.ReverseTransform(e.Location, out x, out y);
+                DraggedRuler = new Ruler(x, pane.XAxis.Scale, Color.Black) { RulerType = RulerTypes.User };
+                pane.XAxis.Scale.Rulers.Add(DraggedRuler);
+                sender.Invalidate();
+                return true;
+            }
             if (IsEditAction)
             {
                 CurveItem curve; int index;

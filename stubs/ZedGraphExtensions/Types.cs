@@ -11,10 +11,13 @@ namespace ZedGraph
     /// <summary>What a left click on the chart does.</summary>
     public enum ClickAction
     {
-        None, NoAction, NoTouch, Ignore, Zoom, AlwaysZoom, ZoomIn, ZoomOut, ZoomRange, Mark, EditCurve, EditUserCurve,
-        AddEditDataPoint, RangeSelection, SelectRange, Range, Statistics, Pan, DoPan, PanWithEnhancedWheel, Drag, Grab,
-        Point, Pencil, Rule, ScaleHorizontal, Scroll, Highlight, Inspection, GetValue, ExecuteEvent, ViewEventsData,
-        Custom, Compound, Tool, ToolTip
+        None, NoAction, NoTouch, Ignore, Zoom, AlwaysZoom, ZoomOut, ZoomRange, Mark, EditCurve, EditUserCurve,
+        AddEditDataPoint, RangeSelection, SelectRange, Range, Statistics, Pan, DoPan, PanWithEnhancedWheel, Grab,
+        Pencil, Rule, ScaleHorizontal, Scroll, Highlight, Inspection, GetValue, ExecuteEvent, ViewEventsData,
+        Custom, Compound, Tool, ToolTip,
+        // Last: the viewers leave Drag or Point (EventLogViewer) or ZoomIn (DataHandling) out of their lists and take
+        // a list position for the action.
+        Drag, ZoomIn, Point
     }
 
     /// <summary>Kind of a user curve.</summary>

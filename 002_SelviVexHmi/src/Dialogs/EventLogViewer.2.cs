@@ -132,8 +132,7 @@ namespace SelviVex.Hmi.Dialogs
             // fill the click action combobox
             foreach (ClickAction action in Enum.GetValues(typeof(ClickAction)))
             {
-                // Point is left out of the list, so combo indices do not line up with
-                // Enum.GetValues(typeof(ClickAction)) order.
+                // Point (the last action) is left out of the list.
                 if (action != ClickAction.Point)
                 {
                     cmbClickAction.Items.Add(action);

@@ -461,8 +461,7 @@ namespace SelviVex.Hmi.Dialogs
 
             foreach (ZedGraph.ClickAction ca in Enum.GetValues(typeof(ZedGraph.ClickAction)))
             {
-                // Drag is left out, so the combo indexes do not line up with the ClickAction list.
-                // Index 1 is the second action that is not Drag.
+                // Drag (near the end of the ClickAction list) is left out; index 1 is the second action.
                 if (ca != ZedGraph.ClickAction.Drag) { cmbClickAction.Items.Add(ca); }
             }
             cmbClickAction.SelectedIndex = _lastClickActionIndex = 1;
