@@ -68,6 +68,23 @@ namespace SelviVex.Tests
                 ModelManager.Instance.SaveModel("Edit.GeneralSettings");
                 Assert.True(WaitFor(() => (string)regulator.Models.GetValue("GeneralSettings.Facility.CustomerName") == "Edited Steel"));
 
+                // The regulator's updates of a model are applied in the order they came.
+                var applied = new System.Collections.Generic.List<int>();
+                ServerNotifiedEventHandler count = (s, e) =>
+                {
+                    if (e.Notice == "ModelUpdated" && e.TagPath == "GeneralSettings")
+                        lock (applied) applied.Add(int.Parse(ModelManager.Instance.GetStringValue("GeneralSettings.Facility.CustomerName").Substring(6)));
+                };
+                client.ServerNotified += count;
+                for (int i = 0; i < 200; i++)
+                {
+                    regulator.Models.SetValue("GeneralSettings.Facility.CustomerName", "Steel " + i);
+                    regulator.Publish("GeneralSettings");
+                }
+                Assert.True(WaitFor(() => { lock (applied) return applied.Count == 200; }));
+                client.ServerNotified -= count;
+                Assert.Equal(System.Linq.Enumerable.Range(0, 200), applied);
+
                 // The Modbus listener decodes the stand-in's registers into the model.
                 client.StartReading();
                 Assert.True(WaitFor(() => ModelManager.Instance.GetDoubleValue("RegStatus.ElectrodePhase1") > 0));

@@ -42,6 +42,10 @@ namespace SelviVex.Hmi.Client
         private string _regulatorId;
         private CultureInfo _culture = CultureInfo.CurrentUICulture;
         private int _watchdog;
+        // The regulator's messages, applied one after another in the order they came (a later frame of a
+        // model must not be overwritten by an earlier one).
+        private readonly Queue<MessageReceivedEventArgs> _received = new Queue<MessageReceivedEventArgs>();
+        private bool _processing;
         private bool _disposed;
 
         #endregion Fields
@@ -420,8 +424,32 @@ namespace SelviVex.Hmi.Client
 
         private void _listener_MessageReceived(object sender, MessageReceivedEventArgs e)
         {
-            HmiClient.MessageProcessor processor = new HmiClient.MessageProcessor(ProcessMessage);
-            processor.BeginInvoke(e, ProcessorCallback, processor);
+            lock (_received)
+            {
+                _received.Enqueue(e);
+                if (_processing)
+                    return;
+                _processing = true;
+            }
+            ThreadPool.QueueUserWorkItem(state => ProcessReceived());
+        }
+
+        private void ProcessReceived()
+        {
+            while (true)
+            {
+                MessageReceivedEventArgs e;
+                lock (_received)
+                {
+                    if (_received.Count == 0)
+                    {
+                        _processing = false;
+                        return;
+                    }
+                    e = _received.Dequeue();
+                }
+                ProcessMessage(e);
+            }
         }
 
         private void _listener_TcpListeningStopped(object sender, EventArgs e)
