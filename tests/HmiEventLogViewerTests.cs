@@ -57,6 +57,15 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>The regulator's variable I: the currents of the three phases.</summary>
+        private static void UseCurrentVariable()
+        {
+            Composite vars = (Composite)ModelManager.Instance.GetValue("VarsConfig");
+            vars.Properties["XmlDefault"] = "<VarsConfig><var id='I' minLimit='0' maxLimit='100' span='10' format='0.0'>" +
+                "<path>IOFrame.Current1</path><path>IOFrame.Current2</path><path>IOFrame.Current3</path></var></VarsConfig>";
+            VarsManager.Instance.ResetToSystemDefault();
+        }
+
         /// <summary>
         /// An event opened as EventsLogs opens it (EventLogViewer(info, events)) fetches the log package that holds
         /// it from the web services and plots the phases of its default variable (I) as the package recorded them.
@@ -65,10 +74,7 @@ namespace SelviVex.Tests
         public void EventLogViewer_PlotsTheLogPackageOfTheEvent()
         {
             // The regulator's variable I: the currents of the three phases (tenths of kA in the package).
-            Composite vars = (Composite)ModelManager.Instance.GetValue("VarsConfig");
-            vars.Properties["XmlDefault"] = "<VarsConfig><var id='I' minLimit='0' maxLimit='100' span='10' format='0.0'>" +
-                "<path>IOFrame.Current1</path><path>IOFrame.Current2</path><path>IOFrame.Current3</path></var></VarsConfig>";
-            VarsManager.Instance.ResetToSystemDefault();
+            UseCurrentVariable();
             string definition = "<objects><object name='Log' logged='y' startAddress='100'>" +
                 "<field type='s' datatype='short' div='10'>IOFrame.Current1</field>" +
                 "<field type='s' datatype='short' div='10'>IOFrame.Current2</field>" +
@@ -160,10 +166,7 @@ namespace SelviVex.Tests
         [Fact]
         public void EventLogViewer_PlotsTheTwoSecondLogOfAHeat()
         {
-            Composite vars = (Composite)ModelManager.Instance.GetValue("VarsConfig");
-            vars.Properties["XmlDefault"] = "<VarsConfig><var id='I' minLimit='0' maxLimit='100' span='10' format='0.0'>" +
-                "<path>IOFrame.Current1</path><path>IOFrame.Current2</path><path>IOFrame.Current3</path></var></VarsConfig>";
-            VarsManager.Instance.ResetToSystemDefault();
+            UseCurrentVariable();
             DateTime start = new DateTime(2026, 2, 3, 10, 0, 0, DateTimeKind.Utc);
             Composite pack = new Composite("Pack");
             pack.Properties.Add("Version", 2);
@@ -200,10 +203,7 @@ namespace SelviVex.Tests
         [Fact]
         public void EventLogViewer_PlotsATimespanDetachedFromTheRtChart()
         {
-            Composite vars = (Composite)ModelManager.Instance.GetValue("VarsConfig");
-            vars.Properties["XmlDefault"] = "<VarsConfig><var id='I' minLimit='0' maxLimit='100' span='10' format='0.0'>" +
-                "<path>IOFrame.Current1</path><path>IOFrame.Current2</path><path>IOFrame.Current3</path></var></VarsConfig>";
-            VarsManager.Instance.ResetToSystemDefault();
+            UseCurrentVariable();
             DateTime t0 = new DateTime(2026, 2, 3, 10, 0, 0);
             var data = new Dictionary<string, double[]>
             {

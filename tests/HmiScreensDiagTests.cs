@@ -152,11 +152,8 @@ namespace SelviVex.Tests
             Assert.Equal("CaveInSetUp", InProgramDomain(ClickCaveInBlock));
         }
 
-        /// <summary>
-        /// ErrorMonitoring's instant histogram, logged on to a regulator stand-in: the screen asks for the
-        /// histogram (UpdateErrorHistogram) and charts its bins; returns the samples charted on phase 1 (percent).
-        /// </summary>
-        private static void ShowInstantErrorHistogram()
+        /// <summary>A regulator stand-in on free loopback ports, with the HMI client connecting to it.</summary>
+        private static Regulator.RegulatorHost ConnectToRegulatorStandIn()
         {
             Func<int> freePort = () =>
             {
@@ -167,12 +164,22 @@ namespace SelviVex.Tests
                 return free;
             };
             int port = freePort(), modbusPort = freePort();
-            using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(System.Net.IPAddress.Loopback, port, 0, modbusPort))
+            Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(System.Net.IPAddress.Loopback, port, 0, modbusPort);
+            HmiClient.RegulatorHost = "127.0.0.1";
+            HmiClient.RegulatorPort = port;
+            HmiClient.RegulatorModbusPort = modbusPort;
+            HmiClient.Instance.Connect();
+            return regulator;
+        }
+
+        /// <summary>
+        /// ErrorMonitoring's instant histogram, logged on to a regulator stand-in: the screen asks for the
+        /// histogram (UpdateErrorHistogram) and charts its bins; returns the samples charted on phase 1 (percent).
+        /// </summary>
+        private static void ShowInstantErrorHistogram()
+        {
+            using (Regulator.RegulatorHost regulator = ConnectToRegulatorStandIn())
             {
-                HmiClient.RegulatorHost = "127.0.0.1";
-                HmiClient.RegulatorPort = port;
-                HmiClient.RegulatorModbusPort = modbusPort;
-                HmiClient.Instance.Connect();
                 DateTime end = DateTime.Now.AddSeconds(40);
                 while (DateTime.Now < end && !HmiClient.Instance.LoggedOn)
                 {
@@ -207,21 +214,8 @@ namespace SelviVex.Tests
         /// </summary>
         private static void CompareStoredVersion()
         {
-            Func<int> freePort = () =>
+            using (Regulator.RegulatorHost regulator = ConnectToRegulatorStandIn())
             {
-                var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-                l.Start();
-                int free = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
-                l.Stop();
-                return free;
-            };
-            int port = freePort(), modbusPort = freePort();
-            using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(System.Net.IPAddress.Loopback, port, 0, modbusPort))
-            {
-                HmiClient.RegulatorHost = "127.0.0.1";
-                HmiClient.RegulatorPort = port;
-                HmiClient.RegulatorModbusPort = modbusPort;
-                HmiClient.Instance.Connect();
                 var stored = new System.IO.MemoryStream(regulator.Models.Package());
                 regulator.Models.SetValue("FurnaceType.ElectrodePositionTop", 2500.0);
                 string listed = null;
