@@ -53,13 +53,13 @@ namespace SelviVex.Tests
             }
         }
 
-        static void WritePack(string path, Action<BinaryWriter> rows)
+        static void WritePack(string path, Action<BinaryWriter> rows, int version = 1, string xml = Definition)
         {
             var raw = new MemoryStream();
             using (var w = new BinaryWriter(raw)) rows(w);
-            var definition = new PackageDefinition(Definition, PackageDefinition.LogPackageFieldsQuery);
+            var definition = new PackageDefinition(xml, PackageDefinition.LogPackageFieldsQuery);
             definition.Load();
-            var pack = new SelviVex.LogPackage.LogPackage(1, new DateTime(2026, 3, 1, 10, 0, 0, DateTimeKind.Utc), Increment, 0,
+            var pack = new SelviVex.LogPackage.LogPackage(version, new DateTime(2026, 3, 1, 10, 0, 0, DateTimeKind.Utc), Increment, 0,
                 definition, raw.ToArray(),
                 SelviVex.LogPackage.LogPackage.DefaultRegModeAlias, SelviVex.LogPackage.LogPackage.DefaultExtMultAlias,
                 SelviVex.LogPackage.LogPackage.DefaultIntMultAlias);
@@ -193,6 +193,19 @@ namespace SelviVex.Tests
 
             Assert.Contains(" 503    20000  50.50  2.00  2.00  2.00", output);
             Assert.Equal(new[] { "X+CrossArc", "U", "X-CrossArc", "X+CrossArc", "*CrossArc" }, Events(output));
+        }
+
+        [Fact]
+        public void DetectCrossArc_V2Pack_ReadsOnlyTheFieldsOfTheLoggedObjects()
+        {
+            string dir = Rph.TempDir();
+            string sc = References(dir);
+            // Version 2: the definition is the whole objects map, the raw data only the logged objects' fields.
+            WritePack(Path.Combine(dir, "a.bin"), w =>
+                Rows(w, 1300, new double[] { 20, 30, 40 }, new double[] { 200, 300, 400 }, new[] { 1.5, 3.0, 4.5 }), 2,
+                Definition.Replace("<object name=\"IOFrame\"", "<object name=\"Alarms\" logged=\"n\"><field type=\"s\">Alarms.A</field></object><object name=\"IOFrame\""));
+
+            Assert.Equal(new[] { "X+CrossArc", "U" }, Events(Run("SelviVex.Tools.DetectCrossArc", "-sc", sc, "-d", dir)));
         }
 
         [Fact]

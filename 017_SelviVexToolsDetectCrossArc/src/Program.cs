@@ -373,7 +373,8 @@ namespace SelviVex.Tools.DetectCrossArc
 
     /// <summary>
     /// Newer layout: each field is one Int16. Rows start at StartTime and step by Increment
-    /// milliseconds. Mask fields expand into one 0 or 1 per named bit.
+    /// milliseconds. Mask fields expand into one 0 or 1 per named bit. From version 2 on, only
+    /// fields of objects marked logged='y' are in the raw data, so only they are read.
     /// </summary>
     private static void ProcessVersion1(string file, Composite pack, bool detectXarc)
     {
@@ -386,7 +387,8 @@ namespace SelviVex.Tools.DetectCrossArc
       XPathDocument doc = new XPathDocument(sr);
       XPathNavigator navigatorRoot = doc.CreateNavigator();       
 
-      XPathNodeIterator fieldIt = navigatorRoot.Select("//object/field");
+      string fields = (int)pack.Properties["Version"] >= 2 ? "//object[@logged='y']/field" : "//object/field";
+      XPathNodeIterator fieldIt = navigatorRoot.Select(fields);
       List<string> trendsNames = new List<string>();
       while (fieldIt.MoveNext())
       {
@@ -426,7 +428,7 @@ namespace SelviVex.Tools.DetectCrossArc
             List<float> row = new List<float>();
             // The XML field list is walked again for every row so the binary words are read in
             // definition order.
-            fieldIt = navigatorRoot.Select("//object/field");
+            fieldIt = navigatorRoot.Select(fields);
 
             while (fieldIt.MoveNext())
             {            
