@@ -155,6 +155,23 @@ namespace SelviVex.Tests
             });
         }
 
+        /// <summary>A heat number that repeats: RequestHeat loads the heat of the asked start time.</summary>
+        [Fact]
+        public void RequestHeatLoadsTheHeatOfItsStartTime()
+        {
+            Composite older = DataTests.HeatSheet(700, Start.AddDays(-2), 60);
+            OnScreen(dir =>
+            {
+                var heats = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, new DataAccessContext(Path.Combine(dir, "HeatSheets")));
+                heats.SaveHeatSheet(older);
+                heats.SaveHeatSheet(DataTests.HeatSheet(700, Start.AddDays(-1), 50));
+            }, f => { }, screen =>
+            {
+                screen.RequestHeat(new SelviVex.Hmi.HeatSheet(older));
+                Assert.True(WaitFor(() => Convert.ToDouble(Field<NumericDisplay>(screen, "dplyTapToTap").Value) == 60.0));
+            });
+        }
+
         /// <summary>
         /// The alarm limits the web services keep colour a heat value beyond its critical limit red; an administrator's
         /// edit of the limit (double click on the value) is stored by the web services and colours it again.

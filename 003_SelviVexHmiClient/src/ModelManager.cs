@@ -238,7 +238,7 @@ namespace SelviVex.Hmi.Client {
                 numericInput.NumericType = NumericType.Double;
               }
               else if (tvalue == typeof(System.Int32)) {
-                numericInput.NumericType = NumericType.Integer;
+                numericInput.NumericType = NumericType.Int;
               }
               else if (tvalue == typeof(System.UInt32)) {
                 numericInput.NumericType = NumericType.UInteger;

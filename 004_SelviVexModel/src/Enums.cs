@@ -368,6 +368,7 @@ namespace SelviVex.Model
         LMF_AC,
         EAF_DC,
         LMF_DC,
+        BlastFurnace,
     }
 
     /// <summary>Status of a model; Ok (0) is the value every default model starts with.</summary>

@@ -385,7 +385,7 @@ namespace SelviVex
                 {
                     // Exceptions from building screens or from the message loop are logged and
                     // archived instead of shown, and the cleanup in finally still runs.
-                    Logger.Instance.Publish(Priority.Critical, TimeClient.Instance.DateTimeUtcNow, "HMI.Program", e, false, true);
+                    Logger.Instance.Publish(Priority.Alert, TimeClient.Instance.DateTimeUtcNow, "HMI.Program", e, false, true);
                     Logger.Instance.ArchiveNow(false);
                 }
                 finally

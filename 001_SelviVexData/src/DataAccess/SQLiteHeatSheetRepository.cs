@@ -1945,7 +1945,7 @@ namespace SelviVex.Data.DataAccess
 			}
 			catch (Exception ex)
 			{
-				Logger.Instance.Publish(Priority.Critical, DateTime.UtcNow, ex, false, true);
+				Logger.Instance.Publish(Priority.Alert, DateTime.UtcNow, ex, false, true);
 			}
 			if (model != null)
 				SaveHeatUDF(model, processed, utcProcessedTime, udfs);

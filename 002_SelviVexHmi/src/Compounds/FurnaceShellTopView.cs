@@ -244,9 +244,7 @@ namespace SelviVex.Hmi.Compounds
                 {
                     // The blast-furnace outline is drawn first so the shell circles painted
                     // afterwards cover its inner part.
-                    // 004's ProductTypeEnum declares no BlastFurnace; the case is kept by name and
-                    // is drawn only if the enum gains that value.
-                    if (HmiClient.Instance.ProductType.ToString() == "BlastFurnace")
+                    if (HmiClient.Instance.ProductType == ProductTypeEnum.BlastFurnace)
                     {
                         // Only the width of 2 * furnaceRadius survives here. The height is
                         // overwritten just below.

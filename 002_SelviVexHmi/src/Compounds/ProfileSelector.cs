@@ -253,7 +253,7 @@ namespace SelviVex.Hmi.Compounds
 
                             // Selection follows the running profile unless the selected profile
                             // holds unsaved modifications. If the status is not a defined
-                            // ProfileStatus, or is not Modified, or the running and selected
+                            // ProfileStatus, or is not Unsaved, or the running and selected
                             // numbers are already equal, the selection is moved to the running
                             // profile. Otherwise the user's edits to another profile stay on
                             // screen.
@@ -676,7 +676,7 @@ namespace SelviVex.Hmi.Compounds
             //an action is performed depending on the profile status
             if (RunningProfileId == SelectedProfileId)
             {
-                // The running profile is shown with the "and set" variants of Modified and Saved.
+                // The running profile is shown with the "and set" variants of Unsaved and Saved.
                 // This remapping is done only for display and button state, never written back to
                 // the model.
                 switch (status)
@@ -844,7 +844,7 @@ namespace SelviVex.Hmi.Compounds
             }
             ProfileStatus status = (ProfileStatus)ModelManager.Instance.GetIntValue(pathToStatus);
 
-            // New and Saved become Modified, and SavedAndSet becomes ModifiedAndSet. Other
+            // New and Saved become Unsaved, and Set becomes SetAndUnsaved. Other
             // statuses, such as Reset, are left as they are.
             switch (status)
             {

@@ -445,7 +445,7 @@ namespace SelviVex.Hmi.Dialogs
                                 if (show)
                                 {
                                     // On the first load, the phases are checked from the event's
-                                    // regulator phase. ThreePhase checks all three.
+                                    // regulator phase. Undefined checks all three.
                                     if (_first)
                                     {
                                         ckbPencilPh1.Checked = _info.Phase == RegulatorPhase.Phase1 || _info.Phase == RegulatorPhase.Undefined;

@@ -248,7 +248,7 @@ namespace SelviVex.Hmi.Dialogs
             }
             catch (Exception ex)
             {
-                Logger.Instance.Publish(Priority.Critical, TimeClient.Instance.DateTimeUtcNow, "HMI.PowerCurves.Load", ex, true, true);
+                Logger.Instance.Publish(Priority.Alert, TimeClient.Instance.DateTimeUtcNow, "HMI.PowerCurves.Load", ex, true, true);
             }
 
             return null;
@@ -318,7 +318,7 @@ namespace SelviVex.Hmi.Dialogs
             }
             catch (Exception ex)
             {
-                Logger.Instance.Publish(Priority.Critical, TimeClient.Instance.DateTimeUtcNow, "HMI.PowerCurves.Save", ex, true, true);
+                Logger.Instance.Publish(Priority.Alert, TimeClient.Instance.DateTimeUtcNow, "HMI.PowerCurves.Save", ex, true, true);
                 ret = false;
             }
 

@@ -456,7 +456,7 @@ namespace SelviVex.Hmi.Screens
 				// Set the flag before the request so that whatever handles the loaded sheet can
 				// tell it came from a chart click.
 				_commandedFromHeatTrends = true;
-				this.heatSheetBrowser.HeatSheetLoader.RequestHeatSheet((long)heatNumber, false);
+				this.heatSheetBrowser.HeatSheetLoader.RequestHeatSheet((long)heatNumber, TimeClient.Instance.ToUniversalTime(timeStamp), false);
 			}
 			return false;
 		}

@@ -268,9 +268,9 @@ namespace SelviVex.Hmi.Screens {
         public void RequestHeat(HeatSheet heatSheet) {
             if (IsHandleCreated) {
                 if (heatSheetBrowser.SelectedHeatSheet == null) {
-                    heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(heatSheet.HeatNumber, false);
+                    heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(heatSheet.HeatNumber, heatSheet.StartTime, false);
                 } else if (heatSheet.HeatNumber != heatSheetBrowser.SelectedHeatSheet.HeatNumber) {
-                    heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(heatSheet.HeatNumber, false);
+                    heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(heatSheet.HeatNumber, heatSheet.StartTime, false);
                 }
             } else {
                 tmr.Tag = heatSheet;
@@ -285,7 +285,7 @@ namespace SelviVex.Hmi.Screens {
         private void tmr_Tick(object sender, EventArgs e) {
             var hs = ((System.Windows.Forms.Timer)sender).Tag as HeatSheet;
             if (heatSheetBrowser.SelectedHeatSheet == null || hs.HeatNumber != heatSheetBrowser.SelectedHeatSheet.HeatNumber) {
-                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(hs.HeatNumber, false);
+                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(hs.HeatNumber, hs.StartTime, false);
             }
             ((System.Windows.Forms.Timer)sender).Stop();
         }

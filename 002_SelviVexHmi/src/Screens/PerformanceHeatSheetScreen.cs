@@ -562,7 +562,7 @@ namespace SelviVex.Hmi.Screens
             if (heatSheetBrowser.SelectedHeatSheet != null
                 && heatSheetBrowser.SelectedHeatSheet.HeatNumber != 0)
             {
-                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(heatSheetBrowser.SelectedHeatSheet.HeatNumber, false);
+                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(heatSheetBrowser.SelectedHeatSheet.HeatNumber, heatSheetBrowser.SelectedHeatSheet.StartTime, false);
             }
         }
 
@@ -591,7 +591,7 @@ namespace SelviVex.Hmi.Screens
                 // This reload takes its start time from the displayed timestamp, converted to UTC.
                 // The furnace handler instead uses the selected heat's own start time.
                 item.UtcStartTime = Util.ToUniversalTime(dplyTimeStamp.Value);
-                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(item.HeatId, false);
+                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(item.HeatId, item.UtcStartTime, false);
             }
         }
 
@@ -621,7 +621,7 @@ namespace SelviVex.Hmi.Screens
                 HeatSheetHeader item = new HeatSheetHeader();
                 item.HeatId = heatSheetBrowser.SelectedHeatSheet.HeatNumber;
                 item.UtcStartTime = Util.ToUniversalTime(dplyTimeStamp.Value);
-                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(item.HeatId, false);
+                heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(item.HeatId, item.UtcStartTime, false);
             }
         }
         #region State of Charges

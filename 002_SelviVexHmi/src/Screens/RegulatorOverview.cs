@@ -593,7 +593,7 @@ namespace SelviVex.Hmi.Screens
             {
                 // On failure the list may stay empty or partly built. The exception is only
                 // logged.
-                Logger.Instance.Publish(Priority.Critical, TimeClient.Instance.DateTimeUtcNow, "HMI.ModelValidation", Exc, false, true);
+                Logger.Instance.Publish(Priority.Alert, TimeClient.Instance.DateTimeUtcNow, "HMI.ModelValidation", Exc, false, true);
             }
         }
 
