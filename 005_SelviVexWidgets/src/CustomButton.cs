@@ -201,7 +201,7 @@ namespace SelviVex.Widgets
             { c1 = Color.FromArgb(220, 60, 60); c2 = Color.DarkRed; fore = Color.White; }
             else if (n.Contains("Blue") || n.StartsWith("Primary") || n == "Action1" || n == "Windows7Blue" || n.StartsWith("Office") || n == "Information" || n == "Menu")
             { c1 = Color.FromArgb(90, 140, 210); c2 = Color.FromArgb(20, 60, 130); fore = Color.White; }
-            else if (n.Contains("Yellow") || n == "Gold" || n == "Notification" || n == "Highlight" || n == "Blink" || n == "Warning")
+            else if (n.Contains("Yellow") || n == "Notification" || n == "Highlight" || n == "Blink" || n == "Warning")
             { c1 = Color.Gold; c2 = Color.DarkGoldenrod; fore = Color.Black; }
             else if (n.Contains("Black") || n == "Action2" || n == "Toolbar" || n == "Tool" || n == "Engineering")
             { c1 = Color.DimGray; c2 = Color.Black; fore = Color.White; }

@@ -13,8 +13,8 @@ namespace ZedGraph
     {
         None, NoAction, NoTouch, Ignore, Zoom, AlwaysZoom, ZoomOut, ZoomRange, Mark, EditCurve, EditUserCurve,
         AddEditDataPoint, RangeSelection, SelectRange, Range, Statistics, Pan, DoPan, PanWithEnhancedWheel, Grab,
-        Pencil, Rule, ScaleHorizontal, Scroll, Highlight, Inspection, GetValue, ExecuteEvent, ViewEventsData,
-        Custom, Compound, Tool, ToolTip,
+        Pencil, Rule, ScaleHorizontal, Scroll, Highlight, Inspection, ExecuteEvent, ViewEventsData,
+        Custom, Compound, Tool,
         // Last: the viewers leave Drag or Point (EventLogViewer) or ZoomIn (DataHandling) out of their lists and take
         // a list position for the action.
         Drag, ZoomIn, Point

@@ -94,12 +94,6 @@ namespace SelviVex.Hmi.Compounds
             UpdateOverload();
         }
 
-        /// <summary>The overload current shown beside the rated current.</summary>
-        public double OverloadCurrent
-        {
-            get { return _dplyOverload.DoubleValue; }
-        }
-
         private void UpdateOverload()
         {
             if (_rated != null)

@@ -141,13 +141,5 @@ namespace SelviVex.Hmi.Compounds
         {
             UpdateGraph();
         }
-
-        protected virtual void OnPointChanged()
-        {
-            if (PointChanged != null)
-            {
-                PointChanged(this, EventArgs.Empty);
-            }
-        }
     }
 }

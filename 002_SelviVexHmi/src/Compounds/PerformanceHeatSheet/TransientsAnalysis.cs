@@ -48,11 +48,5 @@ namespace SelviVex.Hmi.Compounds
                 }
             _grid.DataSource = table;
         }
-
-        protected void OnTransientHistogramClosed(long heatId)
-        {
-            HeatIdFromHistograms = heatId;
-            if (TransientHistogram_Closed != null) TransientHistogram_Closed(this, EventArgs.Empty);
-        }
     }
 }
