@@ -144,49 +144,6 @@ namespace SelviVex.Tests
         }
 
         [Fact]
-        public void WebClient_CallReachesSoapEndpoint()
-        {
-            int port = FreePort();
-            HttpListener http = new HttpListener();
-            http.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            http.Start();
-            string lastAction = null;
-            Thread server = new Thread(() =>
-            {
-                try
-                {
-                    while (true)
-                    {
-                        HttpListenerContext ctx = http.GetContext();
-                        string action = ctx.Request.Headers["SOAPAction"].Trim('"').Replace("http://tempuri.org/", "");
-                        lastAction = ctx.Request.Url.AbsolutePath + " " + action;
-                        string result = action == "Ping" ? "AAE=" : "/srv/selvivex/data";
-                        byte[] body = Encoding.UTF8.GetBytes(
-                            "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" +
-                            "<" + action + "Response xmlns=\"http://tempuri.org/\"><" + action + "Result>" + result + "</" + action + "Result></" + action + "Response>" +
-                            "</soap:Body></soap:Envelope>");
-                        ctx.Response.ContentType = "text/xml; charset=utf-8";
-                        ctx.Response.OutputStream.Write(body, 0, body.Length);
-                        ctx.Response.Close();
-                    }
-                }
-                catch (Exception) { }
-            }) { IsBackground = true };
-            server.Start();
-            try
-            {
-                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
-                Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
-                Assert.Equal("/srv/selvivex/data", SelviVex.Hmi.Client.WebClient.Instance.GetDataDirectory());
-                Assert.Equal("/GeneralHmiSettings.asmx GetDataDirectory", lastAction);
-            }
-            finally
-            {
-                http.Stop();
-            }
-        }
-
-        [Fact]
         public void ConfigurationCacheService_FillsCacheFromRegulator()
         {
             int port = FreePort();

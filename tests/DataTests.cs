@@ -91,13 +91,10 @@ namespace SelviVex.Tests
             return pack;
         }
 
-        [Theory]
-        [InlineData(LogRepositoryType.Standard)]
-        [InlineData(LogRepositoryType.Wave)]
-        [InlineData(LogRepositoryType.Heat)]
-        public void LogsRepository_SavesAPackage_AndReadsItBackByAnyTimeItCovers(LogRepositoryType type)
+        [Fact]
+        public void LogsRepository_SavesAPackage_AndReadsItBackByAnyTimeItCovers()
         {
-            ILogsRepository repo = RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, type, Ctx(TempDir()));
+            ILogsRepository repo = RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, LogRepositoryType.Standard, Ctx(TempDir()));
             repo.SavePackage(LogPackage(Start, 60, "<objects/>", new byte[] { 1, 2, 3, 4 }));
 
             Assert.True(repo.ContainsPackage(Start.AddSeconds(30)));

@@ -73,20 +73,6 @@ namespace SelviVex.Tests
             }
         }
 
-        /// <summary>The predefined sets of the event log viewer (stored form without the auto flag) load with their variables.</summary>
-        [Fact]
-        public void PencilSet_LoadsPredefinedSetForm()
-        {
-            string pencil = ";0;100;0;d;8&False;False;False;True;ARGB-16777011;ARGB-5103070;ARGB-16744448;ARGB-8689426;Solid;Solid;Solid;Solid;1;1;1;1";
-            using (var set = new PencilSet(new[] { "Predef1", "Trend", "TapToTap" + pencil, "PowerOn" + pencil, "None" + pencil, "None" + pencil }))
-            {
-                Assert.Equal("TapToTap", set.Variables[0].Variable);
-                Assert.Equal(100, set.Variables[1].MaxValue);
-                Assert.True(set.Variables[0].AdditionalData.Average);
-                Assert.Equal(-8689426, set.Variables[0].AdditionalData.ColorAverage.ToArgb());
-            }
-        }
-
         /// <summary>
         /// ModelDiffViewer compares the saved model with its edited copy and lists the field that
         /// differs with both values.

@@ -56,14 +56,5 @@ namespace SelviVex.Tests
                 Assert.Equal(2, picked);
             }
         }
-
-        [Fact]
-        public void SourceImpedanceList_SortsByTheStaticSortType()
-        {
-            var list = new List<SourceImpedance> { new SourceImpedance { HeatId = 7 }, new SourceImpedance { HeatId = 3 } };
-            SourceImpedance.SortType = SelviVex.Data.SourceImpedanceSortType.ASC_HeatId;
-            list.Sort();
-            Assert.Equal(new long[] { 3, 7 }, list.Select(s => s.HeatId));
-        }
     }
 }

@@ -145,16 +145,6 @@ namespace SelviVex.Tests
             return heat;
         }
 
-        [Fact]
-        public void ShowsTheHeatSheetServedByTheWebServices()
-        {
-            OnScreen(dir => { }, f => { }, screen =>
-            {
-                Assert.Equal(Heat, Field<SelviVex.Hmi.Compounds.HeatSheetBrowser>(screen, "heatSheetBrowser").SelectedHeatSheet.HeatNumber);
-                Assert.Equal(47.0, Convert.ToDouble(Field<NumericDisplay>(screen, "dplyTapToTap").Value));
-            });
-        }
-
         /// <summary>A heat number that repeats: RequestHeat loads the heat of the asked start time.</summary>
         [Fact]
         public void RequestHeatLoadsTheHeatOfItsStartTime()

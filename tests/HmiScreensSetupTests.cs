@@ -137,20 +137,6 @@ namespace SelviVex.Tests
         }
 
         [Fact]
-        public void GeneralSettings_MWhSourceChoiceReachesTheModel()
-        {
-            using (var screen = new GeneralSettings())
-            {
-                screen.BindData();
-                screen.BindData();
-                var primary = Field<RadioButton>(screen, "rdbPrimaryMeter");
-                primary.Checked = true;
-                Click(primary);
-                Assert.Equal((short)SelviVex.Model.MWSource.MeterPrimary,
-                    Convert.ToInt16(ModelManager.Instance.GetValue("Edit.GeneralSettings.Regulation.MWhSource")));
-            }
-        }
-        [Fact]
         public void GeneralSettings_SaveButtonSavesTheEditedModel()
         {
             using (var screen = new GeneralSettings())

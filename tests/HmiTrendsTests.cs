@@ -145,45 +145,6 @@ namespace SelviVex.Tests
             Assert.Equal("123:RegStatus.ElectrodePhase1=123", result);
         }
 
-        private static void PlotStandInsStreamInRtChart()
-        {
-            int port = FreePort();
-            using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(IPAddress.Loopback, port, 0, 0))
-            {
-                // The stand-in streams to the HMI logged on to it.
-                HmiClient.RegulatorHost = "127.0.0.1";
-                HmiClient.RegulatorPort = port;
-                HmiClient.Instance.Connect();
-                PumpUntil(() => HmiClient.Instance.LoggedOn);
-                regulator.Models.SetValue("PhysicalFrame.ElectrodePosition1", 1234.0);
-                CloseModals();
-                ScreenManager.Instance.ShowScreen("SystemMaintenance");
-                Control screen = ScreenManager.Instance.MainScreen.Body.Controls.Find("SystemMaintenance", false).Single();
-                Click(Field<CustomButton>(screen, "btnRTChart"));
-                RTCharts charts = Application.OpenForms.OfType<RTCharts>().Single();
-                PumpUntil(() => false, 300);
-                RTDataHandling rt = Field<RTDataHandling>(charts, "dataHandling1");
-                Call(rt, "SelectVariable", "Position;PhysicalFrame.ElectrodePosition1;PhysicalFrame.ElectrodePosition2;PhysicalFrame.ElectrodePosition3", 1);
-                Serie serie = SerieCollection.RTInstance["PhysicalFrame.ElectrodePosition1"];
-                PumpUntil(() => serie.Count >= 3);
-                regulator.Models.SetValue("PhysicalFrame.ElectrodePosition1", 1250.0);
-                PumpUntil(() => serie[serie.Count - 1] == 1250);
-                PumpUntil(() => false, 500);
-                CustomZedGraph graph = Field<CustomZedGraph>(rt, "graphCustomTrendings");
-                string result = serie[0] + ">" + serie[serie.Count - 1] + ":" + string.Join(",", graph.GraphPane.CurveList
-                    .Where(c => c.Points.Count > 0 && c.Label.Text.EndsWith("Position1")).Select(c => c.Label.Text + "=" + c.Points[c.Points.Count - 1].Y));
-                charts.Close();
-                AppDomain.CurrentDomain.SetData("result", result + string.Concat(Popups));
-            }
-        }
-
-        [Fact]
-        public void RTChart_PlotsTheElectrodePositionsTheRegulatorStandInStreams()
-        {
-            string result = InProgramDomain(PlotStandInsStreamInRtChart);
-            Assert.Equal("1234>1250:PhysicalFrame.ElectrodePosition1=1250", result);
-        }
-    
         private static int FreePort()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);

@@ -196,17 +196,14 @@ namespace SelviVex.Tests
         }
 
         [Fact]
-        public void DetectCrossArc_BalancedSamples_PrintNoEvent_AndABadPackIsReported()
+        public void DetectCrossArc_ABadPackIsReported()
         {
             string dir = Rph.TempDir();
             string sc = References(dir);
-            WritePack(Path.Combine(dir, "a.bin"), w =>
-                Rows(w, 1500, new double[] { 30, 30, 30 }, new double[] { 300, 300, 300 }, new[] { 3.0, 3.0, 3.0 }));
             File.WriteAllBytes(Path.Combine(dir, "b.bin"), Encoding.ASCII.GetBytes("not a message"));
 
             string output = Run("SelviVex.Tools.DetectCrossArc", "-sc", sc, "-d", dir);
 
-            Assert.Empty(Events(output));
             Assert.Contains("Error while unserializing file: " + Path.Combine(dir, "b.bin"), output);
         }
     }

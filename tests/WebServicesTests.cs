@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -84,15 +83,12 @@ namespace SelviVex.Tests
                 Assert.True(WaitFor(() => (entry = web.GetModifications(true).FirstOrDefault()) != null));
                 Assert.Equal(new[] { "20260307T100500Z", "GeneralSettings", "operator" }, new[] { entry[0], entry[2], entry[3] });
 
-                // 013's Logger, pointed at the server by Connect, archives its pending entries to the Diagnostics service.
-                Logger.Instance.Publish(Priority.High, DataTests.Start, "Tests.WebServices", "archived through the stand-in", "inner", false, true);
+                // 013's Logger, pointed at the server by Connect, archives its pending entries to the Diagnostics service
+                // and reads them back from it (as AlarmDetails does).
+                Logger.Instance.Publish(Priority.High, DataTests.Start, "Tests.WebServices", "archived through the stand-in", "inner", true, true);
                 Logger.Instance.ArchiveNow(false);
-                using (SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(dir, "Diagnostics", "Diagnostics.sqlite")))
-                using (SQLiteCommand cmd = new SQLiteCommand("SELECT Source FROM Logs WHERE Message = 'archived through the stand-in'", c))
-                {
-                    c.Open();
-                    Assert.Equal("Tests.WebServices", cmd.ExecuteScalar());
-                }
+                Logger.Instance.RetrieveUntil(DataTests.Start.AddSeconds(1));
+                Assert.True(WaitFor(() => Logger.Instance.GetMessages().Any(l => (string)l["InnerData"] == "*(Host: " + Dns.GetHostName() + ") inner")));
             }
         }
     }

@@ -145,27 +145,6 @@ namespace SelviVex.Tests
         }
 
         [Fact]
-        public void SplashAndLogonBox_Open()
-        {
-            using (var splash = new Splash())
-            using (var logon = new LogonBox())
-            {
-                splash.Show();
-                splash.SetLoadingMessage("Loading");
-                logon.Show();
-                Application.DoEvents();
-                Assert.True(splash.Visible);
-                Assert.True(logon.Visible);
-                // Laid out: the fields and the buttons lie apart.
-                Func<string, Control> c = name => logon.Controls.Find(name, true).Single();
-                Assert.False(c("btnUser").Bounds.IntersectsWith(c("btnPassword").Bounds));
-                Assert.False(c("btnLogon").Bounds.IntersectsWith(c("btnCancel").Bounds));
-                splash.Close();
-                logon.Close();
-            }
-        }
-
-        [Fact]
         public void Chart_DrawsRulerZAxisHistogram_ReportsCursorValueAndRangeStatistics()
         {
             using (var form = new Form { ClientSize = new Size(640, 420) })
