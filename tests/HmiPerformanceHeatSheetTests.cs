@@ -145,13 +145,20 @@ namespace SelviVex.Tests
             return heat;
         }
 
+        /// <summary>A heat number that repeats: RequestHeat loads the heat of the asked start time.</summary>
         [Fact]
-        public void ShowsTheHeatSheetServedByTheWebServices()
+        public void RequestHeatLoadsTheHeatOfItsStartTime()
         {
-            OnScreen(dir => { }, f => { }, screen =>
+            Composite older = DataTests.HeatSheet(700, Start.AddDays(-2), 60);
+            OnScreen(dir =>
             {
-                Assert.Equal(Heat, Field<SelviVex.Hmi.Compounds.HeatSheetBrowser>(screen, "heatSheetBrowser").SelectedHeatSheet.HeatNumber);
-                Assert.Equal(47.0, Convert.ToDouble(Field<NumericDisplay>(screen, "dplyTapToTap").Value));
+                var heats = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, new DataAccessContext(Path.Combine(dir, "HeatSheets")));
+                heats.SaveHeatSheet(older);
+                heats.SaveHeatSheet(DataTests.HeatSheet(700, Start.AddDays(-1), 50));
+            }, f => { }, screen =>
+            {
+                screen.RequestHeat(new SelviVex.Hmi.HeatSheet(older));
+                Assert.True(WaitFor(() => Convert.ToDouble(Field<NumericDisplay>(screen, "dplyTapToTap").Value) == 60.0));
             });
         }
 
