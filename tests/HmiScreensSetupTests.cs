@@ -151,9 +151,9 @@ namespace SelviVex.Tests
             }
         }
         [Fact]
-        public void GeneralSettings_SaveButtonSavesTheEditedModel()
+        public void FurnaceType_SaveButtonSavesTheEditedModel()
         {
-            using (var screen = new GeneralSettings())
+            using (var screen = new FurnaceType())
             {
                 screen.BindData();
                 var bar = Field<ToolBar>(screen, "toolBar1");

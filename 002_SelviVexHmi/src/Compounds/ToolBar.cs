@@ -113,12 +113,12 @@ namespace SelviVex.Hmi.Compounds
         /// <summary>False: the Save button never saves by itself (the screen saves on SaveButtonPressed once its checks pass).</summary>
         public bool PerformSaveButtonAction { get; set; } = true;
 
-        /// <summary>What the Save button does: raises SaveButtonPressed when a screen listens, else saves.</summary>
+        /// <summary>What the Save button does: raises SaveButtonPressed, then saves unless PerformSaveButtonAction is false.</summary>
         private void SaveButtonClicked()
         {
             if (SaveButtonPressed != null)
                 SaveButtonPressed(this, EventArgs.Empty);
-            else if (PerformSaveButtonAction)
+            if (PerformSaveButtonAction)
                 PerformSaveAction();
         }
 

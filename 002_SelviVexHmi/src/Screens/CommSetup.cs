@@ -1377,6 +1377,7 @@ namespace SelviVex.Hmi.Screens
             resources.ApplyResources(this.toolBarNetSettings, "toolBarNetSettings");
             this.toolBarNetSettings.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
             this.toolBarNetSettings.Name = "toolBarNetSettings";
+            this.toolBarNetSettings.PerformSaveButtonAction = false;
             this.toolBarNetSettings.Title = "";
             this.toolBarNetSettings.ImportButtonPressed += new System.EventHandler(this.toolBarNetSettings_ImportButtonPressed);
             this.toolBarNetSettings.SaveButtonPressed += new System.EventHandler(this.toolBarNetSettings_SaveButtonPressed);

@@ -31,7 +31,6 @@ namespace SelviVex.Hmi.Screens
 
         private void toolBar1_SaveButtonPressed(object sender, EventArgs e)
         {
-            toolBar1.PerformSaveAction();
         }
 
         private void toolBar1_ImportButtonPressed(object sender, EventArgs e)

@@ -245,7 +245,6 @@ namespace SelviVex.Hmi.Screens
         /// <param name="e">Event argument.</param>
         private void toolBar1_SaveButtonPressed(object sender, EventArgs e)
         {
-            toolBar1.PerformSaveAction();
             // Nothing is sent while disconnected. The quota is always sent when connected, while
             // the data directory is sent only when it is not blank or whitespace.
             if (WebClient.Instance.Connected)
