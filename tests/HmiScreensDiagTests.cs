@@ -208,6 +208,38 @@ namespace SelviVex.Tests
         {
             Assert.Equal("100", InProgramDomain(ShowInstantErrorHistogram));
         }
+
+        private static bool Until(Func<bool> done, int seconds)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && !done(); System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
+            return done();
+        }
+
+        /// <summary>CaveInSetUp shown, its profile saved: the wait overlay it is under until the saved model comes back, then.</summary>
+        private static void SaveCaveInProfile()
+        {
+            using (Regulator.RegulatorHost regulator = ConnectToRegulatorStandIn())
+            {
+                Until(() => HmiClient.Instance.LoggedOn, 40);
+                ScreenManager.Instance.MainScreen.Show();
+                ScreenManager.Instance.ShowScreen("CaveIn");
+                Control screen = ScreenManager.Instance.MainScreen.Body.Controls.Find("CaveInSetUp", false).Single();
+                var overlay = (Control)typeof(BaseScreen).GetField("workingStateControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+                Until(() => !overlay.Visible, 20);
+                typeof(ProfileSelector).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(Field<ProfileSelector>(screen, "profileSelector"), new object[] { null, EventArgs.Empty });
+                string result = overlay.Visible + ":" + Until(() => !overlay.Visible, 20);
+                AppDomain.CurrentDomain.SetData("result", result);
+                HmiClient.Instance.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void CaveInSetUp_SaveWaitsUntilTheSavedProfileComesBack()
+        {
+            Assert.Equal("True:True", InProgramDomain(SaveCaveInProfile));
+        }
         /// <summary>
         /// A stored version reviewed in VersionsDiffViewer against the running one of a regulator stand-in whose
         /// electrode travel changed since: Compare fetches the running version and lists the model that differs.

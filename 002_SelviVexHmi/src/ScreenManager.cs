@@ -406,6 +406,14 @@ namespace SelviVex.Hmi
                         }
                     }));
                     break;
+                case "ModelUpdated":
+                    // A saved model back from the regulator (as DisconnectedHmiClient answers UpdateModel): the screen
+                    // that saved it waits for it. Models with no edit copy (live frames) bind no screen.
+                    if (!ModelManager.Instance.Contains("Edit." + e.TagPath))
+                    {
+                        break;
+                    }
+                    goto case "DeliveryModel";
                 case "DeliveryModel":
                     // A screen that waited for its model (BindData's Select sent the request) is bound now.
                     _mainScreen.BeginInvoke(new MethodInvoker(delegate
