@@ -240,6 +240,29 @@ namespace SelviVex.Tests
         {
             Assert.Equal("True:True", InProgramDomain(SaveCaveInProfile));
         }
+
+        /// <summary>SpecialVariables shown, the regulator holding a variable: the names its grid lists.</summary>
+        private static void ShowSpecialVariables()
+        {
+            using (Regulator.RegulatorHost regulator = ConnectToRegulatorStandIn())
+            {
+                regulator.SpecialVariables = "<SpecialVariables><Gain Type=\"Int32\">2</Gain></SpecialVariables>";
+                Until(() => HmiClient.Instance.LoggedOn, 40);
+                ScreenManager.Instance.MainScreen.Show();
+                ScreenManager.Instance.ShowScreen("SpecialVariables");
+                Control screen = ScreenManager.Instance.MainScreen.Body.Controls.Find("SpecialVariables", false).Single();
+                DataGridView grid = Field<DataGridView>(screen, "dataGridViewSpecialVariables");
+                Until(() => grid.Rows.Count > 1, 20);
+                AppDomain.CurrentDomain.SetData("result", string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value)));
+                HmiClient.Instance.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void SpecialVariables_ListsTheVariablesTheRegulatorHolds()
+        {
+            Assert.Equal("Gain,", InProgramDomain(ShowSpecialVariables));
+        }
         /// <summary>
         /// A stored version reviewed in VersionsDiffViewer against the running one of a regulator stand-in whose
         /// electrode travel changed since: Compare fetches the running version and lists the model that differs.

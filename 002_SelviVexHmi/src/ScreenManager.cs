@@ -428,6 +428,18 @@ namespace SelviVex.Hmi
                 case "SpreadMsg":
                     _mainScreen.BeginInvoke(new ShowMessageDelegate(_mainScreen.ShowRegulatorNotice), e.TagPath);
                     break;
+                case "RegenerateSpecialVariables":
+                    // The special variables (XML) the SpecialVariables screen asked for when it was made.
+                    _mainScreen.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        BaseScreen screen;
+                        if (_screens.TryGetValue("SpecialVariables", out screen))
+                        {
+                            ((SelviVex.Hmi.Screens.SpecialVariables)screen).XML = (string)((Kernel.Message.Composite)e.AltTag).Properties["Xml"];
+                            ((IView)screen).BindData();
+                        }
+                    }));
+                    break;
                 case "LoginResult":
                     // The power-programs password (PowerPrograms' EDIT) accepted: the screen turns editable.
                     Kernel.Message.Composite result = e.AltTag as Kernel.Message.Composite;

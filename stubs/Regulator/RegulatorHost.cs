@@ -18,6 +18,8 @@ namespace Regulator
         private volatile bool _running = true;
 
         public readonly RegulatorModels Models = new RegulatorModels();
+        /// <summary>The special variables (XML) the HMI's SpecialVariables screen last saved (RegenerateSpecialVariablesUpdate).</summary>
+        public string SpecialVariables = string.Empty;
         internal readonly ElectrodeTests Tests;
         internal readonly RtStream Stream;
         private readonly ErrorHistogram _errorHistogram;

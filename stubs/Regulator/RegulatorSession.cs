@@ -106,6 +106,16 @@ namespace Regulator
                     case "UpdateErrorHistogram":
                         PostMessage(ModelUpdated("ErrorHistogram"));
                         break;
+                    case "RegenerateSpecialVariablesUpdate":
+                        _host.SpecialVariables = (string)message.Properties["Arg0"];
+                        goto case "RegenerateSpecialVariables";
+                    case "RegenerateSpecialVariables":
+                        {
+                            Composite answer = new Composite("RegenerateSpecialVariables");
+                            answer.Properties.Add("Xml", _host.SpecialVariables);
+                            PostMessage(answer);
+                        }
+                        break;
                     case "MessageReceived":
                         break;
                     default:
