@@ -294,8 +294,9 @@ namespace SelviVex.Tests
         [Fact]
         public void ShortCircuitReportIsWrittenAsPdf()
         {
+            // The live taps as the regulator stand-in serves them: reactor and substation on no tap of the lists.
             foreach (string tap in new[] { "Furnace", "Reactor", "Substation" })
-                ModelManager.Instance.LoadPathInHMIModel("TapStatus." + tap + "TapActual", 1);
+                ModelManager.Instance.LoadPathInHMIModel("TapStatus." + tap + "TapActual", tap == "Furnace" ? 1 : 0);
             string pdf = Path.Combine(Path.GetTempPath(), "HmiElectricalSystemTests-report.pdf");
             File.Delete(pdf);
             using (var screen = Open())

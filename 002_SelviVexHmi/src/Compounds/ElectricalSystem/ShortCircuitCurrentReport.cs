@@ -176,12 +176,13 @@ namespace SelviVex.Hmi.Compounds.ElectricalSystem
                 cmbSubstTap.SelectedIndex = 0;
 
                 // Live tap positions are applied only in online mode. Offline, the first tap of
-                // each device stays selected.
+                // each device stays selected, as it does for a live tap not in the list (Mono's
+                // SelectedItem would clear the selection).
                 if (HmiClient.IsOnLineMode)
                 {
-                    cmbFurnaceTap.SelectedItem = fceTap.ToString(CultureInfo.InvariantCulture);
-                    cmbReactorTap.SelectedItem = reacTap.ToString(CultureInfo.InvariantCulture);
-                    cmbSubstTap.SelectedItem = subsTap.ToString(CultureInfo.InvariantCulture);
+                    cmbFurnaceTap.SelectedIndex = Math.Max(0, cmbFurnaceTap.Items.IndexOf(fceTap.ToString(CultureInfo.InvariantCulture)));
+                    cmbReactorTap.SelectedIndex = Math.Max(0, cmbReactorTap.Items.IndexOf(reacTap.ToString(CultureInfo.InvariantCulture)));
+                    cmbSubstTap.SelectedIndex = Math.Max(0, cmbSubstTap.Items.IndexOf(subsTap.ToString(CultureInfo.InvariantCulture)));
                 }
 
                 // The messages come from the live taps even offline, where the combo boxes show
