@@ -208,6 +208,61 @@ namespace SelviVex.Tests
         {
             Assert.Equal("100", InProgramDomain(ShowInstantErrorHistogram));
         }
+
+        private static bool Until(Func<bool> done, int seconds)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && !done(); System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
+            return done();
+        }
+
+        /// <summary>CaveInSetUp shown, its profile saved: the wait overlay it is under until the saved model comes back, then.</summary>
+        private static void SaveCaveInProfile()
+        {
+            using (Regulator.RegulatorHost regulator = ConnectToRegulatorStandIn())
+            {
+                Until(() => HmiClient.Instance.LoggedOn, 40);
+                ScreenManager.Instance.MainScreen.Show();
+                ScreenManager.Instance.ShowScreen("CaveIn");
+                Control screen = ScreenManager.Instance.MainScreen.Body.Controls.Find("CaveInSetUp", false).Single();
+                var overlay = (Control)typeof(BaseScreen).GetField("workingStateControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+                Until(() => !overlay.Visible, 20);
+                typeof(ProfileSelector).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(Field<ProfileSelector>(screen, "profileSelector"), new object[] { null, EventArgs.Empty });
+                string result = overlay.Visible + ":" + Until(() => !overlay.Visible, 20);
+                AppDomain.CurrentDomain.SetData("result", result);
+                HmiClient.Instance.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void CaveInSetUp_SaveWaitsUntilTheSavedProfileComesBack()
+        {
+            Assert.Equal("True:True", InProgramDomain(SaveCaveInProfile));
+        }
+
+        /// <summary>SpecialVariables shown, the regulator holding a variable: the names its grid lists.</summary>
+        private static void ShowSpecialVariables()
+        {
+            using (Regulator.RegulatorHost regulator = ConnectToRegulatorStandIn())
+            {
+                regulator.SpecialVariables = "<SpecialVariables><Gain Type=\"Int32\">2</Gain></SpecialVariables>";
+                Until(() => HmiClient.Instance.LoggedOn, 40);
+                ScreenManager.Instance.MainScreen.Show();
+                ScreenManager.Instance.ShowScreen("SpecialVariables");
+                Control screen = ScreenManager.Instance.MainScreen.Body.Controls.Find("SpecialVariables", false).Single();
+                DataGridView grid = Field<DataGridView>(screen, "dataGridViewSpecialVariables");
+                Until(() => grid.Rows.Count > 1, 20);
+                AppDomain.CurrentDomain.SetData("result", string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value)));
+                HmiClient.Instance.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void SpecialVariables_ListsTheVariablesTheRegulatorHolds()
+        {
+            Assert.Equal("Gain,", InProgramDomain(ShowSpecialVariables));
+        }
         /// <summary>
         /// A stored version reviewed in VersionsDiffViewer against the running one of a regulator stand-in whose
         /// electrode travel changed since: Compare fetches the running version and lists the model that differs.

@@ -406,6 +406,14 @@ namespace SelviVex.Hmi
                         }
                     }));
                     break;
+                case "ModelUpdated":
+                    // A saved model back from the regulator (as DisconnectedHmiClient answers UpdateModel): the screen
+                    // that saved it waits for it. Models with no edit copy (live frames) bind no screen.
+                    if (!ModelManager.Instance.Contains("Edit." + e.TagPath))
+                    {
+                        break;
+                    }
+                    goto case "DeliveryModel";
                 case "DeliveryModel":
                     // A screen that waited for its model (BindData's Select sent the request) is bound now.
                     _mainScreen.BeginInvoke(new MethodInvoker(delegate
@@ -419,6 +427,18 @@ namespace SelviVex.Hmi
                     break;
                 case "SpreadMsg":
                     _mainScreen.BeginInvoke(new ShowMessageDelegate(_mainScreen.ShowRegulatorNotice), e.TagPath);
+                    break;
+                case "RegenerateSpecialVariables":
+                    // The special variables (XML) the SpecialVariables screen asked for when it was made.
+                    _mainScreen.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        BaseScreen screen;
+                        if (_screens.TryGetValue("SpecialVariables", out screen))
+                        {
+                            ((SelviVex.Hmi.Screens.SpecialVariables)screen).XML = (string)((Kernel.Message.Composite)e.AltTag).Properties["Xml"];
+                            ((IView)screen).BindData();
+                        }
+                    }));
                     break;
                 case "LoginResult":
                     // The power-programs password (PowerPrograms' EDIT) accepted: the screen turns editable.
