@@ -20,7 +20,7 @@ namespace SelviVex.Tests
     /// </summary>
     public class ClientTests
     {
-        private static int FreePort()
+        internal static int FreePort()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();

@@ -66,39 +66,45 @@ namespace SelviVex.Tests
         }
 
         /// <summary>
-        /// A heat the web-services stand-in serves, whose sub-report names the taps it ran on (furnace 2) and whose log
-        /// package the stand-in keeps: the screen takes the heat's taps and charts their curve.
+        /// A heat the web-services stand-in serves, whose sub-report names the taps it ran on (furnace 2), over the log
+        /// packages the regulator stand-in records while the HMI is logged on: the screen takes the heat's taps and
+        /// charts their curve and the heat's samples.
         /// </summary>
         [Fact]
         public void NewPowerCurves_TakesTheTapsOfTheHeatTheWebServicesServe()
         {
             RateTransformers();
-            DateTime start = DataTests.Start.AddDays(80);
-            Composite heat = DataTests.HeatSheet(4711, start, 5);
-            Composite extra = new Composite("ExtraReports");
-            Composite report = DataTests.HeatSheet(4711, start, 5);
-            report.Name = "FurnaceTap2,ReactorTap1,SubstationTap1";
-            extra.Add(report.Name, report);
-            heat.Add("ExtraReports", extra);
-
-            // The registers the screen reads over the heat (each three-phase one as 1, 2 and 3), the heat's taps among them.
-            string[] single = { "PrimaryFrame.MVAR", "PrimaryFrame.MW", "PrimaryFrame.MVA", "PrimaryFrame.PF", "IOFrame.MVARTot", "IOFrame.MWTot", "IOFrame.MVATot", "IOFrame.TotPF",
-                "Operation.Charges.ActualCharge", "RegStatus.HeatStage", "TapStatus.FurnaceTapActual", "TapStatus.ReactorTapActual", "TapStatus.SubstationTapActual",
-                "RegStatus.RegulationMode", "RegStatus.ExtMultiplier", "RegStatus.IntMultiplier" };
-            string[] threePhase = { "IOFrame.Current", "IOFrame.R", "IOFrame.Z", "IOFrame.Y", "IOFrame.Voltage", "IOFrame.ArcMeanPower", "IOFrame.ArcVoltage", "IOFrame.L", "IOFrame.RWI" };
-            string[] fields = single.Concat(threePhase.SelectMany(f => new[] { f + "1", f + "2", f + "3" })).ToArray();
-            string definition = "<objects><object name='Log' logged='y' startAddress='100'>" +
-                string.Concat(fields.Select(f => "<field type='s' datatype='short'>" + f + "</field>")) + "</object></objects>";
-            byte[] raw = Enumerable.Range(0, 400).SelectMany(k => fields.Select(f => (short)(f == "TapStatus.FurnaceTapActual" ? 2 : f.StartsWith("TapStatus") ? 1 : f == "RegStatus.RegulationMode" ? 0 : f == "RegStatus.ExtMultiplier" ? 100 : f == "RegStatus.IntMultiplier" ? 10 : 50 + k % 7)))
-                .SelectMany(BitConverter.GetBytes).ToArray();
-
-            string dir = DataTests.TempDir();
-            int port = WebServicesTestsPort();
-            using (global::WebServices.Store store = new global::WebServices.Store(dir))
+            DateTime start = DateTime.UtcNow;
+            int port = WebServicesTestsPort(), regulatorPort = WebServicesTestsPort(), modbusPort = WebServicesTestsPort();
+            using (global::WebServices.Store store = new global::WebServices.Store(DataTests.TempDir()))
             using (global::WebServices.Program.Start(port, store))
+            using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(System.Net.IPAddress.Loopback, regulatorPort, 0, modbusPort))
             {
+                regulator.Models.SetValue("TapStatus.FurnaceTapActual", (short)2);
+                new Regulator.LogRecorder(regulator, store.StandardLogs);
+                int savedPort = HmiClient.RegulatorPort, savedModbusPort = HmiClient.RegulatorModbusPort;
+                HmiClient.RegulatorHost = "127.0.0.1";
+                HmiClient.RegulatorPort = regulatorPort;
+                HmiClient.RegulatorModbusPort = modbusPort;
+                try
+                {
+                    Assert.True(HmiClient.Instance.Connect() && Wait(() => HmiClient.Instance.LoggedOn));
+                    DateTime recording = DateTime.UtcNow.AddSeconds(2);
+                    Assert.True(Wait(() => store.StandardLogs.ContainsPackage(recording)));
+                }
+                finally
+                {
+                    HmiClient.Instance.Disconnect();
+                    HmiClient.RegulatorPort = savedPort;
+                    HmiClient.RegulatorModbusPort = savedModbusPort;
+                }
+                Composite heat = DataTests.HeatSheet(4711, start, (DateTime.UtcNow - start).TotalMinutes);
+                Composite extra = new Composite("ExtraReports");
+                Composite report = DataTests.HeatSheet(4711, start, 5);
+                report.Name = "FurnaceTap2,ReactorTap1,SubstationTap1";
+                extra.Add(report.Name, report);
+                heat.Add("ExtraReports", extra);
                 store.HeatSheets.SaveHeatSheet(heat);
-                store.StandardLogs.SavePackage(DataTests.LogPackage(start.AddSeconds(10), 400, definition, raw));
                 ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
                 WebClient.Instance.WebServerNotified += (s, e) => { };
                 Assert.True(WebClient.Instance.Connect());
@@ -113,7 +119,9 @@ namespace SelviVex.Tests
                     screen.RequestHeat(new HeatSheet(heat));
                     var pages = (Dictionary<string, TabPage>)Field(screen, "_chartViewPages");
                     var graph = (CustomZedGraph)Field(Field(pages["Circle (Primary)"].Controls[0], "_chart"), "graph");
-                    Assert.True(Wait(() => graph.GraphPane.CurveList.Any(c => c.Label.Text == "[2,1,1] MW" && c.Points.Count > 100)));
+                    // The taps' curve and the heat's samples (a 5 s package of 100 ms samples at least).
+                    Assert.True(Wait(() => graph.GraphPane.CurveList.Any(c => c.Label.Text == "[2,1,1] MW" && c.Points.Count > 100)
+                        && graph.GraphPane.CurveList.Any(c => c.Label.Text == "MVAR, MW" && c.Points.Count >= 50)));
                     Assert.Equal(new double[] { 2 }, screen.CurrenteTaps["FurnaceTap"]);
                 }
             }

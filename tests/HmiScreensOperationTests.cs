@@ -65,6 +65,43 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>FurnaceOverview logged on to the regulator stand-in: its MW column follows the I, V and PF it reads (MW = V I PF).</summary>
+        [Fact]
+        public void FurnaceOverview_ShowsThePowerOfTheRegulatorsCurrentAndVoltage()
+        {
+            int port = ClientTests.FreePort(), modbusPort = ClientTests.FreePort();
+            using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(System.Net.IPAddress.Loopback, port, 0, modbusPort))
+            {
+                int savedPort = HmiClient.RegulatorPort, savedModbusPort = HmiClient.RegulatorModbusPort;
+                HmiClient.RegulatorHost = "127.0.0.1";
+                HmiClient.RegulatorPort = port;
+                HmiClient.RegulatorModbusPort = modbusPort;
+                try
+                {
+                    Assert.True(HmiClient.Instance.Connect());
+                    HmiClient.Instance.StartReading();
+                    using (var screen = new FurnaceOverview())
+                    {
+                        screen.BindData();
+                        Func<string, NumericDisplay> phase1 = meter => Field<NumericDisplay[]>(Field<ThreePhaseVarDisplay>(screen, meter), "dplyPhases")[0];
+                        for (int i = 0; i < 250 && phase1("meter13").DoubleValue == 0; i++)
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(20);
+                        }
+                        double power = phase1("meter12").DoubleValue * phase1("meter11").DoubleValue * phase1("meter16").DoubleValue / 1000;
+                        Assert.InRange(phase1("meter13").DoubleValue / power, 0.97, 1.03);
+                    }
+                }
+                finally
+                {
+                    HmiClient.Instance.Disconnect();
+                    HmiClient.RegulatorPort = savedPort;
+                    HmiClient.RegulatorModbusPort = savedModbusPort;
+                }
+            }
+        }
+
         [Fact]
         public void FurnaceOverview_OfALadleFurnaceIsTheLmfScreenShowingTheSetpoint()
         {

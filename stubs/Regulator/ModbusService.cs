@@ -1,11 +1,13 @@
 // Stand-in for the regulator (see Program.cs): its Modbus TCP slave. The registers are those the objects map files
 // (SelviFenPX3ObjectsMap.xml, SelviFenPX3InputObjectsMap.xml beside the program) name; every 200 ms each "s" field
-// gets its value: the regulator's own state (electrodes and outputs, which the electrode tests move, the taps, the operator's Operation values)
-// from its model, the measurements a value moving on a slow sine (scaled by its divisor, held in a 16-bit register);
-// "m" fields a bit pattern that turns.
+// gets its value: the regulator's own state (electrodes and outputs, which the electrode tests move, the taps, the operator's Operation values,
+// the shell it works on) from its model, the furnace's electrical values from
+// Electrical, the other measurements a value moving on a slow sine (scaled by its divisor, held in a 16-bit register);
+// "m" fields a bit pattern that turns, but for bits of the regulator's own state, which its model gives.
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -56,9 +58,52 @@ namespace Regulator
             return int.Parse(startAddress.TrimStart('4'), CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// The furnace on 004's default transformer tap (850 V secondary, so 490.7 V a phase off load) at a time (s): each
+        /// phase's arc resistance R (mOhm) moves on a slow sine; with the circuit's reactance (4.5 mOhm, 4 of them beyond
+        /// the measuring point) it makes the current I (kA, 79-99), the measured impedance Z and voltage V = I Z, the power
+        /// factor R/Z and the powers (MW, MVAR, MVA); 0.5 mOhm of R are the conductors, the rest the arc (its voltage,
+        /// power and length (V - 40)/11.5 cm, RWI its power times its length). The primary (PrimaryFrame) carries the
+        /// transformer's reactive power too, and its voltage (kV, 34.5 off load) drops by that over the supply's 2000 MVA.
+        /// </summary>
+        private static System.Collections.Generic.Dictionary<string, double> Electrical(double t)
+        {
+            var v = new System.Collections.Generic.Dictionary<string, double>();
+            double mw = 0, mvar = 0, mva = 0, q = 0;
+            for (int k = 1; k <= 3; k++)
+            {
+                double r = 3.2 + 1.1 * Math.Sin((t + k) / 10), z = Math.Sqrt(r * r + 16), i = 850 / Math.Sqrt(3) / Math.Sqrt(r * r + 4.5 * 4.5), arc = i * (r - 0.5);
+                v["IOFrame.Current" + k] = i;
+                v["IOFrame.Voltage" + k] = i * z;
+                v["IOFrame.Z" + k] = z;
+                v["IOFrame.R" + k] = r;
+                v["IOFrame.Y" + k] = 1 / z;
+                v["IOFrame.PF" + k] = r / z;
+                v["IOFrame.MW" + k] = i * i * r / 1000;
+                v["IOFrame.ArcVoltage" + k] = arc;
+                v["IOFrame.ArcMeanPower" + k] = i * arc / 1000;
+                v["IOFrame.L" + k] = (arc - 40) / 11.5;
+                v["IOFrame.RWI" + k] = i * arc / 1000 * (arc - 40) / 11.5;
+                mw += i * i * r / 1000;
+                mvar += i * i * 4 / 1000;
+                mva += i * i * z / 1000;
+                q += i * i * 4.5 / 1000;
+            }
+            v["IOFrame.MWTot"] = v["PrimaryFrame.MW"] = mw;
+            v["IOFrame.MVARTot"] = mvar;
+            v["IOFrame.MVATot"] = mva;
+            v["IOFrame.TotPF"] = mw / Math.Sqrt(mw * mw + mvar * mvar);
+            v["PrimaryFrame.MVAR"] = q;
+            v["PrimaryFrame.MVA"] = Math.Sqrt(mw * mw + q * q);
+            v["PrimaryFrame.PF"] = mw / Math.Sqrt(mw * mw + q * q);
+            v["IOFrame.PriVoltage"] = 34.5 * (1 - q / 2000);
+            return v;
+        }
+
         private void Update(object state)
         {
             int tick = Interlocked.Increment(ref _tick);
+            var electrical = Electrical(tick * PeriodMs / 1000.0);
             foreach (XmlDocument map in _maps)
             {
                 foreach (XmlElement obj in map.DocumentElement.SelectNodes("object[string-length(@startAddress)>0]"))
@@ -71,16 +116,28 @@ namespace Regulator
                             continue;
                         ushort value;
                         if (field.GetAttribute("type") == "m")
-                            value = (ushort)(1 << (tick % 16));
+                        {
+                            value = 0;
+                            int bit = 0;
+                            foreach (XmlElement b in field.ChildNodes.OfType<XmlElement>())
+                            {
+                                string path = b.InnerText.Trim();
+                                if (Array.Exists(ModelFrames, path.StartsWith) && _models.Holds(path) ? Convert.ToDouble(_models.GetValue(path), CultureInfo.InvariantCulture) != 0 : tick % 16 == bit)
+                                    value |= (ushort)(1 << bit);
+                                bit++;
+                            }
+                        }
                         else
                         {
                             float div;
                             if (!float.TryParse(field.GetAttribute("div"), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out div) || div == 0)
                                 div = 1;
                             string path = field.InnerText.Trim();
-                            double physical = Array.Exists(ModelFrames, path.StartsWith) && _models.Holds(path)
-                                ? Convert.ToDouble(_models.GetValue(path), CultureInfo.InvariantCulture)
-                                : 50 + 40 * Math.Sin((tick * PeriodMs / 1000.0 + address) / 10.0);
+                            double physical;
+                            if (Array.Exists(ModelFrames, path.StartsWith) && _models.Holds(path))
+                                physical = Convert.ToDouble(_models.GetValue(path), CultureInfo.InvariantCulture);
+                            else if (!electrical.TryGetValue(path, out physical))
+                                physical = 50 + 40 * Math.Sin((tick * PeriodMs / 1000.0 + address) / 10.0);
                             value = (ushort)(short)Math.Max(short.MinValue, Math.Min(short.MaxValue, Math.Round(physical * div)));
                             lock (_store)
                                 _registers[path] = address;

@@ -4,8 +4,8 @@
 // zero, then from byte 24 one 16-bit word per field of the logged objects of the objects map beside the program
 // (//object[@logged='y']/field, in order, as the HMI's PackageDefinition numbers them): an "s" field is the model value
 // at its path times its divisor, an "m" field has bit i set when the model value of its i-th bit entry is set.
-// With Modbus served, an "s" field carries the word its Modbus register holds (the model's value, or a measurement's
-// slow sine); without, fields whose path the stand-in's model does not hold are 0. The map missing, nothing is sent.
+// With Modbus served, an "s" field carries the word its Modbus register holds (the model's value, or a measurement);
+// without, fields whose path the stand-in's model does not hold are 0. The map missing, nothing is sent.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
