@@ -22,41 +22,15 @@ namespace SelviVex.Tests
 {
     /// <summary>
     /// 007 LogProcessing's processors over heat sheets and two-second logs made for the run (SQLite, as 001 keeps
-    /// them); 011 Trends started as the service manager starts it (OnStart with its arguments) against a Modbus slave that
-    /// plays the regulator, asked over its IPC channel as ConnMgr asks it.
+    /// them); 011 Trends started as the service manager starts it (OnStart with its
+    /// arguments) against the regulator stand-in's Modbus registers, asked over its IPC channel as ConnMgr asks it.
     /// </summary>
     public class ServicesLogTrendsTests
     {
-        const string Map =
-            "<SelviVexModbusMap>" +
-            "<object name=\"RegStatus\" startAddress=\"40001\" logged=\"y\">" +
-            "<field type=\"s\" div=\"1\">RegStatus.RegulationMode</field><field type=\"s\" div=\"1\">RegStatus.ExtMultiplier</field>" +
-            "<field type=\"s\" div=\"1\">RegStatus.IntMultiplier</field><field type=\"s\" div=\"1\">RegStatus.PwrProgCharge</field>" +
-            "<field type=\"s\" div=\"10\">RegStatus.ChargeMWH</field><field type=\"s\" div=\"1\">PhysicalFrame.EndOfHeat</field>" +
-            "</object>" +
-            "<object name=\"ErrorHistogram\" startAddress=\"40010\">" +
-            "<field type=\"s\" div=\"1\">ErrorHistogram.Sequence</field><field type=\"s\" div=\"1\">ErrorHistogram.Count</field>" +
-            "<field type=\"s\" div=\"1\">ErrorHistogram.Phase1.Bin3</field><field type=\"s\" div=\"100\">ErrorHistogram.Phase1.MeanError</field>" +
-            "</object></SelviVexModbusMap>";
-
         [Fact]
         public void Trends_AnswersErrorHistogramAndChargeMwh_FromTheRegulatorsRegisters()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var slave = ModbusTcpSlave.CreateTcp(1, listener);
-            slave.DataStore = DataStoreFactory.CreateDefaultDataStore();
-            var regs = slave.DataStore.HoldingRegisters;
-            regs[1] = 1; regs[2] = 1; regs[3] = 1;   // current mode, multipliers
-            regs[4] = 2;                             // charge 2
-            regs[5] = 425;                           // 42.5 MWh
-            regs[10] = 1; regs[11] = 10;             // histogram block 1 of 10 samples
-            regs[12] = 7; regs[13] = 150;            // Phase1: 7 in bin 3, mean error 1.5
-            slave.Listen();
-
-            string map = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelviFenPX3ObjectsMap.xml");
-            string standInMap = File.Exists(map) ? File.ReadAllText(map) : null;   // the regulator stand-in's, beside the tests
-            File.WriteAllText(map, Map);
+            int modbusPort = ClientTests.FreePort();
             Assembly trends = Assembly.Load("SelviVex.Win.Trends");
             object service = Activator.CreateInstance(trends.GetType("SelviVex.Win.Trends.TrendsService"), true);
             MethodInfo onStart = service.GetType().GetMethod("OnStart", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -65,27 +39,32 @@ namespace SelviVex.Tests
             ChannelServices.RegisterChannel(client, false);
             try
             {
-                onStart.Invoke(service, new object[] { new[] { "-h", "127.0.0.1", "-mp", ((IPEndPoint)listener.LocalEndpoint).Port.ToString(), "-notrace" } });
-                Thread.Sleep(1500);
-                regs[6] = 1;                         // end of heat
-                Thread.Sleep(1500);
+                using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(IPAddress.Loopback, ClientTests.FreePort(), 0, modbusPort))
+                {
+                    regulator.Models.SetValue("RegStatus.PwrProgCharge", (short)2);
+                    onStart.Invoke(service, new object[] { new[] { "-h", "127.0.0.1", "-mp", modbusPort.ToString(), "-notrace" } });
+                    var remote = (IRemoteObj)Activator.GetObject(typeof(IRemoteObj), "ipc://TrendsServiceChannel/RemoteObject");
+                    Func<Composite> histogram = () => MessageHandler.Unserialize((byte[])remote.Query("AccumErrorHistogram", new object[] { false }));
+                    // The stand-in makes a histogram of its regulation error every 10 s.
+                    for (int i = 0; i < 50 && Convert.ToInt32(histogram().GetValue("Heat.Count")) <= 0; i++)
+                        Thread.Sleep(500);
+                    Composite h = histogram();
+                    int count = Convert.ToInt32(h.GetValue("Heat.Count"));
+                    Assert.True(count > 0);
+                    Assert.Equal(count, Enumerable.Range(1, 40).Sum(b => (int)h.GetValue("Heat.Phase1.Bin" + b)));
+                    Assert.Equal(count, Enumerable.Range(1, 40).Sum(b => (int)h.GetValue("Charge2.Phase3.Bin" + b)));
 
-                var remote = (IRemoteObj)Activator.GetObject(typeof(IRemoteObj), "ipc://TrendsServiceChannel/RemoteObject");
-                Composite histogram = MessageHandler.Unserialize((byte[])remote.Query("AccumErrorHistogram", new object[] { false }));
-                Assert.Equal(7, histogram.GetValue("Heat.Phase1.Bin3"));
-                Assert.Equal(7, histogram.GetValue("Charge2.Phase1.Bin3"));
-                Assert.Equal(1.5, (double)histogram.GetValue("Heat.Phase1.MeanError"), 6);
-
-                Composite charges = MessageHandler.Unserialize((byte[])remote.Query("RequestChargesMWH", new object[] { false }));
-                Assert.Equal(42.5, (double)charges.GetValue("Model.Charge2"), 6);
-                Assert.Equal(150.0, (double)charges.GetValue("Model.Charge3"), 6);
+                    regulator.Models.SetValue("PhysicalFrame.EndOfHeat", true);
+                    Thread.Sleep(1500);
+                    Composite charges = MessageHandler.Unserialize((byte[])remote.Query("RequestChargesMWH", new object[] { false }));
+                    Assert.InRange((double)charges.GetValue("Model.Charge2"), 1.0, 100.0);
+                    Assert.Equal(150.0, (double)charges.GetValue("Model.Charge3"), 6);
+                }
             }
             finally
             {
                 onStop.Invoke(service, null);
                 ChannelServices.UnregisterChannel(client);
-                listener.Stop();
-                if (standInMap != null) File.WriteAllText(map, standInMap); else File.Delete(map);
             }
         }
 

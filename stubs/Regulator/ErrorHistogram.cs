@@ -3,7 +3,7 @@
 // regulated first-order loop under random arc disturbances. Every 100 samples (10 s) they make the model at
 // ErrorHistogram (004 Misc.ErrorHistogramModel: 40 bins, mean, standard deviation, mean square and zero crossings per
 // phase, Count samples, Sequence counting up), which goes to every HMI; the HMI asks for it again (UpdateErrorHistogram)
-// when its Sequence changes.
+// when its Sequence changes. Its Modbus registers (the objects map's ErrorHistogram, which 011 Trends reads) hold it too.
 using System;
 using System.Collections.Generic;
 using System.Linq;
