@@ -1,9 +1,11 @@
-// Stand-in for the regulator (see Program.cs): its standard data logging, which in the plant reaches the server PC's
-// log database. While HMIs are logged on, it samples the logged fields every 100 ms (the words of RtStream: the
+// Stand-in for the regulator (see Program.cs): its data logging, which in the plant reaches the server PC's log
+// database. While HMIs are logged on, it samples the logged fields every 100 ms (the words of RtStream: the
 // objects map's //object[@logged='y']/field, in order) and, every PackageSeconds, stores one LogPackage (Version 2,
 // Definition the objects map, StartTime UTC on a whole second, Increment 100 ms, Duration s, RawData the samples one
 // after another) through 001's standard logs repository, which the web-services stand-in serves (GetLogPackages).
-// Packages follow each other without a gap while HMIs stay logged on.
+// Packages follow each other without a gap while HMIs stay logged on. Given the web services' data folder, it also
+// keeps the two-second logs there (TwoSecLogs, 001's heat logs repository), which 007's processors read: all the
+// time, one sample every 2 s, a package of TwoSecondSamples of them.
 using System;
 using System.IO;
 using System.Threading;
@@ -17,27 +19,39 @@ namespace Regulator
         public const int PackageSeconds = 5;
         private const int IncrementMs = 100;
         private const int Samples = PackageSeconds * 1000 / IncrementMs;
+        private const int TwoSecondSamples = 5;
 
         private readonly RegulatorHost _host;
-        private readonly ILogsRepository _logs;
         private readonly string _definition;
 
-        /// <summary>Records into the standard logs of the web-services stand-in's data folder (its HeatLogs sub-folder).</summary>
+        /// <summary>Records into the standard logs of the web-services stand-in's data folder (its HeatLogs sub-folder)
+        /// and into its two-second logs (TwoSecLogs).</summary>
         public LogRecorder(RegulatorHost host, string webServicesData)
-            : this(host, RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, LogRepositoryType.Standard,
-                new DataAccessContext(Directory.CreateDirectory(Path.Combine(webServicesData, "HeatLogs")).FullName)))
+            : this(host, Logs(webServicesData, LogRepositoryType.Standard, "HeatLogs"))
         {
+            if (_definition != null)
+                Start(Logs(webServicesData, LogRepositoryType.Heat, "TwoSecLogs"), 2000, TwoSecondSamples, false);
         }
 
         public LogRecorder(RegulatorHost host, ILogsRepository logs)
         {
             _host = host;
-            _logs = logs;
             string map = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelviFenPX3ObjectsMap.xml");
             if (!File.Exists(map))
                 return;
             _definition = File.ReadAllText(map);
-            new Thread(Record) { IsBackground = true, Name = "Regulator log recorder" }.Start();
+            Start(logs, IncrementMs, Samples, true);
+        }
+
+        private static ILogsRepository Logs(string webServicesData, LogRepositoryType type, string folder)
+        {
+            return RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, type,
+                new DataAccessContext(Directory.CreateDirectory(Path.Combine(webServicesData, folder)).FullName));
+        }
+
+        private void Start(ILogsRepository logs, int incrementMs, int samples, bool whileLoggedOn)
+        {
+            new Thread(() => Record(logs, incrementMs, samples, whileLoggedOn)) { IsBackground = true, Name = "Regulator log recorder" }.Start();
         }
 
         private static DateTime NextSecond(DateTime t)
@@ -45,21 +59,21 @@ namespace Regulator
             return new DateTime(t.Ticks - t.Ticks % TimeSpan.TicksPerSecond, DateTimeKind.Utc).AddSeconds(1);
         }
 
-        private void Record()
+        private void Record(ILogsRepository logs, int incrementMs, int samples, bool whileLoggedOn)
         {
             DateTime start = NextSecond(DateTime.UtcNow);
             while (_host.Running)
             {
-                if (_host.LoggedOnAddresses().Length == 0)
+                if (whileLoggedOn && _host.LoggedOnAddresses().Length == 0)
                 {
                     Thread.Sleep(IncrementMs);
                     start = NextSecond(DateTime.UtcNow);
                     continue;
                 }
                 MemoryStream raw = new MemoryStream();
-                for (int k = 0; k < Samples; k++)
+                for (int k = 0; k < samples; k++)
                 {
-                    TimeSpan wait = start.AddMilliseconds(k * IncrementMs) - DateTime.UtcNow;
+                    TimeSpan wait = start.AddMilliseconds(k * incrementMs) - DateTime.UtcNow;
                     if (wait > TimeSpan.Zero)
                         Thread.Sleep(wait);
                     byte[] packet = _host.Stream.Packet();
@@ -69,18 +83,18 @@ namespace Regulator
                 pack.Properties.Add("Version", 2);
                 pack.Properties.Add("Definition", _definition);
                 pack.Properties.Add("StartTime", start);
-                pack.Properties.Add("Increment", (double)IncrementMs);
-                pack.Properties.Add("Duration", (double)PackageSeconds);
+                pack.Properties.Add("Increment", (double)incrementMs);
+                pack.Properties.Add("Duration", samples * incrementMs / 1000.0);
                 pack.Add("RawData", new Binary { Memory = raw.ToArray() });
                 try
                 {
-                    _logs.SavePackage(pack);
+                    logs.SavePackage(pack);
                 }
                 catch (Exception ex)
                 {
                     Console.WriteLine("Regulator stand-in: log package {0:u}: {1}", start, ex.Message);
                 }
-                start = start.AddSeconds(PackageSeconds);
+                start = start.AddMilliseconds(samples * incrementMs);
             }
         }
     }

@@ -1,7 +1,7 @@
 // Stand-in for the regulator (see Program.cs): its Modbus TCP slave. The registers are those the objects map files
 // (SelviFenPX3ObjectsMap.xml, SelviFenPX3InputObjectsMap.xml beside the program) name; every 200 ms each "s" field
 // gets its value: the regulator's own state (electrodes and outputs, which the electrode tests move, the taps, the operator's Operation values,
-// the shell it works on, the error histogram it simulates) from its model, the furnace's electrical values from
+// the shell it works on, its SmartARC factors, the error histogram it simulates) from its model, the furnace's electrical values from
 // Electrical, the other measurements a value moving on a slow sine (scaled by its divisor, held in a 16-bit register);
 // "m" fields a bit pattern that turns, but for bits of the regulator's own state, which its model gives.
 using System;
@@ -26,7 +26,7 @@ namespace Regulator
         private readonly XmlDocument[] _maps;
         private readonly RegulatorModels _models;
         private const int PeriodMs = 200;
-        private static readonly string[] ModelFrames = { "PhysicalFrame.", "RegOutputs.", "TapStatus.", "Operation.", "OperationShell2.", "RegStatus.HeatNumber", "RegStatus.ControlMode", "RegStatus.PwrProg", "ErrorHistogram." };
+        private static readonly string[] ModelFrames = { "PhysicalFrame.", "RegOutputs.", "TapStatus.", "Operation.", "OperationShell2.", "RegStatus.HeatNumber", "RegStatus.ControlMode", "RegStatus.PwrProg", "RegMonitor.SmartFactor", "ErrorHistogram." };
         private int _tick;
         // Register of each "s" field's path, so the RT stream sends the words the registers hold.
         private readonly System.Collections.Generic.Dictionary<string, int> _registers = new System.Collections.Generic.Dictionary<string, int>();

@@ -9,7 +9,8 @@
 // Usage: mono Regulator.exe [--port 10000] [--time-port 10001] [--modbus-port 1502] [--web-server 127.0.0.1:8080]
 //   [--web-data DIR] [--product-type 0] ;
 // everything on 127.0.0.1. --web-server is the NetworkSettings.WebServerIP it serves (the web-services stand-in);
-// --web-data that stand-in's data folder, where LogRecorder stores its log packages and stored versions are filed; --product-type the kind of
+// --web-data that stand-in's data folder, where LogRecorder stores its log packages and stored versions are filed (its
+// GeneralSettings name it as the data directory); --product-type the kind of
 // furnace it regulates as the log-on answers it (004 ProductTypeEnum: 0 EAF AC, 1 LMF AC, 2 EAF DC, 3 LMF DC).
 using System;
 using System.Collections.Generic;
@@ -46,6 +47,8 @@ namespace Regulator
             host.Models.SetValue("NetworkSettings.WebServerIP", webServer);
             if (webData != null)
             {
+                // The server's data folder its GeneralSettings name (007 processes the logs and heat sheets there).
+                host.Models.SetValue("GeneralSettings.System.DataDirectory", Path.GetFullPath(webData));
                 new LogRecorder(host, webData);
                 // Stored versions are filed in the web services' version history; the running one from the start.
                 host.Models.History = RepositoryFactory.CreateModificationHistoryRepository(DataSourceType.SQLite,

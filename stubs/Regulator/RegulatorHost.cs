@@ -26,10 +26,11 @@ namespace Regulator
         {
             Tests = new ElectrodeTests(this);
             // The simulated plant stands ready for the off-line electrode tests: hydraulics ok, no
-            // current, electrodes half-way (of a 0-2000 travel), the furnace transformer on its first tap.
+            // current, electrodes half-way (of a 0-2000 travel), the transformers (furnace, reactor, substation) on their first tap.
             Models.SetValue("PhysicalFrame.HydraulicOk", true);
             Models.SetValue("FurnaceType.ElectrodePositionTop", 2000.0);
-            Models.SetValue("TapStatus.FurnaceTapActual", (short)1);
+            foreach (string tap in new[] { "Furnace", "Reactor", "Substation" })
+                Models.SetValue("TapStatus." + tap + "TapActual", (short)1);
             // Its electrode positions and speeds are logged with the decimals of the objects map's divisors.
             Models.SetValue("FurnaceType.ElectrodePositionDecimals", (short)0);
             Models.SetValue("FurnaceType.ElectrodeSpeedDecimals", (short)1);
