@@ -61,7 +61,7 @@ namespace Regulator
         /// <summary>
         /// The furnace on 004's default transformer tap (850 V secondary, so 490.7 V a phase off load) at a time (s): each
         /// phase's arc resistance R (mOhm) moves on a slow sine; with the circuit's reactance (4.5 mOhm, 4 of them beyond
-        /// the measuring point) it makes the current I (kA, 79-99), the measured impedance Z and voltage V = I Z, the power
+        /// the measuring point) it makes the current I (kA, 79-99), the measured impedance Z (reactance X) and voltage V = I Z, the power
         /// factor R/Z and the powers (MW, MVAR, MVA); 0.5 mOhm of R are the conductors, the rest the arc (its voltage,
         /// power and length (V - 40)/11.5 cm, RWI its power times its length). The primary (PrimaryFrame) carries the
         /// transformer's reactive power too, and its voltage (kV, 34.5 off load) drops by that over the supply's 2000 MVA.
@@ -77,6 +77,7 @@ namespace Regulator
                 v["IOFrame.Voltage" + k] = i * z;
                 v["IOFrame.Z" + k] = z;
                 v["IOFrame.R" + k] = r;
+                v["IOFrame.X" + k] = 4;
                 v["IOFrame.Y" + k] = 1 / z;
                 v["IOFrame.PF" + k] = r / z;
                 v["IOFrame.MW" + k] = i * i * r / 1000;
