@@ -114,7 +114,8 @@ namespace SelviVex.Tests
             }
         }
 
-        private static void PlotRtChartFromSystemMaintenance()
+        /// <summary>SystemMaintenance's RT charts, pencil 1 on the electrodes' phase states (word 1 of the logged RegStatus object), plotting the stream.</summary>
+        private static RTDataHandling PlotElectrodePhaseInRtChart(int samples)
         {
             new System.Threading.Thread(() => StreamRealTimeSamples(123)) { IsBackground = true }.Start();
             CloseModals();
@@ -122,14 +123,18 @@ namespace SelviVex.Tests
             manager.ShowScreen("SystemMaintenance");
             Control screen = manager.MainScreen.Body.Controls.Find("SystemMaintenance", false).Single();
             Click(Field<CustomButton>(screen, "btnRTChart"));
-            RTCharts charts = Application.OpenForms.OfType<RTCharts>().Single();
             PumpUntil(() => false, 300);
-            RTDataHandling rt = Field<RTDataHandling>(charts, "dataHandling1");
-            // Pencil 1 on the electrodes' phase states (word 1 of the logged RegStatus object).
-            Call(rt, "SelectVariable", "Electrode;RegStatus.ElectrodePhase1;RegStatus.ElectrodePhase2;RegStatus.ElectrodePhase3", 1);
+            RTDataHandling rt = Field<RTDataHandling>(Application.OpenForms.OfType<RTCharts>().Single(), "dataHandling1");
+            Call(rt, "SelectVariable", "ElectrodePhase;RegStatus.ElectrodePhase1;RegStatus.ElectrodePhase2;RegStatus.ElectrodePhase3", 1);
+            PumpUntil(() => SerieCollection.RTInstance["RegStatus.ElectrodePhase1"].Count >= samples);
+            return rt;
+        }
 
+        private static void PlotRtChartFromSystemMaintenance()
+        {
+            RTDataHandling rt = PlotElectrodePhaseInRtChart(3);
+            RTCharts charts = Application.OpenForms.OfType<RTCharts>().Single();
             Serie serie = SerieCollection.RTInstance["RegStatus.ElectrodePhase1"];
-            PumpUntil(() => serie.Count >= 3);
             CustomZedGraph graph = Field<CustomZedGraph>(rt, "graphCustomTrendings");
             PumpUntil(() => false, 500);
             string result = serie[serie.Count - 1] + ":" + string.Join(",", graph.GraphPane.CurveList
@@ -143,6 +148,33 @@ namespace SelviVex.Tests
         {
             string result = InProgramDomain(PlotRtChartFromSystemMaintenance);
             Assert.Equal("123:RegStatus.ElectrodePhase1=123", result);
+        }
+
+        private static void DetachZoomedSpanOfRtChart()
+        {
+            RTDataHandling rt = PlotElectrodePhaseInRtChart(30);
+            CustomZedGraph graph = Field<CustomZedGraph>(rt, "graphCustomTrendings");
+            // A drag-zoom on samples 10 to 20 of the chart; then "Detach timespan" of its menu.
+            double[] t = SerieCollection.RTInstance["Timestamps"].Items;
+            graph.GraphPane.ZoomStack.Push(graph.GraphPane, ZedGraph.ZoomState.StateType.Zoom);
+            graph.GraphPane.XAxis.Scale.Min = t[10];
+            graph.GraphPane.XAxis.Scale.Max = t[20];
+            Call(rt, "graphCustomTrendings_DetachTimespan", graph, EventArgs.Empty);
+            EventLogViewer viewer = Application.OpenForms.OfType<EventLogViewer>().Single();
+            ZedGraph.GraphPane pane = Field<CustomZedGraph>(viewer, "graphEvent").GraphPane;
+            PumpUntil(() => pane.CurveList.Any(c => c.Points.Count > 0), 5000);
+            // The phase-1 curve: its samples outside the zoomed span (by their times), its value.
+            ZedGraph.CurveItem curve = pane.CurveList.FirstOrDefault(c => c.Label.Text == "RegStatus.ElectrodePhase1" && c.Points.Count > 0);
+            string result = curve == null ? "no curve" : Enumerable.Range(0, curve.Points.Count).Count(i => curve.Points[i].X < t[10] || curve.Points[i].X > t[20]) + "x" + curve.Points[0].Y;
+            viewer.Close();
+            AppDomain.CurrentDomain.SetData("result", result + string.Concat(Popups));
+        }
+
+        /// <summary>"Detach timespan" of the RT chart opens the viewer on the zoomed span of the pencils shown.</summary>
+        [Fact]
+        public void RTChart_DetachTimespan_ViewerPlotsTheZoomedSpanOfThePencils()
+        {
+            Assert.Equal("0x123", InProgramDomain(DetachZoomedSpanOfRtChart));
         }
 
         private static void PlotStandInsStreamInRtChart()

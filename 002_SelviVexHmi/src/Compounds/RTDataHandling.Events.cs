@@ -674,11 +674,10 @@ namespace SelviVex.Hmi.Compounds
 
                     data.Add("Timestamps", SelviVex.Widgets.Data.Serie.TrimItems(timestamps, minIdx, maxIdx));
                     
-                    VarConfig[] vs = VarsManager.Instance.GetVarsConfig();
-
-                    foreach (VarConfig v in vs)
+                    // The series of the variables the pencils show on the chart.
+                    foreach (string v in new[] { btnChangeP1.AltTag, btnChangeP2.AltTag, btnChangeP3.AltTag, btnChangeP4.AltTag })
                     {
-                        string[] names = VarsManager.Instance.GetVarNameAndPath(v.Id);
+                        string[] names = VarsManager.Instance.GetVarNameAndPath(v);
                         // The name list is read from index 1, so the entry at index 0 is never
                         // used as a series key.
                         for (int i = 1; i < names.Length; i++)

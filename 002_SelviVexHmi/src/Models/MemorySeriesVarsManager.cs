@@ -124,14 +124,15 @@ namespace SelviVex.Hmi.Models {
 
 		public Boolean VarExists(String varId) {
 			// Ids joined with ';' are checked element by element from index 1; with a parent every
-			// element must exist, and without one only the first checked element decides.
+			// element must exist there or be a series held here, and without one only the first
+			// checked element decides.
 			if (varId.Contains(";")) {
 				String[] elements = varId.Split(';');
 
 				for (int itVar = 1; itVar < elements.Length; itVar++) {
 					if (_parentVarsManager != null) {
 
-						if (!_parentVarsManager.VarExists(elements[itVar])) {
+						if (!_parentVarsManager.VarExists(elements[itVar]) && !_varPaths.Contains(elements[itVar])) {
 							return false;
 						}
 					} else {
