@@ -87,7 +87,7 @@ namespace SelviVex.Tests
 
                 // The Modbus listener decodes the stand-in's registers into the model.
                 client.StartReading();
-                Assert.True(WaitFor(() => ModelManager.Instance.GetDoubleValue("RegStatus.ElectrodePhase1") > 0));
+                Assert.True(WaitFor(() => ModelManager.Instance.GetDoubleValue("RegStatus.SetpointActual") > 0));
                 }
                 finally
                 {

@@ -156,12 +156,19 @@ namespace SelviVex.Tests
                     Pump(() => (samples = (int)((Kernel.Message.Composite)((Kernel.Message.Composite)((Kernel.Message.Composite)Field<Control>(screen, "picSTStatus").Tag)["DataPackages"])[0]).Properties["TestSamples"]) > 0, 40);
                 // The operator opens the finished test from its status icon: the analysis chart takes its curves.
                 int charted = 0;
+                string analysis = null;
                 if (samples > 0)
                 {
                     typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(screen, "picSTStatus"), new object[] { EventArgs.Empty });
-                    Pump(() => (charted = Field<CustomZedGraph>(screen, "graphSTValveResp").GraphPane.CurveList.Sum(c => c.Points.Count)) > 0, 10);
+                    ZedGraph.GraphPane valve = Field<CustomZedGraph>(screen, "graphSTValveResp").GraphPane;
+                    Pump(() => (charted = valve.CurveList.Sum(c => c.Points.Count)) > 0, 10);
+                    // The electrode's rise on the analysis chart, the T1 speed statistics, the valve response's axis text.
+                    ZedGraph.CurveItem rise = Field<CustomZedGraph>(screen, "graphSpeedTestAnalysis").GraphPane.CurveList["T1 PhysicalFrame.ElectrodePosition1"];
+                    analysis = (rise != null && Enumerable.Range(0, rise.Points.Count).Max(i => rise.Points[i].Y) > 1001) + ":"
+                        + (Convert.ToDouble(Field<NumericDisplay>(screen, "lblSTMinSpeedT1Ph1").Value) < 0 && Convert.ToDouble(Field<NumericDisplay>(screen, "lblSTMaxSpeedT1Ph1").Value) > 0) + ":"
+                        + typeof(ZedGraph.Scale).GetMethod("MakeLabel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(valve.XAxis.Scale, new object[] { valve, 0, 1.5 });
                 }
-                result = regulator.Models.GetValue("CaveInBreakpoints.CommandIdentifier") + "|" + outcome + "|" + Convert.ToUInt16(screen.GetType().GetField(id[t], BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen)) + "|" + shownSucceeded + "|" + (moved > 1) + "|" + samples + "|" + charted;
+                result = regulator.Models.GetValue("CaveInBreakpoints.CommandIdentifier") + "|" + outcome + "|" + Convert.ToUInt16(screen.GetType().GetField(id[t], BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen)) + "|" + shownSucceeded + "|" + (moved > 1) + "|" + samples + "|" + charted + "|" + analysis;
                 answer.Stop();
                 HmiClient.Instance.Disconnect();
             }
@@ -212,8 +219,10 @@ namespace SelviVex.Tests
             Assert.True(r[4] == "True", "the screen shows no electrode move: " + all);
             if (screen == "ElectrodeSpeedTest" && tab == "ST")
             {
-                Assert.True(int.Parse(r[5]) > 0, "the analysis has no samples of the regulator's log packages: " + all);
+                // The 1 s test at 100 ms, and the samples while the regulator output runs out.
+                Assert.InRange(int.Parse(r[5]), 10, 20);
                 Assert.True(int.Parse(r[6]) > 0, "the analysis chart shows no points: " + all);
+                Assert.Equal("True:True:1.5", r[7]);
             }
         }
     }

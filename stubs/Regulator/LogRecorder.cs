@@ -1,6 +1,6 @@
 // Stand-in for the regulator (see Program.cs): its standard data logging, which in the plant reaches the server PC's
 // log database. While HMIs are logged on, it samples the logged fields every 100 ms (the words of RtStream: the
-// objects map's //object[@logged='y']/field, in order) and, every PackageSeconds, stores one LogPackage (Version 2,
+// objects map's //object[@logged='y']/field, in order) and, every PackageSeconds, stores one log package "EventLog" (Version 2,
 // Definition the objects map, StartTime UTC on a whole second, Increment 100 ms, Duration s, RawData the samples one
 // after another) through 001's standard logs repository, which the web-services stand-in serves (GetLogPackages).
 // Packages follow each other without a gap while HMIs stay logged on.
@@ -65,7 +65,7 @@ namespace Regulator
                     byte[] packet = _host.Stream.Packet();
                     raw.Write(packet, RtStream.WordsOffset, packet.Length - RtStream.WordsOffset);
                 }
-                Composite pack = new Composite("LogPackage");
+                Composite pack = new Composite("EventLog");
                 pack.Properties.Add("Version", 2);
                 pack.Properties.Add("Definition", _definition);
                 pack.Properties.Add("StartTime", start);

@@ -1,6 +1,6 @@
 // Stand-in for the regulator (see Program.cs): its Modbus TCP slave. The registers are those the objects map files
 // (SelviFenPX3ObjectsMap.xml, SelviFenPX3InputObjectsMap.xml beside the program) name; every 200 ms each "s" field
-// gets its value: the regulator's own state (electrodes and outputs, which the electrode tests move, the taps, the operator's Operation values)
+// gets its value: the regulator's own state (electrodes and outputs, which the electrode tests move, the phases' states, the taps, the operator's Operation values)
 // from its model, the measurements a value moving on a slow sine (scaled by its divisor, held in a 16-bit register);
 // "m" fields a bit pattern that turns.
 using System;
@@ -24,7 +24,7 @@ namespace Regulator
         private readonly XmlDocument[] _maps;
         private readonly RegulatorModels _models;
         private const int PeriodMs = 200;
-        private static readonly string[] ModelFrames = { "PhysicalFrame.", "RegOutputs.", "TapStatus.", "Operation.", "OperationShell2.", "RegStatus.HeatNumber", "RegStatus.ControlMode", "RegStatus.PwrProg" };
+        private static readonly string[] ModelFrames = { "PhysicalFrame.", "RegOutputs.", "TapStatus.", "Operation.", "OperationShell2.", "RegStatus.HeatNumber", "RegStatus.ControlMode", "RegStatus.PwrProg", "RegStatus.ElectrodePhase" };
         private int _tick;
         // Register of each "s" field's path, so the RT stream sends the words the registers hold.
         private readonly System.Collections.Generic.Dictionary<string, int> _registers = new System.Collections.Generic.Dictionary<string, int>();

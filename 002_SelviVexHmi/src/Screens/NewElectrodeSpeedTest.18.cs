@@ -293,7 +293,7 @@ namespace SelviVex.Hmi.Screens
             this.graphSTValveResp.ThreePhaseLayout = ZedGraph.PaneLayout.ExplicitCol21;
             this.graphSTValveResp.XAxisScaleAuto = false;
             this.graphSTValveResp.XAxisScaleMin = -1;
-            this.graphSTValveResp.XAxisType = SelviVex.Widgets.Data.AxisType.Date;
+            this.graphSTValveResp.XAxisType = SelviVex.Widgets.Data.AxisType.Linear;
             this.graphSTValveResp.XHistogramNBins = -1;
             this.graphSTValveResp.XHistogramVisible = false;
             this.graphSTValveResp.XTickValuesFormat = "0.###";
