@@ -144,6 +144,38 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>The Modbus thread sets the values: the repaint must not touch the handle off the UI thread
+        /// (under Mono it raced the paint's double buffer: GDI+ InvalidParameter in Region.Exclude).</summary>
+        [Fact]
+        public void DataDisplays_ValueSetOnModbusThread_RepaintOnUiThread()
+        {
+            var display = new NumericDisplay();
+            var led = new DataLed { Location = new Point(0, 40) };
+            using (var form = new Form())
+            {
+                form.Controls.AddRange(new Control[] { display, led });
+                form.Show();
+                Application.DoEvents();
+                Exception error = null;
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    var modbus = new System.Threading.Thread(() =>
+                    {
+                        try { display.Value = 3.5; ((IDataDisplay)led).Value = true; }
+                        catch (Exception e) { error = e; }
+                    });
+                    modbus.Start();
+                    modbus.Join();
+                }
+                finally { Control.CheckForIllegalCrossThreadCalls = false; }
+                Application.DoEvents();
+                Assert.Null(error);
+                Assert.Equal(3.5, display.DoubleValue);
+                Assert.True(led.Value);
+            }
+        }
+
         [Fact]
         public void Chart_DrawsRulerZAxisHistogram_ReportsCursorValueAndRangeStatistics()
         {

@@ -31,7 +31,11 @@ namespace SelviVex.Widgets
                 // _showOn follows the new state at once, so a blinking lamp restarts on its lit
                 // phase and an inactive one shows dim immediately.
                 _showOn = _active = value;
-                Invalidate();
+                // DataLed sets it on the Modbus thread: the repaint is queued on the UI thread.
+                if (InvokeRequired)
+                    BeginInvoke((MethodInvoker)Invalidate);
+                else
+                    Invalidate();
             }
         }
         [DefaultValue(false)]

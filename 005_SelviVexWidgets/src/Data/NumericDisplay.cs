@@ -654,7 +654,11 @@ namespace SelviVex.Widgets.Data
                   }
                }
 
-               this.Invalidate ();
+               // Values come on the Modbus thread: the repaint is queued on the UI thread.
+               if (this.InvokeRequired)
+                  this.BeginInvoke ((MethodInvoker)this.Invalidate);
+               else
+                  this.Invalidate ();
 
                if (_valueChanged != null)
                {
