@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -171,5 +172,29 @@ namespace SelviVex.Tests
                 }
             }
         }
-    }
+
+        /// <summary>The Modbus thread notifies the displays of a path while a screen subscribes and unsubscribes
+        /// them on the UI thread (FurnaceOverview rebinding its charges): no observer may be lost.</summary>
+        [Fact]
+        public void ModelManager_ModbusNotifiesWhileScreenSubscribes_NoObserverFails()
+        {
+            ModelManager models = ModelManager.Instance;
+            const string path = "IOFrame.Current1";
+            bool stop = false;
+            var modbus = new Thread(() => { double v = 0; while (!Volatile.Read(ref stop)) models.SetValue(path, v++); });
+            modbus.Start();
+            for (DateTime end = DateTime.UtcNow.AddSeconds(2); DateTime.UtcNow < end; )
+            {
+                var displays = new SelviVex.Widgets.Data.DataHolder[20];
+                for (int i = 0; i < displays.Length; i++)
+                    models.Subscribe(displays[i] = new SelviVex.Widgets.Data.DataHolder { DataSourcePath = path });
+                foreach (var display in displays)
+                    models.Unsubscribe(display);
+            }
+            Volatile.Write(ref stop, true);
+            modbus.Join();
+            Assert.DoesNotContain(SelviVex.Diagnostics.Logger.Instance.GetMessages(),
+                r => ((string)r["Message"]).StartsWith("ModelManager.NotifyObservers() [Notify]  " + path));
+        }
+}
 }

@@ -85,9 +85,14 @@ namespace SelviVex.Hmi.Client {
     // Notify observers with new value
     private void NotifyObservers(string path, object value) {
       try {
-        if (this._subjects.ContainsKey(path)) {
-          this._subjects[path].Notify(value);
+        // Screens subscribe and unsubscribe on the UI thread: the observers are copied under their lock.
+        ObserverCollection observers = new ObserverCollection();
+        lock (this._subjects) {
+          if (this._subjects.ContainsKey(path)) {
+            observers.AddRange(this._subjects[path]);
+          }
         }
+        observers.Notify(value);
       }
       catch (Exception e) {
         string message = "ModelManager.NotifyObservers() [Notify]  " + path + " = " + value + '\n' + e.Message;
