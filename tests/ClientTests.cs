@@ -62,12 +62,14 @@ namespace SelviVex.Tests
 
                 ModelManager.Instance.ResetSelectedPaths();
                 ModelManager.Instance.Select("GeneralSettings");
-                Assert.True(WaitFor(() => ModelManager.Instance.GetStringValue("GeneralSettings.Facility.CustomerName") == "Loopback Steel"));
+                // The edit copy is made after the live model is replaced: edit only once it is there.
+                Assert.True(WaitFor(() => ModelManager.Instance.GetStringValue("Edit.GeneralSettings.Facility.CustomerName") == "Loopback Steel"));
 
                 // An edited model saved by the HMI is kept by the regulator.
                 ModelManager.Instance.SetValue("Edit.GeneralSettings.Facility.CustomerName", "Edited Steel");
                 ModelManager.Instance.SaveModel("Edit.GeneralSettings");
                 Assert.True(WaitFor(() => (string)regulator.Models.GetValue("GeneralSettings.Facility.CustomerName") == "Edited Steel"));
+                Assert.True(WaitFor(() => ModelManager.Instance.GetStringValue("GeneralSettings.Facility.CustomerName") == "Edited Steel"));
 
                 // The regulator's updates of a model are applied in the order they came.
                 var applied = new System.Collections.Generic.List<int>();
