@@ -209,6 +209,35 @@ namespace SelviVex.Tests
             Assert.Equal("100", InProgramDomain(ShowInstantErrorHistogram));
         }
 
+        /// <summary>
+        /// IOFilters shown, logged on to a regulator stand-in whose input filter 1 of profile 1 is a low pass at 10 Hz: the
+        /// screen asks for the filters' response (FilterSpectrum) and charts the answer; returns filter 1's gain at 10 Hz.
+        /// </summary>
+        private static void ChartInputFiltersResponse()
+        {
+            using (Regulator.RegulatorHost regulator = ConnectToRegulatorStandIn())
+            {
+                regulator.Models.SetValue("IOFilters.Profile1.InputFilter1.Enabled", true);
+                regulator.Models.SetValue("IOFilters.Profile1.InputFilter1.Cutoff", 10.0);
+                Until(() => HmiClient.Instance.LoggedOn, 40);
+                ScreenManager.Instance.MainScreen.Show();
+                ScreenManager.Instance.ShowScreen("IOFilters");
+                Control screen = ScreenManager.Instance.MainScreen.Body.Controls.Find("IOFilters", false).Single();
+                ZedGraph.CurveList curves = Field<SelviVex.Widgets.Data.CustomZedGraph>(screen, "graphInputFrequencyResp").GraphPane.CurveList;
+                Func<ZedGraph.PointPair> atCutoff = () => curves["Filter1"] == null ? null
+                    : Enumerable.Range(0, curves["Filter1"].Points.Count).Select(i => curves["Filter1"].Points[i]).FirstOrDefault(p => p.X == 10);
+                Until(() => atCutoff() != null, 30);
+                AppDomain.CurrentDomain.SetData("result", atCutoff() == null ? "none" : atCutoff().Y.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
+                HmiClient.Instance.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void IOFilters_ChartsTheFiltersResponseTheRegulatorAnswers()
+        {
+            Assert.Equal("0.71", InProgramDomain(ChartInputFiltersResponse));
+        }
+
         private static bool Until(Func<bool> done, int seconds)
         {
             for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && !done(); System.Threading.Thread.Sleep(20))

@@ -440,6 +440,17 @@ namespace SelviVex.Hmi
                         }
                     }));
                     break;
+                case "IOFiltersFrequencyResponse":
+                    // The filters' response the IOFilters screen asked for (ModelManager.SelectFreqResp), now in the model.
+                    _mainScreen.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        BaseScreen screen;
+                        if (_screens.TryGetValue("IOFilters", out screen))
+                        {
+                            ((SelviVex.Hmi.Screens.IOFilters)screen).BindGraphData();
+                        }
+                    }));
+                    break;
                 case "LoginResult":
                     // The power-programs password (PowerPrograms' EDIT) accepted: the screen turns editable.
                     Kernel.Message.Composite result = e.AltTag as Kernel.Message.Composite;

@@ -880,6 +880,7 @@ namespace SelviVex.Hmi.Client {
         }
       }
     }
+    [Serializable]
     public struct FilterFreqRespRequest {
       private string _target;
       private bool _f1Enable;

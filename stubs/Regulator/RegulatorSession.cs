@@ -116,6 +116,12 @@ namespace Regulator
                             PostMessage(answer);
                         }
                         break;
+                    case "FilterSpectrum":
+                        PostMessage(FiltersResponse.Answer(_host.Models, message));
+                        break;
+                    case "UserEvent":
+                        PostMessage(TemperatureSamples.Answer(_host));
+                        break;
                     case "MessageReceived":
                         break;
                     default:
