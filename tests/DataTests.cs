@@ -79,6 +79,22 @@ namespace SelviVex.Tests
             Assert.Equal(101L, repo.GetHeatSheet(101, Start).Properties["HeatID"]);
         }
 
+        [Fact]
+        public void HeatSheetRepository_HeatWithExtraReportSavedTwice_IsListedOnce_AndItsExtraReportFound()
+        {
+            IHeatSheetRepository repo = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, Ctx(TempDir()));
+            Composite heat = HeatSheet(104, Start, 50), taps = HeatSheet(104, Start, 50);
+            taps.Name = "FurnaceTap1,ReactorTap1,SubstationTap1";
+            Composite extra = new Composite("ExtraReports");
+            extra.Add(taps.Name, taps);
+            heat.Add(extra.Name, extra);
+            repo.SaveHeatSheet(heat);
+            repo.SaveHeatSheet(heat);
+
+            Assert.Single(repo.GetHeatsTable(Start, Start.AddDays(1)));
+            Assert.Single(repo.GetHeatExtraReportsTable(104, Start));
+        }
+
         internal static Composite LogPackage(DateTime start, double durationSecs, string definition, byte[] raw)
         {
             Composite pack = new Composite("LogPackage");

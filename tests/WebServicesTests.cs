@@ -91,5 +91,37 @@ namespace SelviVex.Tests
                 Assert.True(WaitFor(() => Logger.Instance.GetMessages().Any(l => (string)l["InnerData"] == "*(Host: " + Dns.GetHostName() + ") inner")));
             }
         }
+
+        [Fact]
+        public void ModelManager_SavedModels_AreFiledAsRevisions_WhoseDiffShowsTheChangedValue()
+        {
+            int port = FreePort();
+            BaseHmiClient online = HmiClient.Instance;
+            // Offline, so the saves reach no regulator.
+            HmiClient.SwitchMode(new DisconnectedHmiClient());
+            try
+            {
+                using (global::WebServices.Store store = new global::WebServices.Store(DataTests.TempDir()))
+                using (global::WebServices.Program.Start(port, store))
+                {
+                    ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                    SelviVex.Hmi.Client.WebClient web = SelviVex.Hmi.Client.WebClient.Instance;
+                    Assert.True(web.Connect());
+                    foreach (string name in new[] { "First Steel", "Second Steel" })
+                    {
+                        Composite model = GeneralSettingsModel.Model;
+                        model.SetValue("Facility.CustomerName", name);
+                        ModelManager.Instance.SaveModel("Edit.GeneralSettings", model);
+                    }
+                    Assert.True(WaitFor(() => web.GetModifications(true).Count == 2));
+                    Assert.Contains(web.GetRevisionsDiff(new[] { "GeneralSettings$1", "GeneralSettings$0" }),
+                        row => row.SequenceEqual(new[] { "Facility.CustomerName", "Second Steel", "First Steel" }));
+                }
+            }
+            finally
+            {
+                HmiClient.SwitchMode(online);
+            }
+        }
     }
 }

@@ -923,6 +923,7 @@ namespace SelviVex.Hmi.Client {
           path = path.Remove(0, "Edit.".Length);
         }
         HmiClient.Instance.AsyncRequest(HmiRequestType.Save, path, model);
+        WebClient.Instance.AddModification(path, HmiClient.Instance.UserName, TimeClient.Instance.DateTimeUtcNow, MessageHandler.Serialize((Composite)model));
       }
     }
 

@@ -1,7 +1,8 @@
 // Stand-in for the server PC's SOAP web services (not in this repository): ConfigurationManager.asmx,
 // VersionControl.asmx and ModificationsHistory.asmx. Configuration versions and model revisions are kept by
 // 001's SQLite modification-history repository; the actual configuration and the regulator id by 001's
-// ConfigurationCache. Infos travel in the '$' forms of VersionInfo/RevisionInfo.ToString, which the client parses.
+// ConfigurationCache. Infos travel in the '$' forms of VersionInfo/RevisionInfo.ToString, which the client parses;
+// revision diffs compare the values of stored revisions path by path (004's ModelUtil.GetAll).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -9,6 +10,7 @@ using System.Reflection;
 using Kernel.Message;
 using SelviVex.Data.Entities;
 using SelviVex.LogPackage;
+using SelviVex.Model;
 
 namespace WebServices
 {
@@ -227,6 +229,50 @@ namespace WebServices
         public byte[] GetRevision(string version, string modelPath, int revision)
         {
             return _store.History.GetRevisionFile(modelPath, revision);
+        }
+
+        /// <summary>
+        /// The values that differ between stored revisions, each asked as "ModelName$Revision" (a revision not stored
+        /// has no values): one row "Path$value in the first$value in the second..." per differing path, the columns of
+        /// the HMI's diff viewer, dates as "[Timestamp]yyyyMMddTHHmmssZ".
+        /// </summary>
+        public string[] DiffPofiles(string version, string[] modelPaths)
+        {
+            List<Dictionary<string, object>> models = new List<Dictionary<string, object>>();
+            SortedSet<string> paths = new SortedSet<string>(StringComparer.Ordinal);
+            foreach (string modelPath in modelPaths)
+            {
+                int cut = modelPath.LastIndexOf('$');
+                byte[] buffer = GetRevision(version, modelPath.Substring(0, cut), int.Parse(modelPath.Substring(cut + 1), CultureInfo.InvariantCulture));
+                FrameBase model = buffer == null ? null : MessageHandler.Unserialize(buffer);
+                Dictionary<string, object> values = model == null ? new Dictionary<string, object>() : ModelUtil.GetAll(null, ref model);
+                models.Add(values);
+                paths.UnionWith(values.Keys);
+            }
+            List<string> rows = new List<string>();
+            foreach (string path in paths)
+            {
+                string[] cells = models.ConvertAll(m => m.ContainsKey(path) ? Text(m[path]) : string.Empty).ToArray();
+                if (Array.Exists(cells, c => c != cells[0]))
+                {
+                    rows.Add(path + "$" + string.Join("$", cells));
+                }
+            }
+            return rows.ToArray();
+        }
+
+        private static string Text(object value)
+        {
+            if (value is DateTime)
+                return "[Timestamp]" + SoapHost.Utc((DateTime)value).ToString("yyyyMMddTHHmmssZ", CultureInfo.InvariantCulture);
+            if (value is Array)
+            {
+                List<string> items = new List<string>();
+                foreach (object item in (Array)value)
+                    items.Add(Convert.ToString(item, CultureInfo.InvariantCulture));
+                return string.Join(",", items.ToArray());
+            }
+            return Convert.ToString(value, CultureInfo.InvariantCulture);
         }
     }
 }

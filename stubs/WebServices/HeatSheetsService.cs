@@ -1,6 +1,6 @@
 // Stand-in for the server PC's SOAP web services (not in this repository): HeatSheets.asmx. The heat sheets,
-// their lists and queries, error histograms, alarm/UDF definitions and UDF values come from 001's SQLite heat-sheet
-// repository and HeatSheetUDFService, the balance from 001's balance repository, the PDF reports from HeatSheetReport. Operations not served here answer as an unknown web method, and WebClient falls back to the
+// their lists and queries, error histograms, alarm/UDF definitions and UDF values (as 007 saved them) come from 001's
+// SQLite heat-sheet repository, the balance (007's) from 001's balance repository, the PDF reports from HeatSheetReport. Operations not served here answer as an unknown web method, and WebClient falls back to the
 // older ones it knows.
 using System;
 using System.Collections.Generic;
@@ -12,7 +12,6 @@ using System.Text;
 using Kernel.Message;
 using SelviVex.Data.DataAccess;
 using SelviVex.Data.Entities;
-using SelviVex.Data.Services;
 
 namespace WebServices
 {
@@ -128,17 +127,10 @@ namespace WebServices
             return found == null ? null : Repo.GetHeatSheetBuffer(Convert.ToInt64(found["Id"], CultureInfo.InvariantCulture), Time(found["StartTime"]));
         }
 
-        /// <summary>The sheet with its UDF table, worked out by 001's HeatSheetUDFService (and saved) when out of date.</summary>
+        /// <summary>The sheet as stored, with the UDF table 007 saved into it once it processed the heat.</summary>
         public byte[] GetHeatSheetWithUDF(string heatId, DateTime utcStartTime)
         {
-            Composite sheet = Repo.GetHeatSheet(long.Parse(heatId, CultureInfo.InvariantCulture), utcStartTime);
-            HeatSheetUDFService udf = new HeatSheetUDFService(Repo, _store.StandardLogs);
-            HeatUDFDefinitionCollection definitions = udf.UDFDefinitions;
-            if (udf.HeatSheetUDFOutOfDate(sheet, definitions))
-            {
-                Repo.SaveHeatUDF(sheet, true, DateTime.UtcNow, udf.ProcessHeatSheetUDF(sheet, definitions));
-            }
-            return MessageHandler.Serialize(sheet);
+            return Repo.GetHeatSheetBuffer(long.Parse(heatId, CultureInfo.InvariantCulture), utcStartTime);
         }
 
         /// <summary>The PDF of the heat sheet the HMI sends; English is the only language served.</summary>

@@ -1,5 +1,7 @@
 // Stand-in for the server PC's SOAP web services (not in this repository): the data folder behind them. Each
-// store is one of 001's repositories on its own sub-folder of the folder given to the program.
+// store is one of 001's repositories on its own sub-folder of the folder given to the program (the data directory
+// the regulator's GeneralSettings name); 007's results are read where 007 writes them there: source impedance,
+// reactive power and relative voltage in MVAShortCircuit, the balance in HeatSheets.
 using System;
 using System.IO;
 using SelviVex.Data.DataAccess;
@@ -27,8 +29,8 @@ namespace WebServices
             WaveLogs = RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, LogRepositoryType.Wave, Ctx("WaveLogs"));
             History = RepositoryFactory.CreateModificationHistoryRepository(DataSourceType.SQLite, Ctx("ModificationHistory"));
             Overcurrent = RepositoryFactory.CreateOvercurrentRepository(DataSourceType.SQLite, Ctx("Overcurrent"));
-            Balance = RepositoryFactory.CreateBalanceRepository(DataSourceType.SQLite, Ctx("Balance"));
-            PrimarySC = RepositoryFactory.CreatePrimarySCRepository(DataSourceType.SQLite, Ctx("PrimarySC"));
+            Balance = RepositoryFactory.CreateBalanceRepository(DataSourceType.SQLite, Ctx("HeatSheets"));
+            PrimarySC = RepositoryFactory.CreatePrimarySCRepository(DataSourceType.SQLite, Ctx("MVAShortCircuit"));
             Preferences = RepositoryFactory.CreateUserPreferencesRepository(Ctx("UserPreferences"));
             Configuration = new ConfigurationCache(Ctx("ConfigurationCache"));
         }

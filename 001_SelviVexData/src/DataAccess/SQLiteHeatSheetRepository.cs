@@ -876,6 +876,9 @@ namespace SelviVex.Data.DataAccess
 			int ladleNumber = 0;
 			if (model.Properties.ContainsKey("LadleNumber"))
 				ladleNumber = Convert.ToInt32(model.Properties["LadleNumber"]);
+			// The row takes the key it is looked up by.
+			csrow["LadleNumber"] = ladleNumber;
+			csrow["SubKey"] = subKey;
 
 			// An existing row is found by the composite key Id + StartTime + LadleNumber + SubKey
 			// in the start-time year's database. LadleNumber defaults to 0 when the model has no
