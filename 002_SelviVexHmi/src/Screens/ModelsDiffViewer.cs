@@ -27,8 +27,12 @@ namespace SelviVex.Hmi.Dialogs
             using (ModelsDiffViewer viewer = new ModelsDiffViewer())
             {
                 viewer.diffCtrl.PathColumnWidth = 200;
-                viewer.diffCtrl.Revisions = models.ToArray();
-                viewer.diffCtrl.UpdateDiff(string.Empty, diff);
+                // ModelDiff makes the revision columns once it is created: filled on Load (as ModelDiffViewer does).
+                viewer.Load += delegate
+                {
+                    viewer.diffCtrl.Revisions = models.ToArray();
+                    viewer.diffCtrl.UpdateDiff(string.Empty, diff);
+                };
                 viewer.ShowDialog();
             }
         }
