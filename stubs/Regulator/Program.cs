@@ -5,13 +5,15 @@
 //    .tgz package of those models;
 //  - the time service on TCP 10001 that 003 TimeClient syncs with;
 //  - a Modbus TCP slave (stubs/Modbus) serving the registers the objects map files name, values changing over time;
-//  - the status port 10005 (QNX upgrades, dumps, time settings), which takes connections and sends nothing.
+//  - the status port 10005 (QNX upgrades, dumps, time settings), which takes connections and sends nothing;
+//  - the relay of the HMI's requests for the server PC's ConnMgr (ConnMgrRelay.cs).
 // Usage: mono Regulator.exe [--port 10000] [--time-port 10001] [--modbus-port 1502] [--web-server 127.0.0.1:8080]
-//   [--web-data DIR] [--product-type 0] ;
+//   [--web-data DIR] [--product-type 0] [--conn-mgr 127.0.0.1:10002] ;
 // everything on 127.0.0.1. --web-server is the NetworkSettings.WebServerIP it serves (the web-services stand-in);
 // --web-data that stand-in's data folder, where LogRecorder stores its log packages and stored versions are filed (its
 // GeneralSettings name it as the data directory); --product-type the kind of
-// furnace it regulates as the log-on answers it (004 ProductTypeEnum: 0 EAF AC, 1 LMF AC, 2 EAF DC, 3 LMF DC).
+// furnace it regulates as the log-on answers it (004 ProductTypeEnum: 0 EAF AC, 1 LMF AC, 2 EAF DC, 3 LMF DC);
+// --conn-mgr the server PC's ConnMgr (022) it carries the HMI's upgrades and error-histogram requests to.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,11 +30,12 @@ namespace Regulator
         public static void Main(string[] args)
         {
             int port = 10000, timePort = 10001, modbusPort = 1502;
-            string webServer = "127.0.0.1:8080", webData = null;
+            string webServer = "127.0.0.1:8080", webData = null, connMgr = "127.0.0.1:10002";
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--web-server") { webServer = args[i + 1]; continue; }
                 if (args[i] == "--web-data") { webData = args[i + 1]; continue; }
+                if (args[i] == "--conn-mgr") { connMgr = args[i + 1]; continue; }
                 int value = int.Parse(args[i + 1]);
                 switch (args[i])
                 {
@@ -45,6 +48,7 @@ namespace Regulator
             }
             RegulatorHost host = RegulatorHost.Start(IPAddress.Loopback, port, timePort, modbusPort);
             host.Models.SetValue("NetworkSettings.WebServerIP", webServer);
+            host.ConnMgr = new ConnMgrRelay(host, connMgr);
             if (webData != null)
             {
                 // The server's data folder its GeneralSettings name (007 processes the logs and heat sheets there).

@@ -22,6 +22,8 @@ namespace Regulator
         public string SpecialVariables = string.Empty;
         internal readonly ElectrodeTests Tests;
         internal readonly RtStream Stream;
+        /// <summary>The link to the server PC's ConnMgr (Program's --conn-mgr; none: the requests for it are dropped).</summary>
+        internal ConnMgrRelay ConnMgr;
         private readonly ErrorHistogram _errorHistogram;
 
         private RegulatorHost(IPAddress address, int port, int timePort, int modbusPort)

@@ -105,6 +105,12 @@ namespace Regulator
                         break;
                     case "UpdateErrorHistogram":
                         PostMessage(ModelUpdated("ErrorHistogram"));
+                        _host.ConnMgr?.Relay(message);
+                        break;
+                    case "WinUpgrade":
+                    case "LanguageUpgrade":
+                    case "ResetCustomHistogram":
+                        _host.ConnMgr?.Relay(message);
                         break;
                     case "RegenerateSpecialVariablesUpdate":
                         _host.SpecialVariables = (string)message.Properties["Arg0"];
