@@ -49,6 +49,11 @@ namespace SelviVex.Tests
                     Assert.True(count > 0);
                     Assert.Equal(count, Enumerable.Range(1, 40).Sum(b => (int)h.GetValue("Heat.Phase1.Bin" + b)));
                     Assert.Equal(count, Enumerable.Range(1, 40).Sum(b => (int)h.GetValue("Charge2.Phase3.Bin" + b)));
+                    // ErrorMonitoring's Reset (ResetCustomHistogram through ConnMgr) clears the custom count and all its bins.
+                    remote.Execute("ResetCustomHistogram", 0, false);
+                    h = histogram();
+                    Assert.Equal(0, Convert.ToInt32(h.GetValue("Custom.Count")));
+                    Assert.Equal(0, Enumerable.Range(1, 40).Sum(b => (int)h.GetValue("Custom.Phase1.Bin" + b) + (int)h.GetValue("Custom.ExternalError.Bin" + b)));
 
                     regulator.Models.SetValue("PhysicalFrame.EndOfHeat", true);
                     Thread.Sleep(1500);

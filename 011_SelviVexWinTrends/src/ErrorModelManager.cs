@@ -656,9 +656,9 @@ namespace SelviVex.Win.Trends {
 				_customSum2[phaseIdx] = 0;
 				_customZeroCross[phaseIdx] = 0;
 
-				// Custom.Phase1.Bin<x> = 0;
+				// Custom.Phase1.Bin<x> = 0; (index 3: Custom.ExternalError.Bin<x>)
 				for ( int bin = 1; bin <= 40; ++bin ) {
-					KernelMessageUtils.SetValue(_model, "Custom.Phase" + (phaseIdx + 1) + ".Bin" + bin, 0);
+					KernelMessageUtils.SetValue(_model, "Custom." + (phaseIdx < 3 ? "Phase" + (phaseIdx + 1) : "ExternalError") + ".Bin" + bin, 0);
 				}
 			}
 		} // ResetCustom
