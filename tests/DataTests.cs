@@ -79,6 +79,36 @@ namespace SelviVex.Tests
             Assert.Equal(101L, repo.GetHeatSheet(101, Start).Properties["HeatID"]);
         }
 
+        /// <summary>A heat sheet as the regulator's carry them: its Events table (a PowerOn column, as the General group
+        /// has) and the extra report of its taps. Saved: listed once, the extra report under its own sub-key, the events kept.</summary>
+        [Fact]
+        public void HeatSheetRepository_SavesAHeatWithItsExtraReportsAndEvents()
+        {
+            IHeatSheetRepository repo = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, Ctx(TempDir()));
+            Composite heat = HeatSheet(104, Start, 50);
+            Composite taps = HeatSheet(104, Start, 50);
+            taps.Name = "FurnaceTap1,ReactorTap1,SubstationTap1";
+            Composite extra = new Composite("ExtraReports");
+            extra.Add(taps.Name, taps);
+            heat.Add(extra.Name, extra);
+            Table events = new Table("Events");
+            ColumnSet columns = new ColumnSet();
+            columns.Add("Event", typeof(string));
+            columns.Add("PowerOn", typeof(double));
+            events.Columns.Add(columns);
+            DataLine line = events.NewDataLine();
+            line["Event"] = "Main Heat started";
+            line["PowerOn"] = 0.0;
+            events.Add(line);
+            heat.Add("Events", events);
+
+            repo.SaveHeatSheet(heat);
+
+            Assert.Single(repo.GetHeatsTable(Start, Start.AddDays(1)));
+            Assert.Single(repo.GetHeatExtraReportsTable(104, Start));
+            Assert.Equal("Main Heat started", ((Table)repo.GetHeatSheet(104, Start)["Events"])[0]["Event"]);
+        }
+
         internal static Composite LogPackage(DateTime start, double durationSecs, string definition, byte[] raw)
         {
             Composite pack = new Composite("LogPackage");

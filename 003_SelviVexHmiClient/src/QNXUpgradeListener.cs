@@ -132,7 +132,7 @@ namespace SelviVex.Hmi.Client
                             _lastStatus = br.ReadInt32();
                             // Raised before the final-code check, so handlers see the code while
                             // Running is still true.
-                            StatusChanged(this, new EventArgs());
+                            if (StatusChanged != null) StatusChanged(this, new EventArgs());
                             if (_QNXMessages.ContainsKey(_lastStatus))
                             {
                                 _running = _QNXMessages[_lastStatus].ExpectingMore;
@@ -178,7 +178,7 @@ namespace SelviVex.Hmi.Client
                     _running = false;
                     //signal some abrupt finish
                     _lastStatus = Int32.MaxValue;
-                    StatusChanged(this, new EventArgs());
+                    if (StatusChanged != null) StatusChanged(this, new EventArgs());
 
                 }
             }

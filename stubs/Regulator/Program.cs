@@ -5,7 +5,8 @@
 //    .tgz package of those models;
 //  - the time service on TCP 10001 that 003 TimeClient syncs with;
 //  - a Modbus TCP slave (stubs/Modbus) serving the registers the objects map files name, values changing over time;
-//  - the status port 10005 (QNX upgrades, dumps, time settings), which takes connections and sends nothing.
+//  - the status port 10005 (QNX upgrades, dumps, time settings), which answers a target code check and a date setting
+//    (StatusPort).
 // Usage: mono Regulator.exe [--port 10000] [--time-port 10001] [--modbus-port 1502] [--web-server 127.0.0.1:8080]
 //   [--web-data DIR] [--product-type 0] ;
 // everything on 127.0.0.1. --web-server is the NetworkSettings.WebServerIP it serves (the web-services stand-in);
@@ -13,12 +14,10 @@
 // GeneralSettings name it as the data directory); --product-type the kind of
 // furnace it regulates as the log-on answers it (004 ProductTypeEnum: 0 EAF AC, 1 LMF AC, 2 EAF DC, 3 LMF DC).
 using System;
-using System.Collections.Generic;
 using System.IO;
 using SelviVex.Data;
 using SelviVex.Data.DataAccess;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 
 namespace Regulator
@@ -50,17 +49,15 @@ namespace Regulator
                 // The server's data folder its GeneralSettings name (007 processes the logs and heat sheets there).
                 host.Models.SetValue("GeneralSettings.System.DataDirectory", Path.GetFullPath(webData));
                 new LogRecorder(host, webData);
+                host.Heats = new HeatRecorder(host, webData);
                 // Stored versions are filed in the web services' version history; the running one from the start.
                 host.Models.History = RepositoryFactory.CreateModificationHistoryRepository(DataSourceType.SQLite,
                     new DataAccessContext(Directory.CreateDirectory(Path.Combine(webData, "ModificationHistory")).FullName));
                 host.Models.StoreVersion(Convert.ToString(host.Models.GetValue("Version")), "Running at start");
             }
             // The controller's status port (10005), where the HMI's QNXUpgradeListener waits for the codes of upgrades, dumps
-            // and time settings: its connections are taken and held; the stand-in runs none of those, so it sends no code.
-            TcpListener status = new TcpListener(IPAddress.Loopback, 10005);
-            status.Start();
-            List<TcpClient> held = new List<TcpClient>();
-            new Thread(() => { while (true) held.Add(status.AcceptTcpClient()); }) { IsBackground = true }.Start();
+            // and time settings.
+            host.Status = new StatusPort(IPAddress.Loopback, 10005);
             Console.WriteLine("Regulator stand-in on 127.0.0.1: link {0}, time {1}, Modbus {2}", port, timePort, modbusPort);
             Thread.Sleep(Timeout.Infinite);
             GC.KeepAlive(host);

@@ -55,6 +55,9 @@ namespace Regulator
                             PostMessage(answer);
                         }
                         break;
+                    case "LoadModel":
+                        message.Properties["Path"] = message.Properties["Arg0"];
+                        goto case "ModelRequest";
                     case "GetModelValidationInfo":
                         // The power programs' validation as the stand-in holds it (it checks no programs itself).
                         message.Properties["Path"] = "PowerProgramValidation";
@@ -77,6 +80,7 @@ namespace Regulator
                     case "ActualVersionRequest":
                     case "GetActualVersion":
                     case "GetRunningVersion":
+                    case "GetConfiguration":
                         {
                             Composite answer = new Composite("ActualVersion");
                             answer.Add("Version", new Binary { Memory = _host.Models.Package() });
@@ -115,6 +119,24 @@ namespace Regulator
                             answer.Properties.Add("Xml", _host.SpecialVariables);
                             PostMessage(answer);
                         }
+                        break;
+                    case "ResetProfile":
+                        PostMessage(ProfileCommands.Reset(message));
+                        break;
+                    case "CopyToAll":
+                        BroadcastModel(ProfileCommands.CopyToAll(_host.Models, message));
+                        break;
+                    case "CheckTargetCode":
+                        _host.Status.Send(StatusPort.InvalidTargetCode);
+                        break;
+                    case "DateNTP":
+                        if (!_host.Status.SetDate(message))
+                            goto default;
+                        break;
+                    case "Signal":
+                        if (_host.Heats == null || (string)message.Properties["Signal"] != "EOH")
+                            goto default;
+                        _host.Heats.EndHeat();
                         break;
                     case "MessageReceived":
                         break;

@@ -1,6 +1,7 @@
 // Stand-in for the regulator (see Program.cs): the time service 003 TimeClient talks to.
 // Request 1 (sync): 1 + Julian day (double) of the HMI clock; answer 1 + zone offset (Int32 s) + delta to the
 // regulator clock (double s). Request 2 (time): 2; answer 2 + zone offset (Int32 s) + clock (Int64 us since 1970).
+// The regulator's clock is the machine's UTC clock moved by the Offset a DateNTP set (StatusPort).
 using System;
 using System.IO;
 using System.Net;
@@ -14,6 +15,9 @@ namespace Regulator
         private static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
         private const double JulianDayAtEpoch = 2440587.5;
         private readonly TcpListener _listener;
+
+        /// <summary>The regulator's clock less the machine's (a DateNTP sets it; none at first).</summary>
+        internal static TimeSpan Offset;
 
         public TimeService(IPAddress address, int port)
         {
@@ -58,12 +62,12 @@ namespace Regulator
                         {
                             double julianDay = reader.ReadDouble();
                             DateTime hmiUtc = Epoch.AddDays(julianDay - JulianDayAtEpoch);
-                            double delta = (DateTime.UtcNow - hmiUtc).TotalSeconds;
+                            double delta = (DateTime.UtcNow + Offset - hmiUtc).TotalSeconds;
                             Buffer.BlockCopy(BitConverter.GetBytes(delta), 0, answer, 5, 8);
                         }
                         else if (command == 2)
                         {
-                            long micros = (DateTime.UtcNow - Epoch).Ticks / 10;
+                            long micros = (DateTime.UtcNow + Offset - Epoch).Ticks / 10;
                             Buffer.BlockCopy(BitConverter.GetBytes(micros), 0, answer, 5, 8);
                         }
                         else

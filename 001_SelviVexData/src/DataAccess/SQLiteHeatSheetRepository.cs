@@ -832,7 +832,9 @@ namespace SelviVex.Data.DataAccess
 		/// Upserts one HeatSheet row from a model. Model values are flattened to dotted keys and
 		/// matched to a column by the last path segment: "General.TimeStamp" maps to "StartTime",
 		/// HeatID to Id and EndTimeStamp to EndTime. Keys under ExtraReports are skipped here
-		/// because those reports are saved as separate rows.
+		/// because those reports are saved as separate rows, and those of the Events table because
+		/// event values fill no column (as in GetFieldValues). The row is stored under the subKey
+		/// given ("Main" or the extra report's name).
 		/// </summary>
 		protected void SaveHeatSheetDB(SQLiteTransaction trans, Composite model, string subKey)
 		{
@@ -851,7 +853,7 @@ namespace SelviVex.Data.DataAccess
 			Dictionary<String, Object> csrow = new Dictionary<string, object>();
 			foreach (var key in lstValues.Keys)
 			{
-				if (key.Contains("ExtraReports"))
+				if (key.Contains("ExtraReports") || key.Contains("Events."))
 					continue;
 
 				// The greedy "(^.+\.)?" takes everything up to the last dot, so only the final
@@ -870,6 +872,7 @@ namespace SelviVex.Data.DataAccess
 				if (lstFields.Contains(mappingName))
 					csrow.Add(mappingName, lstValues[key]);
 			}
+			csrow["SubKey"] = subKey;
 
 			long heatId = Convert.ToInt64(model.Properties["HeatID"]);
 			DateTime utcFrom = (DateTime)KernelMessageUtils.GetValue(model, "General.TimeStamp");

@@ -300,8 +300,9 @@ namespace SelviVex.Hmi.Screens
 
 
 					// Requesting the running configuration afterwards triggers the ActualVersion
-					// reply. That reply finds the temp zip and completes the combined backup. No
-					// ActualVersion handler is attached on this path itself.
+					// reply. That reply finds the temp zip and completes the combined backup; its
+					// handler is attached here as for Backup, and unsubscribes itself.
+					HmiClient.Instance.ActualVersion += HmiClient_ActualVersion;
 					ScreenManager.Instance.AddStatusMessage(Messages.GettingConfiguration);
                     HmiClient.Instance.AsyncRequest(HmiRequestType.GetConfiguration);
                 }
