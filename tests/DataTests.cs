@@ -79,8 +79,11 @@ namespace SelviVex.Tests
             Assert.Equal(101L, repo.GetHeatSheet(101, Start).Properties["HeatID"]);
         }
 
+        /// <summary>A heat sheet as the regulator's carry them: its Events table (a PowerOn column, as the General group
+        /// has) and the extra report of its taps. Saved twice: listed once, the extra report under its own sub-key, the
+        /// events kept.</summary>
         [Fact]
-        public void HeatSheetRepository_HeatWithExtraReportSavedTwice_IsListedOnce_AndItsExtraReportFound()
+        public void HeatSheetRepository_HeatWithExtraReportAndEventsSavedTwice_IsListedOnce_AndKeepsBoth()
         {
             IHeatSheetRepository repo = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, Ctx(TempDir()));
             Composite heat = HeatSheet(104, Start, 50), taps = HeatSheet(104, Start, 50);
@@ -88,11 +91,22 @@ namespace SelviVex.Tests
             Composite extra = new Composite("ExtraReports");
             extra.Add(taps.Name, taps);
             heat.Add(extra.Name, extra);
+            Table events = new Table("Events");
+            ColumnSet columns = new ColumnSet();
+            columns.Add("Event", typeof(string));
+            columns.Add("PowerOn", typeof(double));
+            events.Columns.Add(columns);
+            DataLine line = events.NewDataLine();
+            line["Event"] = "Main Heat started";
+            line["PowerOn"] = 0.0;
+            events.Add(line);
+            heat.Add("Events", events);
             repo.SaveHeatSheet(heat);
             repo.SaveHeatSheet(heat);
 
             Assert.Single(repo.GetHeatsTable(Start, Start.AddDays(1)));
             Assert.Single(repo.GetHeatExtraReportsTable(104, Start));
+            Assert.Equal("Main Heat started", ((Table)repo.GetHeatSheet(104, Start)["Events"])[0]["Event"]);
         }
 
         internal static Composite LogPackage(DateTime start, double durationSecs, string definition, byte[] raw)
