@@ -1079,7 +1079,7 @@ namespace SelviVex.Hmi.Screens
           resources.ApplyResources(this.graphRegOut, "graphRegOut");
           this.graphRegOut.MaxX = 60F;
           this.graphRegOut.MaxY = 10000F;
-          this.graphRegOut.MinX = 0F;
+          this.graphRegOut.MinX = -20F;
           this.graphRegOut.MinY = -10000F;
           this.graphRegOut.Name = "graphRegOut";
           this.graphRegOut.ShowXAxisTickMarks = false;
