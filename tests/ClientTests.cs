@@ -175,6 +175,54 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>
+        /// A speed test as the electrode test screen runs it: the command of its test analysis goes to the regulator,
+        /// and the analysis saved in the web services (its auto-save) comes back with that command.
+        /// </summary>
+        [Fact]
+        public void ValveTestCommand_SentFromTestAnalysis_AnalysisSavedWithIt()
+        {
+            int port = FreePort(), modbusPort = FreePort(), webPort = FreePort();
+            using (global::WebServices.Store store = new global::WebServices.Store(DataTests.TempDir()))
+            using (global::WebServices.Program.Start(webPort, store))
+            using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(IPAddress.Loopback, port, 0, modbusPort))
+            {
+                int savedPort = HmiClient.RegulatorPort, savedModbusPort = HmiClient.RegulatorModbusPort;
+                HmiClient.RegulatorHost = "127.0.0.1";
+                HmiClient.RegulatorPort = port;
+                HmiClient.RegulatorModbusPort = modbusPort;
+                BaseHmiClient client = HmiClient.Instance;
+                try
+                {
+                    Assert.True(client.Connect());
+                    Assert.True(WaitFor(() => client.LoggedOn));
+                    ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + webPort);
+                    SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
+                    Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
+
+                    Composite test = ElectrodeSpeedTestModel.TestAnalysis;
+                    DateTime start = new DateTime(2026, 3, 4, 5, 6, 7, DateTimeKind.Utc);
+                    test.Properties["StartTime"] = start;
+                    test.Properties["TestType"] = "SINE";
+                    ((Composite)test["ValveTestCommand"]).Properties["Command"] = "TEST 1-- 77 SINE";
+                    client.ValveTestCommand(test["ValveTestCommand"] as Composite);
+                    Assert.True(WaitFor(() => Convert.ToInt32(regulator.Models.GetValue("CaveInBreakpoints.CommandIdentifier")) == 77));
+
+                    Assert.True(SelviVex.Hmi.Client.WebClient.Instance.SaveTestAnalysis("Speed test 77", test));
+                    string list = SelviVex.Hmi.Client.WebClient.Instance.GetLastXValveAnalysisList(ValveTestType.SINE, 10);
+                    int id = int.Parse(System.Xml.Linq.XElement.Parse(list).Element("ValveTest").Attribute("Id").Value);
+                    Composite loaded = MessageHandler.Unserialize(SelviVex.Hmi.Client.WebClient.Instance.GetValveAnalysisPackage(start, id));
+                    Assert.Equal("TEST 1-- 77 SINE", ((Composite)loaded["ValveTestCommand"]).Properties["Command"]);
+                }
+                finally
+                {
+                    client.Disconnect();
+                    HmiClient.RegulatorPort = savedPort;
+                    HmiClient.RegulatorModbusPort = savedModbusPort;
+                }
+            }
+        }
+
         /// <summary>The Modbus thread notifies the displays of a path while a screen subscribes and unsubscribes
         /// them on the UI thread (FurnaceOverview rebinding its charges): no observer may be lost.</summary>
         [Fact]

@@ -407,8 +407,9 @@ namespace SelviVex.Hmi.Client
         public void ValveTestCommand(Composite command)
         {
             Composite message = new Composite("ValveTestCommand");
+            // A copy: Add renames what it adds, and the caller's test analysis keeps the command as "ValveTestCommand".
             if (command != null)
-                message.Add("Command", command);
+                message.Add("Command", command.Copy());
             _listener.PostMessage(message);
         }
 

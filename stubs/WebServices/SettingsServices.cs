@@ -2,10 +2,15 @@
 // GeneralHmiSettings.asmx and HeatLogs.asmx. Relay shapes come from 001's SQLite overcurrent
 // repository, HMI settings (preference files, pencil sets, expressions, chart annotations, trends maps, user-data
 // backups) from 001's user-preferences repository, whether upgrade scripts run (through sh), log packages and source impedance results from 001's
-// SQLite log and primary short-circuit repositories. Operations not served here answer as an unknown web method.
+// SQLite log and primary short-circuit repositories. The electrode (valve) test analyses and baselines, which no
+// repository of the tree keeps, live in ValveTests/ValveTests.sqlite of the data folder; the data directory the HMI
+// sets is kept in the folder the program started on and the services move there; the proxy settings go to the file
+// 020 reads; the log quota (LogQuota.txt of the data folder) deletes the oldest normal log packages above it.
+// Operations not served here answer as an unknown web method.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
@@ -60,11 +65,23 @@ namespace WebServices
 
     public sealed class GeneralHmiSettingsService
     {
+        private const string ValveDateFormat = "yyyyMMddTHHmmssZ";
         private readonly Store _store;
+        private readonly SoapHost _host;
+        private readonly string _startFolder;
+        private readonly string _valveTests;
 
-        public GeneralHmiSettingsService(Store store)
+        /// <summary>The services of host run over store; startFolder is the data folder the program started on.</summary>
+        public GeneralHmiSettingsService(Store store, SoapHost host, string startFolder)
         {
             _store = store;
+            _host = host;
+            _startFolder = Path.GetFullPath(startFolder).TrimEnd(Path.DirectorySeparatorChar);
+            string dir = Path.Combine(store.BasePath, "ValveTests");
+            Directory.CreateDirectory(dir);
+            _valveTests = "Data Source=" + Path.Combine(dir, "ValveTests.sqlite");
+            ValveSql("CREATE TABLE IF NOT EXISTS Tests (Id INTEGER PRIMARY KEY AUTOINCREMENT, Date TEXT, Name TEXT, Type TEXT, Command TEXT, Status INTEGER, Package BLOB)");
+            ValveSql("CREATE TABLE IF NOT EXISTS Baselines (Type TEXT PRIMARY KEY, Package BLOB)");
         }
 
         private IUserPreferencesRepository Prefs { get { return _store.Preferences; } }
@@ -123,6 +140,152 @@ namespace WebServices
         public string GetDataDirectory()
         {
             return _store.BasePath;
+        }
+
+        /// <summary>Keeps the new data directory in the start folder and serves every service over a store there.</summary>
+        public bool ChangeDataDirectory(string newDataDirectory)
+        {
+            string dir = Path.GetFullPath(newDataDirectory).TrimEnd(Path.DirectorySeparatorChar);
+            if (dir == _store.BasePath.TrimEnd(Path.DirectorySeparatorChar)) return true;
+            Store moved = new Store(dir);
+            File.WriteAllText(Path.Combine(_startFolder, Program.DataDirectoryFile), dir);
+            Program.Serve(_host, moved, _startFolder);
+            _store.Dispose();
+            return true;
+        }
+
+        /// <summary>Back to the folder the program started on.</summary>
+        public bool ResetDataDirectory()
+        {
+            File.Delete(Path.Combine(_startFolder, Program.DataDirectoryFile));
+            if (_store.BasePath.TrimEnd(Path.DirectorySeparatorChar) != _startFolder)
+            {
+                Program.Serve(_host, new Store(_startFolder), _startFolder);
+                _store.Dispose();
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Writes the proxy settings where 020 reads them, a line each (its regulator's address, whether the power
+        /// meter goes through the proxy, the meter's address and port): Cache/Other/ProxySettings.bin of the
+        /// installation, the folder above the data folder the program started on (the default data directory of the
+        /// GeneralSettings is the installation's Web folder, 020 runs from its Win/Proxy folder).
+        /// </summary>
+        public bool Set_ProxySettings(string qnxIPAddress, bool useProxyForPowerMeter, string powerMeterIPAddress, string powerMeterPort)
+        {
+            string other = Path.Combine(Path.Combine(Path.GetDirectoryName(_startFolder), "Cache"), ConfigurationCache.OtherDir);
+            Directory.CreateDirectory(other);
+            File.WriteAllLines(Path.Combine(other, "ProxySettings.bin"), new[] { qnxIPAddress, useProxyForPowerMeter.ToString(), powerMeterIPAddress, powerMeterPort });
+            return true;
+        }
+
+        // Electrode (valve) test analyses: a test is found by its Id and Date (to the second, as the HMI lists it);
+        // its name is unique within its test type. One baseline per test type.
+        public bool AddValveTestPackage(DateTime utcDate, string name, string type, string command, byte[] package)
+        {
+            if (ValveTestId(name, type) != null) return false;
+            ValveSql("INSERT INTO Tests (Date, Name, Type, Command, Status, Package) VALUES (@d, @n, @t, @c, @s, @p)",
+                "@d", ValveDate(utcDate), "@n", name, "@t", type, "@c", command, "@s", ValveStatus(package), "@p", package);
+            return true;
+        }
+
+        /// <summary>Saves the test as newName over the one called name (a new one if none); no other test of the type keeps newName.</summary>
+        public void SaveOrReplaceValveTestPackage(DateTime utcDate, string name, string newName, string type, string command, byte[] package)
+        {
+            object id = ValveTestId(name, type);
+            ValveSql("DELETE FROM Tests WHERE Type = @t AND Name = @n AND Id IS NOT @i", "@t", type, "@n", newName, "@i", id);
+            ValveSql(id == null
+                ? "INSERT INTO Tests (Date, Name, Type, Command, Status, Package) VALUES (@d, @n, @t, @c, @s, @p)"
+                : "UPDATE Tests SET Date = @d, Name = @n, Command = @c, Status = @s, Package = @p WHERE Id = @i",
+                "@d", ValveDate(utcDate), "@n", newName, "@t", type, "@c", command, "@s", ValveStatus(package), "@p", package, "@i", id);
+        }
+
+        public void RemoveValveTest(DateTime utcDate, int id)
+        {
+            ValveSql("DELETE FROM Tests WHERE Id = @i AND Date = @d", "@i", id, "@d", ValveDate(utcDate));
+        }
+
+        public byte[] GetValveTestPackage(DateTime utcDate, int id)
+        {
+            byte[] package = null;
+            ValveRead("SELECT Package FROM Tests WHERE Id = @i AND Date = @d", r => package = (byte[])r[0], "@i", id, "@d", ValveDate(utcDate));
+            return package;
+        }
+
+        /// <summary>&lt;ValveTestRequestResult&gt;&lt;ValveTest Id Name Type Date Command Status/&gt;: the last count tests of the type, newest first.</summary>
+        public string GetValveLastXSpecificTestList(string testType, int count)
+        {
+            StringBuilder sb = new StringBuilder("<ValveTestRequestResult>");
+            ValveRead("SELECT Id, Name, Type, Date, Command, Status FROM Tests WHERE Type = @t ORDER BY Date DESC, Id DESC LIMIT @n", r =>
+                sb.AppendFormat(CultureInfo.InvariantCulture, "<ValveTest Id=\"{0}\" Name=\"{1}\" Type=\"{2}\" Date=\"{3}\" Command=\"{4}\" Status=\"{5}\" />",
+                    r.GetInt64(0), System.Security.SecurityElement.Escape(r.GetString(1)), System.Security.SecurityElement.Escape(r.GetString(2)),
+                    r.GetString(3), System.Security.SecurityElement.Escape(r.IsDBNull(4) ? string.Empty : r.GetString(4)), r.GetInt32(5)),
+                "@t", testType, "@n", count);
+            return sb.Append("</ValveTestRequestResult>").ToString();
+        }
+
+        public void AddValveBasePackage(string type, byte[] package)
+        {
+            ValveSql("INSERT OR REPLACE INTO Baselines (Type, Package) VALUES (@t, @p)", "@t", type, "@p", package);
+        }
+
+        public byte[] GetValveBasePackage(string type)
+        {
+            byte[] package = null;
+            ValveRead("SELECT Package FROM Baselines WHERE Type = @t", r => package = (byte[])r[0], "@t", type);
+            return package;
+        }
+
+        private object ValveTestId(string name, string type)
+        {
+            object id = null;
+            ValveRead("SELECT Id FROM Tests WHERE Type = @t AND Name = @n", r => id = r.GetInt64(0), "@t", type, "@n", name);
+            return id;
+        }
+
+        private static string ValveDate(DateTime utc)
+        {
+            return utc.ToString(ValveDateFormat, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The test's finished status (004's ElectrodeTestFinishedStatus; 0, Unknown, when it has none).</summary>
+        private static int ValveStatus(byte[] package)
+        {
+            Composite test = MessageHandler.Unserialize(package);
+            return test.Properties.ContainsKey("Status") ? Convert.ToInt32(test.Properties["Status"], CultureInfo.InvariantCulture) : 0;
+        }
+
+        private void ValveSql(string sql, params object[] parameters)
+        {
+            using (SQLiteConnection c = new SQLiteConnection(_valveTests))
+            {
+                c.Open();
+                using (SQLiteCommand cmd = ValveCommand(c, sql, parameters)) cmd.ExecuteNonQuery();
+            }
+        }
+
+        private void ValveRead(string sql, Action<SQLiteDataReader> row, params object[] parameters)
+        {
+            using (SQLiteConnection c = new SQLiteConnection(_valveTests))
+            {
+                c.Open();
+                using (SQLiteCommand cmd = ValveCommand(c, sql, parameters))
+                using (SQLiteDataReader r = cmd.ExecuteReader())
+                {
+                    while (r.Read()) row(r);
+                }
+            }
+        }
+
+        private static SQLiteCommand ValveCommand(SQLiteConnection c, string sql, object[] parameters)
+        {
+            SQLiteCommand cmd = new SQLiteCommand(sql, c);
+            for (int i = 0; i + 1 < parameters.Length; i += 2)
+            {
+                cmd.Parameters.AddWithValue((string)parameters[i], parameters[i + 1]);
+            }
+            return cmd;
         }
 
         // Pencil sets: one "PencilSets" table (Name, ChartMode, Target, Pencil1..4) kept as a shared preference.
@@ -338,6 +501,67 @@ namespace WebServices
         public HeatLogsService(Store store)
         {
             _store = store;
+            ApplyLogQuota();
+        }
+
+        private string LogQuotaFile { get { return Path.Combine(_store.BasePath, "LogQuota.txt"); } }
+
+        /// <summary>Keeps the quota (MB) of the log packages and applies it.</summary>
+        public void SetLogQuota(int quotaMB)
+        {
+            File.WriteAllText(LogQuotaFile, quotaMB.ToString(CultureInfo.InvariantCulture));
+            ApplyLogQuota();
+        }
+
+        /// <summary>
+        /// Deletes the oldest package files of the normal (not permanent) standard and wave logs until they take no
+        /// more than the quota kept; a package whose file is gone is no longer found by 001's repositories.
+        /// </summary>
+        private void ApplyLogQuota()
+        {
+            if (!File.Exists(LogQuotaFile)) return;
+            long quota = long.Parse(File.ReadAllText(LogQuotaFile).Trim(), CultureInfo.InvariantCulture) * 1024 * 1024;
+            List<FileInfo> files = new List<FileInfo>();
+            long total = 0;
+            foreach (ILogsRepository logs in new[] { _store.StandardLogs, _store.WaveLogs })
+            {
+                foreach (FileInfo f in new DirectoryInfo(logs.Context.BasePath).GetFiles("*.bin", SearchOption.AllDirectories))
+                {
+                    files.Add(f);
+                    total += f.Length;
+                }
+            }
+            // A package file's name starts with the package's start time.
+            files.Sort((a, b) => string.CompareOrdinal(a.Name, b.Name));
+            for (int i = 0; i < files.Count && total > quota; i++)
+            {
+                total -= files[i].Length;
+                files[i].Delete();
+            }
+        }
+
+        /// <summary>
+        /// &lt;HeatLogPackages&gt;&lt;LogPackage isWaveType startTime duration isPermanentLog/&gt;: the standard and wave
+        /// packages over [utcStart, utcEnd] that 001's repositories hold (normal or permanent).
+        /// </summary>
+        public string GetPackageInfo(DateTime utcStart, DateTime utcEnd)
+        {
+            StringBuilder sb = new StringBuilder("<HeatLogPackages>");
+            foreach (bool wave in new[] { false, true })
+            {
+                Table rows = Logs(wave).GetLogsTable(utcStart, utcEnd);
+                if (rows == null) continue;
+                foreach (DataLine row in rows)
+                {
+                    DateTime start = DateTime.SpecifyKind((DateTime)row["StartTime"], DateTimeKind.Utc);
+                    LogStorageType storage = Logs(wave).GetLogStorageType(start);
+                    if (storage == LogStorageType.Unkown) continue;
+                    sb.AppendFormat(CultureInfo.InvariantCulture, "<LogPackage isWaveType=\"{0}\" startTime=\"{1}\" duration=\"{2}\" isPermanentLog=\"{3}\" />",
+                        wave, start.ToString(wave ? "yyyyMMddTHHmmssfffZ" : "yyyyMMddTHHmmssZ", CultureInfo.InvariantCulture),
+                        Convert.ToDouble(row["Duration"], CultureInfo.InvariantCulture), storage == LogStorageType.Permanent);
+                }
+            }
+            return sb.Append("</HeatLogPackages>").ToString();
         }
 
         private ILogsRepository Logs(bool isWave)
