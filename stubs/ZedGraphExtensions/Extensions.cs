@@ -160,8 +160,10 @@ namespace ZedGraph
                 if (a.Scale.FindNearestRuler(pane, a, e.Location, out i))
                 {
                     Ruler r = a.Scale.Rulers[i];
-                    // A handler returning true keeps the ruler editor closed.
-                    if (RulerDoubleClick != null && RulerDoubleClick(r)) return true;
+                    // A handler returning false has handled the click itself: the ruler editor stays closed (the
+                    // charts that offer the editor's Create event, e.g. the speed tests', have no handler, and
+                    // CustomZedGraph answers true then).
+                    if (RulerDoubleClick != null && !RulerDoubleClick(r)) return true;
                     if (RulerEditor != null && RulerEditor.Edit(a.Scale, r) == DialogResult.OK) sender.Invalidate();
                     return true;
                 }
