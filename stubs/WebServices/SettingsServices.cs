@@ -542,14 +542,15 @@ namespace WebServices
 
         /// <summary>
         /// &lt;HeatLogPackages&gt;&lt;LogPackage isWaveType startTime duration isPermanentLog/&gt;: the standard and wave
-        /// packages over [utcStart, utcEnd] that 001's repositories hold (normal or permanent).
+        /// packages over [utcStart, utcEnd] that 001's repositories hold (normal or permanent), oldest first (the HMI's
+        /// CreateCustomEvent takes the first package that holds the event's start or, in a gap, its next seconds).
         /// </summary>
         public string GetPackageInfo(DateTime utcStart, DateTime utcEnd)
         {
             StringBuilder sb = new StringBuilder("<HeatLogPackages>");
             foreach (bool wave in new[] { false, true })
             {
-                Table rows = Logs(wave).GetLogsTable(utcStart, utcEnd);
+                Table rows = Logs(wave).GetLogsByStartTimeTable(utcStart, utcEnd);
                 if (rows == null) continue;
                 foreach (DataLine row in rows)
                 {
