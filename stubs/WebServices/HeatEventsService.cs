@@ -200,7 +200,7 @@ namespace WebServices
             return utc.ToString(TimeFormat, CultureInfo.InvariantCulture);
         }
 
-        private SQLiteCommand Command(SQLiteConnection c, string sql, object[] parameters)
+        private static SQLiteCommand Command(SQLiteConnection c, string sql, object[] parameters)
         {
             SQLiteCommand cmd = new SQLiteCommand(sql, c);
             for (int i = 0; i + 1 < parameters.Length; i += 2)
@@ -212,16 +212,28 @@ namespace WebServices
 
         private void Execute(string sql, params object[] parameters)
         {
-            using (SQLiteConnection c = new SQLiteConnection(_connectionString))
+            ExecuteOn(_connectionString, sql, parameters);
+        }
+
+        private void Read(string sql, Action<SQLiteDataReader> row, params object[] parameters)
+        {
+            ReadOn(_connectionString, sql, row, parameters);
+        }
+
+        /// <summary>Runs a statement on the SQLite file of a connection string (parameters as name, value pairs).</summary>
+        internal static void ExecuteOn(string connectionString, string sql, params object[] parameters)
+        {
+            using (SQLiteConnection c = new SQLiteConnection(connectionString))
             {
                 c.Open();
                 using (SQLiteCommand cmd = Command(c, sql, parameters)) cmd.ExecuteNonQuery();
             }
         }
 
-        private void Read(string sql, Action<SQLiteDataReader> row, params object[] parameters)
+        /// <summary>Hands each row of a query on the SQLite file of a connection string to row.</summary>
+        internal static void ReadOn(string connectionString, string sql, Action<SQLiteDataReader> row, params object[] parameters)
         {
-            using (SQLiteConnection c = new SQLiteConnection(_connectionString))
+            using (SQLiteConnection c = new SQLiteConnection(connectionString))
             {
                 c.Open();
                 using (SQLiteCommand cmd = Command(c, sql, parameters))

@@ -258,34 +258,12 @@ namespace WebServices
 
         private void ValveSql(string sql, params object[] parameters)
         {
-            using (SQLiteConnection c = new SQLiteConnection(_valveTests))
-            {
-                c.Open();
-                using (SQLiteCommand cmd = ValveCommand(c, sql, parameters)) cmd.ExecuteNonQuery();
-            }
+            HeatEventsService.ExecuteOn(_valveTests, sql, parameters);
         }
 
         private void ValveRead(string sql, Action<SQLiteDataReader> row, params object[] parameters)
         {
-            using (SQLiteConnection c = new SQLiteConnection(_valveTests))
-            {
-                c.Open();
-                using (SQLiteCommand cmd = ValveCommand(c, sql, parameters))
-                using (SQLiteDataReader r = cmd.ExecuteReader())
-                {
-                    while (r.Read()) row(r);
-                }
-            }
-        }
-
-        private static SQLiteCommand ValveCommand(SQLiteConnection c, string sql, object[] parameters)
-        {
-            SQLiteCommand cmd = new SQLiteCommand(sql, c);
-            for (int i = 0; i + 1 < parameters.Length; i += 2)
-            {
-                cmd.Parameters.AddWithValue((string)parameters[i], parameters[i + 1]);
-            }
-            return cmd;
+            HeatEventsService.ReadOn(_valveTests, sql, row, parameters);
         }
 
         // Pencil sets: one "PencilSets" table (Name, ChartMode, Target, Pencil1..4) kept as a shared preference.
