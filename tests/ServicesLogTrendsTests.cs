@@ -80,7 +80,8 @@ namespace SelviVex.Tests
             var cache = new ConfigurationCache(new DataAccessContext(Path.Combine(dir, "Cache")));
             using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(IPAddress.Loopback, ClientTests.FreePort(), 0, ClientTests.FreePort()))
             {
-                new Regulator.LogRecorder(regulator, dir);
+                regulator.Models.SetValue("GeneralSettings.System.DataDirectory", dir);
+                new Regulator.LogRecorder(regulator);
                 cache.UpdateCacheConfiguration(new MemoryStream(regulator.Models.Package()));
                 for (int i = 0; i < 60 && !logs.ContainsPackage(start.AddSeconds(2)); i++)
                     Thread.Sleep(500);

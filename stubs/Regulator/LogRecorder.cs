@@ -3,9 +3,11 @@
 // objects map's //object[@logged='y']/field, in order) and, every PackageSeconds, stores one log package "EventLog" (Version 2,
 // Definition the objects map, StartTime UTC on a whole second, Increment 100 ms, Duration s, RawData the samples one
 // after another) through 001's standard logs repository, which the web-services stand-in serves (GetLogPackages).
-// Packages follow each other without a gap while HMIs stay logged on. Given the web services' data folder, it also
-// keeps the two-second logs there (TwoSecLogs, 001's heat logs repository), which 007's processors read: all the
-// time, one sample every 2 s, a package of TwoSecondSamples of them.
+// Packages follow each other without a gap while HMIs stay logged on. Made without a repository (Program), it stores
+// each package in the data directory its GeneralSettings name at the time (GeneralSettings.System.DataDirectory:
+// Program's --web-data, or the folder the HMI's GeneralSettings saved since; HeatLogs) and also keeps the two-second
+// logs there (TwoSecLogs, 001's heat logs repository), which 007's processors read: all the time, one sample every
+// 2 s, a package of TwoSecondSamples of them.
 using System;
 using System.IO;
 using System.Threading;
@@ -24,16 +26,21 @@ namespace Regulator
         private readonly RegulatorHost _host;
         private readonly string _definition;
 
-        /// <summary>Records into the standard logs of the web-services stand-in's data folder (its HeatLogs sub-folder)
-        /// and into its two-second logs (TwoSecLogs).</summary>
-        public LogRecorder(RegulatorHost host, string webServicesData)
-            : this(host, Logs(webServicesData, LogRepositoryType.Standard, "HeatLogs"))
+        /// <summary>Records into the standard logs of the data directory its GeneralSettings name (its HeatLogs
+        /// sub-folder) and into its two-second logs (TwoSecLogs).</summary>
+        public LogRecorder(RegulatorHost host)
+            : this(host, () => Logs(host, LogRepositoryType.Standard, "HeatLogs"))
         {
             if (_definition != null)
-                Start(Logs(webServicesData, LogRepositoryType.Heat, "TwoSecLogs"), 2000, TwoSecondSamples, false);
+                Start(() => Logs(host, LogRepositoryType.Heat, "TwoSecLogs"), 2000, TwoSecondSamples, false);
         }
 
         public LogRecorder(RegulatorHost host, ILogsRepository logs)
+            : this(host, () => logs)
+        {
+        }
+
+        private LogRecorder(RegulatorHost host, Func<ILogsRepository> logs)
         {
             _host = host;
             string map = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelviFenPX3ObjectsMap.xml");
@@ -43,13 +50,12 @@ namespace Regulator
             Start(logs, IncrementMs, Samples, true);
         }
 
-        private static ILogsRepository Logs(string webServicesData, LogRepositoryType type, string folder)
+        private static ILogsRepository Logs(RegulatorHost host, LogRepositoryType type, string folder)
         {
-            return RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, type,
-                new DataAccessContext(Directory.CreateDirectory(Path.Combine(webServicesData, folder)).FullName));
+            return RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, type, new DataAccessContext(host.DataFolder(folder)));
         }
 
-        private void Start(ILogsRepository logs, int incrementMs, int samples, bool whileLoggedOn)
+        private void Start(Func<ILogsRepository> logs, int incrementMs, int samples, bool whileLoggedOn)
         {
             new Thread(() => Record(logs, incrementMs, samples, whileLoggedOn)) { IsBackground = true, Name = "Regulator log recorder" }.Start();
         }
@@ -59,7 +65,7 @@ namespace Regulator
             return new DateTime(t.Ticks - t.Ticks % TimeSpan.TicksPerSecond, DateTimeKind.Utc).AddSeconds(1);
         }
 
-        private void Record(ILogsRepository logs, int incrementMs, int samples, bool whileLoggedOn)
+        private void Record(Func<ILogsRepository> logs, int incrementMs, int samples, bool whileLoggedOn)
         {
             DateTime start = NextSecond(DateTime.UtcNow);
             while (_host.Running)
@@ -88,7 +94,7 @@ namespace Regulator
                 pack.Add("RawData", new Binary { Memory = raw.ToArray() });
                 try
                 {
-                    logs.SavePackage(pack);
+                    logs().SavePackage(pack);
                 }
                 catch (Exception ex)
                 {

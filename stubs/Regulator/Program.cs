@@ -11,8 +11,8 @@
 // Usage: mono Regulator.exe [--port 10000] [--time-port 10001] [--modbus-port 1502] [--web-server 127.0.0.1:8080]
 //   [--web-data DIR] [--product-type 0] [--conn-mgr 127.0.0.1:10002] ;
 // everything on 127.0.0.1. --web-server is the NetworkSettings.WebServerIP it serves (the web-services stand-in);
-// --web-data that stand-in's data folder, where LogRecorder stores its log packages and stored versions are filed (its
-// GeneralSettings name it as the data directory); --product-type the kind of
+// --web-data that stand-in's data folder, where stored versions are filed (its GeneralSettings name it as the data
+// directory, where LogRecorder and HeatRecorder store until the HMI's GeneralSettings save another); --product-type the kind of
 // furnace it regulates as the log-on answers it (004 ProductTypeEnum: 0 EAF AC, 1 LMF AC, 2 EAF DC, 3 LMF DC);
 // --conn-mgr the server PC's ConnMgr (022) it carries the HMI's upgrades and error-histogram requests to.
 using System;
@@ -50,10 +50,11 @@ namespace Regulator
             host.ConnMgr = new ConnMgrRelay(host, connMgr);
             if (webData != null)
             {
-                // The server's data folder its GeneralSettings name (007 processes the logs and heat sheets there).
+                // The server's data folder its GeneralSettings name (007 processes the logs and heat sheets there); the
+                // recorders store in the folder it names at the time, which the HMI's GeneralSettings change.
                 host.Models.SetValue("GeneralSettings.System.DataDirectory", Path.GetFullPath(webData));
-                new LogRecorder(host, webData);
-                host.Heats = new HeatRecorder(host, webData);
+                new LogRecorder(host);
+                host.Heats = new HeatRecorder(host);
                 // Stored versions are filed in the web services' version history; the running one from the start.
                 host.Models.History = RepositoryFactory.CreateModificationHistoryRepository(DataSourceType.SQLite,
                     new DataAccessContext(Directory.CreateDirectory(Path.Combine(webData, "ModificationHistory")).FullName));
