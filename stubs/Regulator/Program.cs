@@ -51,8 +51,11 @@ namespace Regulator
             if (webData != null)
             {
                 // The server's data folder its GeneralSettings name (007 processes the logs and heat sheets there); the
-                // recorders store in the folder it names at the time, which the HMI's GeneralSettings change.
-                host.Models.SetValue("GeneralSettings.System.DataDirectory", Path.GetFullPath(webData));
+                // recorders store in the folder it names at the time, which the HMI's GeneralSettings change (the web
+                // services keep a change in DataDirectory.txt of that folder, and start there again).
+                string kept = Path.Combine(webData, "DataDirectory.txt");
+                host.Models.SetValue("GeneralSettings.System.DataDirectory",
+                    File.Exists(kept) ? File.ReadAllText(kept).Trim() : Path.GetFullPath(webData));
                 new LogRecorder(host);
                 host.Heats = new HeatRecorder(host);
                 // Stored versions are filed in the web services' version history; the running one from the start.
