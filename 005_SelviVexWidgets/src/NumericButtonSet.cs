@@ -7,7 +7,8 @@ using System.Windows.Forms;
 namespace SelviVex.Widgets
 {
     /// <summary>
-    /// A row of numbered touch buttons 1..Buttons (written from its callers: the profile selectors).
+    /// A row of numbered touch buttons 1..Buttons, wrapped into rows when they don't fit (written from its
+    /// callers: the profile selectors).
     /// A press raises ButtonNumberPressed with the pressed CustomButton as sender (its Text is the
     /// number); HighlightButton marks one number (0 marks none).
     /// </summary>
@@ -62,9 +63,12 @@ namespace SelviVex.Widgets
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            if (Controls.Count == 0) return;
-            int w = ClientSize.Width / Controls.Count;
-            for (int i = 0; i < Controls.Count; i++) Controls[i].SetBounds(i * w + 1, 1, w - 2, ClientSize.Height - 2);
+            int n = Controls.Count;
+            if (n == 0) return;
+            int minWidth = TextRenderer.MeasureText(Controls[n - 1].Text, Controls[n - 1].Font).Width + 6;
+            int rows = Math.Max(1, (n * minWidth + ClientSize.Width - 1) / Math.Max(1, ClientSize.Width));
+            int cols = (n + rows - 1) / rows, w = ClientSize.Width / cols, h = ClientSize.Height / rows;
+            for (int i = 0; i < n; i++) Controls[i].SetBounds(i % cols * w + 1, i / cols * h + 1, w - 2, h - 2);
         }
     }
 }
