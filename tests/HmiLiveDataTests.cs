@@ -45,6 +45,10 @@ namespace SelviVex.Tests
                         Thread.Sleep(100);
                     Assert.True(error().Distinct().Count() > 2);
                     Assert.True(SerieCollection.Instance["Timestamps"].Items.Length >= error().Length - 1);
+                    // The fields the setup screens' charts plot (Ramps, IOFilters, NCCSetup, ExternalLoopSetUp, the fast-raise test), fed as well.
+                    int samples = error().Length;
+                    foreach (string chart in new[] { "RegOutputs.RampedRegOutPhase1", "RegStatus.RefRawFeedbackPhase1", "MeasuredPressure.Pressure1", "RegStatus.RefExtLoopFeedbackPhase1", "RegOutputs.FastRaisePhase1" })
+                        Assert.True(SerieCollection.Instance[chart].Items.Length >= samples - 1, chart);
                 }
                 finally
                 {

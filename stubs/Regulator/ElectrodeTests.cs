@@ -1,7 +1,8 @@
 // Stand-in for the regulator (see Program.cs): the electrode tests it runs on a ValveTestCommand
 // ("TEST 1-3 42 SINE", "ABORT 123 42 SINE"; verb, phases, command id, test type as 002 ValveTestCommand
 // encodes them). It moves the simulated electrodes of the selected phases by the test's own model
-// (ElectrodeSpeedTest, GainTest, ValveTest, FastRaiseTest), and reports the identification flags of each
+// (ElectrodeSpeedTest, GainTest, ValveTest, FastRaiseTest), through their regulator outputs (raw and ramped alike: it
+// ramps nothing) and, in the fast-raise test, their fast-raise outputs, and reports the identification flags of each
 // phase in RegStatus (Started, Executed, then Succeeded or Failed; Aborted on ABORT) under the command id
 // in CaveInBreakpoints.CommandIdentifier, and the phase's state in RegStatus.ElectrodePhase (logged), sending the
 // frames it changes to the HMIs as they move.
@@ -197,7 +198,9 @@ namespace Regulator
                             regOut = speed = 0;
                             position = Math.Max(min, Math.Min(max, position));
                         }
-                        _host.Models.SetValue("RegOutputs.RegulatorOutPhase" + n, regOut);
+                        foreach (string output in new[] { "RegulatorOutPhase", "RawRegOutPhase", "RampedRegOutPhase" })
+                            _host.Models.SetValue("RegOutputs." + output + n, regOut);
+                        _host.Models.SetValue("RegOutputs.FastRaisePhase" + n, test == "FASTRAISE" && regOut != 0);
                         _host.Models.SetValue("PhysicalFrame.ElectrodeSpeed" + n, speed);
                         _host.Models.SetValue("PhysicalFrame.ElectrodePosition" + n, position);
                     }
@@ -210,7 +213,9 @@ namespace Regulator
                     if (!run.Phases[ph])
                         continue;
                     string n = (ph + 1).ToString(CultureInfo.InvariantCulture);
-                    _host.Models.SetValue("RegOutputs.RegulatorOutPhase" + n, 0.0);
+                    foreach (string output in new[] { "RegulatorOutPhase", "RawRegOutPhase", "RampedRegOutPhase" })
+                        _host.Models.SetValue("RegOutputs." + output + n, 0.0);
+                    _host.Models.SetValue("RegOutputs.FastRaisePhase" + n, false);
                     _host.Models.SetValue("PhysicalFrame.ElectrodeSpeed" + n, 0.0);
                     _host.Models.SetValue("RegStatus.IdStartedPhase" + n, false);
                     _host.Models.SetValue("RegStatus.IdExecutedPhase" + n, !run.Abort);

@@ -4,7 +4,7 @@
 // the shell it works on, its SmartARC factors, the error histogram it simulates, and the objects of ModelObjects: the regulation flags,
 // counters, offsets and set points it keeps idle, the electrode tests' flags and command id) from its model, the furnace's electrical
 // values from Electrical, the values it works out from its models (FromModels: the active profiles, the cave-in breakpoints, the load,
-// the phasor angles), the other measurements a value moving on a slow sine (scaled by its divisor, held in a 16-bit register);
+// the phasor angles, the regulation's feedbacks, the electrodes' pressures), the other measurements a value moving on a slow sine (scaled by its divisor, held in a 16-bit register);
 // "m" fields a bit pattern that turns, but for bits of the regulator's own state, which its model gives.
 using System;
 using System.Globalization;
@@ -113,9 +113,12 @@ namespace Regulator
         /// HMI's Overcurrent works them out (the tap's operative current raised by the rated overload, in secondary kA, each
         /// step raised by its overload); the filtered currents; the currents in percent of the furnace tap's rated current;
         /// the phasor angles from V1 (V2 and V3 120 degrees apart in the configured phase sequence, each current lagging
-        /// its voltage by the power factor's angle) and the stability factors (its SmartARC factors).
+        /// its voltage by the power factor's angle) and the stability factors (its SmartARC factors); the regulation's
+        /// feedbacks: the internal loop's the measured impedance, the external loop's the currents (their average), filtered
+        /// and raw alike (the simulated arc has no ripple to filter); the electrodes' pressures (at time t, s) within the band
+        /// around the furnace-on set point of the active NCC profile, on the arc's slow sine, raw and filtered alike.
         /// </summary>
-        private void FromModels(System.Collections.Generic.Dictionary<string, double> v)
+        private void FromModels(System.Collections.Generic.Dictionary<string, double> v, double t)
         {
             int active = (int)Number("RegulatorProfiles.ActiveProfile");
             string profile = "RegulatorProfiles.Profile.[Number=" + active + "].";
@@ -148,7 +151,12 @@ namespace Regulator
                 v["IOFrame.CurrentLoadPercentAvg"] += v["IOFrame.CurrentLoadPercent" + k] / 3;
                 v["IOFrame.PhasorAngleV1I" + k] = (k == 1 ? 0 : k == 2 ? v2 : 360 - v2) + Math.Acos(v["IOFrame.PF" + k]) * 180 / Math.PI;
                 v["IOFrame.SF" + k] = Number("RegMonitor.SmartFactor" + k);
+                v["RegStatus.RefFeedbackPhase" + k] = v["RegStatus.RefRawFeedbackPhase" + k] = v["IOFrame.Z" + k];
+                v["RegStatus.RefExtLoopFeedbackPhase" + k] = v["IOFrame.Current" + k];
+                string ncc = "NCC.Profile" + (int)v["RegProfiles.NCC"] + ".FurnaceON.";
+                v["MeasuredPressure.Pressure" + k] = v["MeasuredPressure.RawPressure" + k] = Number(ncc + "SPPhase" + k) + Number(ncc + "BandPhase" + k) / 2 * Math.Sin((t + k) / 10);
             }
+            v["RegMonitor.ExtLoopAverageFeedback"] = (v["IOFrame.Current1"] + v["IOFrame.Current2"] + v["IOFrame.Current3"]) / 3;
         }
 
         /// <summary>The number its model holds at a path; 0 when it holds none there.</summary>
@@ -161,7 +169,7 @@ namespace Regulator
         {
             int tick = Interlocked.Increment(ref _tick);
             var values = Electrical(tick * PeriodMs / 1000.0);
-            FromModels(values);
+            FromModels(values, tick * PeriodMs / 1000.0);
             foreach (XmlDocument map in _maps)
             {
                 foreach (XmlElement obj in map.DocumentElement.SelectNodes("object[string-length(@startAddress)>0]"))
