@@ -51,6 +51,7 @@ namespace SelviVex.Hmi.Screens
             ModelManager.Instance.Subscribe(components);
             ModelManager.Instance.Subscribe(this.gpbActualProgram);
             ModelManager.Instance.Subscribe(this.meter11);
+            ModelManager.Instance.Subscribe(this.threePhaseVarDisplay1);
 
             // The checkbox handlers pass these same label texts to ShowCurve, so axis names and
             // label texts must stay identical.
