@@ -28,6 +28,7 @@ namespace SelviVex.Hmi.Screens
             name.Size = new Size(220, 24);
             name.TextAlign = ContentAlignment.MiddleLeft;
             name.Text = config.Id;
+            name.ForeColor = Color.Black;   // UserPreferences' list is Transparent, which a label would take
             row.Controls.Add(name);
             AddBox(row, _min, config.MinLimit.ToString(CultureInfo.InvariantCulture), delegate(float v) { _config.MinLimit = v; });
             AddBox(row, _max, config.MaxLimit.ToString(CultureInfo.InvariantCulture), delegate(float v) { _config.MaxLimit = v; });
