@@ -238,5 +238,41 @@ namespace SelviVex.Tests
                 Assert.Equal(32.0, ModelManager.Instance.GetDoubleValue(step.BasePath + ".Setpoint"));
             }
         }
+
+        [Fact]
+        public void PowerPrograms_WithoutSubstationTapChangerEachStepValueStandsUnderItsHeader()
+        {
+            using (var screen = new PowerPrograms())
+            {
+                screen.BindData();
+                screen.BindData();
+                var charges = Field<CustomGroupBox>(screen, "gpbCharges");
+                ChargeStep step = Field<ChargeStep>(screen, "chargeStep1");
+                Control reactorTap = step.Controls.Find("dplyReactorTap", true)[0];
+                int before = reactorTap.Left;
+                ModelManager.Instance.SetValue("GeneralSettings.Facility.SubstationTapChanger", false);
+                try
+                {
+                    for (int i = 0; i < 100 && reactorTap.Left == before; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Func<Control, int> x = null;
+                    x = c => c == charges ? 0 : c.Left + x(c.Parent);
+                    foreach (string column in new[] { "MWH lblStepChargeMwh", "KWHTon customLabel20", "ReactorTap lblReactorTapHeader",
+                                                       "FurnaceTap lblFurnaceTapHeader", "Mode customLabel23", "Setpoint customLabel24" })
+                    {
+                        string[] pair = column.Split(' ');
+                        Assert.InRange(x(step.Controls.Find("dply" + pair[0], true)[0]) - x(charges.Controls[pair[1]]), -3, 3);
+                    }
+                }
+                finally
+                {
+                    ModelManager.Instance.SetValue("GeneralSettings.Facility.SubstationTapChanger", true);
+                    Application.DoEvents();
+                }
+            }
+        }
     }
 }

@@ -21,6 +21,8 @@ namespace SelviVex.Hmi.Screens
         private bool _isLMF;
         private bool _isReactorPresent = false;
         private bool _isTwingShell;
+        private bool _isSubstChanger = true;
+        private bool _isReactorChanger = true;
         private Dictionary<string, Hashtable> _profileStates = new Dictionary<string, Hashtable>();
         private Dictionary<IDataDisplay, string> _pathManager = new Dictionary<IDataDisplay, string>();
         private int _lastActualCharge;
@@ -411,6 +413,8 @@ namespace SelviVex.Hmi.Screens
             lblActualSubstationTap.Visible = active;
             dplyActualSubstationTap.Visible = active;
             lblSubstationTapHeader.Visible = active;
+            _isSubstChanger = active;
+            PlaceStepHeaders();
 
             foreach (Control ctrl in pnlSteps.Controls)
             {
@@ -430,6 +434,8 @@ namespace SelviVex.Hmi.Screens
             lblActualReactorTap.Visible = active;
             dplyActualReactorTap.Visible = active;
             lblReactorTapHeader.Visible = active;
+            _isReactorChanger = active;
+            PlaceStepHeaders();
 
             foreach (Control ctrl in pnlSteps.Controls)
             {
@@ -440,6 +446,18 @@ namespace SelviVex.Hmi.Screens
                     step.ReactorTap = active;
                 }
             }
+        }
+
+        /// <summary>
+        /// The steps' row closes the gap of a hidden tap input, so the headers after a hidden tap
+        /// header move left one column (76 px: an input and its margins) too.
+        /// </summary>
+        private void PlaceStepHeaders()
+        {
+            lblReactorTapHeader.Left = lblSubstationTapHeader.Left + (_isSubstChanger ? 76 : 0);
+            var shift = lblReactorTapHeader.Left + (_isReactorChanger ? 76 : 0) - lblFurnaceTapHeader.Left;
+            foreach (Control header in new Control[] { lblFurnaceTapHeader, customLabel23, customLabel24, lblVSetpoint, lblISetpoint, lblVBalance_1, lblVBalance2, lblIBalance1, lblIBalance2 })
+                header.Left += shift;
         }
 
         void dplyActualCharge_ValueChanged(object sender, EventArgs e)
