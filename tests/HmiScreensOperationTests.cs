@@ -274,5 +274,65 @@ namespace SelviVex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void PowerPrograms_AReactorSwitchShowsShell1sValuesUnderTheHeadersAndNoneWithoutIt()
+        {
+            object present = ModelManager.Instance.GetValue("GeneralSettings.Facility.ReactorSwitchPresent");
+            ModelManager.Instance.SetValue("GeneralSettings.Facility.ReactorSwitchPresent", true);
+            using (var form = new Form { Size = new System.Drawing.Size(1280, 1024) })
+            using (var screen = new PowerPrograms())
+            {
+                form.Controls.Add(screen);
+                screen.BindData();
+                screen.BindData();
+                form.Show();
+                var required = Field<CheckBoxDisplay>(screen, "ckbReactorSwitchRequired");
+                try
+                {
+                    for (int i = 0; i < 100 && !required.Visible; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Click(required);
+                    var charges = Field<CustomGroupBox>(screen, "gpbCharges");
+                    ChargeStep step = Field<ChargeStep>(screen, "chargeStep1");
+                    Func<Control, int> x = null;
+                    x = c => c == charges ? 0 : c.Left + x(c.Parent);
+                    var shown = step.Controls[0].Controls.OfType<NumericInput>().Where(n => n.Visible && n.Name.StartsWith("dplyRSwitch")).OrderBy(n => n.Left).ToList();
+                    string[] headers = { "lblVSetpoint", "lblISetpoint", "lblVBalance_1", "lblVBalance2", "lblIBalance1", "lblIBalance2" };
+                    Assert.Equal(headers.Length, shown.Count);
+                    Assert.DoesNotContain(shown, n => n.Name.Contains("Shell2"));
+                    for (int i = 0; i < headers.Length; i++)
+                        Assert.InRange(x(shown[i]) - x(charges.Controls[headers[i]]), -3, 3);
+
+                    // Without a reactor switch, Add step (here cancelled) leaves the columns hidden.
+                    ModelManager.Instance.SetValue("GeneralSettings.Facility.ReactorSwitchPresent", false);
+                    for (int i = 0; i < 100 && required.Visible; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    var t = new Timer { Interval = 50 };
+                    t.Tick += (s, e) =>
+                    {
+                        var d = Application.OpenForms.OfType<SelviVex.Hmi.Dialogs.AddChargeStep>().FirstOrDefault(f => f.Visible);
+                        if (d == null) return;
+                        t.Stop();
+                        Click(d.Controls.Find("btnCancel", true)[0]);
+                    };
+                    t.Start();
+                    Click(Field<Control>(screen, "btnAddStep"));
+                    Assert.False(shown[0].Visible);
+                }
+                finally
+                {
+                    ModelManager.Instance.SetValue("GeneralSettings.Facility.ReactorSwitchPresent", present);
+                    if (required.Checked)
+                        Click(required);
+                }
+            }
+        }
     }
 }

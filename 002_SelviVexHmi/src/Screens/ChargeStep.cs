@@ -144,8 +144,8 @@ namespace SelviVex.Hmi.Compounds
         }
 
         /// <summary>
-        /// Shows the reactor-switch setpoints when op is set, with the balances of shell 1, shell 2
-        /// or (3) both shells.
+        /// Shows the reactor-switch setpoints when op is set, with the balances of shell 2, or of
+        /// shell 1 otherwise (shell 3 resets the selector to shell 1).
         /// </summary>
         public void ShowHideShellValues(bool op, int shell)
         {
@@ -156,7 +156,7 @@ namespace SelviVex.Hmi.Compounds
                 if (input.Key.StartsWith("RSwitchShell1", StringComparison.Ordinal))
                     input.Value.Visible = op && (shell == 1 || shell == 3);
                 else if (input.Key.StartsWith("RSwitchShell2", StringComparison.Ordinal))
-                    input.Value.Visible = op && (shell == 2 || shell == 3);
+                    input.Value.Visible = op && shell == 2;
             }
         }
 

@@ -288,7 +288,7 @@ namespace SelviVex.Hmi.Screens
 
             // Newly shown step panels need their shell columns set to match the reactor-switch
             // state.
-            ShowHideShellValues(ckbReactorSwitchRequired.Checked, 3);
+            ShowHideShellValues(_isReactorPresent && ckbReactorSwitchRequired.Checked, 3);
         }
 
         void btnCharge_Click(object sender, EventArgs e)
