@@ -85,6 +85,8 @@ namespace SelviVex.Widgets
             {
                 if (_checked == value) return;
                 _checked = value;
+                // Designers set State = Checked beside Checked = true; unchecking drops it too.
+                if (!value && _state == ButtonState.Checked) _state = ButtonState.Normal;
                 Invalidate();
                 CheckedChanged?.Invoke(this, EventArgs.Empty);
             }
