@@ -290,7 +290,7 @@ namespace SelviVex.Tests
                 var required = Field<CheckBoxDisplay>(screen, "ckbReactorSwitchRequired");
                 try
                 {
-                    for (int i = 0; i < 100 && !required.Visible; i++)
+                    for (int i = 0; i < 100 && !Field<bool>(screen, "_isReactorPresent"); i++)
                     {
                         Application.DoEvents();
                         System.Threading.Thread.Sleep(20);
@@ -306,6 +306,12 @@ namespace SelviVex.Tests
                     Assert.DoesNotContain(shown, n => n.Name.Contains("Shell2"));
                     for (int i = 0; i < headers.Length; i++)
                         Assert.InRange(x(shown[i]) - x(charges.Controls[headers[i]]), -3, 3);
+
+                    // Pressing the pushed Shell 1 pushes Shell 2: shell 2's balances beside the setpoints.
+                    Click(Field<Control>(screen, "btnShell1"));
+                    var swapped = step.Controls[0].Controls.OfType<NumericInput>().Where(n => n.Visible && n.Name.StartsWith("dplyRSwitch")).ToList();
+                    Assert.Equal(headers.Length, swapped.Count);
+                    Assert.DoesNotContain(swapped, n => n.Name.Contains("Shell1"));
 
                     // Without a reactor switch, Add step (here cancelled) leaves the columns hidden.
                     ModelManager.Instance.SetValue("GeneralSettings.Facility.ReactorSwitchPresent", false);

@@ -144,19 +144,17 @@ namespace SelviVex.Hmi.Compounds
         }
 
         /// <summary>
-        /// Shows the reactor-switch setpoints when op is set, with the balances of shell 2, or of
-        /// shell 1 otherwise (shell 3 resets the selector to shell 1).
+        /// Shows or hides the balances of shell 1 or shell 2. Shell 3 resets the selector to shell 1:
+        /// the reactor-switch setpoints and shell 1's balances follow op, and shell 2's are hidden.
         /// </summary>
         public void ShowHideShellValues(bool op, int shell)
         {
-            _inputs["RSwitchVSetpoint"].Visible = op;
-            _inputs["RSwitchISetpoint"].Visible = op;
             foreach (KeyValuePair<string, NumericInput> input in _inputs)
             {
-                if (input.Key.StartsWith("RSwitchShell1", StringComparison.Ordinal))
-                    input.Value.Visible = op && (shell == 1 || shell == 3);
-                else if (input.Key.StartsWith("RSwitchShell2", StringComparison.Ordinal))
-                    input.Value.Visible = op && shell == 2;
+                if (shell == 3 && input.Key.StartsWith("RSwitch", StringComparison.Ordinal))
+                    input.Value.Visible = op && !input.Key.StartsWith("RSwitchShell2", StringComparison.Ordinal);
+                else if (input.Key.StartsWith("RSwitchShell" + shell, StringComparison.Ordinal))
+                    input.Value.Visible = op;
             }
         }
 
