@@ -291,9 +291,8 @@ namespace SelviVex.Data.DataAccess
 
                 try
                 {
-                    // The .hist name is derived from the .heat name with seconds; histograms saved
-                    // with the hour-only name do not match it and are not removed here.
-                    File.Delete(fullName.Replace(".heat", ".hist"));
+                    // The .hist name uses the hour-only form that SaveHeatErrorHistogram writes.
+                    File.Delete(string.Format(CultureInfo.InvariantCulture, @"{0}{1:0000000}${2:yyyyMMddTHHZ}.hist", startTimeDir, heatId, utcStartTime));
                 }
                 catch
                 {
@@ -301,7 +300,7 @@ namespace SelviVex.Data.DataAccess
 
                 try
                 {
-                    File.Delete(fullName.Replace(".heat", ".xhist"));
+                    File.Delete(string.Format(CultureInfo.InvariantCulture, @"{0}{1:0000000}${2:yyyyMMddTHHZ}.xhist", startTimeDir, heatId, utcStartTime));
                 }
                 catch
                 {
