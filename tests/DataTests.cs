@@ -135,6 +135,18 @@ namespace SelviVex.Tests
             Assert.Single(repo.GetPackages(Start.AddMinutes(-5), Start.AddMinutes(5)));
         }
 
+        /// <summary>A package made permanent moves to the UserLogs root and is still listed for its time range.</summary>
+        [Fact]
+        public void LogsRepository_APackageMadePermanent_IsStillListed()
+        {
+            ILogsRepository repo = RepositoryFactory.CreateLogsRepository(DataSourceType.SQLite, LogRepositoryType.Standard, Ctx(Directory.CreateDirectory(Path.Combine(TempDir(), "Logs")).FullName));
+            repo.SavePackage(LogPackage(Start, 60, "<objects/>", new byte[] { 1, 2, 3, 4 }));
+
+            Assert.True(repo.SetLogStorageType(Start.AddSeconds(30), LogStorageType.Permanent));
+            Assert.Equal(LogStorageType.Permanent, repo.GetLogStorageType(Start.AddSeconds(30)));
+            Assert.Single(repo.GetPackages(Start.AddMinutes(-5), Start.AddMinutes(5)));
+        }
+
         [Fact]
         public void ModificationOvercurrentAndBalanceRepositories_KeepTheirRecords()
         {

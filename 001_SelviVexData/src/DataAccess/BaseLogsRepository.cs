@@ -195,14 +195,23 @@ namespace SelviVex.Data.DataAccess
                 string fullPath;
                 foreach (DataLine line in logs)
                 {
-                    // Only the temporary base path is searched here, so packages moved to
-                    // permanent storage are silently left out of the result.
+                    // The temporary base path is searched first, then the permanent one.
                     fullPath = string.Format(
                         CultureInfo.InvariantCulture,
                         @"{0}\{1:yyyy}\{1:MMdd}\{1:HH}\{1:" + this.FileFormat + @"}${2:00}.bin",
                         this.Context.BasePath,
                         line["StartTime"],
                         line["Duration"]);
+
+                    if (!File.Exists(fullPath))
+                    {
+                        fullPath = string.Format(
+                            CultureInfo.InvariantCulture,
+                            @"{0}\{1:yyyy}\{1:MMdd}\{1:HH}\{1:" + this.FileFormat + @"}${2:00}.bin",
+                            this.PermanentBasePath,
+                            line["StartTime"],
+                            line["Duration"]);
+                    }
 
                     if (!string.IsNullOrEmpty(fullPath) && File.Exists(fullPath))
                     {
@@ -314,6 +323,7 @@ namespace SelviVex.Data.DataAccess
                                                     this.PermanentBasePath);
                             try
                             {
+                                Directory.CreateDirectory(Path.GetDirectoryName(foundDest));
                                 File.Move(found, foundDest);
                                 // After a successful move, empty hour, day and year folders left
                                 // behind are removed.
@@ -340,6 +350,7 @@ namespace SelviVex.Data.DataAccess
 
                             try
                             {
+                                Directory.CreateDirectory(Path.GetDirectoryName(foundDest));
                                 File.Move(found, foundDest);
                                 this.CleanUpEmptyDir(Path.GetDirectoryName(found));
                             }
