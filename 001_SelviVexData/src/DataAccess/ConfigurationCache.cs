@@ -112,6 +112,7 @@ namespace SelviVex.Data.DataAccess
             _watcher.Changed += new FileSystemEventHandler(OtherDirSystemWatcher_Changed);
 
             _watcher.Deleted += new FileSystemEventHandler(OtherDirSystemWatcher_Deleted);
+            _watcher.EnableRaisingEvents = true;
 
         }
 
