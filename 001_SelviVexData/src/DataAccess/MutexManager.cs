@@ -14,6 +14,7 @@ namespace SelviVex.Data.DataAccess
         /// name.
         /// </summary>
         static Dictionary<string, Mutex> mutexList;
+        static readonly object syncRoot = new object();
         static int localTimeout = 30000;
 
         public static bool WaitOne(string key, int? timeout = null)
@@ -25,9 +26,12 @@ namespace SelviVex.Data.DataAccess
                 localTimeout = timeout.Value;
             }
 
-            if (mutexList == null)
+            lock (syncRoot)
             {
-                mutexList = new Dictionary<string, Mutex>();
+                if (mutexList == null)
+                {
+                    mutexList = new Dictionary<string, Mutex>();
+                }
             }
 
             bool createdNew;
@@ -42,13 +46,18 @@ namespace SelviVex.Data.DataAccess
 
             try
             {
-                if (!mutexList.ContainsKey(key))
+                Mutex mutex;
+                lock (syncRoot)
                 {
-                    mutexList.Add(key, new Mutex(false, key, out createdNew, mSec));
+                    if (!mutexList.ContainsKey(key))
+                    {
+                        mutexList.Add(key, new Mutex(false, key, out createdNew, mSec));
+                    }
+                    mutex = mutexList[key];
                 }
 
                 // Returns false when the timeout elapses without ownership.
-                return mutexList[key].WaitOne(localTimeout);
+                return mutex.WaitOne(localTimeout);
             }
             catch (WaitHandleCannotBeOpenedException)
             {
@@ -91,13 +100,14 @@ namespace SelviVex.Data.DataAccess
 
         private static void ReleseMutex(string key)
         {
-            if (mutexList.ContainsKey(key))
+            lock (syncRoot)
             {
-                mutexList[key].ReleaseMutex();
-                mutexList[key] = null;
-                // The entry is dropped after release, so the next WaitOne on the key opens the
-                // named mutex again.
-                mutexList.Remove(key);
+                if (mutexList.ContainsKey(key))
+                {
+                    mutexList[key].ReleaseMutex();
+                    // The entry stays cached after release, so threads already waiting on it and
+                    // later WaitOne calls share the same handle.
+                }
             }
         }
     }
