@@ -88,7 +88,11 @@ namespace SelviVex.Data.DataAccess
         {
           _masterConnection = new SQLiteConnection(_memConnectionString);
           _masterConnection.Open();
-          CreateBalanceTable(_masterConnection);
+          using (SQLiteTransaction trans = _masterConnection.BeginTransaction())
+          {
+            CreateBalanceTable(trans);
+            trans.Commit();
+          }
         }
       }
       catch (System.Exception)
