@@ -303,8 +303,8 @@ namespace SelviVex.Data.DataAccess
         strSQL.Append("`Timestamp` = @Timestamp, ");
         strSQL.Append("`User` = @User, ");
         strSQL.Append("`Description` = @Description ");
-        // Both the lookup and this WHERE use the current CodeName. A CodeName changed through
-        // @params therefore inserts a new row rather than renaming the old one.
+        // Both the lookup and this WHERE use the current CodeName. A CodeName changed before this
+        // call therefore inserts a new row rather than renaming the old one.
         strSQL.Append("WHERE `Version` = @Version ");
       }
       var param = new List<SQLiteParameter>();
@@ -658,7 +658,16 @@ namespace SelviVex.Data.DataAccess
               }
             }
 
+            // Save under the stored name first, then rename the row and its revisions.
+            string newCodeName = version.CodeName;
+            version.CodeName = codeName;
             SaveVersionToDB(trans, version);
+            if (newCodeName != codeName)
+            {
+              _dataSource.ExecuteNonQuery(trans, "UPDATE `Versions` SET `Version` = @NewVersion WHERE `Version` = @Version", new SQLiteParameter[] { new SQLiteParameter("Version", codeName), new SQLiteParameter("NewVersion", newCodeName) });
+              UpdateRevisionsVersionDB(trans, codeName, newCodeName);
+              version.CodeName = newCodeName;
+            }
             SaveVersionFile(version, buffer);
 
             try
