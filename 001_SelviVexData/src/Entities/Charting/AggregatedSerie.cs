@@ -25,6 +25,9 @@ namespace SelviVex.Data.Entities.Charting
             // Subscribes to the base series for the wrapper's lifetime; nothing here unsubscribes.
             _baseSerie.ItemAdded += new EventHandler(_baseSerie_ItemAdded);
             _baseSerie.ItemsListChanged += new EventHandler(_baseSerie_ItemsListChanged);
+            // A wrapper made over items already in the base series starts from them, not from zero.
+            if (_baseSerie.Count > 0)
+                _baseSerie_ItemsListChanged(_baseSerie, EventArgs.Empty);
         }
 
         public AggregatedSerie(ISerie serie) : this(serie.Name, serie){ }
@@ -45,8 +48,8 @@ namespace SelviVex.Data.Entities.Charting
 
             // Incremental update applies only while the cached value is still valid; once a flag
             // is set the getter recomputes from all items instead.
-            if(!_flagMax) _max = Math.Max(Max, added);
-            if(!_flagMin) _min = Math.Min(Min, added);
+            if(!_flagMax) _max = _baseSerie.Count == 1 ? added : Math.Max(Max, added);
+            if(!_flagMin) _min = _baseSerie.Count == 1 ? added : Math.Min(Min, added);
             if(!_flagSum) _sum = Sum + added ;
             // Reads Sum after it was updated above, so the average includes the new item, e.g. sum
             // 10 over 4 items gives 2.5.
