@@ -73,7 +73,8 @@ namespace SelviVex.Data.Entities.Charting
                     // calls.
                     TrimSize = (_pointer < TrimSize) ? _pointer : TrimSize;
                     _pointer -= TrimSize;
-                    Array.Copy(_items, TrimSize, _items, 0, _pointer);
+                    Array.Copy(_items, TrimSize, _items, 0, _pointer + 1);
+                    _pointer = Math.Min(MaxSerieSize - 1, _pointer + 1);
                     // Clears the tail left behind by the shift so stale values are not read past
                     // Count.
                     Array.Clear(_items, _pointer, _items.Length - _pointer);//remove duplicated values
