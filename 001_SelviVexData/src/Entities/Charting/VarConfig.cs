@@ -143,11 +143,11 @@ namespace SelviVex.Data.Entities.Charting
 		}
 
 		/// <summary>
-		/// IsY2Axis is not taken from copyConfig, so the copy is always on the primary axis; Clone
+		/// IsY2Axis is taken from copyConfig along with the other settings; Clone
 		/// inherits this.
 		/// </summary>
 		public VarConfig(string id, IVarConfigurable copyConfig)
-			: this(id, copyConfig.Auto, copyConfig.MinLimit, copyConfig.MaxLimit, copyConfig.StepValue, copyConfig.Format, copyConfig.Units)
+			: this(id, copyConfig.Auto, copyConfig.MinLimit, copyConfig.MaxLimit, copyConfig.StepValue, copyConfig.Format, copyConfig.IsY2Axis, copyConfig.Units)
 		{ }
 
 		/// <summary>
@@ -226,14 +226,13 @@ namespace SelviVex.Data.Entities.Charting
 		}
 
 		/// <summary>
-		/// Booleans and doubles use the current culture here while Parse reads with
-		/// InvariantCulture; under a comma-decimal culture "0,5" will not parse back. A ';' inside
+		/// Booleans and doubles use InvariantCulture here, matching Parse. A ';' inside
 		/// Format or Units shifts the fields.
 		/// </summary>
 		public override string ToString()
 		{
 			string s = this.Id;
-			s += string.Format(";{0};{1};{2};{3};{4};{5};{6}", _auto, _minLimit, _maxLimit, _stepValue, _format, _isY2Axis, _units);
+			s += string.Format(CultureInfo.InvariantCulture, ";{0};{1};{2};{3};{4};{5};{6}", _auto, _minLimit, _maxLimit, _stepValue, _format, _isY2Axis, _units);
 			return s;
 		}
 
