@@ -105,6 +105,7 @@ namespace SelviVex.Data
 							}
 							else
 							{
+								m_rel = 1;
 								if (string.Equals(m_div, "I"))
 								{
 									m_rel = -1;// bool
@@ -218,9 +219,9 @@ namespace SelviVex.Data
 						}
 						else
 						{
-							// Negative codes for bool, enum or flags are divided as numbers too,
-							// so such values come back negated or halved.
-							retvar = val / varDiv;
+							// Negative codes for bool, enum or flags mark the type only, so
+							// such values come back raw.
+							retvar = varDiv < 0 ? val : val / varDiv;
 						}
 						retval.Add(retvar);
 

@@ -995,8 +995,8 @@ namespace SelviVex.Hmi.Screens
                                 double div = 1;
                                 // A numeric div scales the raw value, and a zero falls back to 1
                                 // so the value is never divided by zero. The non-numeric codes
-                                // "I", "E" and "I|E" become -1, -2 and -3, so the raw value is
-                                // divided by those.
+                                // "I", "E" and "I|E" become -1, -2 and -3, which mark the type
+                                // only, so the raw value is written.
                                 if (double.TryParse(str, NumberStyles.AllowDecimalPoint,
                                                     CultureInfo.InvariantCulture, out div))
                                 {
@@ -1022,11 +1022,11 @@ namespace SelviVex.Hmi.Screens
 
 
                                 builder1.Append(",");
-                                builder1.Append(Convert.ToDouble(value/div));
+                                builder1.Append(Convert.ToDouble(div < 0 ? value : value/div));
                                 if (objects.Current.Value.Trim().ToLower().StartsWith("ioframe.") || objects.Current.Value.Trim().ToLower().StartsWith("primaryframe.") || objects.Current.Value.Trim().ToLower().StartsWith("tapstatus."))
                                 {
                                     builder2.Append(",");
-                                    builder2.Append(Convert.ToDouble(value / div));
+                                    builder2.Append(Convert.ToDouble(div < 0 ? value : value / div));
                                 }
                                 break;
 
