@@ -142,9 +142,10 @@ namespace SelviVex.Data
 			{
 				if (!this._cache.ContainsKey(index))
 				{
-					do
+					while (this.CurrentIndex < index && this.MoveNextPackage())
 					{ }
-					while (this.MoveNextPackage() && this.CurrentIndex == index);
+					while (this.CurrentIndex > index && this.MovePrevPackage())
+					{ }
 					this._cache.Add(this.CurrentIndex, this.GetPackage());
 				}
 				return this._cache[index];
