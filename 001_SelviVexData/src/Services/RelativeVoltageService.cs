@@ -121,7 +121,7 @@ namespace SelviVex.Data.Services
                     var zeroCurrentPhase1 = Convert.ToBoolean(variables["RegStatus.ZeroCurrentPhase1"][i]);
                     var zeroCurrentPhase2 = Convert.ToBoolean(variables["RegStatus.ZeroCurrentPhase2"][i]);
                     var zeroCurrentPhase3 = Convert.ToBoolean(variables["RegStatus.ZeroCurrentPhase3"][i]);
-                    var sMVA = Convert.ToUInt32(variables["PrimaryFrame.MVAR"][i]);
+                    var sMVA = Convert.ToUInt32(Math.Abs(variables["PrimaryFrame.MVAR"][i]));
                     // Key format "furnace,reactor,substation", e.g. "5,2,3";
                     // GetSourceImpedanceHeatValues splits it back on commas and expects exactly
                     // this order.
