@@ -474,6 +474,17 @@ namespace SelviVex.Hmi
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && !this.DesignMode)
+            {
+                dataHolderShellNumber.ValueChanged -= dataHolderShellNumber_ValueChanged;
+                dataHolderTrackingShell.ValueChanged -= dataHolderTrackingShell_ValueChanged;
+                dataHolderTwinShell.ValueChanged -= dataHolderTwinShell_ValueChanged;
+
+                ModelManager.Instance.Unsubscribe(dataHolderShellNumber);
+                ModelManager.Instance.Unsubscribe(dataHolderTrackingShell);
+                ModelManager.Instance.Unsubscribe(dataHolderTwinShell);
+            }
+
             if (disposing && (components != null))
             {
                 components.Dispose();
