@@ -512,7 +512,7 @@ namespace SelviVex.Hmi.Compounds.Balance
                         if (curve != null && pane.FindNearestPoint(point, curve, out nearestCurve, out nearestIndex) && (nearestCurve.Points is PointPairList) && nearestCurve.YAxisIndex == 0)
                         {
                             // Update the curve
-                            int idx = _cursorReady[0] ? CursorIdxA : CursorIdxB;
+                            int idx = _cursorReady[0] ? CursorIdxB : CursorIdxA;
                             SetCursorData(idx, nearestCurve[nearestIndex].X, nearestCurve[nearestIndex].Y);
                         }
                     }
