@@ -250,9 +250,10 @@ namespace SelviVex.Hmi.Compounds.ControlDiagnostics
             }
             else
             {
-                for (int i = 1; i < table.Count; i++)
+                for (int i = 0; i < table.Count; i++)
                 {
-                    // Same rule as above, limited to rows of the selected furnace tap.
+                    // Same PointIdx rule as above, from row 0 on (the save may store a point
+                    // there) and limited to rows of the selected furnace tap.
                     if (Convert.ToInt32(table[i]["PointIdx"]) != -1 && Convert.ToInt32(table[i]["PointIdx"]) != 0 && Convert.ToInt32(table[i]["FurnaceTap"]) == _iSelectedTap)
                     {
                         _pointList[firstIndex].Label = (firstIndex + 1).ToString();
