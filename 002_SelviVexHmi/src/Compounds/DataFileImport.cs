@@ -89,6 +89,8 @@ namespace SelviVex.Hmi.Compounds
                 dataGrid.SuspendLayout();
                 if (!_model.LoadAsync())
                     MessagePopup.Show(Messages.ErrorTryingImportFile, MessagePopupIcon.Warning);
+                else
+                    SetWorking((_workingThreads += 1) > 0);
                 workingStateControl.Hide();
             }
         }
@@ -335,6 +337,8 @@ namespace SelviVex.Hmi.Compounds
                     moveNextFile = _model.LoadAsync();
                 }
             }
+            if (moveNextFile)
+                SetWorking((_workingThreads += 1) > 0);
             workingStateControl.Hide();
             return moveNextFile;
         }
