@@ -63,6 +63,7 @@ namespace SelviVex.Hmi.Compounds
                         // SelectedIndex assignment may also raise SelectedIndexChanged, but that
                         // handler ignores the event when the index equals _lastChartTypeIndex.
                         cmbChartType.SelectedIndex = _lastChartTypeIndex;
+                        RestoreUserDefinedRulers();
                         PerformSelectChartType((ChartType)cmbChartType.SelectedItem);
                         return;
                     }
@@ -75,6 +76,7 @@ namespace SelviVex.Hmi.Compounds
                             SystemSounds.Beep.Play();
                             MessagePopup.Show(Messages.MustSelectPencil1);
                             cmbChartType.SelectedIndex = _lastChartTypeIndex;
+                            RestoreUserDefinedRulers();
                             PerformSelectChartType((ChartType)cmbChartType.SelectedItem);
                             return;
                         }
@@ -272,6 +274,7 @@ namespace SelviVex.Hmi.Compounds
                         SystemSounds.Beep.Play();
                         MessagePopup.Show(Messages.MustSelectPencil123);
                         cmbChartType.SelectedIndex = _lastChartTypeIndex;
+                        RestoreUserDefinedRulers();
                         PerformSelectChartType((ChartType)cmbChartType.SelectedItem);
                         return;
                     }
