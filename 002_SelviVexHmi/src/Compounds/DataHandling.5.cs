@@ -202,8 +202,8 @@ namespace SelviVex.Hmi.Compounds
                     }
                     else if (_mode == ChartType.XYColor && pencil != 4) //XYColor, pencil2/3, Only Radio
                     {
-                        // The radio text is taken from ckB4, not ckB1 as in the pencil 1 branch.
-                        rdB1.Text = ckB4.Text; rdB1.Tag = varname1;
+                        // The radio text is taken from ckB1, as in the pencil 1 branch.
+                        rdB1.Text = ckB1.Text; rdB1.Tag = varname1;
                         ckB1.Visible = false;
                         rdB1.Visible = true;
                         // Same reset as above, so the check handler runs again for the newly
