@@ -69,7 +69,7 @@ namespace SelviVex.Hmi.Compounds
                         topLeft.X = theNetArea.Location.X;
                         topLeft.Y = theNetArea.Location.Y;
                         rightBottom.X = theNetArea.Location.X + theNetArea.Width;
-                        rightBottom.Y = theNetArea.Height;
+                        rightBottom.Y = theNetArea.Location.Y + theNetArea.Height;
                     }
 
                     graphCustomTrendings.Range.Pt2 = rightBottom;
