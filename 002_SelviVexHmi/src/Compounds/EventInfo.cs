@@ -208,8 +208,7 @@ namespace SelviVex.Hmi.Compounds
 
         public int CompareTo(EventInfo other)
         {
-            // The sort order is static, so changing SortOrder re-sorts every list of events and
-            // also changes what Equals treats as equal.
+            // The sort order is static, so changing SortOrder re-sorts every list of events.
             switch (_sortType)
             {
                 case EventInfoSort.Name:
@@ -226,9 +225,8 @@ namespace SelviVex.Hmi.Compounds
                 case EventInfoSort.Description:
                     return string.Compare(other.Description, Description); //reverse order
                 case EventInfoSort.Duration:
-                    // Duration is compared as text, not as a time span, so "10 secs." sorts before
-                    // "9 secs." and units mix by their first character.
-                    return other.Duration.CompareTo(Duration); //reverse order
+                    // Duration is compared as a time span, so longer events sort first.
+                    return other.EndTime.Subtract(other.StartTime).CompareTo(EndTime.Subtract(StartTime)); //reverse order
                 case EventInfoSort.Phase:
                     return other.Phase.CompareTo(Phase);
                 default:
@@ -243,15 +241,19 @@ namespace SelviVex.Hmi.Compounds
         {
             if (obj == null)
                 return false;
-            // Equality follows the current sort order, so two events with the same TypeName are
-            // equal under the Name sort even if everything else differs.
-            return obj is EventInfo && CompareTo((EventInfo) obj) == 0;
+            // Equality compares the stored event fields and does not depend on the sort order.
+            var other = obj as EventInfo;
+            return other != null && _heatId == other._heatId && Equals(_phase, other._phase) &&
+                   Equals(_type, other._type) && _typeId == other._typeId &&
+                   _typeName == other._typeName && _startTime == other._startTime &&
+                   _endTime == other._endTime && _description == other._description &&
+                   _isWaveType == other._isWaveType;
         }
 
         public override int GetHashCode()
         {
-            // The hash comes from object identity and does not follow the sort-based Equals.
-            return base.GetHashCode();
+            // The hash comes from fields that Equals compares.
+            return _heatId.GetHashCode() ^ _startTime.GetHashCode();
         }
     }
 
