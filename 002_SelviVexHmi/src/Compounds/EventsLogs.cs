@@ -325,14 +325,10 @@ namespace SelviVex.Hmi.Compounds {
 
                 fpnlEvents.SuspendLayout();
 
-                // UpdatePageView(true) is called when no event keys were loaded. In that case the
-                // rows from the previous query and the header stay on screen, and only the paging
-                // labels and buttons are recomputed.
-                if (!clearEvents)
-                {
-                    ClearPageView();
-                    fpnlEvents.Controls.Add(this.CreateHeaderControl());
-                }
+                // UpdatePageView(true) is called when no event keys were loaded. The rows from
+                // the previous query are removed in both cases before the header is added again.
+                ClearPageView();
+                fpnlEvents.Controls.Add(this.CreateHeaderControl());
 
                 #region Paint and Set Tooltips
                     int color1 = 0;
@@ -622,7 +618,7 @@ namespace SelviVex.Hmi.Compounds {
                     Logger.Instance.Publish(Diagnostics.Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.EventLogs", e.Error);
                     MessagePopup.Show("Event Logs", Messages.CouldNotRetrieveEvents, MessagePopupIcon.Exclamation, System.Media.SystemSounds.Exclamation);
                 }
-                if (e.Result != null)
+                else if (e.Result != null)
                 {
                     object[] result = e.Result as object[];
 
@@ -669,7 +665,14 @@ namespace SelviVex.Hmi.Compounds {
                 this.LoadEventInfos(eventList);
                 #endregion
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.EventLogs", ex);
+                if (!_LoadEventInfosWorker.IsBusy)
+                {
+                    this.LoadEventInfos(string.Empty);
+                }
+            }
 
         }
 
@@ -680,8 +683,8 @@ namespace SelviVex.Hmi.Compounds {
             {
                 List<string> temp = e.Result as List<string>;
 
-                // Rows are rebuilt only when at least one event key was parsed. An empty or
-                // unreadable result keeps the existing rows.
+                // UpdatePageView(false) is used when at least one event key was parsed, and
+                // UpdatePageView(true) when the result is empty or unreadable.
                 if (temp != null && temp.Count > 0)
                 {
                     UpdatePageView(false);                    
@@ -806,7 +809,7 @@ namespace SelviVex.Hmi.Compounds {
         {
             // Each loader response reduces the count of requests in flight. SetWorkingState
             // disables the buttons whatever flag it receives, and they are re-enabled further
-            // down.
+            // down, or by the started retrieval once it has completed.
             SetWorkingState(--_countRequests > 0);
 
             if (e.Response.Result != null)
@@ -820,11 +823,14 @@ namespace SelviVex.Hmi.Compounds {
                 MessagePopup.Show(Resources.HeatSheet, Messages.HeatSheetNotFound);
             }
 
-            // re-enable all buttons
-            btnBrowse.Enabled = btnExportResults.Enabled = btnFirst.Enabled = btnHeatID.Enabled = btnLast.Enabled = btnNewer.Enabled = btnOlder.Enabled = btnNextHeat.Enabled = btnPreviousHeat.Enabled = btnRefresh.Enabled = btnSearch.Enabled = btnTimeAfter.Enabled = btnTimeline.Enabled = true;
+            if (!_RetrieveEventsWorker.IsBusy)
+            {
+                // re-enable all buttons
+                btnBrowse.Enabled = btnExportResults.Enabled = btnFirst.Enabled = btnHeatID.Enabled = btnLast.Enabled = btnNewer.Enabled = btnOlder.Enabled = btnNextHeat.Enabled = btnPreviousHeat.Enabled = btnRefresh.Enabled = btnSearch.Enabled = btnTimeAfter.Enabled = btnTimeline.Enabled = true;
 
-            workingStateControl1.Hide();
-            tmrUpdateList.Start();
+                workingStateControl1.Hide();
+                tmrUpdateList.Start();
+            }
         }
         protected void HeatSheetLoader_RequestPreview(object sender, LoaderRequestEventArg e)
         {
@@ -1544,14 +1550,14 @@ namespace SelviVex.Hmi.Compounds {
                     }
                     if (WebClient.Instance.Connected)
                     {
-                        _xmlEventList = WebClient.Instance.GetHeatEventLMFList(Convert.ToInt64(_selectedHeats[0]), startTime, endTime, types);
+                        _xmlEventList = WebClient.Instance.GetHeatEventLMFList(_selectedHeats.Count > 0 ? Convert.ToInt64(_selectedHeats[0]) : SelectedHeat, startTime, endTime, types);
                     }
                 }
                 else if (_SearchResult)
                 {
                     if (WebClient.Instance.Connected)
                     {
-                        _xmlEventList = WebClient.Instance.GetHeatLMFEventListV2(Convert.ToInt64(_selectedHeats[0]), _startTime, _endTime, types);
+                        _xmlEventList = WebClient.Instance.GetHeatLMFEventListV2(_selectedHeats.Count > 0 ? Convert.ToInt64(_selectedHeats[0]) : SelectedHeat, _startTime, _endTime, types);
                     }
                 }
             }
