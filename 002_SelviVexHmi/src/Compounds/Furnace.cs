@@ -71,6 +71,8 @@ namespace SelviVex.Hmi.Compounds
             // limit giving 100 and the top giving 0. For the defaults bottom 0 and top 240, the
             // multiplier is 100 / (0 - 240) ≈ -0.4167 and the offset is 100, so reading 0 gives
             // 100, reading 120 gives 50, and reading 240 gives 0.
+            if (_encodingBottom == _encodingTop)
+                return;
             _multiplier = _eletctrodeBottom / (_encodingBottom - _encodingTop);
             _offset = Convert.ToInt32(_eletctrodeBottom - _multiplier * _encodingBottom);
         }
