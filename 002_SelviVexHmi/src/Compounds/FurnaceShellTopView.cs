@@ -190,14 +190,14 @@ namespace SelviVex.Hmi.Compounds
             set { _shellDiameterLabel = value; Invalidate(); }
         }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool ElectrodesInTriangle
         {
             get { return _electrodesInTriangle; }
             set { _electrodesInTriangle = value; Invalidate(); }
         }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool PhaseAonSlagDoor
         {
             get { return _phaseAonSlagDoor; }
