@@ -478,7 +478,7 @@ namespace SelviVex.Hmi.Compounds
                                 monthLM = 12;
                             }
 
-                            DateTime dtLastMonth = new DateTime(yearLM, monthLM, 1);
+                            DateTime dtLastMonth = Util.DateToCustomerDate(new DateTime(yearLM, monthLM, 1));
                             _fromDate = dtLastMonth;
                             _toDate = dtDCLM;
                             break;
@@ -1070,6 +1070,10 @@ namespace SelviVex.Hmi.Compounds
                 catch { }
                 return;
             }
+            catch (Exception ex)
+            {
+                Logger.Instance.Publish(Priority.Error, TimeClient.Instance.DateTimeUtcNow, ex);
+            }
             finally
             {
                 // The flag must be false before ValidateGridCheckBoxes, because that method skips
@@ -1128,6 +1132,11 @@ namespace SelviVex.Hmi.Compounds
                             // The helper's list is set to this one heat before loading it.
                             TwoSecondHeatSheetHelper.Instance.HeatSheets = heatSheets;
                             TwoSecondHeatSheetHelper.Instance.LoadHeatSheet(xmlHeat);
+                        }
+                        else
+                        {
+                            _eventLogViewerExpected = false;
+                            TwoSecondHeatSheetDataReady(this, EventArgs.Empty);
                         }
                     }
                     else
