@@ -184,8 +184,9 @@ namespace SelviVex.Hmi.Compounds
             // The definition is built and loaded once, on the worker thread, on the first fetch.
             if (_packDef == null)
                 {
-                _packDef = new PackageDefinition (HmiClient.Instance.ModbusMap);
-                _packDef.Load ();
+                PackageDefinition packDef = new PackageDefinition (HmiClient.Instance.ModbusMap);
+                packDef.Load ();
+                _packDef = packDef;
 
                 VariableInfo[] variables_info = _packDef.VariablesInfo;
                 }
