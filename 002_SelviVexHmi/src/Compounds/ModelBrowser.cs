@@ -115,12 +115,15 @@ namespace SelviVex.Hmi.Compounds
 
         /// <summary>
         /// This fires on deselect as well as select, so the tree is rebuilt with the same item on
-        /// both events. The text must be a key of _models, or the lookup throws; items built from
-        /// the designer resources are not keys.
+        /// both events. Items whose text is not a key of _models, such as those built from the
+        /// designer resources, are ignored.
         /// </summary>
         private void lstModels_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
         {
-            _selectedModel = _models[e.Item.Text];
+            Composite model;
+            if (_models == null || !_models.TryGetValue(e.Item.Text, out model))
+                return;
+            _selectedModel = model;
             UpdateModelsView();
         }
 
