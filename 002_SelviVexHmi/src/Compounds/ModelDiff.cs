@@ -51,7 +51,7 @@ namespace SelviVex.Hmi.Compounds
                 {
                     lstDiff.Columns.Clear();
 
-                    lstDiff.Columns.Add(Properties.Resources.Path, _pathColWidth);
+                    lstDiff.Columns.Add("Path", Properties.Resources.Path, _pathColWidth);
                     foreach (string revision in _revisions)
                     {
                         // Every revision column starts 200 pixels wide.
