@@ -241,7 +241,7 @@ namespace SelviVex.Hmi.Compounds
 
         /// <summary>
         /// On error, only the status message changes. The grid keeps its previous rows, and
-        /// e.Result is checked on its own.
+        /// e.Result is only read when there is no error.
         /// </summary>
         private void RevisionsWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -252,7 +252,7 @@ namespace SelviVex.Hmi.Compounds
                 if (StatusMessageChanged != null) { StatusMessageChanged(this, EventArgs.Empty); }
             }
 
-            if (e.Result != null)
+            else if (e.Result != null)
             {
                 UpdateView((DataSet)e.Result);
             }
