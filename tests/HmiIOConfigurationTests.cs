@@ -178,6 +178,29 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>A primary voltage reference of zero clears its calibration to 1, as on the phase inputs.</summary>
+        [Fact]
+        public void IOConfiguration_ZeroPrimaryVoltageReferenceResetsItsFactor()
+        {
+            const string factor = "Edit.IOConfiguration.Inputs.AdjustFactor.VPrimary";
+            object saved = ModelManager.Instance.GetValue(factor);
+            try
+            {
+                using (var screen = new IOConfiguration())
+                {
+                    screen.BindData();
+                    screen.BindData();
+                    ModelManager.Instance.SetValue(factor, 1.2);
+                    EnterOnKeypad(Field<NumericInput>(screen, "btnPrimaryVValue"), "0", "Enter");
+                    Assert.Equal(1.0, ModelManager.Instance.GetDoubleValue(factor));
+                }
+            }
+            finally
+            {
+                ModelManager.Instance.SetValue(factor, saved);
+            }
+        }
+
         [Fact]
         public void IOConfiguration_AnalogInputChannelsMustBeInRangeAndUnique()
         {

@@ -668,10 +668,14 @@ namespace SelviVex.Hmi.Compounds
 
         private void btnPrimaryVValue_ValueChangedUI(object sender, EventArgs e)
         {
-            // Unlike the phase handlers, this one has no zero branch, so it always scales the
-            // current factor by typed / read.
-            double adjust = btnPrimaryVAdjust.DoubleValue;
-            adjust *= btnPrimaryVValue.DoubleValue / dplyPrimaryVRMS.DoubleValue;
+            // Same rule as the phase handlers: new factor = old factor × typed / read, and a
+            // typed zero resets it to 1.
+            double adjust = 1;
+            if (btnPrimaryVValue.DoubleValue != 0)
+            {
+                adjust = btnPrimaryVAdjust.DoubleValue;
+                adjust *= btnPrimaryVValue.DoubleValue / dplyPrimaryVRMS.DoubleValue;
+            }
             ModelManager.Instance.SetValue("Edit.IOConfiguration.Inputs.AdjustFactor.VPrimary", adjust);
             DataInputIOConfig_ValueChangedUI(sender, e);
             btnPrimaryVAdjust.HasChange = true;

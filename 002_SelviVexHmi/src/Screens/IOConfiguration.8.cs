@@ -208,8 +208,7 @@ namespace SelviVex.Hmi.Screens
         }
 
         /// <summary>
-        /// New adjust factor = old factor x typed reference / RMS read; a typed zero resets it to 1
-        /// (the primary voltage has no reset).
+        /// New adjust factor = old factor x typed reference / RMS read; a typed zero resets it to 1.
         /// </summary>
         private void Calibrate(NumericInput reference, NumericInput adjust, NumericDisplay rms, bool zeroResets, object sender, EventArgs e)
         {
@@ -227,7 +226,7 @@ namespace SelviVex.Hmi.Screens
         private void btnPhase1VValue_ValueChangedUI(object sender, EventArgs e) { Calibrate(btnPhase1VValue, btnPhase1VAdjust, dplyPhase1VRMS, true, sender, e); }
         private void btnPhase2VValue_ValueChangedUI(object sender, EventArgs e) { Calibrate(btnPhase2VValue, btnPhase2VAdjust, dplyPhase2VRMS, true, sender, e); }
         private void btnPhase3VValue_ValueChangedUI(object sender, EventArgs e) { Calibrate(btnPhase3VValue, btnPhase3VAdjust, dplyPhase3VRMS, true, sender, e); }
-        private void btnPrimaryVValue_ValueChangedUI(object sender, EventArgs e) { Calibrate(btnPrimaryVValue, btnPrimaryVAdjust, dplyPrimaryVRMS, false, sender, e); }
+        private void btnPrimaryVValue_ValueChangedUI(object sender, EventArgs e) { Calibrate(btnPrimaryVValue, btnPrimaryVAdjust, dplyPrimaryVRMS, true, sender, e); }
 
         /// <summary>The Rogowski reference values calibrate the Rogowski adjust factors the same way, on the current RMS.</summary>
         private void btnRogowskiValue_ValueChangedUI(object sender, EventArgs e)
