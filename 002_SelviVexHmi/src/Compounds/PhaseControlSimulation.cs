@@ -392,7 +392,15 @@ namespace SelviVex.Hmi.Compounds
         {
             // Coefficients are refreshed first so the step position can be raised to the current
             // minimum before the series is built.
-            UpdateCoeff();
+            try
+            {
+                UpdateCoeff();
+            }
+            catch (FormatException ex)
+            {
+                MessagePopup.Show(ex.Message, MessagePopupIcon.Error);
+                return;
+            }
             if (((int)btnStepPosition.Value) < maxContNC)
             {
                 btnStepPosition.Value = maxContNC;
