@@ -313,6 +313,7 @@ namespace SelviVex.Hmi.Compounds
             // radius 180 the limit is 162, so a peak of 230 V draws 162 px long and 115 V draws 81
             // px.
             float limit = radius - radius * 0.1f;
+            if (mag == 0) mag = 1;
 
             v1 = v1 * limit / mag;
             v2 = v2 * limit / mag;
@@ -326,6 +327,7 @@ namespace SelviVex.Hmi.Compounds
             // Currents get their own scale and reach only 70% of the radius, so their tips stay
             // inside the voltage tips even when both are at full scale.
             limit = radius - radius * 0.3f;
+            if (imag == 0) imag = 1;
 
             i1 = i1 * limit / imag;
             i2 = i2 * limit / imag;
