@@ -182,6 +182,7 @@ namespace SelviVex.Hmi.Compounds {
 
         public void SetPreferences(PowerCurvePreferencesModel preferences) {
             _preferences = preferences;
+            RestorePFSlopes();
         }
 
         public PowerCurvePreferencesModel GetPreferences() {
