@@ -840,10 +840,10 @@ namespace SelviVex.Hmi.Compounds.PowerCurves
         {
             string variableName = (string)cmbY2Axis.SelectedItem;
             // A real variable that differs from the current one, or any variable when no Y2 axis
-            // exists yet, enables the axis. A new axis takes the config limits, or auto scaling on
-            // 0 to 100 when there is no config.
+            // exists yet or it is disabled, enables the axis. A new axis takes the config limits, or
+            // auto scaling on 0 to 100 when there is no config.
             if (variableName != Properties.Resources.None &&
-                (_chartPreferences.Y2Axis == null || !variableName.Equals(_chartPreferences.Y2Axis.Id)))
+                (_chartPreferences.Y2Axis == null || !_chartPreferences.Y2Axis.Enable || !variableName.Equals(_chartPreferences.Y2Axis.Id)))
             {
                 VarConfig varConf = null;
                 if (PowerCurveService.VariablesDictionary.ContainsKey(variableName))
