@@ -170,7 +170,7 @@ namespace SelviVex.Hmi.Compounds.PowerCurves
             ListViewGroup group = lstTemplates.Groups["lstGroupUser"];
 
             List<PowerCurveChartPreferences> result =
-                e.Result as List<PowerCurveChartPreferences>;
+                e.Error == null ? e.Result as List<PowerCurveChartPreferences> : new List<PowerCurveChartPreferences>();
 
             ListViewItem item;
             foreach (PowerCurveChartPreferences preferences in result)
