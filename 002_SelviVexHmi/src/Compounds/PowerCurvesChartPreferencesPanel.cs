@@ -97,11 +97,13 @@ namespace SelviVex.Hmi.Compounds
             {
                 cmbY2Axis.SelectedItem = _chartPreferences.Y2Axis.Id;
                 dgCurves.Columns["Y2Line"].Visible = true;
+                btnY2Scale.Visible = true;
             }
             else
             {
                 cmbY2Axis.SelectedIndex = 0;
                 btnY2Scale.Visible = false;
+                dgCurves.Columns["Y2Line"].Visible = false;
             }
 
             // The samples grid is bound before UpdateSamplesDataGrid runs, because that method,
@@ -395,9 +397,9 @@ namespace SelviVex.Hmi.Compounds
                 AddSample(ref newDataTable, xAxisAgregation, GetAxisIdAggregation(yAxisId), 3, false);
                 if (hasY2)
                 {
-                    // This aggregate row for the Y2 axis is added with isY2 false, so it is
-                    // matched and stored as a Y sample.
-                    AddSample(ref newDataTable, xAxisAgregation, GetAxisIdAggregation(y2AxisId), 3, false);
+                    // This aggregate row for the Y2 axis is added with isY2 true, so it is
+                    // matched and stored as a Y2 sample.
+                    AddSample(ref newDataTable, xAxisAgregation, GetAxisIdAggregation(y2AxisId), 3, true);
                 }
                 for (int i = 0; i < 3; i++)
                 {
@@ -686,13 +688,17 @@ namespace SelviVex.Hmi.Compounds
         }
 
         /// <summary>
-        /// CellClick fires before the checkbox value is committed to the bound row, so listeners
-        /// that read the model at once see the old enable state until the grid is flushed.
+        /// CellClick fires before the checkbox value is committed to the bound row, so the edit is
+        /// committed and the grid flushed before listeners are told.
         /// </summary>
         private void dgSamples_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (dgSamples.Columns[e.ColumnIndex].Name == "enable")
             {
+                dgSamples.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                dgSamples.EndEdit();
+                BindingContext[dgSamples.DataSource, dgSamples.DataMember].EndCurrentEdit();
+                FlushChanges();
                 if (ChartPreferenceValueChanged != null)
                     ChartPreferenceValueChanged(_chartPreferences, EventArgs.Empty);
             }
