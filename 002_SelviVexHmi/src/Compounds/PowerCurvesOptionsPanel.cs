@@ -127,13 +127,13 @@ namespace SelviVex.Hmi.Compounds
         }
 
         /// <summary>
-        /// Keeps a copy of the outgoing preferences as the Restore target, then holds the given
+        /// Keeps a copy of the incoming preferences as the Restore target, then holds the given
         /// model by reference, so later edits in this panel change the caller's object. Each chart
         /// panel gets its own indexed entry, 1 to 4, with the shared tap table.
         /// </summary>
         public void SetPreferences(PowerCurvePreferencesModel preferences)
         {
-            this._lastPreferences = this._preferences.Copy();
+            this._lastPreferences = preferences.Copy();
             this._preferences = preferences;
             pnChartPref1.SetPreferences(preferences[1], _selectedTaps);
             pnChartPref2.SetPreferences(preferences[2], _selectedTaps);
