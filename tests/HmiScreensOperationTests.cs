@@ -239,6 +239,31 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>Outside the edit mode a modified program can be restored but not saved.</summary>
+        [Fact]
+        public void PowerPrograms_AModifiedProgramIsNotSavedOutsideTheEditMode()
+        {
+            const string status = "Edit.PowerPrograms.Profile1.Status";
+            object saved = ModelManager.Instance.GetValue(status);
+            try
+            {
+                using (var screen = new PowerPrograms())
+                {
+                    screen.BindData();
+                    screen.BindData();
+                    ModelManager.Instance.SetValue(status, (int)SelviVex.Model.ProfileStatus.Unsaved);
+                    Application.DoEvents();
+                    ProfileSelector selector = Field<ProfileSelector>(screen, "profileSelector");
+                    Assert.True(Field<Control>(selector, "btnRestore").Enabled);
+                    Assert.False(Field<Control>(selector, "btnSave").Enabled);
+                }
+            }
+            finally
+            {
+                ModelManager.Instance.SetValue(status, saved);
+            }
+        }
+
         [Fact]
         public void PowerPrograms_WithoutSubstationTapChangerEachStepValueStandsUnderItsHeader()
         {

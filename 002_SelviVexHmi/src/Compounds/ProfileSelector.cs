@@ -576,7 +576,7 @@ namespace SelviVex.Hmi.Compounds
                                         throw new InvalidModelException(ex);
                                     }
 
-                                    if (!imported.Properties.ContainsKey("Number") &&
+                                    if (!imported.Properties.ContainsKey("Number") ||
                                         !imported.Name.Contains("Profile" + imported.Properties["Number"]))
                                     {
                                         throw new InvalidModelException(Messages.InvalidModelName);
@@ -710,17 +710,20 @@ namespace SelviVex.Hmi.Compounds
                     break;
                 case ProfileStatus.Unsaved:
                     dplyStatus.SetStringToDisplay(Messages.StatusModified);
-                    this.btnSave.Enabled = this.btnRestore.Enabled = this.btnDiff.Enabled = true;
+                    this.btnRestore.Enabled = true;
+                    this.btnSave.Enabled = this.btnDiff.Enabled = _editable;
                     PerformUpdateDataInputsState();
                     break;
                 case ProfileStatus.SetAndUnsaved:
                     dplyStatus.SetStringToDisplay(Messages.StatusModifiedAndSet);
-                    this.btnSave.Enabled = this.btnRestore.Enabled = this.btnDiff.Enabled = true;
+                    this.btnRestore.Enabled = true;
+                    this.btnSave.Enabled = this.btnDiff.Enabled = _editable;
                     PerformUpdateDataInputsState();
                     break;
                 case ProfileStatus.Reset:
                     dplyStatus.SetStringToDisplay(Messages.StatusReset);
-                    this.btnSave.Enabled = this.btnRestore.Enabled = this.btnDiff.Enabled = true;
+                    this.btnRestore.Enabled = true;
+                    this.btnSave.Enabled = this.btnDiff.Enabled = _editable;
                     break;
             }
         }
