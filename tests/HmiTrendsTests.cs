@@ -14,6 +14,7 @@ using SelviVex.Hmi.Dialogs;
 using SelviVex.Widgets;
 using SelviVex.Widgets.Data;
 using Xunit;
+using static ZedGraph.ZedGraphForkExtensions;
 
 namespace SelviVex.Tests
 {
@@ -148,6 +149,26 @@ namespace SelviVex.Tests
         {
             string result = InProgramDomain(PlotRtChartFromSystemMaintenance);
             Assert.Equal("123:RegStatus.ElectrodePhase1=123", result);
+        }
+
+        private static void RefuseXYColorInRtChart()
+        {
+            RTDataHandling rt = PlotElectrodePhaseInRtChart(3);
+            ZedGraph.Scale scale = Field<CustomZedGraph>(rt, "graphCustomTrendings").MasterPane[0].XAxis.Scale;
+            scale.Rulers.Add(new ZedGraph.Ruler(scale.Min, scale, System.Drawing.Color.Red));
+            // XYColor with pencils 2 and 3 unset: refused with a message, the chart stays a trend.
+            ComboBox chartType = Field<ComboBox>(rt, "cmbChartType");
+            chartType.SelectedIndex = (int)ChartType.XYColor;
+            string result = (ChartType)chartType.SelectedIndex + ":" + scale.Rulers.Count + " ruler";
+            Application.OpenForms.OfType<RTCharts>().Single().Close();
+            AppDomain.CurrentDomain.SetData("result", result + string.Concat(Popups));
+        }
+
+        /// <summary>A chart type the RT chart refuses leaves the user's rulers on the chart.</summary>
+        [Fact]
+        public void RTChart_RefusedChartType_KeepsTheUserRulers()
+        {
+            Assert.Equal("Trend:1 ruler[MessagePopup:Must select pencil 123.]", InProgramDomain(RefuseXYColorInRtChart));
         }
 
         private static void DetachZoomedSpanOfRtChart()

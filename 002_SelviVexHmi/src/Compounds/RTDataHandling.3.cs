@@ -52,15 +52,17 @@ namespace SelviVex.Hmi.Compounds
                     if (_threePhaseView)
                     {
                         cmbChartType.SelectedIndex = _lastChartTypeIndex;
+                        RestoreCurrentViewState();
                         return;
                     }
                     // Scatter needs pencil 1 as its X axis, so an empty or "None" choice cancels
-                    // the switch before any state is touched.
+                    // the switch and the current view's state is put back.
                     if (btnChangeP1.AltTag == "None" || string.IsNullOrEmpty(btnChangeP1.AltTag))
                     {
                         System.Media.SystemSounds.Beep.Play();
                         MessagePopup.Show(Properties.Messages.MustSelectPencil1);
                         cmbChartType.SelectedIndex = _lastChartTypeIndex;
+                        RestoreCurrentViewState();
                         return;
                     }
 
@@ -222,6 +224,7 @@ namespace SelviVex.Hmi.Compounds
                         System.Media.SystemSounds.Beep.Play();
                         MessagePopup.Show(Properties.Messages.MustSelectPencil123);
                         cmbChartType.SelectedIndex = _lastChartTypeIndex;
+                        RestoreCurrentViewState();
                         return;
                     }
 
@@ -436,6 +439,28 @@ namespace SelviVex.Hmi.Compounds
             {
                 graphCustomTrendings.MasterPane[2].XAxis.Scale.Rulers.Clear();
             }
+        }
+
+        /// <summary>
+        /// Puts back the timers, labels, create-event flag and rulers of the view still held in
+        /// _mode, when a requested switch does not go ahead.
+        /// </summary>
+        private void RestoreCurrentViewState()
+        {
+            if (_mode == ChartType.Trend)
+                graphCustomTrendings.ShowCreateEvent = true;
+            if (_mode == ChartType.Histogram)
+                tmrUpdateHistogramAvg.Start();
+            if (_mode == ChartType.Scatter)
+                lblPencil1Desc.Text = Properties.Messages.XAxis;
+            if (_mode == ChartType.XYColor)
+            {
+                tmrUpdateXYColor.Start();
+                lblPencil1Desc.Text = Properties.Messages.XAxis;
+                lblPencil2Desc.Text = Properties.Messages.YAxis;
+                lblPencil3Desc.Text = Properties.Messages.ZColorAxis;
+            }
+            this.RestoreUserDefinedRulers();
         }
 
         /// <summary>
