@@ -218,7 +218,7 @@ namespace SelviVex.Hmi.Compounds
                 }
             }
 
-            if (e.Result != null)
+            else if (e.Result != null)
             {
                 this.UpdateView((DataSet)e.Result);
             }
