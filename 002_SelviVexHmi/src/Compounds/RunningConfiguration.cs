@@ -121,6 +121,20 @@ namespace SelviVex.Hmi.Compounds
         /// </param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                if (_tmrInfo != null)
+                {
+                    _tmrInfo.Stop();
+                    _tmrInfo.Elapsed -= new ElapsedEventHandler(_tmrInfo_Elapsed);
+                    _tmrInfo.Dispose();
+                    _tmrInfo = null;
+                }
+                SystemConfigurationController.Instance.ConfigurationOperationEvent -=
+                    new ConfigurationOperationStateHandler(SystemConfigurationController_ConfigurationOperationEvent);
+                SystemConfigurationController.Instance.VersionActionIgnoredChanged -=
+                    new EventHandler(SystemConfigurationController_VersionActionIgnoredChanged);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
@@ -295,14 +309,23 @@ namespace SelviVex.Hmi.Compounds
 
                 // Obtain the running version
                 ConfigurationOperationResult operationResult = SystemConfigurationController.Instance.GetActualVersion(new ConfigurationOperationMetadata());
+                if ((operationResult == null) || (operationResult.Error != null) || (operationResult.Tag == null))
+                {
+                    MessagePopup.Show(dlgOpenBackup.Title, Properties.Messages.CouldNotImportVersion, MessagePopupIcon.Error, System.Media.SystemSounds.Exclamation);
+                    return;
+                }
                 
                 // Show the differences between the selected version and the actual running version
                 result = VersionsComparerDialog.ShowDialog("Running", selectedVersionInfo.Name, (byte[])operationResult.Tag, selectedVersion);
-                // A None result from the comparer falls back to a Yes/No message box. Import only
-                // goes ahead on OK, so answering Yes there does not continue the import.
+                // A None result from the comparer falls back to a Yes/No message box. Answering
+                // Yes there is treated as OK, so the import continues.
                 if (result == DialogResult.None)
                 {
                     result = MessageBox.Show(Properties.Messages.VersionsDiffNotice, Properties.Messages.VersionDiff, MessageBoxButtons.YesNo);
+                    if (result == DialogResult.Yes)
+                    {
+                        result = DialogResult.OK;
+                    }
                 }
 
                 // If user press OK, continue with the import action. 
