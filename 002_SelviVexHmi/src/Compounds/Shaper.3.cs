@@ -213,6 +213,10 @@ namespace SelviVex.Hmi.Compounds
             // subscribe fast raise enable
             ModelManager.Instance.Unsubscribe((IDataDisplay)dhShaper);
             ModelManager.Instance.Subscribe((IDataDisplay)dhShaper);
+
+            ValidateInputs();
+            ValidatePerStageInputs();
+            ValidateFRErrorInputs();
         }
 
         // Updates ph1, ph2, ph3 labels
