@@ -495,6 +495,7 @@ namespace SelviVex.Hmi.Compounds
             // Child control states are refreshed after the stacking change so the group now in
             // front gets the right enabled state.
             BaseScreen.UpdateChildrenControlsState(this.gpbParameters);
+            BaseScreen.UpdateChildrenControlsState(this.gpbSpeedParameters);
             BaseScreen.UpdateChildrenControlsState(this.gpbFastRaise);
         }
         #endregion
