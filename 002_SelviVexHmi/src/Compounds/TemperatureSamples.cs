@@ -80,7 +80,7 @@ namespace SelviVex.Hmi.Compounds
                         // The first row's timestamp is stored before ToLocalTime is applied, so
                         // later comparisons use the unconverted value.
                         DateTime lastSampleTime = (DateTime)tbl[0]["Timestamp"];
-                        if (_lastSampleTime == DateTime.MinValue || lastSampleTime != _lastSampleTime)
+                        if (_lastSampleTime == DateTime.MinValue || lastSampleTime != _lastSampleTime || lsvSamples.Items.Count != tbl.Count)
                         {
                             _lastSampleTime = lastSampleTime;
 
@@ -126,6 +126,10 @@ namespace SelviVex.Hmi.Compounds
         /// </summary>
         protected override void Dispose( bool disposing )
         {
+            if( disposing && !ScreenManager.InDesignMode )
+            {
+                HmiClient.Instance.ServerNotified -= new ServerNotifiedEventHandler(Instance_ServerNotified);
+            }
             if( disposing && (components != null) )
             {
                 components.Dispose();
