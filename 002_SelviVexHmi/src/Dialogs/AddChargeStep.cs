@@ -24,13 +24,20 @@ namespace SelviVex.Hmi.Dialogs
         {
             InitializeComponent();
             _nStep = nStep; 
-            // Lists steps 1 to nStep. With nStep 0 the list is empty, and setting SelectedIndex to
-            // 0 throws.
+            // Lists steps 1 to nStep. With nStep 0 the list is empty, so no step is selected and
+            // inserting before a step is not offered.
             for (int i = 1; i <= _nStep; i++)
             {
                 cmbStep.Items.Add(i);
             }
-            cmbStep.SelectedIndex = 0;
+            if (cmbStep.Items.Count > 0)
+            {
+                cmbStep.SelectedIndex = 0;
+            }
+            else
+            {
+                rdbBefore.Enabled = false;
+            }
             // The label's resource text is the format string. Profile and charge fill placeholders
             // 0 and 1.
             lblCaption.Text = string.Format(System.Globalization.CultureInfo.InvariantCulture, lblCaption.Text, profile, charge); ;
