@@ -111,9 +111,11 @@ namespace SelviVex.Hmi.Dialogs
             
             // Nothing reaches the web service when offline; the operator only gets a popup and the
             // edits stay in memory until the dialog closes.
+            _lastSaveSucceeded = false;
             if (WebClient.Instance.Connected)
             {
-                if (!WebClient.Instance.SaveHeatSheetsUDFXml(newUDFs))
+                _lastSaveSucceeded = WebClient.Instance.SaveHeatSheetsUDFXml(newUDFs);
+                if (!_lastSaveSucceeded)
                 {
                     MessagePopup.Show(Properties.Messages.ErrorSavingCustomUDFtoWS);
                 }
@@ -124,6 +126,7 @@ namespace SelviVex.Hmi.Dialogs
             }
         }
         private List<HeatSheetUDF> _UDFFields = new List<HeatSheetUDF>();
+        private bool _lastSaveSucceeded;
         private void CreateVariable(string varPath, string type)
         {
             // Stays "NA" only when no phase radio is checked; the Create button is hidden in that
@@ -292,12 +295,13 @@ namespace SelviVex.Hmi.Dialogs
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // The dialog closes only if the save returns without throwing. A failed or offline
-            // save still closes it after the popup, because those paths do not throw.
+            // The dialog closes only if the save succeeds. A failed or offline save keeps it open
+            // after the popup, so the edits can be saved again.
             try
             {
                 SaveToWebServer();
-                this.Close();
+                if (_lastSaveSucceeded)
+                    this.Close();
             }
             catch (Exception ex)
             {
