@@ -30,6 +30,7 @@ namespace SelviVex.Hmi.Dialogs.Balance
 		public ResetBalanceConfirmation()
 		{
 			InitializeComponent();
+			SelectedDate = calendar.SelectionEnd;
 		}
 
 		/// <summary>
