@@ -143,10 +143,8 @@ namespace SelviVex.Hmi.Dialogs
                 // happens from eventsFinished, from finishedPaiting, or after the 15000 ms wait
                 // timeout.
                 this.HideControls();
-
-                this.ResumeLayout();
             }
-
+            this.ResumeLayout();
         }
 
         private void ShowControls()
@@ -230,6 +228,13 @@ namespace SelviVex.Hmi.Dialogs
                                 this.pnlHeatEvents.Controls.Add(hegb);
                             }
                             ));
+                        }
+                    else
+                        {
+                            hegb.Location = new Point(0, (controlsAdded - 1) * 50);
+                            hegb.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
+                            hegb.Width = this.pnlHeatEvents.Width - 20 - 1;
+                            this.pnlHeatEvents.Controls.Add(hegb);
                         }
                     _paintAvailable = true;
                     controlsAdded++;
