@@ -443,7 +443,7 @@ namespace SelviVex.Hmi.Dialogs
                         if (_availableHeatLogsCoords.Count > 0)
                         {
                             float[] previousCoords = _availableHeatLogsCoords[_availableHeatLogsCoords.Count - 1];
-                            if (previousCoords[0] + previousCoords[2] >= x) //Is in the same line
+                            if (endX >= previousCoords[0]) //Is in the same line
                             {
                                 if (previousCoords[0] > x)
                                 {
@@ -497,7 +497,7 @@ namespace SelviVex.Hmi.Dialogs
                         if (_availableWaveLogsCoords.Count > 0)
                         {
                             float[] previousCoords = _availableWaveLogsCoords[_availableWaveLogsCoords.Count - 1];
-                            if (previousCoords[0] + previousCoords[2] >= x) //Is in the same line
+                            if (endX >= previousCoords[0]) //Is in the same line
                             {
                                 if (previousCoords[0] > x)
                                 {
@@ -877,9 +877,8 @@ namespace SelviVex.Hmi.Dialogs
         {
             if ((chbZoomMode as CheckBox).Checked)
             {
-                // A double-click zooms to a fixed 30 seconds starting at the last drag start, kept
-                // in lblZoomStartTime.Tag; that Tag is only set by MouseMove, so it must have run
-                // first.
+                // A double-click zooms to a fixed 30 seconds starting at the last press or drag
+                // start, kept in lblZoomStartTime.Tag; that Tag is set by MouseDown and MouseMove.
                 DateTime startTime = (DateTime)lblZoomStartTime.Tag;
                 customTimeLine.TimeStarted = Util.ToLocalTime((DateTime)lblZoomStartTime.Tag);
                 customTimeLine.TimeFinished = Util.ToLocalTime(((DateTime)lblZoomStartTime.Tag).AddSeconds(30));
@@ -911,6 +910,8 @@ namespace SelviVex.Hmi.Dialogs
             DateTime localEventStartTime = Util.ToLocalTime(utcEventStartTime);
             txtEventStartTime.Text = string.Format("{0:00}{1:00}{2:00}", localEventStartTime.Hour, localEventStartTime.Minute, localEventStartTime.Second);
             txtEventStartTime.Tag = utcEventStartTime;
+            lblZoomStartTime.Tag = utcEventStartTime;
+            lblZoomEndTime.Tag = utcEventStartTime;
             (this.chbIsWaveType as CheckBox).Checked = (sender as Panel).Tag.ToString() == "w";
             pnlAvailableHeatLogs.Invalidate();
             pnlAvailableWaveLogs.Invalidate();
@@ -995,8 +996,8 @@ namespace SelviVex.Hmi.Dialogs
         {
             if ((chbZoomMode as CheckBox).Checked)
             {
-                // The tags are swapped so that start comes first; both are needed as DateTime, so
-                // a plain click without a drag throws here.
+                // The tags are swapped so that start comes first; MouseDown sets both to the
+                // pressed point, so a plain click without a drag zooms from that point.
                 if ((DateTime)lblZoomEndTime.Tag < (DateTime)lblZoomStartTime.Tag)
                 {
                     DateTime bkpEndTime = ((DateTime)lblZoomEndTime.Tag);
