@@ -201,7 +201,7 @@ namespace SelviVex.Hmi.Dialogs
                 }
                 break;
             }
-            if (!exists)
+            if (!exists && continueOperation != DialogResult.No)
             {
                 // The argument order here is max then min. Other calls in this class pass min then
                 // max.
@@ -315,7 +315,13 @@ namespace SelviVex.Hmi.Dialogs
                 {
                     //If exception is not catch here, the application will be terminated 
                     Logger.Instance.Publish(Priority.Error, TimeClient.Instance.DateTimeUtcNow, "HMI.CustomVariables", ex);
-                    MessagePopup.Show(this.Text, Messages.NoAvailableData, MessagePopupIcon.Error, SystemSounds.Exclamation);
+                    try
+                    {
+                        BeginInvoke(new MethodInvoker(delegate() { MessagePopup.Show(this.Text, Messages.NoAvailableData, MessagePopupIcon.Error, SystemSounds.Exclamation); }));
+                    }
+                    catch(InvalidOperationException)
+                    {
+                    }
                 }
             }
             // definitions stays null when the client is not connected or the request threw. In
@@ -348,9 +354,15 @@ namespace SelviVex.Hmi.Dialogs
             // when already on the UI thread.
             if(lstStored.InvokeRequired)
             {
-                lstStored.BeginInvoke(invoker);
+                try
+                {
+                    lstStored.BeginInvoke(invoker);
+                }
+                catch(InvalidOperationException)
+                {
+                }
             }
-            else
+            else if(lstStored.IsHandleCreated && !lstStored.IsDisposed)
             {
                 invoker.Invoke();
             }
@@ -431,7 +443,7 @@ namespace SelviVex.Hmi.Dialogs
             string expValue = string.Empty;
 
             // Every selected in-use serie is stored on the server under the current data type, as
-            // its XML form. The server list is reloaded after each selected item.
+            // its XML form. The server list is reloaded once after all selected items are stored.
             foreach(object o in lstInUse.SelectedItems)
             {
                 foreach(ExpressionVarConfig varConfig in _expVarConfigInUse)
@@ -442,8 +454,8 @@ namespace SelviVex.Hmi.Dialogs
                         WebClient.Instance.StoreExpression(varConfig.SerieName, expValue, _dataType, true);
                     }
                 }
-                UpdateWebServerExpressions();
             }
+            UpdateWebServerExpressions();
             lstInUse.SelectedIndex = -1;
         }
 
