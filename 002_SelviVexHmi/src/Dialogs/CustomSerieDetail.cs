@@ -257,8 +257,8 @@ namespace SelviVex.Hmi.Dialogs
             {
                 ValidateEvent(this, parameters);
             }
-            // If parameters.Valid is false the handler sets no DialogResult, but btnOk's designer
-            // DialogResult is OK, so it may still close the dialog.
+            // If parameters.Valid is false the handler sets no DialogResult, and btnOk's designer
+            // DialogResult is None, so the dialog stays open.
             if (parameters.Valid)
             {
                 DialogResult = DialogResult.OK;
@@ -417,7 +417,7 @@ namespace SelviVex.Hmi.Dialogs
             // btnOk
             // 
             resources.ApplyResources(this.btnOk, "btnOk");
-            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnOk.Name = "btnOk";
             this.toolTip.SetToolTip(this.btnOk, resources.GetString("btnOk.ToolTip"));
             this.btnOk.VisualStyle = SelviVex.Widgets.ButtonStyle.Green;
