@@ -503,6 +503,10 @@ namespace SelviVex.Hmi.Dialogs
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing) {
+                _tmrSearch.Stop();
+                _tmrSearch.Dispose();
+            }
             if (disposing && components != null) {
                 components.Dispose();
             }
