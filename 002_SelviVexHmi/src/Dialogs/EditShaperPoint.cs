@@ -38,8 +38,8 @@ namespace SelviVex.Hmi.Dialogs
 			// Init the panel
 			ModelManager.Instance.Subscribe(pnlParameters);
 			// Swaps the Y name inside its path for the side's gain name: K_N when the name
-			// contains "_N.", otherwise K_P.
-			string kParameterPath = btnYparam.DataSourcePath.Replace(yParamName, yParamName.Contains("_N.") ? "K_N" : "K_P");
+			// contains "_N." or ends with "_N", otherwise K_P.
+			string kParameterPath = btnYparam.DataSourcePath.Replace(yParamName, (yParamName.Contains("_N.") || yParamName.EndsWith("_N")) ? "K_N" : "K_P");
 			// The gain is read once, so the Y*K display keeps this value while the dialog is open.
 			kMultiplier = ModelManager.Instance.GetDoubleValue(kParameterPath);
 			dplyYK.Value = btnYparam.DoubleValue * kMultiplier;
