@@ -84,6 +84,7 @@ namespace SelviVex.Hmi.Dialogs
             _selectedStep = rdb.Tag.ToString();
             // The step path is indexed by the radio button's Tag, which UpdateStepsRadioButtons
             // sets to the step's position.
+            graphStepsError.Clear();
             UpdateErrorGraph(graphStepsError, "Steps.[" + _selectedStep + "]");
 
             if ((_errorModel["Heat"] as Composite).ContainsKey("ExternalError"))
@@ -519,7 +520,7 @@ namespace SelviVex.Hmi.Dialogs
             }
 
             // External error graphs are refreshed only when the heat has external error data;
-            // otherwise they keep their earlier content.
+            // otherwise they are emptied.
             if ((_errorModel["Heat"] as Composite).ContainsKey("ExternalError"))
             {
                 graphExtErrorHeatPanel.Clear();
@@ -536,6 +537,13 @@ namespace SelviVex.Hmi.Dialogs
                 {
                     UpdateExtErrorGraph(graphStepsExternalError, "Steps.[" + _selectedStep + "]");
                 }
+            }
+            else
+            {
+                graphExtErrorHeatPanel.Clear();
+                graphChargesExternalError.Clear();
+                graphCustomExternalError.Clear();
+                graphStepsExternalError.Clear();
             }
         }
 
