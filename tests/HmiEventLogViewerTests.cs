@@ -114,6 +114,45 @@ namespace SelviVex.Tests
         }
 
         /// <summary>
+        /// A field of the package's definition without a div attribute is plotted as recorded (divisor 1), not
+        /// divided by zero.
+        /// </summary>
+        [Fact]
+        public void EventLogViewer_PlotsAFieldWithoutDivisorAsRecorded()
+        {
+            UseCurrentVariable();
+            string definition = "<objects><object name='Log' logged='y' startAddress='100'>" +
+                "<field type='s' datatype='short'>IOFrame.Current1</field>" +
+                "<field type='s' datatype='short'>IOFrame.Current2</field>" +
+                "<field type='s' datatype='short'>IOFrame.Current3</field></object></objects>";
+            short[] words = Enumerable.Range(0, 60).SelectMany(k => new[] { (short)(40 + k), (short)(50 + k), (short)(60 + k) }).ToArray();
+
+            string dir = DataTests.TempDir();
+            DateTime start = DataTests.Start.AddDays(53);
+            int port = FreePort();
+            using (global::WebServices.Store store = new global::WebServices.Store(dir))
+            using (global::WebServices.Program.Start(port, store))
+            {
+                store.StandardLogs.SavePackage(DataTests.LogPackage(start, 60, definition, words.SelectMany(BitConverter.GetBytes).ToArray()));
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
+                Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
+
+                var info = new EventInfo(903, RegulatorPhase.Phase2, HeatEventType.CaveIn, start.AddSeconds(10), start.AddSeconds(20), "cave-in", (int)HeatEventType.CaveIn, "CaveIn");
+                using (ClosePopups())
+                using (var viewer = new EventLogViewer(info, new List<EventInfo> { info }))
+                {
+                    viewer.Show();
+                    GraphPane pane = Field<CustomZedGraph>(viewer, "graphEvent").GraphPane;
+                    Wait(() => pane.CurveList.Any(c => c.Points.Count > 0));
+
+                    CurveItem phase2 = pane.CurveList.Single(c => c.Points.Count > 0);
+                    Assert.Equal(new[] { 50.0, 51.0, 109.0 }, new[] { phase2.Points[0].Y, phase2.Points[1].Y, phase2.Points[59].Y });
+                }
+            }
+        }
+
+        /// <summary>
         /// A wave event (IsWaveType) fetches its package from the wave logs and plots its default variable
         /// (WaveformCurrent) over milliseconds from the start of the wave.
         /// </summary>

@@ -229,8 +229,7 @@ namespace SelviVex.Tools.BinToRph {
               Single div = 0;
               var type = iter.Current.GetAttribute("div", string.Empty);
               // A numeric "div" of 0 becomes 1. An attribute that is missing or not a number
-              // leaves div at 0, which makes the value infinite or NaN unless the attribute is
-              // "E", "I" or "I|E".
+              // gives 1, unless the attribute is "E", "I" or "I|E".
               if (Single.TryParse(type, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out div)) {
                 if (div == 0) {
                   div = 1;
@@ -239,6 +238,8 @@ namespace SelviVex.Tools.BinToRph {
                 // A combined mode below 100 has no external part, so the field follows the
                 // internal loop.
                 type = extIntMode < 100 ? "I" : "E";
+              } else {
+                div = 1;
               }
 
               if (string.Equals(type, "E")) {

@@ -607,6 +607,8 @@ namespace SelviVex.Hmi.Dialogs
                                  div = -2;
                               else if (string.Equals(d, "I|E"))
                                  div = -3;
+                              else
+                                 div = 1;
 
                               _packVarIndexToDiv.Add(iterator.CurrentPosition, div);
 
