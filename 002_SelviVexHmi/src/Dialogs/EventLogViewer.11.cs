@@ -102,9 +102,9 @@ namespace SelviVex.Hmi.Dialogs
 
 				var rawDataPackCount128 = binary128.Memory.Length / (fieldsCount128 * 2);
 
-				// Sized at twice the main data plus the leading shifted region, leaving room for
-				// each step to hold one main record followed by one WaveLog128 record.
-				var newMem = new byte[ (binary.Memory.Length + numberOfWrittenBytes1 * blockShift * blockSamples) * 2];
+				// Sized at one step per main record plus the leading shifted region, each step
+				// holding one main record followed by one WaveLog128 record.
+				var newMem = new byte[ (rawDataPackCount + blockShift * blockSamples) * (numberOfWrittenBytes1 + numberOfWrittenBytes2)];
 
 				// Number of main samples that share one WaveLog128 sample. With the pre-version-4
 				// defaults, 512 / 64 = 8, so each WaveLog128 record is repeated beside 8
