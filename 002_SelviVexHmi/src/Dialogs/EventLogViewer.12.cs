@@ -508,9 +508,9 @@ namespace SelviVex.Hmi.Dialogs
                             {
                                 if (show)
                                 {
-                                    rdbPencilA.Checked = true;
-                                    // The second assignment has no effect, because Checked is
-                                    // already true.
+                                    rdbPencilA.Checked = false;
+                                    // Unchecking first forces a CheckedChanged when the radio is
+                                    // already set, so the handler re-reads the new variable.
                                     rdbPencilA.Checked = true;
                                 }
                             }
