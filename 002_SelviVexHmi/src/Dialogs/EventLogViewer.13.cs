@@ -528,7 +528,12 @@ namespace SelviVex.Hmi.Dialogs
                 {
                     try 
                     {
+                        Serie shown = graphEvent.ContainsSerie(trendName) ? graphEvent.GetSerie(trendName) : null;
                         Serie temp = this.CreateExpressionSerie(trendName);
+                        if (shown != null && !graphEvent.ContainsSerie(trendName))
+                        {
+                            graphEvent.AddSerie(shown);
+                        }
                         if(temp.Count > valueIndex)
                         {
                             // The dictionary already holds the first value found, so later packs
@@ -660,6 +665,11 @@ namespace SelviVex.Hmi.Dialogs
                                 }
                             }
                         }
+                    }
+
+                    if (!values.ContainsKey(trendName))
+                    {
+                        success = false;
                     }
                 }
             }
