@@ -774,10 +774,10 @@ namespace SelviVex.Hmi.Dialogs
                                                 break;
                                         }
 
-                                        // The number is formatted with the current culture, so
-                                        // under a comma-decimal culture the decimal separator
-                                        // collides with the ',' delimiter in CSV output.
-                                        str.Append(value + System.Char.ToString(del));
+                                        // The number is formatted with the current culture for
+                                        // tab-separated output and with the invariant culture for
+                                        // CSV, so the decimal separator never collides with ','.
+                                        str.Append((del == ',' ? value.ToString(CultureInfo.InvariantCulture) : value.ToString()) + System.Char.ToString(del));
                                     }
                                 }
 
