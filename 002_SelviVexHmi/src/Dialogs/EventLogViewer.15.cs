@@ -133,7 +133,7 @@ namespace SelviVex.Hmi.Dialogs
 						// Avoid any column name including timestamp (not valid for export)
 						// Can also be TimeStampSerie, ProdCalStartTimeStampSerie_1 (so .contains(TimeStamp))
 						string s = c.Name.ToLower();
-						if (!s.Contains("time") && !s.Contains("heatnumber") && !s.Equals("id") && !s.Contains("subkey"))
+						if (!s.Contains("time") && !s.Contains("heatnumber") && !s.Equals("id") && !s.Contains("subkey") && !s.Equals("tag"))
 							series.Add(c.Name);
 					}
 
@@ -441,7 +441,7 @@ namespace SelviVex.Hmi.Dialogs
 
 					// Read once before the loop so that if a later timestamp read throws, the
 					// previous row's time is reused instead of aborting the export.
-					DateTime timestamp = CustomZedGraph.CustomFormatToDateTime(_chartingModel.TimeStampSerie[0]);
+					DateTime timestamp = _chartingModel.TimeStampSerie.Items.Length > 0 ? CustomZedGraph.CustomFormatToDateTime(_chartingModel.TimeStampSerie[0]) : DateTime.MinValue;
 					int totalRows = _chartingModel.TimeStampSerie.Items.Length;
 					int rowsMod = (totalRows * 5) / 75;
 					int irow = 0;

@@ -126,7 +126,7 @@ namespace SelviVex.Hmi.Dialogs
                     // If a timestamp cannot be converted, the last good time is used again,
                     // starting from the first sample. This keeps Fech the same length as the rows
                     // of values.
-                    DateTime offset = SelviVex.Widgets.Data.CustomZedGraph.CustomFormatToDateTime(_chartingModel.TimeStampSerie[0]);
+                    DateTime offset = _chartingModel.TimeStampSerie.Items.Length > 0 ? SelviVex.Widgets.Data.CustomZedGraph.CustomFormatToDateTime(_chartingModel.TimeStampSerie[0]) : DateTime.MinValue;
 
                     int uiProgValue = _chartingModel.TimeStampSerie.Items.Length;
                     int progBarStep = (uiProgValue * 5) / 75;
