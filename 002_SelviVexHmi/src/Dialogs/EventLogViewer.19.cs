@@ -208,7 +208,7 @@ namespace SelviVex.Hmi.Dialogs
               }
             }
           }
-          else
+          else if (e.KeyCode == Keys.PageUp)
           {
             MessagePopup.Show(Messages.ExportInProgress);
           }
@@ -289,10 +289,13 @@ namespace SelviVex.Hmi.Dialogs
               {
                 if(!((IExternalDataModel)_chartingModel).Load())
                 {
-                  // This return skips the redraw and Focus, and the busy indicator that was shown
-                  // above stays visible.
+                  // This return skips the redraw; the busy indicator shown above is hidden and
+                  // focus is restored first.
+                  workingStateControl1.Hide();
+                  workingStateControl1.SendToBack();
                   MessagePopup.Show(Messages.NoAvailableData);
                   _updatingData = false;
+                  Focus();
                   return;
                 }
                 else
@@ -327,8 +330,11 @@ namespace SelviVex.Hmi.Dialogs
               {
                 if (!((IExternalDataModel)_chartingModel).Load())
                 {
+                  workingStateControl1.Hide();
+                  workingStateControl1.SendToBack();
                   MessagePopup.Show(Messages.NoAvailableData);
                   _updatingData = false;
+                  Focus();
                   return;
                 }
                 else
