@@ -185,7 +185,7 @@ namespace SelviVex.Hmi.Dialogs
                 }
                 else //customSeries
                 {
-                    var numbers = this._scalePencil1.Variable.Split(';');
+                    var numbers = pencil1Variable.Split(';');
 
                     for (int i = 1; i < numbers.Length; i++)
                     {
@@ -218,7 +218,7 @@ namespace SelviVex.Hmi.Dialogs
                 }
                 else //customSeries
                 {
-                    var numbers = this._scalePencil2.Variable.Split(';');
+                    var numbers = pencil2Variable.Split(';');
 
                     for (int i = 1; i < numbers.Length; i++)
                     {
@@ -256,7 +256,7 @@ namespace SelviVex.Hmi.Dialogs
                 }
                 else //customSeries
                 {
-                    var numbers = this._scalePencil3.Variable.Split(';');
+                    var numbers = pencil3Variable.Split(';');
 
                     for (int i = 1; i < numbers.Length; i++)
                     {
@@ -293,7 +293,7 @@ namespace SelviVex.Hmi.Dialogs
                 }
                 else //customSeries
                 {
-                    var numbers = this._scalePencil4.Variable.Split(';');
+                    var numbers = pencil4Variable.Split(';');
 
                     for (int i = 1; i < numbers.Length; i++)
                     {
