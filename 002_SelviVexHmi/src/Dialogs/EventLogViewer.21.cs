@@ -283,7 +283,7 @@ namespace SelviVex.Hmi.Dialogs
                         break;
                     case SymbolType.XCross:
                         pnlMarkerType.Tag = string.Format("{0}|{1}|{2}", pencil, "x", symbolSize);
-                        markerType = "s";
+                        markerType = "x";
                         break;                       
                     case SymbolType.VDash:
                         pnlMarkerType.Tag = string.Format("{0}|{1}|{2}", pencil, "vd", symbolSize);
