@@ -816,7 +816,24 @@ namespace SelviVex.Hmi.Dialogs
 				{
 					foreach (string variablePath in condition.VariablePaths)
 					{
-						graphEvent.RemoveSerie(variablePath);
+						bool sharedPath = false;
+						foreach (ConditionDesc other in lstConditions.Items)
+						{
+							if (!object.ReferenceEquals(other, condition))
+							{
+								foreach (string otherPath in other.VariablePaths)
+								{
+									if (otherPath == variablePath)
+									{
+										sharedPath = true;
+									}
+								}
+							}
+						}
+						if (!sharedPath)
+						{
+							graphEvent.RemoveSerie(variablePath);
+						}
 					}
 				}
 
