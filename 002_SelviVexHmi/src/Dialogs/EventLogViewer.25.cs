@@ -136,7 +136,7 @@ namespace SelviVex.Hmi.Dialogs
 
                 // The current range is read as a start and end pair, so there must be at least two
                 // selected dates; an empty or missing selection leaves the chart unchanged.
-                if (((HeatSheetManager)_chartingModel).SelectedDates == null || ((HeatSheetManager)_chartingModel).SelectedDates.Length == 0)
+                if (((HeatSheetManager)_chartingModel).SelectedDates == null || ((HeatSheetManager)_chartingModel).SelectedDates.Length < 2)
                 { return; }
 
                 DateTime tempStartDate = ((HeatSheetManager)_chartingModel).SelectedDates[0];
@@ -430,7 +430,7 @@ namespace SelviVex.Hmi.Dialogs
                 varsList.RemoveAll(var => var.Equals("None"));
                 (_chartingModel as HeatSheetManager).RetrieveData(varsList.ToArray());
             }
-            else if (_chartingModel.TimeStampSerie.Items.Length == 0)
+            if (_chartingModel.TimeStampSerie.Items.Length == 0)
             {
                 DateTime[] selectedDates = ((HeatSheetManager)(object)_chartingModel).SelectedDates;
                 if (selectedDates != null && selectedDates.Length == 2)
