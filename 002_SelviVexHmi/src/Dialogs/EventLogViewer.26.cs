@@ -130,8 +130,11 @@ namespace SelviVex.Hmi.Dialogs
 
                         // tmpTicks is always 0 at this point, so a new group opens once the sample
                         // is at least _ticksInGroup past the sample that opened the last one. The
-                        // very first sample never opens a group, so rows before the first boundary
-                        // stay in group 0, which has no timestamp of its own.
+                        // very first sample opens group 0 and adds its timestamp here.
+                        if (arrayIndex == 0)
+                        {
+                            spsReturn.Add(valueToAdd);
+                        }
                         if ((currDateTime.Ticks - lastTick - tmpTicks) >= _ticksInGroup)
                         {
                             spsReturn.Add(valueToAdd);
@@ -270,8 +273,7 @@ namespace SelviVex.Hmi.Dialogs
                     {
                         foreach (int group in _groupIndexes.Keys)
                         {
-                            // An empty group keeps the seed, so Max adds Double.MinValue and Min
-                            // adds Double.MaxValue for it.
+                            // An empty group adds NaN for Max and Min, as it does for Avg.
                             currMeasuredValue = Double.MinValue;
                             for (int i = 0; i < _groupIndexes[group].Count; i++)
                             {
@@ -282,7 +284,7 @@ namespace SelviVex.Hmi.Dialogs
                                     currMeasuredValue = currRowMeasuredValue;
                                 }
                             }
-                            spsReturn.Add(currMeasuredValue);
+                            spsReturn.Add(_groupIndexes[group].Count > 0 ? currMeasuredValue : Double.NaN);
                         }
                         break;
                     }
@@ -300,7 +302,7 @@ namespace SelviVex.Hmi.Dialogs
                                     currMeasuredValue = currRowMeasuredValue;
                                 }
                             }
-                            spsReturn.Add(currMeasuredValue);
+                            spsReturn.Add(_groupIndexes[group].Count > 0 ? currMeasuredValue : Double.NaN);
                         }
                         break;
                     }
@@ -325,9 +327,13 @@ namespace SelviVex.Hmi.Dialogs
                                 // sqrt((n·Σx² − (Σx)²)/(n(n−1))). For example, the values 2, 4 and
                                 // 6 give sqrt((3·56−144)/6) = 2.
                                 currMeasuredValue = Math.Sqrt((count * sumTmp - xIndex * xIndex) / (count * (count - 1)));
-                                // Groups with 0 or 1 rows add no point, so this series can be
-                                // shorter than the timestamp series and lose alignment with it.
+                                // Groups with 0 or 1 rows add NaN instead, so this series stays
+                                // aligned with the timestamp series.
                                 spsReturn.Add(currMeasuredValue);
+                            }
+                            else
+                            {
+                                spsReturn.Add(Double.NaN);
                             }
                         }
                         break;
@@ -632,13 +638,14 @@ namespace SelviVex.Hmi.Dialogs
             {
                 string[] infos = this._chartingModel.VarManager.GetVarNameAndPath(conf.Id);
 
-                // Composite variables list their parts from index 1 onward. Each part is added
-                // with Add, so a part that is already present throws.
+                // Composite variables list their parts from index 1 onward. A part that is
+                // already present is skipped.
                 if (infos.Length > 2) // the variable contains compositions
                 {
                     for (int i = 1; i < infos.Length; i++) // the first index contains the variable itself without composition
                     {
                         string val = infos[i];
+                        if (varNames.ContainsKey(val)) continue;
                         if (!sort.ContainsKey(val))
                         {
                             varNames.Add(val, val.Replace("_", "."));
@@ -649,9 +656,9 @@ namespace SelviVex.Hmi.Dialogs
                         }
                     }
                 }
-                else if (infos.Length > 0)
+                else if (infos.Length > 1)
                 {
-                    // Here infos.Length can be 1, and then infos[1] is out of range.
+                    // Here infos.Length is 2, so infos[1] holds the path.
                     string sortKey = infos[1];
                     if (!sort.ContainsKey(sortKey))
                     {
@@ -821,13 +828,16 @@ namespace SelviVex.Hmi.Dialogs
                 else if (!_chartingModel.VarManager.VarExists(selectedVariable))
                 {
                     string[] ids = VarsManager.Instance.GetVarNameAndPath(selectedVariable);
-                    string[] tmp = ids[1].Split('.');
-                    selectedVariable = tmp[tmp.Length - 1];
-                    // A trailing 1, 2 or 3 is removed so the base variable is used when the
-                    // numbered one is not in the model.
-                    if (selectedVariable.EndsWith("1") || selectedVariable.EndsWith("2") || selectedVariable.EndsWith("3"))
+                    if (ids != null && ids.Length > 1)
                     {
-                        selectedVariable = selectedVariable.Substring(0, selectedVariable.Length - 1);
+                        string[] tmp = ids[1].Split('.');
+                        selectedVariable = tmp[tmp.Length - 1];
+                        // A trailing 1, 2 or 3 is removed so the base variable is used when the
+                        // numbered one is not in the model.
+                        if (selectedVariable.EndsWith("1") || selectedVariable.EndsWith("2") || selectedVariable.EndsWith("3"))
+                        {
+                            selectedVariable = selectedVariable.Substring(0, selectedVariable.Length - 1);
+                        }
                     }
                     if (!_chartingModel.VarManager.VarExists(selectedVariable))
                     {
@@ -962,7 +972,7 @@ namespace SelviVex.Hmi.Dialogs
                             newVar = newVar.Substring(0, newVar.Length - 1);
                         }
                     }
-                    else // compsAndOld
+                    else if (ids.Length > 1) // compsAndOld
                     {
                         string[] names = ids[1].Split('.');
                         newVar = names[names.Length - 1];
@@ -995,7 +1005,7 @@ namespace SelviVex.Hmi.Dialogs
                                 newVar = newVar.Substring(0, newVar.Length - 1);
                             }
                         }
-                        else // compsAndOld
+                        else if (ids.Length > 1) // compsAndOld
                         {
                             string[] names = ids[1].Split('.');
                             newVar = names[names.Length - 1];
