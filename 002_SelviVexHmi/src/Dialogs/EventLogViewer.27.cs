@@ -34,11 +34,12 @@ namespace SelviVex.Hmi.Dialogs
         {
             try
             {
-                // An error is only logged; e.Result is null in that case, so the check below
-                // returns without touching the displays.
+                // An error is only logged, and the handler returns without touching the
+                // displays.
                 if (e.Error != null)
                 {
                     SelviVex.Diagnostics.Logger.Instance.Publish(Priority.Medium, TimeClient.Instance.DateTimeUtcNow, "HMI.EventLogViewer", e.Error);
+                    return;
                 }
                 // A null result means no sample was found for the moment or a series was missing,
                 // and the displays keep their previous values.
@@ -222,7 +223,11 @@ namespace SelviVex.Hmi.Dialogs
         private void _bgwBrowseHeats_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             //Verifica si el navegador retorno datos validos
-            Boolean isValid = Convert.ToBoolean(e.Result);
+            if (e.Error != null)
+            {
+                SelviVex.Diagnostics.Logger.Instance.Publish(Priority.Medium, TimeClient.Instance.DateTimeUtcNow, "HMI.EventLogViewer", e.Error);
+            }
+            Boolean isValid = e.Error == null && Convert.ToBoolean(e.Result);
             // e.Result holds the bool from PreviousHeatSheet or NextHeatSheet; false means there
             // is no heat in that direction.
             if (isValid)
