@@ -433,7 +433,7 @@ namespace SelviVex.Hmi.Dialogs
                                 //Verify if the _chartModelType is FileChart type with Heat Logs support
                                 else if (null != HeatSheet)
                                 {
-                                    CallHeatSheetsVariableSelector(ref newVariable);
+                                    variableSelected = CallHeatSheetsVariableSelector(ref newVariable);
                                     _externalVariableSelectorType = ExternalVariableSelectorType.HeatSheets;
                                 }
                                 else
