@@ -415,7 +415,7 @@ namespace SelviVex.Hmi.Dialogs
 						chkV0.Visible = true;
 						if (valueChanged && show)
 						{
-							chkV0.Checked = true;
+							chkV0.Checked = false;
 							chkV0.Checked = true;
 						}
 					}
