@@ -25,8 +25,10 @@ namespace SelviVex.Hmi.Dialogs
         private void setCheckboxStatus(CheckBox statusCheckBox)
         {
             if (this.ckbPencil1Ph1.Name == statusCheckBox.Name && this.ckbPencil1Ph1.Visible && this.ckbPencil1Ph1.Enabled)
+            {
                 this.ckbPencil1Ph1.Checked = statusCheckBox.Checked;
-            this.ckbPencil1Ph1.ForeColor = statusCheckBox.ForeColor;
+                this.ckbPencil1Ph1.ForeColor = statusCheckBox.ForeColor;
+            }
 
             if (this.ckbPencil2Ph1.Name == statusCheckBox.Name && this.ckbPencil2Ph1.Visible && this.ckbPencil2Ph1.Enabled)
                 this.ckbPencil2Ph1.Checked = statusCheckBox.Checked;
