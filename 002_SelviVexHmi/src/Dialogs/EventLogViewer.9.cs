@@ -264,7 +264,7 @@ namespace SelviVex.Hmi.Dialogs
 
                 if (this._chartModelType == Model.ChartModelType.Event || this._chartModelType == Model.ChartModelType.WaveLog || this._chartModelType == Model.ChartModelType.HarmonicsWave)
                 {
-                  if (nameAndPathOld.Length > 1)
+                  if (nameAndPathOld.Length > 1 && this._packVarNameToIndex != null)
                   {
                     if (nameAndPath.Length > 1)
                     {
@@ -319,7 +319,7 @@ namespace SelviVex.Hmi.Dialogs
                   // missing from the current package.
                   for (int j = 1; j < nameAndPath.Length; j++)
                   {
-                    if (!this._packVarNameToIndex.ContainsKey(nameAndPath[j]))
+                    if (this._packVarNameToIndex != null && !this._packVarNameToIndex.ContainsKey(nameAndPath[j]))
                     {
                       vars[i] = "None";
                       break;
