@@ -494,9 +494,8 @@ namespace SelviVex.Hmi.Dialogs
             startPoints.X = rect.Location.X;
             startPoints.Y = rect.Location.Y;
             endPoints.X = rect.Location.X + rect.Width;
-            // The end Y is the rectangle height, not its bottom edge, so the end point is offset
-            // by the chart's top margin.
-            endPoints.Y = rect.Height;
+            // The end Y is the rectangle's bottom edge, so the range reaches the chart bottom.
+            endPoints.Y = rect.Location.Y + rect.Height;
           }
 
           // Pt2 is assigned before Pt1, keeping the order that the range object receives its
