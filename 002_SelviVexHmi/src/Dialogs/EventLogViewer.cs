@@ -486,11 +486,11 @@ namespace SelviVex.Hmi.Dialogs
                     { 
                         // The scale sets are cloned so that changing the scale here does not touch
                         // the caller's configs. Sets past the fourth are not stored. A null entry
-                        // would throw on Clone before the null check below.
-                        case 0:  _scalePencil1 = pencilSets[i].Clone(); break;
-                        case 1:  _scalePencil2 = pencilSets[i].Clone(); break;
-                        case 2:  _scalePencil3 = pencilSets[i].Clone(); break;
-                        case 3:  _scalePencil4 = pencilSets[i].Clone(); break;
+                        // keeps the current scale set.
+                        case 0:  _scalePencil1 = pencilSets[i] != null ? pencilSets[i].Clone() : _scalePencil1; break;
+                        case 1:  _scalePencil2 = pencilSets[i] != null ? pencilSets[i].Clone() : _scalePencil2; break;
+                        case 2:  _scalePencil3 = pencilSets[i] != null ? pencilSets[i].Clone() : _scalePencil3; break;
+                        case 3:  _scalePencil4 = pencilSets[i] != null ? pencilSets[i].Clone() : _scalePencil4; break;
                     }
 
                     if (pencilSets[i] != null)
