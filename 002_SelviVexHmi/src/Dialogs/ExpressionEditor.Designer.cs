@@ -222,6 +222,7 @@ namespace SelviVex.Hmi.Dialogs
             this.btnKeyDot.ForeColor = System.Drawing.Color.White;
             this.btnKeyDot.Name = "btnKeyDot";
             this.btnKeyDot.Tag = "10";
+            this.btnKeyDot.Click += new System.EventHandler(this.btnKeypadClickHandler);
             // 
             // btnKey2
             // 
