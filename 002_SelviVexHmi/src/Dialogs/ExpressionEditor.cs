@@ -278,12 +278,11 @@ namespace SelviVex.Hmi.Dialogs
             {
                 #region Enter
 
-                // Closes with OK without re-parsing the text, so the caller receives _expression
-                // as it was last set, possibly by a constructor or an earlier evaluation.
+                // Behaves like the Enter button: parses the current text and closes with OK only
+                // when it parses.
                 case "Enter":
                     {
-                        this.DialogResult = System.Windows.Forms.DialogResult.OK;
-                        this.Close();
+                        btnEnter_Click(this, EventArgs.Empty);
                     }
                     break;
 
