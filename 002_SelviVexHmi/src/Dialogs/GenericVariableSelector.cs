@@ -524,7 +524,17 @@ namespace SelviVex.Hmi.Dialogs
         {
             if (!string.IsNullOrEmpty(_editingKey))
             {
-                GenericVariableSelectorSearchEditor editor = new GenericVariableSelectorSearchEditor(_userDefinedSearch[_editingKey], _userDefinedText[_editingKey]);
+                string currentSearch;
+                string currentText;
+                if (!_userDefinedSearch.TryGetValue(_editingKey, out currentSearch))
+                {
+                    currentSearch = _tagButton[_editingKey].Text;
+                }
+                if (!_userDefinedText.TryGetValue(_editingKey, out currentText))
+                {
+                    currentText = _tagButton[_editingKey].Text;
+                }
+                GenericVariableSelectorSearchEditor editor = new GenericVariableSelectorSearchEditor(currentSearch, currentText);
 
                 if (editor.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
