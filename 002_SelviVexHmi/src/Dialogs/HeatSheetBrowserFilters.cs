@@ -339,11 +339,11 @@ namespace SelviVex.Hmi.Dialogs
             else
             {
                 // Second values sit in a between panel inside the group, so the panel offset and
-                // the group offset are both added to the X position. For Y only the direct
-                // parent's offset is added.
+                // the group offset are both added to the X position. The same holds for the Y
+                // position.
                 if (_currentDply.Parent.Parent is CustomGroupBox)
                 {
-                    pnlNumericInput.Location = new Point((_currentDply.Location.X + _currentDply.Parent.Location.X + _currentDply.Parent.Parent.Location.X), _currentDply.Location.Y + _currentDply.Height + _currentDply.Parent.Location.Y);
+                    pnlNumericInput.Location = new Point((_currentDply.Location.X + _currentDply.Parent.Location.X + _currentDply.Parent.Parent.Location.X), _currentDply.Location.Y + _currentDply.Height + _currentDply.Parent.Location.Y + _currentDply.Parent.Parent.Location.Y);
                 }
                 else if (_currentDply.Parent is CustomGroupBox)
                 {
