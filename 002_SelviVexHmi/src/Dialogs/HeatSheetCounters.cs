@@ -174,9 +174,8 @@ namespace SelviVex.Hmi.Dialogs
                 this.dplyAutoLowerTime3.Tag = "AutoLower";
 
                 // The blocks below are each guarded separately, so a sheet without one group still
-                // shows the others. When a counter is missing, this group and CrossArc keep
-                // whatever the displays last held. ArcingOnTop, the transient group,
-                // TransformerZNotReady and Regulation reset to 0 instead.
+                // shows the others. When a counter is missing, the displays of that group reset
+                // to 0.
                 try
                 {
                     this.dplyShortElectrodeCount1.Value = theCounters["ShortElectrodeCount1"];
@@ -200,6 +199,24 @@ namespace SelviVex.Hmi.Dialogs
                 }
                 catch (Exception)
                 {
+                    this.dplyShortElectrodeCount1.Value = 0;
+                    this.dplyShortElectrodeCount1.NumberColor = EvaluateHeatSheetAlarm("ShortElectrode", this.dplyShortElectrodeCount1.DoubleValue, true, false);
+                    this.dplyShortElectrodeCount1.Tag = "ShortElectrode";
+                    this.dplyShortElectrodeCount2.Value = 0;
+                    this.dplyShortElectrodeCount2.NumberColor = EvaluateHeatSheetAlarm("ShortElectrode", this.dplyShortElectrodeCount2.DoubleValue, true, false);
+                    this.dplyShortElectrodeCount2.Tag = "ShortElectrode";
+                    this.dplyShortElectrodeCount3.Value = 0;
+                    this.dplyShortElectrodeCount3.NumberColor = EvaluateHeatSheetAlarm("ShortElectrode", this.dplyShortElectrodeCount3.DoubleValue, true, false);
+                    this.dplyShortElectrodeCount3.Tag = "ShortElectrode";
+                    this.dplyShortElectrodeTime1.Value = 0;
+                    this.dplyShortElectrodeTime1.NumberColor = EvaluateHeatSheetAlarm("ShortElectrode", this.dplyShortElectrodeTime1.DoubleValue, true, true);
+                    this.dplyShortElectrodeTime1.Tag = "ShortElectrode";
+                    this.dplyShortElectrodeTime2.Value = 0;
+                    this.dplyShortElectrodeTime2.NumberColor = EvaluateHeatSheetAlarm("ShortElectrode", this.dplyShortElectrodeTime2.DoubleValue, true, true);
+                    this.dplyShortElectrodeTime2.Tag = "ShortElectrode";
+                    this.dplyShortElectrodeTime3.Value = 0;
+                    this.dplyShortElectrodeTime3.NumberColor = EvaluateHeatSheetAlarm("ShortElectrode", this.dplyShortElectrodeTime3.DoubleValue, true, true);
+                    this.dplyShortElectrodeTime3.Tag = "ShortElectrode";
                 }
 
                 try
@@ -270,6 +287,24 @@ namespace SelviVex.Hmi.Dialogs
                 }
                 catch (Exception)
                 {
+                    this.dplyCrossArcCount1.Value = 0;
+                    this.dplyCrossArcCount1.NumberColor = EvaluateHeatSheetAlarm("CrossArc", this.dplyCrossArcCount1.DoubleValue, true, false);
+                    this.dplyCrossArcCount1.Tag = "CrossArc";
+                    this.dplyCrossArcCount2.Value = 0;
+                    this.dplyCrossArcCount2.NumberColor = EvaluateHeatSheetAlarm("CrossArc", this.dplyCrossArcCount2.DoubleValue, true, false);
+                    this.dplyCrossArcCount2.Tag = "CrossArc";
+                    this.dplyCrossArcCount3.Value = 0;
+                    this.dplyCrossArcCount3.NumberColor = EvaluateHeatSheetAlarm("CrossArc", this.dplyCrossArcCount3.DoubleValue, true, false);
+                    this.dplyCrossArcCount3.Tag = "CrossArc";
+                    this.dplyCrossArcTime1.Value = 0;
+                    this.dplyCrossArcTime1.NumberColor = EvaluateHeatSheetAlarm("CrossArc", this.dplyCrossArcTime1.DoubleValue, true, true);
+                    this.dplyCrossArcTime1.Tag = "CrossArc";
+                    this.dplyCrossArcTime2.Value = 0;
+                    this.dplyCrossArcTime2.NumberColor = EvaluateHeatSheetAlarm("CrossArc", this.dplyCrossArcTime2.DoubleValue, true, true);
+                    this.dplyCrossArcTime2.Tag = "CrossArc";
+                    this.dplyCrossArcTime3.Value = 0;
+                    this.dplyCrossArcTime3.NumberColor = EvaluateHeatSheetAlarm("CrossArc", this.dplyCrossArcTime3.DoubleValue, true, true);
+                    this.dplyCrossArcTime3.Tag = "CrossArc";
                 }
 
                 try
@@ -624,7 +659,7 @@ namespace SelviVex.Hmi.Dialogs
                 // The editor opens only for a display whose Tag is a key already in the
                 // dictionary. UpdateValues creates those keys, so this needs at least one load
                 // first.
-                if (!string.IsNullOrEmpty(((Control)display).Tag.ToString()) && _alarmLimits != null && _alarmLimits.ContainsKey(((Control)display).Tag.ToString()))
+                if (!string.IsNullOrEmpty(Convert.ToString(((Control)display).Tag)) && _alarmLimits != null && _alarmLimits.ContainsKey(((Control)display).Tag.ToString()))
                 {
                     // The editor receives the whole dictionary as XML and returns a new
                     // dictionary. null means the edit was cancelled.
