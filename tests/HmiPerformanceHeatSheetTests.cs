@@ -198,6 +198,45 @@ namespace SelviVex.Tests
         }
 
         /// <summary>
+        /// On a client with a comma decimal separator, fractional alarm limits (written with a decimal point) still colour
+        /// the heat value, and an edited fractional limit is stored with a decimal point.
+        /// </summary>
+        [Fact]
+        public void FractionalAlarmLimitsColourTheValueOnACommaDecimalClient()
+        {
+            string config = null;
+            FieldInfo role = typeof(BaseHmiClient).GetField("_userRole", BindingFlags.Instance | BindingFlags.NonPublic);
+            object before = role.GetValue(HmiClient.Instance);
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture, threads = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
+            role.SetValue(HmiClient.Instance, UserRoleStr.Administrator);
+            System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                OnScreen(dir => File.WriteAllText(config = Path.Combine(dir, "HeatSheets", "HeatSheetAlarmConfig.xml"),
+                    "<HeatSheetAlarmLimits><HeatSheetAlarmLimit CriticalLow='0' NormalLow='10' NormalHigh='40.5' CriticalHigh='45.5'>TapToTap</HeatSheetAlarmLimit></HeatSheetAlarmLimits>"),
+                    f =>
+                    {
+                        if (f.GetType().Name != "HeatSheetAlarmLimitEditor") return;
+                        Field<NumericInput>(f, "dplyCriticalHigh").Value = 60.5;
+                        Click(Field<Control>(f, "btnSave"));
+                    }, screen =>
+                {
+                    NumericDisplay tapToTap = Field<NumericDisplay>(screen, "dplyTapToTap");
+                    Assert.True(WaitFor(() => tapToTap.NumberColor == System.Drawing.Color.Red));
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tapToTap, new object[] { EventArgs.Empty });
+                    Assert.True(WaitFor(() => tapToTap.NumberColor == System.Drawing.Color.Yellow));
+                    Assert.Contains("CriticalHigh='60.5'", File.ReadAllText(config));
+                });
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = threads;
+                role.SetValue(HmiClient.Instance, before);
+            }
+        }
+
+        /// <summary>
         /// The heat report prints on two pages (here rendered to image files: Mono has no printer to print to).
         /// </summary>
         [Fact]

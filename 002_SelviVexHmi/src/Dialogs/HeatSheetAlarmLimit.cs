@@ -207,11 +207,11 @@ namespace SelviVex.Hmi.Dialogs
 		{
 			get
 			{
-				// String.Format uses the current culture, so on some systems the limits come out
-				// with a comma as the decimal separator. Var is inserted as element text without
+				// The limits are written with the invariant culture, so they keep a decimal point
+				// as the readers expect. Var is inserted as element text without
 				// escaping, so a path containing '<' or '&' produces malformed XML. The V2 limits
 				// are always written, even when ContainsBothValues is "n".
-				return String.Format(_xmlFormat,CriticalLow,NormalLow,NormalHigh,CriticalHigh,CriticalLowV2,NormalLowV2,NormalHighV2,CriticalHighV2,ContainsBothValues?"y":"n",Var);
+				return String.Format(System.Globalization.CultureInfo.InvariantCulture,_xmlFormat,CriticalLow,NormalLow,NormalHigh,CriticalHigh,CriticalLowV2,NormalLowV2,NormalHighV2,CriticalHighV2,ContainsBothValues?"y":"n",Var);
 			}
 		}
 	}

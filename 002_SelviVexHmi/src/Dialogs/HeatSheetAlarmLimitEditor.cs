@@ -8,6 +8,7 @@ using System.Xml;
 using System.Xml.XPath;
 using System.IO;
 using System.Text;
+using System.Globalization;
 
 namespace SelviVex.Hmi.Dialogs
 {
@@ -310,16 +311,16 @@ namespace SelviVex.Hmi.Dialogs
                         string varName = iter.Current.Value.Trim();
 
                         string strAttribute = iter.Current.GetAttribute("CriticalLow", string.Empty);
-                        double dblCriticalLow = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute);
+                        double dblCriticalLow = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute, CultureInfo.InvariantCulture);
 
                         strAttribute = iter.Current.GetAttribute("CriticalHigh", string.Empty);
-                        double dblCriticalHigh = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute);
+                        double dblCriticalHigh = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute, CultureInfo.InvariantCulture);
 
                         strAttribute = iter.Current.GetAttribute("NormalLow", string.Empty);
-                        double dblNormalLow = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute);
+                        double dblNormalLow = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute, CultureInfo.InvariantCulture);
 
                         strAttribute = iter.Current.GetAttribute("NormalHigh", string.Empty);
-                        double dblNormalHigh = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute);
+                        double dblNormalHigh = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute, CultureInfo.InvariantCulture);
 
                         // The V2 values stay 0 unless the element declares both values.
                         double dblCriticalLowV2 = 0;
@@ -332,16 +333,16 @@ namespace SelviVex.Hmi.Dialogs
                         if (iter.Current.GetAttribute("ContainsBothValues", string.Empty).ToLower().Trim() == "y")
                         {
                             strAttribute = iter.Current.GetAttribute("CriticalLowV2", string.Empty);
-                            dblCriticalLowV2 = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute);
+                            dblCriticalLowV2 = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute, CultureInfo.InvariantCulture);
 
                             strAttribute = iter.Current.GetAttribute("CriticalHighV2", string.Empty);
-                            dblCriticalHighV2 = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute);
+                            dblCriticalHighV2 = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute, CultureInfo.InvariantCulture);
 
                             strAttribute = iter.Current.GetAttribute("NormalLowV2", string.Empty);
-                            dblNormalLowV2 = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute);
+                            dblNormalLowV2 = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute, CultureInfo.InvariantCulture);
 
                             strAttribute = iter.Current.GetAttribute("NormalHighV2", string.Empty);
-                            dblNormalHighV2 = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute);
+                            dblNormalHighV2 = Convert.ToDouble(string.IsNullOrEmpty(strAttribute) ? "0" : strAttribute, CultureInfo.InvariantCulture);
 
                             // The constructor argument order is low-critical, low-normal,
                             // high-normal, high-critical. This differs from the order the

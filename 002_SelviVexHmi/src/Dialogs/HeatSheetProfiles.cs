@@ -127,13 +127,13 @@ namespace SelviVex.Hmi.Dialogs
                                 // a display Tag for that display to be coloured by this limit.
                                 string varName = nodes.Current.Value.Trim();
                                 string temp = nodes.Current.GetAttribute("CriticalLow", string.Empty);
-                                double criticalLow = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp);
+                                double criticalLow = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp, CultureInfo.InvariantCulture);
                                 temp = nodes.Current.GetAttribute("CriticalHigh", string.Empty);
-                                double criticalHigh = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp);
+                                double criticalHigh = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp, CultureInfo.InvariantCulture);
                                 temp = nodes.Current.GetAttribute("NormalLow", string.Empty);
-                                double normalLow = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp);
+                                double normalLow = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp, CultureInfo.InvariantCulture);
                                 temp = nodes.Current.GetAttribute("NormalHigh", string.Empty);
-                                double normalHigh = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp);
+                                double normalHigh = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp, CultureInfo.InvariantCulture);
 
                                 double criticalLowV2 = 0, criticalHighV2 = 0, normalLowV2 = 0, normalHighV2 = 0;
                                 
@@ -141,13 +141,13 @@ namespace SelviVex.Hmi.Dialogs
                                 if (nodes.Current.GetAttribute("ContainsBothValues", string.Empty).ToLower().Trim() == "y")
                                 {
                                     temp = nodes.Current.GetAttribute("CriticalLowV2", string.Empty);
-                                    criticalLowV2 = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp);
+                                    criticalLowV2 = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp, CultureInfo.InvariantCulture);
                                     temp = nodes.Current.GetAttribute("CriticalHighV2", string.Empty);
-                                    criticalHighV2 = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp);
+                                    criticalHighV2 = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp, CultureInfo.InvariantCulture);
                                     temp = nodes.Current.GetAttribute("NormalLowV2", string.Empty);
-                                    normalLowV2 = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp);
+                                    normalLowV2 = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp, CultureInfo.InvariantCulture);
                                     temp = nodes.Current.GetAttribute("NormalHighV2", string.Empty);
-                                    normalHighV2 = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp);
+                                    normalHighV2 = Convert.ToDouble(string.IsNullOrEmpty(temp) ? "0" : temp, CultureInfo.InvariantCulture);
 
                                     HeatSheetAlarmLimit alarmValueItem = new HeatSheetAlarmLimit(varName, criticalLow, normalLow, normalHigh, criticalHigh, 
                                                                                                 criticalLowV2, normalLowV2, normalHighV2, criticalHighV2);
@@ -514,7 +514,11 @@ namespace SelviVex.Hmi.Dialogs
             info.Dispose();
             // The heat id on the button when the dialog closes is handed back through heatId, so
             // the caller can reopen on the heat the user last viewed.
-            heatId = Convert.ToInt64(info.btnHeatID.Text);
+            long shownHeatId;
+            if (long.TryParse(info.btnHeatID.Text, out shownHeatId))
+            {
+                heatId = shownHeatId;
+            }
             return result;
         }
         #endregion

@@ -267,16 +267,16 @@ namespace SelviVex.Hmi.Screens
                         // If the same name appears twice, the last one wins.
                         String Name = xpathSelectHeatSheetAlarmLimit.Current.Value.Trim();
                         string sValue = xpathSelectHeatSheetAlarmLimit.Current.GetAttribute("CriticalLow", String.Empty);
-                        Double CriticalLow = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue);
+                        Double CriticalLow = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue, System.Globalization.CultureInfo.InvariantCulture);
 
                         sValue = xpathSelectHeatSheetAlarmLimit.Current.GetAttribute("CriticalHigh", String.Empty);
-                        Double CriticalHigh = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue);
+                        Double CriticalHigh = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue, System.Globalization.CultureInfo.InvariantCulture);
 
                         sValue = xpathSelectHeatSheetAlarmLimit.Current.GetAttribute("NormalLow", String.Empty);
-                        Double NormalLow = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue);
+                        Double NormalLow = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue, System.Globalization.CultureInfo.InvariantCulture);
 
                         sValue = xpathSelectHeatSheetAlarmLimit.Current.GetAttribute("NormalHigh", String.Empty);
-                        Double NormalHigh = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue);
+                        Double NormalHigh = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue, System.Globalization.CultureInfo.InvariantCulture);
 
                         Double CriticalLowV2 = 0, CriticalHighV2 = 0, NormalLowV2 = 0, NormalHighV2 = 0;
                         // V2 limits are parsed only when ContainsBothValues is "y", ignoring case
@@ -286,16 +286,16 @@ namespace SelviVex.Hmi.Screens
                         if (xpathSelectHeatSheetAlarmLimit.Current.GetAttribute("ContainsBothValues", String.Empty).ToLower().Trim() == "y")
                         {
                             sValue = xpathSelectHeatSheetAlarmLimit.Current.GetAttribute("CriticalLowV2", String.Empty);
-                            CriticalLowV2 = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue);
+                            CriticalLowV2 = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue, System.Globalization.CultureInfo.InvariantCulture);
 
                             sValue = xpathSelectHeatSheetAlarmLimit.Current.GetAttribute("CriticalHighV2", String.Empty);
-                            CriticalHighV2 = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue);
+                            CriticalHighV2 = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue, System.Globalization.CultureInfo.InvariantCulture);
 
                             sValue = xpathSelectHeatSheetAlarmLimit.Current.GetAttribute("NormalLowV2", String.Empty);
-                            NormalLowV2 = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue);
+                            NormalLowV2 = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue, System.Globalization.CultureInfo.InvariantCulture);
 
                             sValue = xpathSelectHeatSheetAlarmLimit.Current.GetAttribute("NormalHighV2", String.Empty);
-                            NormalHighV2 = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue);
+                            NormalHighV2 = System.Convert.ToDouble(String.IsNullOrEmpty(sValue) ? "0" : sValue, System.Globalization.CultureInfo.InvariantCulture);
 
                             HeatSheetAlarmLimit lim = new HeatSheetAlarmLimit(Name, CriticalLow, NormalLow, NormalHigh, CriticalHigh,
                                                                     CriticalLowV2, NormalLowV2, NormalHighV2, CriticalHighV2);
