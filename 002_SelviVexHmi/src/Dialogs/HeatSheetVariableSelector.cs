@@ -517,6 +517,12 @@ namespace SelviVex.Hmi.Dialogs
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose( bool disposing )
 		{
+			if( disposing )
+			{
+				_tmrSearch.Stop();
+				_tmrSearch.Tick -= TimerSearch_Tick;
+				_tmrSearch.Dispose();
+			}
 			if( disposing && (components != null) )
 			{
 				components.Dispose();
