@@ -94,17 +94,19 @@ namespace SelviVex.Hmi.Dialogs
         public List<SourceImpedance> SourceImpedanceList
         {
             get { return _sourceImpedanceList; }
-            // Each assignment adds the DoWork and RunWorkerCompleted handlers again. A second
-            // assignment would run them twice, and RunWorkerAsync throws if the worker is still
-            // busy.
+            // The handlers are attached once, and the scan is not started again while the
+            // worker is still busy.
             set
             {
                 _sourceImpedanceList = value;
 
 
+                bgw.DoWork -= new DoWorkEventHandler(bgw_DoWork);
                 bgw.DoWork += new DoWorkEventHandler(bgw_DoWork);
+                bgw.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(bgw_RunWorkerCompleted);
                 bgw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgw_RunWorkerCompleted);
-                bgw.RunWorkerAsync();
+                if (!bgw.IsBusy)
+                    bgw.RunWorkerAsync();
             }
         }
 
@@ -430,7 +432,6 @@ namespace SelviVex.Hmi.Dialogs
         {
             MethodInvoker del = new MethodInvoker(delegate()
             {
-                _series.Clear();
                 SerieCollection series;
                 Dictionary<string, double> summary;
                 CurveFit fitting;
@@ -806,6 +807,8 @@ namespace SelviVex.Hmi.Dialogs
 
             IDictionary<String, double[]> dtSeries = new Dictionary<String, double[]>();
             dtSeries = _series.GetAllSeriesItems();
+            if (!dtSeries.ContainsKey("HeatEndTime"))
+                return;
             // HeatEndTime is exported under the name "Timestamps", and both raw time series are
             // removed.
             dtSeries.Add("Timestamps", dtSeries["HeatEndTime"]);
