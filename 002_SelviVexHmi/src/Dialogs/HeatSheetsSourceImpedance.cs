@@ -221,10 +221,13 @@ namespace SelviVex.Hmi.Dialogs
 
                 // Setting the list starts the background scan that collects the distinct taps. The
                 // combos are rebuilt and the view refreshed once it completes.
+                bgw.DoWork -= bgw_DoWork;
                 bgw.DoWork += bgw_DoWork;
+                bgw.RunWorkerCompleted -= bgw_RunWorkerCompleted;
                 bgw.RunWorkerCompleted += bgw_RunWorkerCompleted;
 
-                bgw.RunWorkerAsync();
+                if (!bgw.IsBusy)
+                    bgw.RunWorkerAsync();
             }
         }
 
@@ -555,8 +558,6 @@ namespace SelviVex.Hmi.Dialogs
         {
             MethodInvoker action = (MethodInvoker)(() =>
                 {
-                    this._series.Clear();
-
                     this.lblDoesntMatch.SendToBack();
                     this.lblDoesntMatch.Visible = false;
 
@@ -1086,6 +1087,8 @@ namespace SelviVex.Hmi.Dialogs
 
             IDictionary<string, double[]> items = new Dictionary<string, double[]>();
             items = this._series.GetAllSeriesItems();
+            if (!items.ContainsKey(HeatEndTime_SerieName))
+                return;
             // The export has a single timestamp column, which is the heat end time. Both raw time
             // series are removed.
             items.Add("Timestamps", items[HeatEndTime_SerieName]);
