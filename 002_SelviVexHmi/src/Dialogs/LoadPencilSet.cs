@@ -171,6 +171,7 @@ namespace SelviVex.Hmi.Dialogs {
             this.fpnlSets.Controls.Clear();
 			
             SelviVex.Hmi.Compounds.PencilSet pencil;
+            if (this._sets != null)
             foreach (string[] set in this._sets) {
                 pencil = new SelviVex.Hmi.Compounds.PencilSet(set);
                 pencil.SelectButtonClick += this.pencilSet_SelectButtonClick;

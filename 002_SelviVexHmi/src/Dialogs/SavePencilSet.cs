@@ -304,6 +304,7 @@ namespace SelviVex.Hmi.Dialogs {
       // The panel is cleared before it is refilled, so repeated calls do not duplicate entries.
       fpnlSets.Controls.Clear ();
       PencilSet sc;
+      if (_sets != null)
       foreach (var set in _sets) {
         // Each server entry is a string array handed to PencilSet as it stands.
         sc = new PencilSet (set);
