@@ -217,6 +217,11 @@ namespace SelviVex.Hmi.Dialogs
             this.cmbY2Axis2.Tag = null;
 
             this.ckbSelectAll.Enabled = this.btnClear.Enabled = this.btnViewLogs.Enabled = this.btnUnion.Enabled = false;
+            if (this.packDefinition != null)
+            {
+                this.packDefinition.Dispose();
+                this.packDefinition = null;
+            }
             GC.Collect();
         }
 
@@ -262,10 +267,18 @@ namespace SelviVex.Hmi.Dialogs
 
             foreach (string s in packNames)
             {
-                Composite pack = MessageHandler.Unserialize(System.IO.File.ReadAllBytes(s));
-                LogPackage.LogPackage lpack =
-                    new LogPackage.LogPackage(pack, "RegStatus.RegulationMode", "RegStatus.ExtMultiplier",
-                                              "RegStatus.IntMultiplier");
+                LogPackage.LogPackage lpack;
+                try
+                {
+                    Composite pack = MessageHandler.Unserialize(System.IO.File.ReadAllBytes(s));
+                    lpack = new LogPackage.LogPackage(pack, "RegStatus.RegulationMode", "RegStatus.ExtMultiplier",
+                                                      "RegStatus.IntMultiplier");
+                }
+                catch
+                {
+                    MessageBox.Show("Could not Unserialize pack " + s + ".", "Incomplete Log Packages load", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    return series;
+                }
                 // On a mismatch, the series gathered from earlier packs are returned and plotted.
                 // Remaining packs are not read.
                 if (!this.packDefinition.Equals(lpack.Definition))
@@ -318,8 +331,8 @@ namespace SelviVex.Hmi.Dialogs
                 if (components != null)
                     components.Dispose();
 
-                // Released only here. Clearing the form does not reset it, so later Opens keep the
-                // first definition.
+                // Also released when the form is cleared, so the next Open takes a new
+                // definition.
                 if (this.packDefinition != null)
                 {
                     this.packDefinition.Dispose();
