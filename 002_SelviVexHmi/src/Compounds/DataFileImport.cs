@@ -188,7 +188,7 @@ namespace SelviVex.Hmi.Compounds
                 while (n < Columns)
                 {
                     // output each cell in the file
-                    format[n] = Convert.ToString(dt.Rows[i][n - offset]);
+                    format[n] = Convert.ToString(dt.Rows[i][n - offset], CultureInfo.InvariantCulture);
                     n++;
                 }
                 file.WriteLine(String.Join(",", format));

@@ -136,9 +136,9 @@ namespace SelviVex.Hmi.Dialogs
                 string[] values = new string[cnt];
                 for (int j = 0; j < cnt; j++)
                 {
-                    // Convert.ToString uses the current culture, so a decimal comma can appear in
-                    // the values.
-                    values[j] = Convert.ToString(dt.Rows[i][j + 3]);
+                    // Values are written with the invariant culture, so a decimal point is used
+                    // whatever the machine's culture.
+                    values[j] = Convert.ToString(dt.Rows[i][j + 3], CultureInfo.InvariantCulture);
                 }
                 file.WriteLine(String.Join(",", values));
             }

@@ -1022,11 +1022,11 @@ namespace SelviVex.Hmi.Screens
 
 
                                 builder1.Append(",");
-                                builder1.Append(Convert.ToDouble(div < 0 ? value : value/div));
+                                builder1.Append(Convert.ToDouble(div < 0 ? value : value/div).ToString(CultureInfo.InvariantCulture));
                                 if (objects.Current.Value.Trim().ToLower().StartsWith("ioframe.") || objects.Current.Value.Trim().ToLower().StartsWith("primaryframe.") || objects.Current.Value.Trim().ToLower().StartsWith("tapstatus."))
                                 {
                                     builder2.Append(",");
-                                    builder2.Append(Convert.ToDouble(div < 0 ? value : value / div));
+                                    builder2.Append(Convert.ToDouble(div < 0 ? value : value / div).ToString(CultureInfo.InvariantCulture));
                                 }
                                 break;
 
