@@ -326,7 +326,13 @@ namespace SelviVex.Hmi.Dialogs
 		{
 			// A cancelled action adds nothing to the grid, even if some combinations were already
 			// computed.
-			if (!e.Cancelled)
+			if (e.Error != null)
+			{
+				DataSet current = dgTaps.DataSource as DataSet;
+				btnClear.Enabled = current.Tables["TapsCombination"].Rows.Count > 0;
+				btnOK.Enabled = true;
+			}
+			else if (!e.Cancelled)
 			{
                 Dictionary<DataRow, DataSet> result = e.Result as Dictionary<DataRow, DataSet>;
 				if (result != null)
@@ -508,8 +514,7 @@ namespace SelviVex.Hmi.Dialogs
 			// in InitializeComponent.
 			if (e.RowIndex >= 0 && e.ColumnIndex == 4)
 			{
-				DataSet dataSet = dgTaps.DataSource as DataSet;
-				DataRow dataRow = dataSet.Tables["TapsCombination"].Rows[e.RowIndex];
+				DataRow dataRow = ((DataRowView)dgTaps.Rows[e.RowIndex].DataBoundItem).Row;
 				// InnerData holds the DataSet stored by btnAdd_ActionCompleted for this row.
 				PowerCurveDataViewer.Show(dataRow, (DataSet)dataRow["InnerData"]);
 			}

@@ -378,8 +378,7 @@ namespace SelviVex.Hmi.Compounds.PowerCurves
             // A double click on the column header gives row index -1 and is ignored.
             if (rowIdx >= 0)
             {
-                DataSet ds = dgTaps.DataSource as DataSet;
-                DataRow row = ds.Tables["TapsCombination"].Rows[rowIdx];
+                DataRow row = ((DataRowView)dgTaps.Rows[rowIdx].DataBoundItem).Row;
 
                 if (TapDataView != null)
                 {
