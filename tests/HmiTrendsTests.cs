@@ -151,6 +151,46 @@ namespace SelviVex.Tests
             Assert.Equal("123:RegStatus.ElectrodePhase1=123", result);
         }
 
+        private static void PlotRtChartAcrossAPauseOfTheStream()
+        {
+            CloseModals();
+            ScreenManager manager = ScreenManager.Instance;
+            manager.ShowScreen("SystemMaintenance");
+            Control screen = manager.MainScreen.Body.Controls.Find("SystemMaintenance", false).Single();
+            Click(Field<CustomButton>(screen, "btnRTChart"));
+            PumpUntil(() => false, 300);
+            RTCharts charts = Application.OpenForms.OfType<RTCharts>().Single();
+            Call(Field<RTDataHandling>(charts, "dataHandling1"), "SelectVariable", "ElectrodePhase;RegStatus.ElectrodePhase1;RegStatus.ElectrodePhase2;RegStatus.ElectrodePhase3", 1);
+            // The regulator's stream sends 20 samples, pauses 8 s (longer than the dialog's 5 s receive timeout), then goes on.
+            new System.Threading.Thread(() =>
+            {
+                using (UdpClient regulator = new UdpClient())
+                {
+                    for (int i = 0; ; i++)
+                    {
+                        if (i == 20) System.Threading.Thread.Sleep(8000);
+                        byte[] packet = new byte[64];
+                        BitConverter.GetBytes(DateTime.Now.Ticks / 10).CopyTo(packet, 0);
+                        BitConverter.GetBytes((short)123).CopyTo(packet, 24);
+                        regulator.Send(packet, packet.Length, "127.0.0.1", 11000);
+                        System.Threading.Thread.Sleep(50);
+                    }
+                }
+            }) { IsBackground = true }.Start();
+            Serie serie = SerieCollection.RTInstance["RegStatus.ElectrodePhase1"];
+            PumpUntil(() => serie.Count >= 30, 20000);
+            string result = serie.Count >= 30 ? "plotting" : "stopped at " + serie.Count;
+            charts.Close();
+            AppDomain.CurrentDomain.SetData("result", result + string.Concat(Popups));
+        }
+
+        /// <summary>The RT chart goes on plotting the stream after a pause of it longer than its receive timeout.</summary>
+        [Fact]
+        public void SystemMaintenance_RTChart_PlotsOnAfterAPauseOfTheStream()
+        {
+            Assert.Equal("plotting", InProgramDomain(PlotRtChartAcrossAPauseOfTheStream));
+        }
+
         private static void RefuseXYColorInRtChart()
         {
             RTDataHandling rt = PlotElectrodePhaseInRtChart(3);

@@ -58,7 +58,7 @@ namespace SelviVex.Hmi.Dialogs {
                 DateTime dateUdpReceive = DateTime.MinValue;
                 try {
                     // The 5 s timeout lets the loop recheck _running after the dialog closes; a
-                    // timeout throws and ends the loop through the catch below.
+                    // timeout only restarts the loop, other errors end it through the catch below.
                     _listener.Client.ReceiveTimeout = 5000;
                     while (_running) {
 
@@ -70,7 +70,15 @@ namespace SelviVex.Hmi.Dialogs {
                             continue;
                         }
 
-                        byte [] receiveBytes = _listener.Receive (ref _groupEP);
+                        byte [] receiveBytes;
+                        try {
+                            receiveBytes = _listener.Receive (ref _groupEP);
+                        }
+                        catch (SocketException sockEx) {
+                            if (sockEx.SocketErrorCode == SocketError.TimedOut)
+                                continue;
+                            throw;
+                        }
                         if (receiveBytes == null || receiveBytes.Length < sizeof (long))
                             continue;
 
