@@ -67,7 +67,7 @@ namespace SelviVex.Hmi.Dialogs
             string[] cmdNameSplit = cmdName.Split (new char[] {' '}, 3);
             // The loop runs once per token, not once per phase. With only two tokens, phase 3 is
             // never touched and keeps its designer default of checked.
-            for (int i = 0; i < cmdNameSplit.Length; i++)
+            for (int i = 0; cmdNameSplit.Length > 1 && i < cmdNameSplit.Length; i++)
             {
                 var num = i + 1;
                 cb[i].Checked = cmdNameSplit[1].Contains (num.ToString ());
@@ -199,6 +199,7 @@ namespace SelviVex.Hmi.Dialogs
             if (string.IsNullOrEmpty (newName))
             {
                 MessageBox.Show (Resources.NotValidParameters);
+                return;
             }
 
             try
