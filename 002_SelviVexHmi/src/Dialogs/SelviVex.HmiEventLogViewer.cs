@@ -263,7 +263,7 @@ namespace SelviVex.Hmi.Dialogs
 
                     if (_chartModelType == ChartModelType.SurgeWave)
                     {
-                        timeInScreen = (_timeInScreenStart.Ticks - item.StartTime.Ticks) / 10000d;
+                        timeInScreen = (item.StartTime.Ticks - _timeInScreenStart.Ticks) / 10000d;
                     }
 
                     //Binary search to find the exact time, else it gets the nearest index.
@@ -597,7 +597,8 @@ namespace SelviVex.Hmi.Dialogs
 
                     Composite packageData = MessageHandler.Unserialize(File.ReadAllBytes(ofd.FileName));
 
-                    _packageVersion = (Int32)packageData.Properties["Version"];
+                    if (packageData.Properties.ContainsKey("Version"))
+                        _packageVersion = (Int32)packageData.Properties["Version"];
 
                     if (packageData.Properties.ContainsKey("Version") && (Int32)packageData.Properties["Version"] >= 3)
                     {
@@ -793,7 +794,7 @@ namespace SelviVex.Hmi.Dialogs
             //Convert timespace to datetime
             if (_chartModelType == ChartModelType.SurgeWave)
             {
-                selectedTime = Util.ToLocalTime(_timeSpanIni.AddTicks((long)e.SelectedValue));
+                selectedTime = Util.ToLocalTime(_timeSpanIni.AddMilliseconds(e.SelectedValue));
             }
             using (CustomEventDialog customEventDialog = new CustomEventDialog(selectedTime, 30, _chartModelType == ChartModelType.SurgeWave))
             {
