@@ -298,7 +298,7 @@ namespace SelviVex.Hmi.Dialogs
                 {
                     xDelta = stats.GetXDeltaAsTimeSpan();
                     _zedGraph.SamplingFreq
-                        = (int)Math.Round(xDelta.TotalSeconds / (stats.NSamples - 1));
+                        = (int)Math.Round((stats.NSamples - 1) / xDelta.TotalSeconds);
                 }
 
                 // Old spectra and histograms belong to the previous range, so they are dropped
@@ -394,17 +394,19 @@ namespace SelviVex.Hmi.Dialogs
 
         private void btnCharts_Click(object sender, EventArgs e)
         {
-            btnRefresh_Click(sender, e);
+            // If no row is checked, the first row is checked before the refresh, so the chart
+            // pane never opens empty.
+            bool anyChecked = false;
+            foreach (DataGridViewRow row in dgvVariables.Rows)
+                anyChecked |= Convert.ToBoolean(row.Cells["Selected"].Value);
 
-            // If nothing is selected, the first row is checked and the refresh is repeated, so the
-            // chart pane never opens empty.
-            if ((_selectedItems.Count <= 0)
+            if (!anyChecked
                 && (dgvVariables.Rows.Count > 0))
             {
                 dgvVariables.Rows[0].Cells["Selected"].Value = true;
-
-                btnRefresh_Click(sender, e);
             }
+
+            btnRefresh_Click(sender, e);
 
             splitContainer.Panel2Collapsed = !btnCharts.Checked;
 
