@@ -1228,7 +1228,7 @@ namespace SelviVex.Hmi.Dialogs
         }
         private void btnMouseMove(object sender, MouseEventArgs e)
         {
-            if (_dragEnabled && _dragingButton != null)
+            if (_dragEnabled && _draging && _dragingButton != null)
             {
                 // DoDragDrop runs until the drop completes. The index and the drag source are then
                 // cleared so the next mouse move does not start another drag.
