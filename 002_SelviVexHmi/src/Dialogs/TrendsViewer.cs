@@ -331,6 +331,12 @@ namespace SelviVex.Hmi.Dialogs
             }
           }
 
+          if (_mode == ChartType.XYColor && pencil == 3)
+          {
+            graphTrends.SetZAxisSerieRef(sec1);
+            return;
+          }
+
           if (_mode == ChartType.Histogram)
           {
             var lst = DataHandling.GetHistCurvePoints(sec1);
