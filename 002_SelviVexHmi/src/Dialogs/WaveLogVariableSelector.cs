@@ -264,6 +264,7 @@ namespace SelviVex.Hmi.Dialogs
                 {
                     inv = (() =>
                         {
+                            SuspendLayout();
                             string filter = txtFilter.Text.ToLowerInvariant();
                             if (filter == SelviVex.Hmi.Properties.Messages.TypeFilterText)
                             {
@@ -304,11 +305,16 @@ namespace SelviVex.Hmi.Dialogs
                 // all control access is marshalled to the UI thread here. Invoke blocks until the
                 // delegate finishes, so the gate below is reopened only after the controls are
                 // updated.
-                Invoke(inv);
-                ResumeLayout();
-                // Reopens the gate. If the Invoke above throws, this line is skipped and the gate
-                // stays closed, which ends filtering for this dialog.
-                Interlocked.Exchange(ref _updateListFree, 1);
+                try
+                {
+                    Invoke(inv);
+                }
+                finally
+                {
+                    // Reopens the gate even if the Invoke above throws, so filtering keeps working.
+                    Interlocked.Exchange(ref _updateListFree, 1);
+                    Invoke(new MethodInvoker(ResumeLayout));
+                }
             }
         }
 
