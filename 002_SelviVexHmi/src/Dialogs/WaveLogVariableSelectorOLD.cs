@@ -163,6 +163,7 @@ namespace SelviVex.Hmi.Dialogs
                     ajaxWorker =
                         delegate
                             {
+                                this.SuspendLayout();
                                 string filter = this.txtFilter.Text.ToLowerInvariant();
 
                                 // The placeholder text is compared after lowercasing, so the match
@@ -200,10 +201,16 @@ namespace SelviVex.Hmi.Dialogs
 
                 // The worker touches controls, so it is marshalled to the UI thread; this call
                 // blocks the pool thread until the pass finishes, and only then is the flag set
-                // back to 1.
-                this.Invoke(ajaxWorker);
-                ResumeLayout();
-                Interlocked.Exchange(ref this._updateListFree, 1);
+                // back to 1, also when the pass throws.
+                try
+                {
+                    this.Invoke(ajaxWorker);
+                }
+                finally
+                {
+                    Interlocked.Exchange(ref this._updateListFree, 1);
+                    this.Invoke(new MethodInvoker(ResumeLayout));
+                }
             }
         }
 
