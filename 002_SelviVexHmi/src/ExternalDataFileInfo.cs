@@ -70,7 +70,7 @@ namespace SelviVex.Hmi
             _source     = source;
             _nTrends    = nTrends;
             _nSamples   = nSamples;
-            _nTimestamps    = (ushort)nSamples;
+            _nTimestamps    = nSamples;
             _totals     = totals;
         }
 
