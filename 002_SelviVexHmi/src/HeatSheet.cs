@@ -98,8 +98,8 @@ namespace SelviVex.Hmi
 
         public override int GetHashCode()
         {
-            // The hash is reference-based and is not consistent with Equals.
-            return base.GetHashCode();
+            // The hash uses heat number plus start time, consistent with Equals.
+            return HeatNumber.GetHashCode() ^ StartTime.GetHashCode();
         }
 
         public override string ToString()
