@@ -95,8 +95,9 @@ namespace SelviVex.Hmi
 			}
 			else
 			{
-				// sort on some other property
-				if (itemX.Tag != null && itemY.Tag != null)
+				// sort on some other property; tags of different kinds sort by kind first
+				compareResult = TagRank(itemX.Tag).CompareTo(TagRank(itemY.Tag));
+				if (compareResult == 0 && itemX.Tag != null && itemY.Tag != null)
 				{
 					// DateTime tags sort by time and int tags by value.
 					if (itemX.Tag is DateTime && itemY.Tag is DateTime)
@@ -134,5 +135,13 @@ namespace SelviVex.Hmi
 				return 0;
 		}
 		#endregion Public Methods
+
+		private static int TagRank(object tag)
+		{
+			if (tag == null) return 0;
+			if (tag is DateTime) return 1;
+			if (tag is int) return 2;
+			return 3;
+		}
 	} //end of class ListViewCustomSorter
 }
