@@ -33,6 +33,10 @@ namespace SelviVex.Hmi
 		/// Running DRI plus pig iron totals, indexed by [shell 0..1, charge 1..12 minus 1].
 		/// </summary>
 		double[,] _lastHeatDRIWeight = new double[2,12];
+		/// <summary>
+		/// Running DRI plus pig iron totals at the last end of heat, indexed by shell 0..1.
+		/// </summary>
+		double[] _heatStartDRIWeight = new double[2];
 		string webConnStatus = Resources.WinWebStatusOK;
 		string winConnStatus = Resources.WinWebStatusOK;
 		bool _showMenuPending = false;
@@ -520,9 +524,13 @@ namespace SelviVex.Hmi
 				this._lastHeatDRIWeight[shellNumber, actualCharge - 1] = cumWeight;
 				if (actualCharge > 1)
 				{
-					// Charge 1 has no earlier slot, so it publishes the full running total. Its
-					// slot 0 baseline is seeded by ResetDRIWeight at end of heat.
 					cumWeight -= this._lastHeatDRIWeight[shellNumber, actualCharge - 2];
+				}
+				else
+				{
+					// Charge 1 has no earlier slot, so it subtracts the running total recorded by
+					// ResetDRIWeight at end of heat.
+					cumWeight -= this._heatStartDRIWeight[shellNumber];
 				}
 
 				string path = "DRIWeight";
@@ -844,7 +852,7 @@ namespace SelviVex.Hmi
 			}
 
 			// set first heat cumulative DRI weight to cumulation of actual heat charged DRI weight
-			this._lastHeatDRIWeight[(shell ? 1 : 0), 0] = 
+			this._heatStartDRIWeight[(shell ? 1 : 0)] = this._lastHeatDRIWeight[(shell ? 1 : 0), 0] = 
 				Convert.ToDouble(dhDRIWeight.Value) + Convert.ToDouble(dhPigIronWeight.Value);
 		}
 
@@ -894,10 +902,12 @@ namespace SelviVex.Hmi
 			{
 				((IResizableFontControl)ctrl).ResizeFont(scaleFactor);
 			}
-
-			foreach (Control actCtrl in ctrl.Controls)
+			else
 			{
-				this.ScaleFont(actCtrl, scaleFactor);
+				foreach (Control actCtrl in ctrl.Controls)
+				{
+					this.ScaleFont(actCtrl, scaleFactor);
+				}
 			}
 
 			if (ctrl is TabControl)
