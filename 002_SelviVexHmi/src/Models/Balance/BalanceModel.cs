@@ -20,8 +20,8 @@ namespace SelviVex.Hmi.Models.Balance
         /// </summary>
         public const string AllTaps = "0|0|0";
         /// <summary>
-        /// Each name here must exist as a column in every data line, because ProcessData reads all
-        /// of them for each accepted point.
+        /// Each name here except the RWIeu ones must exist as a column in every data line, because
+        /// ProcessData reads all of them for each accepted point.
         /// </summary>
         public const string Variables = "MW1,MW2,MW3,V1,V2,V3,Z1,Z2,Z3,RWI1,RWI2,RWI3,RWIeu1,RWIeu2,RWIeu3,Freq,FreqPct";
         /// <summary>
@@ -237,7 +237,18 @@ namespace SelviVex.Hmi.Models.Balance
                             pair.Y = y;
                             // The FreqPct value read here is provisional. It is overwritten by the
                             // normalization pass below.
-                            pair.Z = Convert.ToDouble(dl[varName], CultureInfo.InvariantCulture);
+                            try
+                            {
+                                pair.Z = Convert.ToDouble(dl[varName], CultureInfo.InvariantCulture);
+                            }
+                            catch
+                            {
+                                if (!varName.StartsWith("RWIeu", StringComparison.Ordinal))
+                                {
+                                    throw;
+                                }
+                                pair.Z = 100.0;
+                            }
 
                             ppl.Add(pair);
                         }
