@@ -166,9 +166,8 @@ namespace SelviVex.Hmi.Models {
 
 		public void AddExpressionVariable(String varname, Expression expression) {
 			if (!String.IsNullOrEmpty(varname)) {
-				// Uses the cached manager field, so VarManager must have been read once before
-				// this call.
-				_varsManager.AddVarConfig(varname);
+				// Goes through VarManager, which creates the manager on first use.
+				VarManager.AddVarConfig(varname);
 				// Adding a name that is already present throws from Dictionary.Add after the var
 				// config was already added.
 				_expressionVariables.Add(varname, expression);
@@ -177,7 +176,7 @@ namespace SelviVex.Hmi.Models {
 
 		public void AddExpressionVariable(String varname, float min, float max, float span, String format, Expression expression) {
 			if (!String.IsNullOrEmpty(varname)) {
-				_varsManager.AddVarConfig(varname, min, max, span, format);
+				VarManager.AddVarConfig(varname, min, max, span, format);
 				_expressionVariables.Add(varname, expression);
 			}
 		}
