@@ -683,6 +683,9 @@ namespace SelviVex.Hmi.Models {
 			foreach (SamplesPreferences sample in this._samplesPref) {
 				pref.AddSample(sample);
 			}
+			foreach (RulerPreferences ruler in this._rulers) {
+				pref.AddRuler((RulerPreferences) ruler.Clone());
+			}
 			return pref;
 		}
 
