@@ -420,8 +420,8 @@ namespace SelviVex.Hmi.Models
 
         #region Clone
         /// <summary>
-        /// The copy gets no charts, no SelectedTaps and a Version of 0, because the initializer
-        /// does not set them.
+        /// The copy gets its own chart dictionary holding the same chart objects, along with
+        /// SelectedTaps and Version.
         /// </summary>
         public Object Clone()
         {
@@ -442,7 +442,10 @@ namespace SelviVex.Hmi.Models
                 MVAStep = this.MVAStep,
                 Xop = this.Xop,
                 SelectedChart = this.SelectedChart,
-                TapsFrom = this.TapsFrom
+                TapsFrom = this.TapsFrom,
+                SelectedTaps = this.SelectedTaps,
+                Version = this.Version,
+                _charts = new Dictionary<string, PowerCurveChartPreferences>(this._charts)
             };
         }
         #endregion
