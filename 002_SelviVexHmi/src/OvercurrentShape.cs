@@ -55,12 +55,13 @@ namespace SelviVex.Hmi
     }
 
     /// <summary>
-    /// The hash is reference-based, so equal shapes can hash differently, and hashed collections
-    /// may treat them as distinct.
+    /// The hash is derived from Name and Standard, so shapes that are equal hash alike.
     /// </summary>
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      int nameHash = _name != null ? _name.GetHashCode() : 0;
+      int standardHash = _standard != null ? _standard.GetHashCode() : 0;
+      return unchecked(nameHash * 397) ^ standardHash;
     }
   }
 }
