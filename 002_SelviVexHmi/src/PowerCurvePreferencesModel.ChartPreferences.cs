@@ -539,7 +539,7 @@ namespace SelviVex.Hmi
             {
                 TapsPreferencesModel pref = new TapsPreferencesModel(Taps, Enable);
                 pref.YPref = this.YPref.Clone();
-                pref.Y2Pref = this.Y2Pref.Clone();
+                pref.Y2Pref = this.Y2Pref == null ? null : this.Y2Pref.Clone();
                 return pref;
             }
         }
