@@ -4,6 +4,7 @@ using CommonUtilities;
 using System.Drawing;
 using System.Xml;
 using System.Xml.Serialization;
+using System.Globalization;
 using SelviVex.Hmi.Models;
 
 namespace SelviVex.Hmi
@@ -253,10 +254,10 @@ namespace SelviVex.Hmi
                 if (limits.Count > 0)
                 {
                     XmlElement el = (XmlElement)limits[0];
-                    model._pFStart = Convert.ToDouble(el.Attributes["PFStart"].InnerText);
-                    model._pFStop = Convert.ToDouble(el.Attributes["PFStop"].InnerText);
-                    model._pFStep = Convert.ToDouble(el.Attributes["PFStep"].InnerText);
-                    model._mVAStep = Convert.ToDouble(el.Attributes["MVAStep"].InnerText);
+                    model._pFStart = ParseLimit(el.Attributes["PFStart"].InnerText);
+                    model._pFStop = ParseLimit(el.Attributes["PFStop"].InnerText);
+                    model._pFStep = ParseLimit(el.Attributes["PFStep"].InnerText);
+                    model._mVAStep = ParseLimit(el.Attributes["MVAStep"].InnerText);
                 }
 
                 XmlNodeList charts = (root[0] as XmlElement).GetElementsByTagName("chart");
@@ -279,6 +280,11 @@ namespace SelviVex.Hmi
             }
 
             return model;
+        }
+
+        private static double ParseLimit(string text)
+        {
+            return double.Parse(text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -440,9 +446,10 @@ namespace SelviVex.Hmi
                   );
                 tap.YPref = baseChart.TapsPrefs[i].YPref.Clone();
 
-                // Throws NullReferenceException when a tap was parsed without a "y2" attribute,
-                // because Y2Pref then stays null.
-                tap.Y2Pref = baseChart.TapsPrefs[i].Y2Pref.Clone();
+                // Y2Pref stays null when a tap was parsed without a "y2" attribute, so it is
+                // cloned only when present.
+                if (baseChart.TapsPrefs[i].Y2Pref != null)
+                    tap.Y2Pref = baseChart.TapsPrefs[i].Y2Pref.Clone();
                 chart.Add(tap);
             }
 

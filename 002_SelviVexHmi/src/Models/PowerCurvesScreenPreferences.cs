@@ -262,12 +262,12 @@ namespace SelviVex.Hmi.Models
                 if (nodes.Count > 0)
                 {
                     XmlElement node = (XmlElement)nodes[0];
-                    // Uses the current culture, as ToXML does, so a file saved under a
-                    // comma-decimal culture ("0,7") only reads back under a similar culture.
-                    preferences._pFStart = Convert.ToDouble(node.Attributes["PFStart"].InnerText);
-                    preferences._pFStop = Convert.ToDouble(node.Attributes["PFStop"].InnerText);
-                    preferences._pFStep = Convert.ToDouble(node.Attributes["PFStep"].InnerText);
-                    preferences._mVAStep = Convert.ToDouble(node.Attributes["MVAStep"].InnerText);
+                    // ToXML writes the current culture, so a decimal comma ("0,7") is read as a
+                    // point, and the values read back whatever the culture they were saved under.
+                    preferences._pFStart = Convert.ToDouble(node.Attributes["PFStart"].InnerText.Replace(',', '.'), CultureInfo.InvariantCulture);
+                    preferences._pFStop = Convert.ToDouble(node.Attributes["PFStop"].InnerText.Replace(',', '.'), CultureInfo.InvariantCulture);
+                    preferences._pFStep = Convert.ToDouble(node.Attributes["PFStep"].InnerText.Replace(',', '.'), CultureInfo.InvariantCulture);
+                    preferences._mVAStep = Convert.ToDouble(node.Attributes["MVAStep"].InnerText.Replace(',', '.'), CultureInfo.InvariantCulture);
                 }
                 nodes = ((XmlElement)xNodes[0]).GetElementsByTagName("xop");
                 if (nodes.Count > 0)
