@@ -268,13 +268,13 @@ namespace SelviVex.Tests
         }
 
         /// <summary>A recorded trend file (.rpd) in the layout RPDModel reads: header, track names, samples, timestamps.</summary>
-        private static string RpdFile(uint magic)
+        private static string RpdFile(uint magic, string firstTrack = "I")
         {
             string path = System.IO.Path.Combine(DataTests.TempDir(), "trend.rpd");
             using (var w = new System.IO.BinaryWriter(System.IO.File.Create(path)))
             {
                 w.Write(magic); w.Write(1u); w.Write(100u); w.Write(200u); w.Write(1000u); w.Write("PX3");
-                w.Write((ushort)2); w.Write("I"); w.Write("V");
+                w.Write((ushort)2); w.Write(firstTrack); w.Write("V");
                 w.Write(3u);
                 for (int k = 0; k < 3; k++) { w.Write((ushort)2); w.Write(10f + k); w.Write(400f - k); }
                 w.Write((ushort)3);
@@ -300,6 +300,15 @@ namespace SelviVex.Tests
             Assert.Equal(ExternalDataFileInfo.IsoTime.AddSeconds(1002.5).ToLocalTime(), model.Info.EndTime, TimeSpan.FromMilliseconds(1));
 
             Assert.False(BaseExternalDataModel.LoadFile(new[] { RpdFile(0x12345678) }).Load());
+        }
+
+        /// <summary>A track stored with an empty name still takes its values, so the next track keeps its own.</summary>
+        [Fact]
+        public void RpdModel_ReadsTheTracksAfterATrackWithNoName()
+        {
+            IExternalDataModel model = BaseExternalDataModel.LoadFile(new[] { RpdFile(ExternalDataFileInfo.MagicNumber, "") });
+            Assert.True(model.Load());
+            Assert.Equal(new[] { 400.0, 399.0, 398.0 }, model.GetSerie("V").Items);
         }
 
         /// <summary>

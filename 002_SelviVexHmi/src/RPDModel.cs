@@ -97,9 +97,11 @@ namespace SelviVex.Hmi
                     {
                         // Read track name
                         string seriesName = RreadString(reader);
-                        // A series with an empty name gets no column, but the samples still hold
-                        // one value per track by position. Later values then land in a column
-                        // shifted left, or past the end of the row.
+                        // A series with an empty name is named from its position, so every track
+                        // gets a column and the samples, which hold one value per track by
+                        // position, stay in line with the columns.
+                        if (string.IsNullOrEmpty(seriesName))
+                            seriesName = "Track " + (trend + 1).ToString();
                         if (!string.IsNullOrEmpty(seriesName))
                         {
                             // Makes the name usable as a column name before the same name is added
