@@ -257,6 +257,7 @@ namespace SelviVex.Hmi.Screens
             // constructor.
             ModelManager.Instance.Unsubscribe(this);
             ModelManager.Instance.Unsubscribe(components);
+            ScreenManager.Instance.PhaseLabelsChanged -= new EventHandler(ScreenManager_PhaseLabelsChanged);
         }
         #endregion
 
