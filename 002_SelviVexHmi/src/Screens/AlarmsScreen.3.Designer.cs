@@ -523,6 +523,7 @@ namespace SelviVex.Hmi.Screens {
             resources.ApplyResources(this.btnArcingRiskSamplesPercentOFF, "btnArcingRiskSamplesPercentOFF");
             this.btnArcingRiskSamplesPercentOFF.DataSourcePath = "Edit.AlarmsLimits.Special.ArcingRiskHighVoltage.SamplesPercentOFF";
             this.btnArcingRiskSamplesPercentOFF.Name = "btnArcingRiskSamplesPercentOFF";
+            this.btnArcingRiskSamplesPercentOFF.ValueChangedUI += new System.EventHandler(this.DataInputs_ValueChangedUI);
             // 
             // lblArcingRiskSamplesPercentOFF
             // 
