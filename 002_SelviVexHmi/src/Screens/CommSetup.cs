@@ -371,6 +371,12 @@ namespace SelviVex.Hmi.Screens
 	    /// </summary>
 	    private void toolBarNetSettings_SaveButtonPressed(object sender, EventArgs e)
 	    {
+	        // Paths without the "Edit." prefix read the model's stored copy rather than the edit
+	        // copy. They are read before the save, so the comparison below sees the previous values.
+	        string serialIp = ModelManager.Instance.GetStringValue(btnIP2.DataSourcePath.Replace("Edit.", string.Empty));
+	        bool usingProxy = ModelManager.Instance.GetBoolValue(ckbUsingProxy.DataSourcePath.Replace("Edit.", string.Empty));
+	        string clientModbusTCPIp = ModelManager.Instance.GetStringValue(btnPowerMeterIP.DataSourcePath.Replace("Edit.", string.Empty));
+	        ushort clientModbusTCPPort = Convert.ToUInt16(ModelManager.Instance.GetValue(btnPowerMeterPort.DataSourcePath.Replace("Edit.", string.Empty)));
 	        toolBarNetSettings.PerformSaveAction();            
 	        //update proxy
 	        try
@@ -391,13 +397,6 @@ namespace SelviVex.Hmi.Screens
                         {
                             break;
                         }
-                        // Paths without the "Edit." prefix read the model's stored copy rather
-                        // than the edit copy. The save above has just written that stored copy, so
-                        // these are the values the comparison below uses.
-                        string serialIp = ModelManager.Instance.GetStringValue(btnIP2.DataSourcePath.Replace("Edit.", string.Empty));
-                        bool usingProxy = ModelManager.Instance.GetBoolValue(ckbUsingProxy.DataSourcePath.Replace("Edit.", string.Empty));
-                        string clientModbusTCPIp = ModelManager.Instance.GetStringValue(btnPowerMeterIP.DataSourcePath.Replace("Edit.", string.Empty));
-                        ushort clientModbusTCPPort = (ushort)ModelManager.Instance.GetShortValue(btnPowerMeterPort.DataSourcePath.Replace("Edit.", string.Empty));
 	                    // Web servers above this revision always receive the proxy settings on
 	                    // save, whether or not anything changed. Older revisions only receive them
 	                    // when one of the four values differs.
@@ -891,7 +890,7 @@ namespace SelviVex.Hmi.Screens
 
         /// <summary>
         /// Rebuilds the tab set in a fixed order: network, protocols, then Profibus and VME if
-        /// their checkboxes are checked, then IO mapping. It is driven by the unsaved checkbox
+        /// their checkboxes are checked, then IO mapping and user variables. It is driven by the unsaved checkbox
         /// state, so tabs follow the edit before Save.
         /// </summary>
         private void chk_TabStatus(object sender, EventArgs e)
@@ -915,6 +914,7 @@ namespace SelviVex.Hmi.Screens
                 this.tabControlCommunications.TabPages.Add(_vmeConfiguration);
             }
             this.tabControlCommunications.TabPages.Add(_controlCommunications);
+            this.tabControlCommunications.TabPages.Add(tabPageUserDefinedVars);
 
 
             // The protocols tab is reselected because the checkbox that caused this rebuild sits
