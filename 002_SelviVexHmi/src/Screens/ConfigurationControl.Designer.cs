@@ -201,14 +201,14 @@ namespace SelviVex.Hmi.Screens
             // btnTo
             // 
             resources.ApplyResources(this.btnTo, "btnTo");
-            this.btnTo.DataSourcePath = "Edit.AutoConfigurationBackup.Start";
+            this.btnTo.DataSourcePath = "";
             this.btnTo.Name = "btnTo";
             this.btnTo.Click += new System.EventHandler(this.btnTo_Click);
             // 
             // btnFrom
             // 
             resources.ApplyResources(this.btnFrom, "btnFrom");
-            this.btnFrom.DataSourcePath = "Edit.AutoConfigurationBackup.Start";
+            this.btnFrom.DataSourcePath = "";
             this.btnFrom.Name = "btnFrom";
             this.btnFrom.Click += new System.EventHandler(this.btnFrom_Click);
             // 
