@@ -69,6 +69,19 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>Choosing one year as the date range moves the From date of the versions query a year back.</summary>
+        [Fact]
+        public void ConfigurationControl_DateRangeChoiceSetsTheQueriedWindow()
+        {
+            using (var screen = new ConfigurationControl())
+            {
+                ComboBox range = Field<ComboBox>(screen, "cmbDateRange");
+                range.SelectedItem = range.Items.Cast<SelviVex.Widgets.Item>().First(i => (SelviVex.Hmi.DateRange)i.Value == SelviVex.Hmi.DateRange.OneYear);
+                DateTime from = Field<SelviVex.Hmi.ConfCtrlPreferencesModel>(screen, "_preferences").From;
+                Assert.True(from < DateTime.UtcNow.AddMonths(-6), "From: " + from);
+            }
+        }
+
         /// <summary>Picking the delta arrangement reaches the model and sets the phase sequence it implies.</summary>
         [Fact]
         public void FurnaceType_ElectrodeArrangementReachesTheModel()

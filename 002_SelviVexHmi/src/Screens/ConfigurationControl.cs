@@ -104,9 +104,8 @@ namespace SelviVex.Hmi.Screens
 
             lstModels.ItemSelectionChanged += new ListViewItemSelectionChangedEventHandler(lstModels_ItemSelectionChanged);
 
-            // HmiClient_ActualVersion removes itself after its first reply, and
-            // PerformVersionBackup does not attach it again. Only the first reply after
-            // construction reaches this screen.
+            // HmiClient_ActualVersion removes itself after each reply, and
+            // PerformVersionBackup attaches it again before it asks for the running version.
             HmiClient.Instance.ActualVersion += new PublishMessageHandler(HmiClient_ActualVersion);
         }
 
@@ -451,10 +450,11 @@ namespace SelviVex.Hmi.Screens
                                             }
 
                                             buffer = binreader.ToArray();
-                                            // The old ZipEntry object is passed straight to the
-                                            // new archive, so its name and stored size carry over
-                                            // unchanged.
-                                            newzip.PutNextEntry(oldziped);
+                                            // A new entry with the old name is written, so the
+                                            // sizes and offsets are worked out for the new archive.
+                                            ZipEntry newentry = new ZipEntry(oldziped.Name);
+                                            newentry.Size = buffer.Length;
+                                            newzip.PutNextEntry(newentry);
                                             newzip.Write(buffer, 0, buffer.Length);
                                         }
                                         oldzip.Close();
@@ -530,6 +530,8 @@ namespace SelviVex.Hmi.Screens
             if (isRunning)
             {
                 ScreenManager.Instance.AddStatusMessage("Wait while retrieving version file...");
+                HmiClient.Instance.ActualVersion -= this.HmiClient_ActualVersion;
+                HmiClient.Instance.ActualVersion += new PublishMessageHandler(HmiClient_ActualVersion);
                 HmiClient.Instance.AsyncRequest(HmiRequestType.GetActualVersion);
                 return;
             }
@@ -549,7 +551,8 @@ namespace SelviVex.Hmi.Screens
                 if (dlgSaveBackup.ShowDialog() == DialogResult.OK)
                 {
                     byte[] content = WebClient.Instance.GetVersion(version.Version);
-                    File.WriteAllBytes(dlgSaveBackup.FileName, content);
+                    if (content != null) File.WriteAllBytes(dlgSaveBackup.FileName, content);
+                    else MessagePopup.Show(this.Title, Messages.NoAvailableData);
                 }
             }
             else
@@ -752,9 +755,8 @@ namespace SelviVex.Hmi.Screens
                 MessagePopup.Show(this.Title, Messages.CannotRetrieveModifications);
                 return;
             }
-            // The IsBusy check used for the versions worker is not made here, so a second click
-            // while the history is loading calls RunWorkerAsync on a busy worker.
-            _bgwHistory.RunWorkerAsync(dplyVersion.Tag);
+            // A click while the history is still loading is ignored.
+            if (!_bgwHistory.IsBusy) _bgwHistory.RunWorkerAsync(dplyVersion.Tag);
         }
 
         /// <summary>
@@ -787,8 +789,8 @@ namespace SelviVex.Hmi.Screens
         /// <param name="e">ConfigurationVersionControlEventArgs instance</param>
         void configurationVersionTable_VersionReview(object sender, ConfigurationVersionControlEventArgs e)
         {
-            // The review worker is started without an IsBusy check.
-            _bgwReview.RunWorkerAsync(e.ConfigurationVersionControl.ConfigurationVersion);
+            // The review worker is started only when it is not already busy.
+            if (!_bgwReview.IsBusy) _bgwReview.RunWorkerAsync(e.ConfigurationVersionControl.ConfigurationVersion);
         }
 
         /// <summary>
@@ -853,9 +855,12 @@ namespace SelviVex.Hmi.Screens
         /// <param name="e">EventArgs instance</param>
         void cmbDateRange_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Setting DateRange raises PropertyChanged, which reloads the list. The From and To
-            // values are not worked out again here.
+            // From and To are worked out again for the new range before the list is reloaded.
+            _preferences.PropertyChanged -= Preferences_PropertyChanged;
             _preferences.DateRange = (DateRange)((Item)cmbDateRange.SelectedItem).Value;
+            RestorePreferences(_preferences);
+            _preferences.PropertyChanged += new PropertyChangedEventHandler(Preferences_PropertyChanged);
+            if (!_bgwVersions.IsBusy) _bgwVersions.RunWorkerAsync();
 
             this.pnlCustomRange.Visible = this._preferences.DateRange == DateRange.Custom;
         }
@@ -1003,7 +1008,7 @@ namespace SelviVex.Hmi.Screens
                 return;
             }
             modificationsHistory.CheckBoxes = this.btnAllRevisions.Checked;
-            _bgwHistory.RunWorkerAsync(dplyVersion.Tag);
+            if (!_bgwHistory.IsBusy) _bgwHistory.RunWorkerAsync(dplyVersion.Tag);
         }
 
         /// <summary>
@@ -1018,7 +1023,7 @@ namespace SelviVex.Hmi.Screens
                 MessagePopup.Show(this.Title, Messages.CannotRetrieveModifications);
                 return;
             }
-            _bgwHistory.RunWorkerAsync(dplyVersion.Tag);
+            if (!_bgwHistory.IsBusy) _bgwHistory.RunWorkerAsync(dplyVersion.Tag);
         }
 
         /// <summary>
@@ -1352,7 +1357,7 @@ namespace SelviVex.Hmi.Screens
             MultiSelectorResult result = select.ShowDialog(Item.DecodeString(current));
             if (result.DialogResult == DialogResult.OK)
             {
-                ModelManager.Instance.SetValue(dplyWeekDays.DataSourcePath, Item.EncodeItems(result.Values));
+                ModelManager.Instance.SetValue(control.DataSourcePath, Item.EncodeItems(result.Values));
                 DataInputs_ValueChangedUI(sender, e);
             }
             

@@ -191,7 +191,8 @@ namespace SelviVex.Hmi.Screens
                             if (dlgSaveBackup.ShowDialog() == DialogResult.OK)
                             {
                                 byte[] bytes = WebClient.Instance.GetVersion(version);
-                                File.WriteAllBytes(dlgSaveBackup.FileName, bytes);
+                                if (bytes != null) File.WriteAllBytes(dlgSaveBackup.FileName, bytes);
+                                else MessagePopup.Show(this.Title, Messages.NoAvailableData);
                             }
                         }
                         else
@@ -520,9 +521,9 @@ namespace SelviVex.Hmi.Screens
 	                                ze.Size = actualVersion.Memory.Length;
 	                                ios.PutNextEntry(ze);
 	                                ios.Write(actualVersion.Memory, 0, actualVersion.Memory.Length);
-	                                // Each stored entry is buffered fully in memory before it is
-	                                // rewritten, so the original entry can be reused for the new
-	                                // archive.
+	                                // Each stored entry is buffered fully in memory and written as a
+	                                // new entry with the same name, so its sizes are worked out for
+	                                // the new archive.
 	                                foreach (ZipEntry entry in z)
 	                                {
 	                                    Stream s = z.GetInputStream(entry);
@@ -533,7 +534,9 @@ namespace SelviVex.Hmi.Screens
 	                                        age.Write(buffer, 0, n);
 
 	                                    byte[] bytes = age.ToArray();
-	                                    ios.PutNextEntry(entry);
+	                                    ZipEntry copy = new ZipEntry(entry.Name);
+	                                    copy.Size = bytes.Length;
+	                                    ios.PutNextEntry(copy);
 	                                    ios.Write(bytes, 0, bytes.Length);
 	                                }
 	                                z.Close();
