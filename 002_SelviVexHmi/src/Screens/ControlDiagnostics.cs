@@ -621,9 +621,9 @@ namespace SelviVex.Hmi.Screens
          // copy items
          if (listInfo.Count > 0)
          {
-            // The target tap runs from 1 up to the row count of the VNeutral table, skipping the
+            // The target tap runs from 1 up to the furnace tap count, skipping the
             // source tap.
-            int tapsCount = ModelManager.Instance.GetIntValue(toolBarDiagnosticAreas.BasePath + ".VNeutral.@Count");
+            int tapsCount = ModelManager.GetNumberOfTaps("Furnace");
             int tapTarget = 1;
             int i = 0;
             foreach (DataLine line in tableModel)
@@ -736,7 +736,7 @@ namespace SelviVex.Hmi.Screens
       }
 
       /// <summary>
-      /// ptIdx -1 frees the first row in the table; other values free the row with that point
+      /// ptIdx -1 frees every row in the table; other values free the row with that point
       /// index.
       /// </summary>
       private void DeleteINeutralCurve(int ptIdx)
@@ -750,7 +750,8 @@ namespace SelviVex.Hmi.Screens
                tableModel[idx]["PointIdx"] = -1;
                tableModel[idx]["StabilityFactor"] = 0;
                tableModel[idx][INeutralCurveName] = 0;
-               break;
+               if (ptIdx != -1)
+                  break;
             }
          }
       }
@@ -876,8 +877,8 @@ namespace SelviVex.Hmi.Screens
          {
             if (Convert.ToInt32(tableModel[idx]["FurnaceTap"]) == furnaceTap)
             {
-               // When clearTap is true the first row of the tap is freed; when false, only the row
-               // with the matching point index. The break stops after one row in either case.
+               // When clearTap is true every row of the tap is freed; when false, only the row
+               // with the matching point index, and the break stops after that row.
                if (clearTap ||
                    (!clearTap && Convert.ToInt32(tableModel[idx]["PointIdx"]) == ptIdx))
                {
@@ -885,7 +886,8 @@ namespace SelviVex.Hmi.Screens
                   tableModel[idx]["PointIdx"] = -1;
                   tableModel[idx]["StabilityFactor"] = 0;
                   tableModel[idx][VNeutralCurveName] = 0;
-                  break;
+                  if (!clearTap)
+                     break;
                }
             }
          }
