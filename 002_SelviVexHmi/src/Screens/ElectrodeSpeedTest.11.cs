@@ -356,10 +356,11 @@ namespace SelviVex.Hmi.Screens
             if (dataLed.Value)
             {
                 MethodInvoker UIInvoker = null;
-                // bStarted is overwritten for each checked phase, so only the last checked phase
-                // decides whether the result is saved. Example: phases 1 and 3 checked, phase 1
-                // reported and phase 3 not, gives false.
+                // bStarted is true only when every checked phase reported an outcome. Example:
+                // phases 1 and 3 checked, phase 1 reported and phase 3 not, gives false until
+                // phase 3 reports.
                 bool bStarted = false;
+                bool allStarted = true;
                 string testPhases = string.Empty;
                 
                 bool[] phases = { ledFRTIdSucceededPh1.Value || ledFRTIdSucceededPh2.Value || ledFRTIdSucceededPh3.Value, // Success
@@ -378,14 +379,8 @@ namespace SelviVex.Hmi.Screens
                     {
                         testPhases += ((i == 0) ? " " : ", ") + ckbPhases[i].Text;
 
-                        if (startedPh[i])
-                        {
-                            bStarted = true;
-                        }
-                        else
-                        {
-                            bStarted = false;
-                        }
+                        allStarted = allStarted && startedPh[i];
+                        bStarted = allStarted;
                     }
                 }
 
@@ -400,7 +395,7 @@ namespace SelviVex.Hmi.Screens
 
                 string testResult = GetTestStatusString(status);
 
-                // The result is saved only if a checked phase reported an outcome. A second
+                // The result is saved only once every checked phase reported an outcome. A second
                 // Succeeded signal while the worker is still collecting returns early, so one test
                 // is never saved twice.
                 if (bStarted)
@@ -540,6 +535,10 @@ namespace SelviVex.Hmi.Screens
         {
             // e.Result holds the test set by DoWork. It can be null when collection failed, and an
             // exception in DoWork makes reading it throw.
+            if (e.Error != null || e.Cancelled || e.Result == null)
+            {
+                return;
+            }
             Composite test = (Composite)e.Result;
             string varName = (string)test.Properties["TestName"];
             // Auto Save Fast Raise Test.
@@ -582,8 +581,8 @@ namespace SelviVex.Hmi.Screens
         {
             Composite test = (Composite)e.Argument;
 
-            // If collection fails, e.Result stays null. The completed handler then casts null and
-            // reads its properties.
+            // If collection fails, e.Result stays null. The completed handler then returns
+            // without saving.
             if (CollectDataPackages(test))
             {
                 // The packages are trimmed into one composite that replaces every collected
