@@ -554,7 +554,10 @@ namespace SelviVex.Hmi.Screens
                 ValveTestCommand.SendAbort(ValveTestType.FASTRAISE, (ushort)fastRaiseTestId);
                 LockControlsFRTInvoke(true);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.FastRaiseTestStop", ex, true, true);
+            }
         }
 
         private void btnFRTLoadT1_Click(object sender, EventArgs e)
