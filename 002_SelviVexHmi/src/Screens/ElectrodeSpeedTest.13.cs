@@ -722,9 +722,9 @@ namespace SelviVex.Hmi.Screens
       /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
       private void ElectrodeSpeedTest_Resize(object sender, System.EventArgs e)
       {
-         // The trend group box is placed 5 pixels below the setup panel and shrinks by 10 pixels
-         // on every resize.
-         this.gpbTrendings.SetBounds(0, this.pnlSetUpSpeedTest.Height + 5, this.pnlSetUpSpeedTest.Width, this.gpbTrendings.Height - 10);
+         // The trend group box is placed 5 pixels below the setup panel and keeps its current
+         // height on every resize.
+         this.gpbTrendings.SetBounds(0, this.pnlSetUpSpeedTest.Height + 5, this.pnlSetUpSpeedTest.Width, this.gpbTrendings.Height);
          this.customGroupBox6.SetBounds(0, this.customGroupBox6.Location.Y, this.customGroupBox2.Width, this.customGroupBox6.Height);
       }
 
