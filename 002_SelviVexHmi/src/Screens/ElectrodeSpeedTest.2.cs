@@ -574,6 +574,7 @@ namespace SelviVex.Hmi.Screens
             int totalSamples = 0;
             int testSamples = 0;
             bool badMember = false;
+            bool startTimeSet = false;
             
             ElectrodeSpeedTestModel.TestTracking tracking = new ElectrodeSpeedTestModel.TestTracking(trimByRegOut);
             try
@@ -633,11 +634,14 @@ namespace SelviVex.Hmi.Screens
                                                     PhaseState phase = (PhaseState)Enum.ToObject(typeof(PhaseState), valRaw);
                                                     if (phase == PhaseState.IdentificationStart || phase == PhaseState.IdentificationInProgress)
                                                     {
-                                                        // The output StartTime moves to the first record of
-                                                        // each new Brake or Grip run, so it ends up at the
-                                                        // start of the last such run.
-                                                        if (!tracking.IsTestRunning)
+                                                        // The output StartTime is set to the first record of
+                                                        // the first Brake or Grip run, where the trimmed data
+                                                        // starts.
+                                                        if (!tracking.IsTestRunning && !startTimeSet)
+                                                        {
                                                             packTrimmed.Properties["StartTime"] = atDateTime;
+                                                            startTimeSet = true;
+                                                        }
                                                         tracking[i].IsTesting = true;
                                                     }
                                                     tracking[i].State = phase;

@@ -488,6 +488,7 @@ namespace SelviVex.Hmi.Screens
             int i = 0;
             int s = 0;
             bool abort = false;
+            bool startTimeSet = false;
             ElectrodeSpeedTestModel.TestTracking tracker = 
                 new ElectrodeSpeedTestModel.TestTracking(trimByRegOut);
 
@@ -539,10 +540,12 @@ namespace SelviVex.Hmi.Screens
                                             PhaseState state = (PhaseState)Enum.ToObject(typeof(PhaseState), w);
                                             if (state == PhaseState.IdentificationStart || state == PhaseState.IdentificationInProgress)
                                             {
-                                                if (!tracker.IsTestRunning)
+                                                if (!tracker.IsTestRunning && !startTimeSet)
                                                 {
-                                                    // Correct start time for accurate duration calculations
+                                                    // Correct start time for accurate duration calculations,
+                                                    // at the first run, where the trimmed data starts
                                                     data.Properties["StartTime"] = time;
+                                                    startTimeSet = true;
                                                 }
                                                 tracker[v].IsTesting = true; 
                                             }
