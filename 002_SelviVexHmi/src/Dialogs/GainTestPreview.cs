@@ -294,7 +294,7 @@ namespace SelviVex.Hmi.Dialogs
                 }
 
                 // Add negative fix point
-                if (adShaperP123ValSet[0].X > _voutMinValue)
+                if (resultData.Count > 1 && adShaperP123ValSet[0].X > _voutMinValue)
                 {
                     float anErrVal = adShaperP123ValSet[1].X, xVal = adShaperP123ValSet[0].X, voutVal = adShaperP123ValSet[1].Y, speedVal1 = adShaperP123ValSet[0].Y,
                         xValFix = _voutMinValue,
@@ -302,8 +302,8 @@ namespace SelviVex.Hmi.Dialogs
                     adShaperP123ValSet.Add(new PointF(xValFix, speedValFix));
                 }
                 // Add positive fix point
-                int lastIndex = adShaperP123ValSet.Count - 2;
-                if (adShaperP123ValSet[lastIndex + 1].X < _voutMaxValue)
+                int lastIndex = resultData.Count - 2;
+                if (lastIndex >= 0 && adShaperP123ValSet[lastIndex + 1].X < _voutMaxValue)
                 {
                     float anErrVal = adShaperP123ValSet[lastIndex].X, xVal = adShaperP123ValSet[lastIndex + 1].X, voutVal = adShaperP123ValSet[lastIndex].Y, speedVal1 = adShaperP123ValSet[lastIndex + 1].Y,
                         xValFix = _voutMaxValue,

@@ -605,7 +605,7 @@ namespace SelviVex.Hmi.Screens
                 }
 
                 //Add points for vout == voutMinValue
-                if (dataReceived[0].X > _voutMinValue)
+                if (dataTable.Count > 1 && dataReceived[0].X > _voutMinValue)
                 {
                     float x1 = dataReceived[1].X;
                     float x2 = dataReceived[0].X;
@@ -617,8 +617,8 @@ namespace SelviVex.Hmi.Screens
                 }
 
                 //Add points for vout == voutMaxValue
-                int n2 = dataReceived.Count - 2;
-                if (dataReceived[n2 + 1].X < _voutMaxValue)
+                int n2 = dataTable.Count - 2;
+                if (n2 >= 0 && dataReceived[n2 + 1].X < _voutMaxValue)
                 {
                     float x1 = dataReceived[n2].X;
                     float x2 = dataReceived[n2 + 1].X;
