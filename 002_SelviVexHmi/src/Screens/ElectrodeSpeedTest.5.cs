@@ -556,7 +556,10 @@ namespace SelviVex.Hmi.Screens
                 // thread.
                 LockControlsSTInvoke(true);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Logger.Instance.Publish(Priority.Critical, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeedTest", ex, true, true);
+            }
         }
 
         private void btnSTLoadT1_Click(object sender, EventArgs e)
