@@ -20,6 +20,8 @@ public partial class ElectrodeSpeedTest : BaseScreen, IView
   private void VTCollectDataPackages_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
   {
     Composite test = (Composite)e.Result;
+    if (test == null)
+      return;
     String testName = (String)test.Properties["TestName"];
     // The auto-save runs only while the web client is connected; when it is not, the test is not
     // stored here but still reaches the status icon below.
@@ -61,8 +63,8 @@ public partial class ElectrodeSpeedTest : BaseScreen, IView
     Composite valveTest = (Composite)e.Argument;
     bool isConsistent;
     isConsistent = CollectDataPackages(valveTest);
-    // When the data is inconsistent, e.Result stays null, and the completed handler then casts
-    // null and dereferences it.
+    // When the data is inconsistent, e.Result stays null, and the completed handler then returns
+    // without saving or updating the icon.
     if (isConsistent)
     {
       Composite data = TrimPackages(valveTest, false);
