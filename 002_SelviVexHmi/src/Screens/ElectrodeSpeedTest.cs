@@ -345,6 +345,7 @@ namespace SelviVex.Hmi.Screens
                 /***************************************************************/
                 tabControlTest_SelectedPageChanged(null, null);
 
+                ScreenManager.Instance.PhaseLabelsChanged -= ScreenManager_PhaseLabelsChanged;
                 ScreenManager.Instance.PhaseLabelsChanged += ScreenManager_PhaseLabelsChanged;
 
 
