@@ -514,6 +514,7 @@ namespace SelviVex.Hmi.Screens
             {
                 #region Estimate test result
                 bool readFiles = false;
+                bool allCompleted = true;
                 string strPhases= string.Empty;
                 // Index 0, 1 and 2 mean "any phase succeeded", "any phase failed" and "any phase
                 // aborted".
@@ -538,16 +539,9 @@ namespace SelviVex.Hmi.Screens
                     if (executingPhases[i].Checked)
                     {
                         strPhases += (i != 0 ? ", " : " ") + executingPhases[i].Text;
-                        // Each checked phase overwrites the flag, so files are read only when the
-                        // last checked phase has completed; earlier phases do not count.
-                        if (bPhasesCompleted[i])
-                        {
-                            readFiles = true;
-                        }
-                        else
-                        {
-                            readFiles = false;
-                        }
+                        // Files are read only when every checked phase has completed.
+                        allCompleted = allCompleted && bPhasesCompleted[i];
+                        readFiles = allCompleted;
                     }
                 }
 

@@ -187,6 +187,7 @@ namespace SelviVex.Hmi.Screens
             if (dhLed.Value == true)
             {
                 bool IsAnyChecked = false;
+                bool allFinished = true;
                 string checkedPhases = string.Empty;
                 // The three entries, in order, are "any phase succeeded", "any phase failed" and
                 // "any phase aborted". The code below reads them by those positions.
@@ -201,10 +202,10 @@ namespace SelviVex.Hmi.Screens
                 CustomCheckBox[] AllPhasesSelected = { ckbSpeedTestForPh1, ckbSpeedTestForPh2, ckbSpeedTestForPh3 };
 
                 #region Check all the phases within received DSPS (IdSucceeded)
-                // The last checked phase decides IsAnyChecked, because every checked phase
-                // overwrites it. For example, with phases 1 and 3 checked, where phase 1 has
-                // finished and phase 3 has not, the result is false. Phases that are not checked
-                // never change it, so with no phase checked it stays false and nothing is saved.
+                // IsAnyChecked is true only when every checked phase has finished. For example,
+                // with phases 1 and 3 checked, where either one has not finished, the result is
+                // false. Phases that are not checked never change it, so with no phase checked it
+                // stays false and nothing is saved.
                 for (int i = 0; i < AllPhasesSelected.Length; ++i)
                 {
                     if (AllPhasesSelected[i].Checked)
@@ -213,14 +214,8 @@ namespace SelviVex.Hmi.Screens
                         // ". If phase 1 is not checked, the first phase listed still begins with
                         // ", ".
                         checkedPhases += string.Format("{0}{1}", i == 0 ? " " : ", ", AllPhasesSelected[i].Text);
-                        if (AllLedsChecked[i])
-                        {
-                            IsAnyChecked = true; // TEST finished for any phase
-                        }
-                        else
-                        {
-                            IsAnyChecked = false; // TEST finished for ALL phases
-                        }
+                        allFinished = allFinished && AllLedsChecked[i];
+                        IsAnyChecked = allFinished; // TEST finished for ALL phases
                 }
                 }
                 // The checks run in order Succeeded, Failed, Aborted, and each one can overwrite

@@ -263,18 +263,21 @@ namespace SelviVex.Hmi.Screens
                 CustomCheckBox[] ckbGTPhs =
                     new CustomCheckBox[] { ckbGainTestForPh1, ckbGainTestForPh2, ckbGainTestForPh3 };
 
-                // validPhaseResult is overwritten for every checked phase, so it reflects only the
-                // last checked one. With phases 1 and 3 checked, a finished phase 3 gives true
-                // even if phase 1 is still running.
+                // validPhaseResult is true only when every checked phase has reached an end
+                // state. Once a checked phase is still running, it stays false.
+                bool pendingPhase = false;
                 for (int i = 0; i < ckbGTPhs.Length; i++)
                 {
                     if (ckbGTPhs[i].Checked == true)
                     {
                         strPhasesActivUI += (i > 0 ? ", " : " ") + ckbGTPhs[i].Text;
-                        if (allLedTrue[i])
+                        if (allLedTrue[i] && !pendingPhase)
                             validPhaseResult = true;
                         else
+                        {
                             validPhaseResult = false;
+                            pendingPhase = true;
+                        }
                     }
                 }
 
@@ -394,7 +397,7 @@ namespace SelviVex.Hmi.Screens
                         finally
                         {
                             // EndTime is only set part way through the try block. An exception
-                            // before that point makes this cast fail inside the finally block.
+                            // before that point leaves the EndTime of the copied template here.
                             var endTime = (DateTime)tstRunning.Properties["EndTime"];
                             Logger.Instance.Publish(Priority.Debug, TimeClient.Instance.DateTimeUtcNow,
                                 "HMI.ElectrodeSpeeedTest.GainTestFinished", "Test ends " + testResult + " at : "
@@ -408,9 +411,17 @@ namespace SelviVex.Hmi.Screens
 
         private void GTCollectDataPackages_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // e.Result stays null when DoWork fails to collect packages, and test.Properties then
-            // throws here.
+            // e.Result stays null when DoWork fails to collect packages, and nothing is saved
+            // then.
+            if (e.Error != null)
+            {
+                Logger.Instance.Publish(Priority.Error, TimeClient.Instance.DateTimeUtcNow,
+                    "HMI.ElectrodeSpeeedTest.GainTest", e.Error, true, true);
+                return;
+            }
             Composite test = e.Result as Composite;
+            if (test == null)
+                return;
             string uri = test.Properties["TestName"] as string;
             if (WebClient.Instance.Connected)
             {
