@@ -279,6 +279,7 @@ namespace SelviVex.Hmi.Screens
             dataHolderHistogramSequence_ValueChanged(this, EventArgs.Empty);
             graphHeatError.Clear();
             graphChargesError.Clear();
+            graphStepsError.Clear();
             graphCustomError.Clear();
             // Redraws the heat, charge, step and custom histograms after they are cleared, so
             // option changes take effect at once.
@@ -428,6 +429,11 @@ namespace SelviVex.Hmi.Screens
         
         private void dataHolderAccumHistogramSeq_ValueChanged(object sender, EventArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventHandler(dataHolderAccumHistogramSeq_ValueChanged), sender, e);
+                return;
+            }
             UpdateErrorGraph(this.graphHeatError, "AccumErrorHistogram.Heat");
             UpdateExternalErrorGraph(this.graphExternalErrorHeat, "AccumErrorHistogram.Heat");
             if (!string.IsNullOrEmpty(_selectedCharge))
