@@ -350,15 +350,14 @@ namespace SelviVex.Hmi.Dialogs
       IDataDisplay dply = null;
 
       string path = basePath + ".ExternalError";
-      // A display keyed by the full path takes priority. Otherwise, step paths drop the last three
-      // characters of basePath before adding the suffix, and charge paths use a single shared key.
+      // A display keyed by the full path takes priority. Otherwise, step paths drop the bracketed
+      // step index of basePath before adding the suffix, and charge paths use a single shared key.
       if (_dplys.ContainsKey(path))
         dply = _dplys[path];
       else if (basePath.StartsWith("Steps.["))
       {
-        // For example, if basePath has length 12, the first 9 characters are kept and
-        // "ExternalError" is appended.
-        path = basePath.Substring(0, basePath.Length - 3) + "ExternalError";
+        // For example, "Steps.[12]" keeps "Steps." and "ExternalError" is appended.
+        path = basePath.Substring(0, basePath.LastIndexOf('[')) + "ExternalError";
       }
       else if (basePath.StartsWith("Charge"))
       {
@@ -394,9 +393,9 @@ namespace SelviVex.Hmi.Dialogs
           dply = _dplys[path];
         else if (basePath.StartsWith("Steps.["))
         {
-          // This uses the same three-character trim as the external error path, followed by the
-          // phase number.
-          path = basePath.Substring(0, basePath.Length - 3) + i;
+          // This drops the step index as for the external error path, followed by the phase
+          // number.
+          path = basePath.Substring(0, basePath.LastIndexOf('[')) + i;
         }
         else if (basePath.StartsWith("Charge"))
         {

@@ -669,11 +669,11 @@ namespace SelviVex.Hmi.Screens
                 {
                     if (basePath.StartsWith("AccumErrorHistogram.Steps.["))
                     {
-                        // Steps paths end in "[" + step + "]"; dropping the last three characters
-                        // assumes a one-character step tag, e.g. "AccumErrorHistogram.Steps.[2]"
-                        // becomes "AccumErrorHistogram.Steps." and then takes the phase number,
-                        // matching the fixed "AccumErrorHistogram.Steps.1" key.
-                        key = basePath.Substring(0, basePath.Length - 3) + phase;
+                        // Steps paths end in "[" + step + "]"; the bracketed step index is dropped,
+                        // e.g. "AccumErrorHistogram.Steps.[12]" becomes "AccumErrorHistogram.Steps."
+                        // and then takes the phase number, matching the fixed
+                        // "AccumErrorHistogram.Steps.1" key.
+                        key = basePath.Substring(0, basePath.LastIndexOf('[')) + phase;
                     }
                     else if (basePath.StartsWith("AccumErrorHistogram.Charge"))
                     {

@@ -477,7 +477,7 @@ namespace SelviVex.Hmi.Screens
 			//Histogram not mapped in ErrorMonitoring? Associate histogram name to ErrorMonitoring.ExternalError
 			string key = basePath + ".ExternalError";
 			// If no display is mapped to the exact path, a fallback key is tried. For a step path
-			// the last three characters are dropped before "ExternalError" is appended, so
+			// the bracketed step index is dropped before "ExternalError" is appended, so
 			// "…Steps.[2].x" style paths reach a shared step display. Any charge path maps to a
 			// single charge display. If no key matches, the sum is kept but nothing is shown.
 			if ( _dplys.ContainsKey( key ) )
@@ -487,7 +487,7 @@ namespace SelviVex.Hmi.Screens
 			else
 				if ( basePath.StartsWith( "AccumErrorHistogram.Steps.[" ) )
 				{
-					key = basePath.Substring( 0, basePath.Length - 3 ) + "ExternalError";
+					key = basePath.Substring( 0, basePath.LastIndexOf( '[' ) ) + "ExternalError";
 				}
 				else
 					if ( basePath.StartsWith( "AccumErrorHistogram.Charge" ) )
