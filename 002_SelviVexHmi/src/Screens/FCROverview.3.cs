@@ -472,6 +472,8 @@ namespace SelviVex.Hmi.Screens
             led.LedColor = value ? LedColor.Green : LedColor.Red;
         }
 
+        private System.Windows.Forms.ToolTip ledToolTip;
+
         /// <summary>
         /// Shows the signal list stored in the light's Tag as a tooltip when the pointer rests on
         /// the light. The sender must be a DataLed; any other sender makes the cast throw an
@@ -480,8 +482,8 @@ namespace SelviVex.Hmi.Screens
         private void LedMonitoring_MoseHover(object sender, EventArgs e)
         {
             DataLed led = (DataLed)sender;
-            // A new ToolTip is created on every hover event and bound to the light that raised it.
-            System.Windows.Forms.ToolTip toolTip1 = new System.Windows.Forms.ToolTip();
+            // One ToolTip is shared by all lights and bound to the light that raised the event.
+            System.Windows.Forms.ToolTip toolTip1 = ledToolTip ?? (ledToolTip = new System.Windows.Forms.ToolTip());
             // The delays are in milliseconds. The tooltip stays up for 20 s so an operator has
             // time to read all eight lines.
             toolTip1.AutoPopDelay = 20000;
@@ -508,6 +510,9 @@ namespace SelviVex.Hmi.Screens
         protected override void Dispose(bool disposing) {
           if (disposing && (components != null)) {
             components.Dispose();
+          }
+          if (disposing && (ledToolTip != null)) {
+            ledToolTip.Dispose();
           }
           base.Dispose(disposing);
         }
