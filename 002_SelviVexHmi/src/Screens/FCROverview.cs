@@ -418,6 +418,7 @@ namespace SelviVex.Hmi.Screens
         public void BindData()
         {
             ModelManager.Instance.Subscribe(this);
+            ModelManager.Instance.Subscribe(components);
             if (Tag != null)
             {
                 // An index beyond the current tab count selects the first tab, so a request for
