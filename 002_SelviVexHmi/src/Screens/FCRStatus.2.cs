@@ -62,6 +62,7 @@ namespace SelviVex.Hmi.Screens
         public void BindData()
         {
             ModelManager.Instance.Subscribe(this);
+            ModelManager.Instance.Subscribe(components);
             if (this.Tag != null)
             {
                 // Tag holds the tab index handed in by the previous screen; an index past the last
