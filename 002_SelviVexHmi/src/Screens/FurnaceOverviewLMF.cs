@@ -32,6 +32,7 @@ namespace SelviVex.Hmi.Screens {
         private DateTime _activeStamp = DateTime.Now;
 		private long _heatNumber = 0;
 	    private bool _active;
+        private DataHolder _dhChargeWeightOutOfRange;
         private System.ComponentModel.IContainer components;
 
 		#endregion
@@ -53,9 +54,9 @@ namespace SelviVex.Hmi.Screens {
 	        EnableOpenInPopup = false;
             // This holder is created here rather than in the designer, so it is not part of the
             // components container and is subscribed on its own.
-            DataHolder dhChargeWeightOutOfRange = new DataHolder { DataSourcePath = "Alarms.ChargeWeightOutOfRange" };
-            dhChargeWeightOutOfRange.ValueChanged += dhChargeWeightOutOfRange_ValueChanged;
-            ModelManager.Instance.Subscribe(dhChargeWeightOutOfRange);
+            _dhChargeWeightOutOfRange = new DataHolder { DataSourcePath = "Alarms.ChargeWeightOutOfRange" };
+            _dhChargeWeightOutOfRange.ValueChanged += dhChargeWeightOutOfRange_ValueChanged;
+            ModelManager.Instance.Subscribe(_dhChargeWeightOutOfRange);
 		    
 		}
 
@@ -649,6 +650,7 @@ namespace SelviVex.Hmi.Screens {
             ScreenManager.Instance.PhaseLabelsChanged -= ScreenManager_PhaseLabelsChanged;
 			ModelManager.Instance.Unsubscribe(this);
 			ModelManager.Instance.Unsubscribe(components);
+			ModelManager.Instance.Unsubscribe(_dhChargeWeightOutOfRange);
 		}
 
 		private void btnPresetsType1_ValueChanged(object sender, EventArgs e) {
