@@ -150,6 +150,46 @@ namespace SelviVex.Tests
         }
 
         [Fact]
+        public void FurnaceType_CancelledCustomPhaseNameKeepsTheStoredName()
+        {
+            string stored = ModelManager.Instance.GetStringValue("Edit.FurnaceType.ShortNamePhase1");
+            try
+            {
+                using (var screen = new FurnaceType())
+                {
+                    screen.BindData();
+                    screen.BindData();
+                    var names = Field<ComboBox>(screen, "cmbShortNamePh1");
+                    // The name display posts its change, which selects the stored name.
+                    for (int i = 0; i < 100 && names.SelectedItem == null; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Assert.Equal(stored, names.SelectedItem);
+                    var t = new Timer { Interval = 50 };
+                    t.Tick += (s, e) =>
+                    {
+                        Keyboard k = Application.OpenForms.OfType<Keyboard>().FirstOrDefault(f => f.Visible);
+                        if (k == null) return;
+                        t.Stop();
+                        ((CustomButton)k.Controls.Find("btnKeyCancel", true)[0]).PerformClick();
+                    };
+                    t.Start();
+
+                    names.SelectedItem = "...";
+
+                    Assert.Equal(stored, ModelManager.Instance.GetStringValue("Edit.FurnaceType.ShortNamePhase1"));
+                    Assert.Equal(stored, names.SelectedItem);
+                }
+            }
+            finally
+            {
+                ModelManager.Instance.SetValue("Edit.FurnaceType.ShortNamePhase1", stored);
+            }
+        }
+
+        [Fact]
         public void CommSetup_IOMapRowsFollowTheMapAndAnEditReachesTheModel()
         {
             using (var screen = new CommSetup())

@@ -681,6 +681,15 @@ namespace SelviVex.Hmi.Screens
                     cmb.Items.Insert(0, _keyboard.GetStringValue());
                     cmb.SelectedIndex = 0;
                 }
+                else
+                {
+                    string _stored = ModelManager.Instance.GetStringValue(dply.DataSourcePath);
+                    if (cmb.Items.Contains(_stored))
+                    {
+                        cmb.SelectedItem = _stored;
+                    }
+                    return;
+                }
             }
 
             string _item = ModelManager.Instance.GetStringValue(dply.DataSourcePath);
