@@ -460,9 +460,8 @@ namespace SelviVex.Hmi.Screens
             }
             else
             {
-                // Removes whatever page is at index 1, which assumes the counterbalance page is
-                // there. With only one page this throws.
-                tabControlOutputs.TabPages.Remove(tabControlOutputs.TabPages[1]);
+                // Removes the counterbalance page; nothing happens when it is not shown.
+                tabControlOutputs.TabPages.Remove(tpPageCounterBalance);
             }
         }
         private void ActiveLabel(CustomLabel label, bool option)
