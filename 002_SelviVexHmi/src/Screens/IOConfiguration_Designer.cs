@@ -352,6 +352,7 @@ namespace SelviVex.Hmi.Screens
             this.btnSpoolPositionMinPhase2.MaxValue = "100000";
             this.btnSpoolPositionMinPhase2.MinValue = "-100000";
             this.btnSpoolPositionMinPhase2.Name = "btnSpoolPositionMinPhase2";
+            this.btnSpoolPositionMinPhase2.ValueChangedUI += new System.EventHandler(this.btnMinMax_ValueChangedUI);
             // 
             // btnSpoolPositionMaxPhase1
             // 
