@@ -137,6 +137,35 @@ namespace SelviVex.Tests
         }
 
         [Fact]
+        public void IntegralBlock_ClampPhaseCopyMarksTheProfileUnsaved()
+        {
+            using (var screen = new IntegralBlock())
+            {
+                screen.BindData();
+                screen.BindData();
+                ModelManager.Instance.SetValue("Edit.Integral.Profile1.Status", (int)ProfileStatus.Saved);
+                ModelManager.Instance.SetValue("Edit.Integral.Profile1.BoreIn.Clamp_P.Phase1", 7.0);
+                var t = new Timer { Interval = 50 };
+                t.Tick += (s, e) =>
+                {
+                    ConfirmDialog d = Application.OpenForms.OfType<ConfirmDialog>().FirstOrDefault(f => f.Visible);
+                    if (d == null) return;
+                    t.Stop();
+                    ((Button)d.Controls.Find("btnYes", true)[0]).PerformClick();
+                };
+                t.Start();
+
+                // The phase 1 clamp label dropped on the phase 2 one.
+                typeof(IntegralBlock).GetField("_draggingCtrl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(screen, Field<Control>(screen, "lblClampsPh1"));
+                typeof(IntegralBlock).GetMethod("lblDraggerClampFase_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(screen, new object[] { Field<Control>(screen, "lblClampsPh2"), null });
+
+                Assert.Equal(7.0, Convert.ToDouble(ModelManager.Instance.GetValue("Edit.Integral.Profile1.BoreIn.Clamp_P.Phase2")));
+                Assert.Equal(ProfileStatus.Unsaved, (ProfileStatus)ModelManager.Instance.GetIntValue("Edit.Integral.Profile1.Status"));
+            }
+        }
+
+        [Fact]
         public void FurnaceType_SaveButtonSavesTheEditedModel()
         {
             using (var screen = new FurnaceType())

@@ -310,8 +310,8 @@ namespace SelviVex.Hmi.Screens
                 // Copies every clamp display whose path ends with the source phase Tag, rewriting
                 // that suffix to the destination Tag. Replace swaps every occurrence of src, so
                 // src must not appear elsewhere in the path; for example a path "X.Ph1" with src
-                // "Ph1" and dest "Ph2" becomes "X.Ph2". Unlike the stage copies, ProfileModified
-                // is not called here.
+                // "Ph1" and dest "Ph2" becomes "X.Ph2". Like the stage copies, ProfileModified
+                // is called afterwards.
                 foreach (Control control in gpbClamps.Controls)
                 {
                     IDataDisplay display = control as IDataDisplay;
@@ -321,6 +321,7 @@ namespace SelviVex.Hmi.Screens
                         ModelManager.Instance.CopyValue(display.DataSourcePath, destPath);
                     }
                 }
+                ProfileModified();
                 UpdateChildrenControlsState(gpbClamps);
             }
             ResetHighLightDropAreas();
