@@ -91,7 +91,13 @@ namespace SelviVex.Hmi.Screens
                         cpp.SelectedProfile -= ppProfile_SelectedProfile;
                     }
                 }
+                Control[] removed = new Control[fpnlPowerPrograms.Controls.Count];
+                fpnlPowerPrograms.Controls.CopyTo(removed, 0);
                 fpnlPowerPrograms.Controls.Clear();
+                foreach (Control old in removed)
+                {
+                    old.Dispose();
+                }
 
                 int cnt = 0;
                 // Keyed by program number, so the list is shown in ascending program order
