@@ -210,6 +210,10 @@ namespace SelviVex.Hmi.Screens
         private void VTCollectDataPackages_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             var test = (Composite)e.Result;
+            if (test == null)
+            {
+                return;
+            }
             var testName = (string)test.Properties["TestName"];
             if(WebClient.Instance.Connected)
             {
