@@ -32,6 +32,7 @@ namespace SelviVex.Hmi.Screens
             if (led.Value)
             {
                 var isTestPerformed = false;
+                var allPerformed = true;
 
                 var testStatusString = string.Empty;
 
@@ -46,23 +47,16 @@ namespace SelviVex.Hmi.Screens
                 var secceededPh3 = ledVTIdSucceededPh3.Value || ledVTIdFailedPh3.Value || ledVTIdAbortedPh3.Value;
                 bool[] secceeded = new bool[] { secceededPh1, secceededPh2, secceededPh3 };
                 var checkBoxes = new [] { ckbValveTestForPh1, ckbValveTestForPh2, ckbValveTestForPh3 };
-                // Only the last checked phase, in phase order, decides isTestPerformed. For
-                // example, with phases 1 and 3 checked, phase 1 finished and phase 3 not yet
-                // finished, nothing is saved. The status text lists every checked phase, separated
-                // by ", ".
+                // isTestPerformed is true only when every checked phase has finished. For
+                // example, with phases 1 and 3 checked and either one not yet finished, nothing is
+                // saved. The status text lists every checked phase, separated by ", ".
                 for(int i = 0; i < checkBoxes.Length; i ++)
                 {
                     if (checkBoxes[i].Checked)
                     {
                         testStatusString += (i == 0 ? " " : ", ") + checkBoxes[i].Text;
-                        if (secceeded[i])
-                        {
-                            isTestPerformed = true;
-                        }
-                        else
-                        {
-                            isTestPerformed = false;
-                        }
+                        allPerformed = allPerformed && secceeded[i];
+                        isTestPerformed = allPerformed;
                     }
                 }
 

@@ -471,6 +471,7 @@ namespace SelviVex.Hmi.Screens
             if (led.Value)//we are waiting for the updated led only
             {
                 bool runStep = false;
+                bool allDone = true;
                 string phases = String.Empty;
                 // Index 0 is any phase succeeded, 1 is any phase failed, 2 is any phase aborted,
                 // across all three phases.
@@ -483,8 +484,8 @@ namespace SelviVex.Hmi.Screens
                                                 ledFRTIdSucceededPh3.Value || ledFRTIdFailedPh3.Value || ledFRTIdAbortedPh3.Value };
 
                 CustomCheckBox[] ckbs = new CustomCheckBox[] { ckbFastRaiseTestForPh1, ckbFastRaiseTestForPh2, ckbFastRaiseTestForPh3};
-                // runStep takes the done state of the last checked phase only. With phases 1 and 3
-                // checked, phase 1 not done and phase 3 done, runStep ends true. With no phase
+                // runStep is true only when every checked phase is done. With phases 1 and 3
+                // checked, phase 1 not done and phase 3 done, runStep ends false. With no phase
                 // checked it stays false and nothing is saved.
                 for (int i = 0; i < ckbs.Length; i++)
                 {
@@ -494,10 +495,8 @@ namespace SelviVex.Hmi.Screens
                         // and later ones a comma separator, based on the loop index rather than on
                         // whether an earlier phase was checked.
                         phases += (i == 0 ? " " : ", ") + ckbs[i].Text;
-                        if (bForPHDone[i])
-                            runStep = true;
-                        else
-                            runStep = false;
+                        allDone = allDone && bForPHDone[i];
+                        runStep = allDone;
                     }
                     
                 }
