@@ -27,8 +27,10 @@ namespace SelviVex.Hmi.Screens
         /// <param name="e"></param>
         private void FRTCollectDataPackages_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // e.Result is only set when the data packages were collected. If collection failed,
-            // resultTest is null and this cast and property read fail.
+            // e.Result is only set when the data packages were collected. If collection failed
+            // or the worker threw, there is nothing to save and the handler returns.
+            if (e.Error != null || e.Cancelled || e.Result == null)
+                return;
             var resultTest = (Composite)e.Result;
             var fileName = (string)resultTest.Properties["TestName"];
             
