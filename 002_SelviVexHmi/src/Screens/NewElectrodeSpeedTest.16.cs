@@ -225,8 +225,11 @@ namespace SelviVex.Hmi.Screens
                 ValveTestCommand.SendAbort(ValveTestType.FASTRAISE, (ushort)fastRaiseTestId);
                 LockControlsFRTInvoke(true);
             }
-            catch
+            catch (Exception ex)
             {
+                SelviVex.Diagnostics.Logger.Instance.Publish(SelviVex.Diagnostics.Priority.Low, TimeClient.Instance.DateTimeUtcNow,
+                    "HMI.ElectrodeSpeeedTest.FastRaise.btnFastRaiseTestStop_Click", ex, true, true);
+                MessagePopup.Show(this.Title, ex.Message);
             }
         }
 

@@ -469,13 +469,14 @@ namespace SelviVex.Hmi.Screens
         {
             try
             {
-                // The abort uses the id of the last start. Any exception is swallowed, and the
-                // controls are then not unlocked.
+                // The abort uses the id of the last start. Any exception is logged and shown, and
+                // the controls are then not unlocked.
                 ValveTestCommand.SendAbort(ValveTestType.SINE, (UInt16)this.speedTestId);
                 this.LockControlsSTInvoke(true);
             }
-            catch
+            catch (Exception ex)
             {
+                Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTestStop", ex, true, true);
             }
         }
 
