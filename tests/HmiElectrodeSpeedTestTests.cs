@@ -175,7 +175,41 @@ namespace SelviVex.Tests
             AppDomain.CurrentDomain.SetData("result", result);
         }
 
-        private static string InProgramDomain(string screen, string tab)
+        /// <summary>
+        /// Opens the screen logged on to a fresh stand-in and resizes it three times, as its window does; returns the
+        /// height of its trend group box before and after, as "before|after".
+        /// </summary>
+        private static void ResizeScreen()
+        {
+            string screenTag = (string)AppDomain.CurrentDomain.GetData("screen");
+            string result;
+            int port = FreePort(), modbusPort = FreePort();
+            using (Regulator.RegulatorHost regulator = Regulator.RegulatorHost.Start(IPAddress.Loopback, port, 0, modbusPort))
+            {
+                HmiClient.RegulatorHost = "127.0.0.1";
+                HmiClient.RegulatorPort = port;
+                HmiClient.RegulatorModbusPort = modbusPort;
+                Check(HmiClient.Instance.Connect(), "no link");
+                Check(Pump(() => HmiClient.Instance.LoggedOn, 15), "not logged on");
+                ScreenManager manager = ScreenManager.Instance;
+                manager.ShowScreen(screenTag);
+                Control screen = manager.MainScreen.Body.Controls.Find(screenTag == "ElectrodeSpeedTest" ? "NewElectrodeSpeedTest" : "ElectrodeSpeedTest", false).Single();
+                Pump(() => false, 1);
+                Control trends = Field<Control>(screen, "gpbTrendings");
+                int before = trends.Height;
+                for (int n = 0; n < 3; n++)
+                {
+                    screen.Height += 10;
+                    screen.Height -= 10;
+                    Application.DoEvents();
+                }
+                result = before + "|" + trends.Height;
+                HmiClient.Instance.Disconnect();
+            }
+            AppDomain.CurrentDomain.SetData("result", result);
+        }
+
+        private static string InProgramDomain(string screen, string tab, CrossAppDomainDelegate job = null)
         {
             AppDomain domain = AppDomain.CreateDomain("HmiSpeedTest", null,
                 new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
@@ -184,13 +218,25 @@ namespace SelviVex.Tests
                 domain.ExecuteAssembly(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelviVex.Tools.RphColRen.exe"), new string[0]);
                 domain.SetData("tab", tab);
                 domain.SetData("screen", screen);
-                domain.DoCallBack(RunTest);
+                domain.DoCallBack(job ?? RunTest);
                 return (string)domain.GetData("result");
             }
             finally
             {
                 AppDomain.Unload(domain);
             }
+        }
+
+        /// <summary>
+        /// Resizing the electrode test screen keeps the height of its trend group box.
+        /// </summary>
+        [Theory]
+        [InlineData("ElectrodeSpeedTest")]
+        [InlineData("OldElectrodeSpeedTest")]
+        public void Resize_KeepsTheTrendsHeight(string screen)
+        {
+            string[] r = InProgramDomain(screen, null, ResizeScreen).Split('|');
+            Assert.Equal(r[0], r[1]);
         }
 
         /// <summary>

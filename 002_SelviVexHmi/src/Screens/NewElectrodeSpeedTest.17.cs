@@ -253,7 +253,7 @@ namespace SelviVex.Hmi.Screens
         void ElectrodeSpeedTest_Resize(object sender, EventArgs e)
         {
             
-            gpbTrendings.SetBounds(0, pnlSetUpSpeedTest.Height+5, pnlSetUpSpeedTest.Width, gpbTrendings.Height - 10);
+            gpbTrendings.SetBounds(0, pnlSetUpSpeedTest.Height+5, pnlSetUpSpeedTest.Width, gpbTrendings.Height);
             customGroupBox6.SetBounds(0, customGroupBox6.Location.Y, customGroupBox2.Width, customGroupBox6.Height);
         }
 
