@@ -481,23 +481,18 @@ namespace SelviVex.Hmi.Screens
                     }
                 }               
 
-                // Index 0, and any index not listed below, falls back to the speed test caption.
-                // The mapping follows page position, so it depends on the current page order.
+                // The speed test page falls back to the speed test caption. The mapping follows
+                // the selected page, not its position: the fast raise page comes before the valve
+                // page, and it is taken out on a drives based system.
                 string mainPath = Resources.ElectrodeSpeedTest;
                 string subPath = Resources.Execution;
 
-                switch (tabControlTest.SelectedTabPageIndex)
-                {
-                    case 1:
-                        mainPath = Resources.GainTest;
-                        break;
-                    case 2:
-                        mainPath = Resources.ValveTest;
-                        break;
-                    case 3:
-                        mainPath = Resources.FastRaiseTest;
-                        break;
-                }
+                if (tabControlTest.SelectedTabPage == xtraTabPage2)
+                    mainPath = Resources.GainTest;
+                else if (tabControlTest.SelectedTabPage == xtraTabPage3)
+                    mainPath = Resources.ValveTest;
+                else if (tabControlTest.SelectedTabPage == xtraTabPage4)
+                    mainPath = Resources.FastRaiseTest;
 
                 // Inner page index 1 is the Analysis page. Any other inner page reports Execution.
                 if ((xtabControlSelected != null) &&

@@ -201,6 +201,7 @@ namespace SelviVex.Hmi.Screens
                 // handler does not read sender or e.
                 this.tabControlTest_SelectedPageChanged(null, null);
 
+                ScreenManager.Instance.PhaseLabelsChanged -= ScreenManager_PhaseLabelsChanged;
                 ScreenManager.Instance.PhaseLabelsChanged += ScreenManager_PhaseLabelsChanged;
             }
         }
@@ -328,19 +329,15 @@ namespace SelviVex.Hmi.Screens
                 string testName = Properties.Resources.ElectrodeSpeedTest;
                 string currentTestState = Properties.Resources.Execution;
 
-                // Index 0 and any index not listed keep the default electrode speed test name.
-                switch (tabControlTest.SelectedIndex)
-                {
-                    case 1:    // Gain Test
-                        testName = Properties.Resources.GainTest;
-                        break;
-                    case 2:     // Fast Raise Test
-                        testName = Properties.Resources.FastRaiseTest;
-                        break;
-                    case 3:     // Valve Test
-                        testName = Properties.Resources.ValveTest;
-                        break;
-                }
+                // The name follows the selected page, not its index: the fast raise page comes
+                // before the valve page, and it is taken out on a drives based system. The speed
+                // test page keeps the default electrode speed test name.
+                if (tabControlTest.SelectedTab == xtraTabPage2)          // Gain Test
+                    testName = Properties.Resources.GainTest;
+                else if (tabControlTest.SelectedTab == xtraTabPage3)     // Valve Test
+                    testName = Properties.Resources.ValveTest;
+                else if (tabControlTest.SelectedTab == xtraTabPage4)     // Fast Raise Test
+                    testName = Properties.Resources.FastRaiseTest;
 
                 // Inner tab exists
                 if (tabLevelTwo != null && tabLevelTwo.SelectedIndex == 1)
