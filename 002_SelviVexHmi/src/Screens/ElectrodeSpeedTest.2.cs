@@ -332,6 +332,8 @@ namespace SelviVex.Hmi.Screens
                                     divVal = -2.0; //ext mode
                                 else if (String.Equals(div, "I|E"))
                                     divVal = -3.0; //nav mode
+                                else
+                                    divVal = 1.0;
                                 // The divisor is keyed by field position, not by the *100 index,
                                 // so readers must divide the index by 100 before looking it up.
                                 _packVarIndexToDiv.Add(iterator.CurrentPosition, divVal);
@@ -654,15 +656,10 @@ namespace SelviVex.Hmi.Screens
                                             !tracking.IsTestRunning && 
                                             tracking.TrimByRegOut)
                                         {
-                                            // This is the sample number within the current
-                                            // package. TestSamples is still 0 here, because it is
-                                            // only set after the loop ends.
-                                            int accLapTime = iData / packFieldsCount;
-                                            int totTestTime = (int)packTrimmed.Properties["TestSamples"];
                                             // This keeps sampling for 2000 ms after the test
-                                            // stops. With an Increment of 250 ms, that is 8
-                                            // samples of the current package.
-                                            if ((accLapTime - totTestTime) * increment <= 2000)
+                                            // end; past that, the regulator outputs are read
+                                            // again on every record.
+                                            if ((atDateTime - testEnd).TotalMilliseconds > 2000)
                                             {
                                                 tracking.KeepSampling = false;
                                             }

@@ -255,6 +255,7 @@ namespace SelviVex.Hmi.Screens
                                 }
                                 else
                                 {
+                                    d = 1;
                                     // Negative values are markers, not divisors. -1, -2 and -3 are
                                     // resolved later, from the regulation mode word, into the
                                     // integer, external or regulator mode divisor.
@@ -562,10 +563,8 @@ namespace SelviVex.Hmi.Screens
                                         // Recomputed here only after every phase has left the test
                                         // state while trimming by regulator output. Sampling stops
                                         // once the regulator outputs of all three phases are zero.
-                                        int currSample = idx / packFieldsCount;
-                                        int testSampl = (int)data.Properties["TestSamples"];
                                         // Extra two seconds after test is actually finished
-                                        if ((currSample - testSampl) * inc <= 2000)
+                                        if ((time - testEndTime).TotalMilliseconds > 2000)
                                             tracker.KeepSampling = false;
 
                                         for (int v = 0; v < regLevels.Length && !tracker.KeepSampling; v++)
