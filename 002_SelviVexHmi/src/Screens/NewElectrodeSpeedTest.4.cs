@@ -64,7 +64,7 @@ namespace SelviVex.Hmi.Screens
 			// value.
 			if (i >= 5)
 			{
-                double minFunction_value = double.MinValue; int j = 0;
+                double minFunction_value = double.MaxValue; int j = 0;
                 int newX = x;
                 try
                 {
@@ -410,9 +410,9 @@ namespace SelviVex.Hmi.Screens
                 List<PointF> discreteSeries = new List<PointF>();
                 Table t = valveResponse[Enum.GetName(typeof(RegulatorPhase), phase)] as Table;
 
-                // With no measured table for this phase, both output series keep only their error
-                // axis or stay empty.
-                if ((t == null) || (t.Count <= 0))
+                // With no measured table for this phase, or fewer than two rows, both output series
+                // keep only their error axis or stay empty.
+                if ((t == null) || (t.Count <= 1))
                 {
                    Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.GainTest.RegulatorResponseSeries", "Not enough samples for series discretization");
                    return;
@@ -440,7 +440,7 @@ namespace SelviVex.Hmi.Screens
                     // Linear extrapolation. For example, with points (2,4) and (3,6) and pX = 0,
                     // pY = ((0-3)/(2-3))*(4-6)+6 = 0.
                     float pY = ((pX - x1) / (x0 - x1)) * (y0 - y1) + y1;
-                    discreteSeries.Add(new PointF(pX, pY));
+                    discreteSeries.Insert(0, new PointF(pX, pY));
                 }
 
                 int lastIndex = discreteSeries.Count - 2;
