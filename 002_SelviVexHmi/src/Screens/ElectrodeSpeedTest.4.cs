@@ -389,8 +389,13 @@ namespace SelviVex.Hmi.Screens
         /// </summary>
         private void STCollectDataPackages_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // This assumes DoWork finished without an exception. If it threw, reading Result
-            // raises that exception, and a null test would fail at the next line.
+            // If DoWork threw, reading Result would raise that exception: it is logged and
+            // nothing is saved.
+            if (e.Error != null)
+            {
+                Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.ElectrodeSpeeedTest.SpeedTestStart", "Auto Save", e.Error);
+                return;
+            }
             Composite test = e.Result as Composite;
             string TestName = test.Properties["TestName"] as string;
 

@@ -203,6 +203,7 @@ namespace SelviVex.Hmi.Screens
              if (led.Value)
              {
                  bool forPhase = false;
+                 bool missingPhase = false;
                  string phaseTest = string.Empty;
 
                  // Each entry is true if any phase reports that outcome: succeeded, failed,
@@ -218,9 +219,8 @@ namespace SelviVex.Hmi.Screens
                                         ledSTIdSucceededPh3.Value || ledSTIdFailedPh3.Value || ledSTIdAbortedPh3.Value};
 
                  CustomCheckBox[] forPhaseChecks = { ckbSpeedTestForPh1, ckbSpeedTestForPh2, ckbSpeedTestForPh3 };
-                 // forPhase is overwritten on each checked phase, so after the loop it reflects
-                 // only the last checked phase. With phases 1 and 3 checked, it is phase 3's
-                 // value.
+                 // forPhase is true if a checked phase reported an outcome. missingPhase is true
+                 // if any checked phase reported none.
                  for (int i = 0; i < forPhaseChecks.Length; i++)
                  {
                      if (forPhaseChecks[i].Checked)
@@ -234,7 +234,7 @@ namespace SelviVex.Hmi.Screens
                          }
                          else
                          {
-                             forPhase = false;
+                             missingPhase = true;
                          }
                      }
                  }
@@ -249,7 +249,7 @@ namespace SelviVex.Hmi.Screens
                  if (result[2]) status = ElectrodeTestFinishedStatus.Aborted;
                  string testResult = GetTestStatusString(status);
                   
-                 if (forPhase)
+                 if (forPhase && !missingPhase)
                  {
                      ushort commandIdentifier = (ushort)ModelManager.Instance.GetShortValue("CaveInBreakpoints.CommandIdentifier");
                      if (commandIdentifier == speedTestId)
@@ -362,6 +362,20 @@ namespace SelviVex.Hmi.Screens
 
         private void STCollectDataPackages_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Logger.Instance.Publish(Priority.Critical, TimeClient.Instance.DateTimeUtcNow,
+                    "HMI.ElectrodeSpeeedTest.SpeedTestStart", "Auto Save", e.Error);
+                MethodInvoker errorMethod = delegate
+                {
+                    UpdateStatusIcon(picSTStatus, Properties.Resources.ImgTestFailured);
+                };
+                if (InvokeRequired)
+                    BeginInvoke(errorMethod);
+                else
+                    errorMethod();
+                return;
+            }
             
                 Composite test = (Composite)e.Result;
                 string testName = (string)test.Properties["TestName"];
