@@ -206,6 +206,7 @@ namespace SelviVex.Hmi.Screens
             if (led.Value)
             {
                 bool graphProcess = false;
+                bool phaseRunning = false;
                 string pencils = string.Empty;
                 var successes = new[] { ledGTIdSucceededPh1.Value || ledGTIdSucceededPh2.Value || ledGTIdSucceededPh3.Value,
                                         ledGTIdFailedPh1.Value || ledGTIdFailedPh2.Value || ledGTIdFailedPh3.Value,
@@ -222,13 +223,15 @@ namespace SelviVex.Hmi.Screens
                         // comma. If phase 1 is unchecked, the first listed phase still gets a
                         // comma.
                         pencils += (i != 0 ? ", " : " ") + checkBoxes[i].Text;
-                        // graphProcess is overwritten on every checked phase, so only the last
-                        // checked phase decides whether the results are processed. Earlier phases
-                        // that ended do not count if the last one is still running.
-                        if (ended[i])
+                        // The results are processed only when every checked phase has ended; a
+                        // checked phase that is still running keeps graphProcess false.
+                        if (ended[i] && !phaseRunning)
                             graphProcess = true;
                         else
+                        {
                             graphProcess = false;
+                            phaseRunning = true;
+                        }
                     }
                 }
                 // When several outcome groups are set, the later checks win: Aborted overrides
@@ -344,9 +347,11 @@ namespace SelviVex.Hmi.Screens
 
         private void GTCollectDataPackages_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // If CollectDataPackages returned false, DoWork leaves Result null and this cast and
-            // the TestName read fail.
-            var test = (Composite)e.Result;
+            // If CollectDataPackages returned false, DoWork leaves Result null and there is
+            // nothing to save.
+            var test = e.Result as Composite;
+            if (test == null)
+                return;
             var testName = (string)test.Properties["TestName"];
             if (WebClient.Instance.Connected)
             {
