@@ -73,6 +73,44 @@ namespace SelviVex.Tests
         [Fact]
         public void NewPowerCurves_TakesTheTapsOfTheHeatTheWebServicesServe()
         {
+            ShowRecordedHeat((heat, start) =>
+            {
+                Composite extra = new Composite("ExtraReports");
+                Composite report = DataTests.HeatSheet(4711, start, 5);
+                report.Name = "FurnaceTap2,ReactorTap1,SubstationTap1";
+                extra.Add(report.Name, report);
+                heat.Add("ExtraReports", extra);
+            }, screen =>
+            {
+                var pages = (Dictionary<string, TabPage>)Field(screen, "_chartViewPages");
+                var graph = (CustomZedGraph)Field(Field(pages["Circle (Primary)"].Controls[0], "_chart"), "graph");
+                // The taps' curve and the heat's samples (a 5 s package of 100 ms samples at least).
+                Assert.True(Wait(() => graph.GraphPane.CurveList.Any(c => c.Label.Text == "[2,1,1] MW" && c.Points.Count > 100)
+                    && graph.GraphPane.CurveList.Any(c => c.Label.Text == "MVAR, MW" && c.Points.Count >= 50)));
+                Assert.Equal(new double[] { 2 }, screen.CurrenteTaps["FurnaceTap"]);
+            });
+        }
+
+        /// <summary>
+        /// A heat with no sub-reports (no ExtraReports entry in its model): the screen still loads the heat's samples,
+        /// with no taps taken from the heat.
+        /// </summary>
+        [Fact]
+        public void NewPowerCurves_LoadsAHeatWithoutSubReports()
+        {
+            ShowRecordedHeat((heat, start) => { }, screen =>
+            {
+                Assert.True(Wait(() => screen.HeatSheetData != null));
+                Assert.Empty(screen.CurrenteTaps["FurnaceTap"]);
+            });
+        }
+
+        /// <summary>
+        /// A heat the web-services stand-in serves (made by <paramref name="prepare"/>) over the log packages the regulator
+        /// stand-in records while the HMI is logged on, requested on the screen, which <paramref name="check"/> then checks.
+        /// </summary>
+        private static void ShowRecordedHeat(Action<Composite, DateTime> prepare, Action<SelviVex.Hmi.Screens.NewPowerCurves> check)
+        {
             RateTransformers();
             DateTime start = DateTime.UtcNow;
             int port = WebServicesTestsPort(), regulatorPort = WebServicesTestsPort(), modbusPort = WebServicesTestsPort();
@@ -99,11 +137,7 @@ namespace SelviVex.Tests
                     HmiClient.RegulatorModbusPort = savedModbusPort;
                 }
                 Composite heat = DataTests.HeatSheet(4711, start, (DateTime.UtcNow - start).TotalMinutes);
-                Composite extra = new Composite("ExtraReports");
-                Composite report = DataTests.HeatSheet(4711, start, 5);
-                report.Name = "FurnaceTap2,ReactorTap1,SubstationTap1";
-                extra.Add(report.Name, report);
-                heat.Add("ExtraReports", extra);
+                prepare(heat, start);
                 store.HeatSheets.SaveHeatSheet(heat);
                 ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
                 WebClient.Instance.WebServerNotified += (s, e) => { };
@@ -117,12 +151,7 @@ namespace SelviVex.Tests
                     form.Show();
                     Assert.True(Wait(() => Field(screen, "_selectedTaps") != null));
                     screen.RequestHeat(new HeatSheet(heat));
-                    var pages = (Dictionary<string, TabPage>)Field(screen, "_chartViewPages");
-                    var graph = (CustomZedGraph)Field(Field(pages["Circle (Primary)"].Controls[0], "_chart"), "graph");
-                    // The taps' curve and the heat's samples (a 5 s package of 100 ms samples at least).
-                    Assert.True(Wait(() => graph.GraphPane.CurveList.Any(c => c.Label.Text == "[2,1,1] MW" && c.Points.Count > 100)
-                        && graph.GraphPane.CurveList.Any(c => c.Label.Text == "MVAR, MW" && c.Points.Count >= 50)));
-                    Assert.Equal(new double[] { 2 }, screen.CurrenteTaps["FurnaceTap"]);
+                    check(screen);
                 }
             }
         }

@@ -307,8 +307,11 @@ namespace SelviVex.Hmi.Screens
                         ScreenPreferences.OnScreen = sb.ToString();
                         // The selected tab is saved as the selected chart. It must be a chart view
                         // for GetChartPreferences to be reached.
-                        PowerCurvesChartView currentChart =  tabControlAdv1.SelectedTab.Controls[0] as PowerCurvesChartView;
-                        ScreenPreferences.SelectedChart = currentChart.GetChartPreferences().Name;
+                        PowerCurvesChartView currentChart = tabControlAdv1.SelectedTab != null ? tabControlAdv1.SelectedTab.Controls[0] as PowerCurvesChartView : null;
+                        if (currentChart != null)
+                        {
+                            ScreenPreferences.SelectedChart = currentChart.GetChartPreferences().Name;
+                        }
                         // Preferences are saved only while connected to the web server. Otherwise
                         // nothing is written and the method still returns true.
                         WebClient.Instance.SaveUserPreference(ScreenName, FileName, ScreenPreferences.ToXML().InnerXml);
@@ -1160,7 +1163,7 @@ namespace SelviVex.Hmi.Screens
                 List<double> furList = new List<double>();
                 List<double> reaList = new List<double>();
                 List<double> subList = new List<double>();
-                for (int j = 0; j < model.Count; j++)
+                for (int j = 0; model != null && j < model.Count; j++)
                 {
                     if (model[j] is Composite)
                     {
@@ -1335,7 +1338,7 @@ namespace SelviVex.Hmi.Screens
             {
                 if (_selectedTaps != null)
                 {
-                    string[] taps = e.Taps.Split(new char[] { '[', ',', ']' });
+                    string[] taps = e.Taps.Split(new char[] { '[', ',', ']' }, StringSplitOptions.RemoveEmptyEntries);
                     string filter = string.Format("FurnaceTap={0} AND ReactorTap={1} AND SubstationTap={2}",
                                                   taps[0], taps[1], taps[2]);
                     DataView newView = new DataView(_selectedTaps.Tables["TapsCombination"], filter, null,
@@ -1412,7 +1415,8 @@ namespace SelviVex.Hmi.Screens
                     PowerCurveChartPreferences preferences = currentView.GetChartPreferences();
                     // Names may hold only letters, digits and spaces. This also keeps out the "|"
                     // that separates chart names in OnScreen.
-                    if ((currentView!=null) && (Regex.IsMatch(tabControlAdv1.SelectedTab.Text, @"^[A-Za-z0-9 ]+$")))
+                    if ((currentView!=null) && (Regex.IsMatch(tabControlAdv1.SelectedTab.Text, @"^[A-Za-z0-9 ]+$")) &&
+                        (tabControlAdv1.SelectedTab.Text == preferences.Name || !_chartViewPages.ContainsKey(tabControlAdv1.SelectedTab.Text)))
                     {
                         // The chart is re-keyed under the new name. The settings panel, view and
                         // tab tags are updated too, so later lookups by tag find it.
