@@ -61,11 +61,11 @@ namespace SelviVex.Hmi.Screens
             Font fntColumnHeader;
             using (fntColumnHeader = new Font("Tahoma", 8f, FontStyle.Bold))
             {
-                // Headers come from all columns while cells come from visible columns only.
-                // columnsX is indexed by visible column position, so the two lists stay aligned
-                // only when every column is visible.
-                foreach (GridColumnDescriptor gcd in this.gridEvents.TableDescriptor.Columns)
+                // Headers and cells both come from visible columns only.
+                // columnsX is indexed by visible column position, so the two lists stay aligned.
+                foreach (GridVisibleColumnDescriptor vgcd in this.gridEvents.TableDescriptor.VisibleColumns)
                 {
+                    GridColumnDescriptor gcd = this.gridEvents.TableDescriptor.Columns[vgcd.Name];
                     columnsX.Add(xPos);
                     g.DrawString(gcd.HeaderText, fntColumnHeader, Brushes.Black, left+xPos, yPos);
                     
@@ -286,8 +286,9 @@ namespace SelviVex.Hmi.Screens
             Font fntColumnHeader;
             using (fntColumnHeader = new Font("Tahoma", 8f, FontStyle.Bold))
             {
-                foreach (GridColumnDescriptor gcd in this.gridStatistics.TableDescriptor.Columns)
+                foreach (GridVisibleColumnDescriptor vgcd in this.gridStatistics.TableDescriptor.VisibleColumns)
                 {
+                    GridColumnDescriptor gcd = this.gridStatistics.TableDescriptor.Columns[vgcd.Name];
                     columnsX.Add(xPos);
                     g.DrawString(gcd.HeaderText, fntColumnHeader, Brushes.Black, left + xPos, yPos);
                     
