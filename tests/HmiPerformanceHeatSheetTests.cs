@@ -163,6 +163,31 @@ namespace SelviVex.Tests
         }
 
         /// <summary>
+        /// A heat opened from the heat trends chart (its double click sets the flag before the request) leaves the
+        /// trends as they are; the next heat opened otherwise moves the trends window to end at that heat.
+        /// </summary>
+        [Fact]
+        public void HeatOpenedAfterOneFromTheHeatTrendsMovesTheTrendsWindow()
+        {
+            Composite oldest = DataTests.HeatSheet(600, Start.AddDays(-2), 60);
+            OnScreen(dir =>
+            {
+                var heats = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, new DataAccessContext(Path.Combine(dir, "HeatSheets")));
+                heats.SaveHeatSheet(oldest);
+                heats.SaveHeatSheet(DataTests.HeatSheet(700, Start.AddDays(-1), 50));
+            }, f => { }, screen =>
+            {
+                var browser = Field<SelviVex.Hmi.Compounds.HeatSheetBrowser>(screen, "heatSheetBrowser");
+                typeof(PerformanceHeatSheet).GetField("_commandedFromHeatTrends", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(screen, true);
+                browser.HeatSheetLoader.RequestHeatSheet(700, Start.AddDays(-1), false);
+                Assert.True(WaitFor(() => Convert.ToDouble(Field<NumericDisplay>(screen, "dplyTapToTap").Value) == 50.0));
+                screen.RequestHeat(new SelviVex.Hmi.HeatSheet(oldest));
+                Assert.True(WaitFor(() => Convert.ToDouble(Field<NumericDisplay>(screen, "dplyTapToTap").Value) == 60.0));
+                Assert.Equal(browser.SelectedHeatSheet.EndTime.AddSeconds(1), Field<DateTime>(screen, "_chartEndtime"));
+            });
+        }
+
+        /// <summary>
         /// The alarm limits the web services keep colour a heat value beyond its critical limit red; an administrator's
         /// edit of the limit (double click on the value) is stored by the web services and colours it again.
         /// </summary>

@@ -495,8 +495,9 @@ namespace SelviVex.Hmi.Screens {
             }
             // The trend window is rebuilt only when the heat was not opened from the heat trends
             // screen; the flag is reset in either case.
-            if (!_commandedFromHeatTrends) {
-                _commandedFromHeatTrends = false;
+            bool commandedFromHeatTrends = _commandedFromHeatTrends;
+            _commandedFromHeatTrends = false;
+            if (!commandedFromHeatTrends) {
                 foreach (CustomButton btn in _timeButtons) {
                     // Only the first highlighted time button is used; the break below stops the
                     // scan there.
@@ -616,7 +617,9 @@ namespace SelviVex.Hmi.Screens {
                 RequestHeatErrorHist(e.HeatSheet.HeatNumber, e.HeatSheet.EndTime);
                 RequestAlarmLimits();
             } else {
+                var previousComposite = _currentHeatComposite ?? HeatSheetModel.Model;
                 UpdateView(HeatSheetModel.Model);
+                _currentHeatComposite = previousComposite;
                 ModelManager.Instance.ReplaceModel("Edit.HeatSheet", _currentHeatComposite);
                 ModelManager.Instance.ForceNotifyChilds("Edit.HeatSheet");
             }
