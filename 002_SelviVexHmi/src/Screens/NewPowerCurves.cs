@@ -1702,8 +1702,9 @@ namespace SelviVex.Hmi.Screens
                 {
                     this.heatSheetBrowser.ShowLinkToButton = true;
                     this.heatSheetBrowser.LinkToButtonText = Resources.HeatReport;
-                    // The handler is attached on every change to a connected state, so repeated
-                    // reconnects attach it again.
+                    // The handler is removed before it is attached, so repeated reconnects leave
+                    // it attached only once.
+                    this.heatSheetBrowser.LinkToClick -= this.heatSheetBrowser_LinkToClick;
                     this.heatSheetBrowser.LinkToClick += this.heatSheetBrowser_LinkToClick;
                     // The heat that is already selected is reloaded. When none is selected, or its
                     // heat number is 0, the latest heat is requested instead.

@@ -540,9 +540,9 @@ namespace SelviVex.Hmi.Screens
         /// </summary>
         private void dataHolderFurnaceTapChanger_ValueChanged(object sender, EventArgs e)
         {
-            // This handler tests dataHolderReactorChanger, not the furnace tap holder, when
-            // deciding whether to show the furnace tap column.
-            if ((bool)dataHolderReactorChanger.Value)
+            // This handler tests the furnace tap holder when deciding whether to show the
+            // furnace tap column.
+            if ((bool)dataHolderFurnaceTapChanger.Value)
             {
                 if (!gridEvents.TableDescriptor.VisibleColumns.Contains("colFurnaceTap"))
                 {
@@ -681,12 +681,13 @@ namespace SelviVex.Hmi.Screens
         #endregion
         private void dataHolderWeb_ValueChanged(object sender, EventArgs e)
         {
-            // Nothing is undone on disconnect. The handler is added again on every change while
-            // connected, so it can be subscribed more than once.
+            // Nothing is undone on disconnect. The handler is removed before it is added, so it
+            // stays subscribed only once.
             if (WebClient.Instance.Connected)
             {
                 heatSheetBrowser.ShowLinkToButton = true;
                 heatSheetBrowser.LinkToButtonText = Resources.PowerCurves;
+                heatSheetBrowser.LinkToClick -= new EventHandler(heatSheetBrowser_LinkToClick);
                 heatSheetBrowser.LinkToClick += new EventHandler(heatSheetBrowser_LinkToClick);
             }
         }
