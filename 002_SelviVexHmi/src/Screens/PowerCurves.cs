@@ -111,7 +111,7 @@ namespace SelviVex.Hmi.Screens
         {
             if (this.IsHandleCreated)
             {
-                if (heatSheet.HeatNumber != heatSheetBrowser.SelectedHeatSheet.HeatNumber)
+                if (heatSheetBrowser.SelectedHeatSheet == null || heatSheet.HeatNumber != heatSheetBrowser.SelectedHeatSheet.HeatNumber)
                     heatSheetBrowser.HeatSheetLoader.RequestHeatSheet(heatSheet.HeatNumber, heatSheet.StartTime, false);
             }
             else
