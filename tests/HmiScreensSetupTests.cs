@@ -119,6 +119,22 @@ namespace SelviVex.Tests
             }
         }
         [Fact]
+        public void SpecialVariables_GenerateShowsTheErrorOfARowWithoutAType()
+        {
+            using (var screen = new SpecialVariables())
+            {
+                screen.XML = "<SpecialVariables><Gain Type=\"Double\"><Value>1</Value><Value>2</Value></Gain><Mode Type=\"Int32\">3</Mode></SpecialVariables>";
+                screen.BindData();
+                var grid = Field<DataGridView>(screen, "dataGridViewSpecialVariables");
+                grid.Rows[0].Cells["dcolType"].Value = null;
+                Click(Field<CustomButton>(screen, "btnGenerate"));
+
+                Assert.DoesNotContain("<Gain", Field<TextBox>(screen, "txtXml").Text);
+                Assert.NotEqual("", Field<TextBox>(screen, "txtErrors").Text);
+                Assert.NotEqual("Mode", Field<TextBox>(screen, "txtErrors").Text);
+            }
+        }
+        [Fact]
         public void IntegralBlock_GraphDrawsEachStageFromTheProfile()
         {
             ModelManager.Instance.LoadPathInHMIModel("RegStatus.RegulationMode", 0);

@@ -97,6 +97,7 @@ namespace SelviVex.Hmi.Screens
 			xtw.WriteStartElement("SpecialVariables");
 
 			String name = string.Empty;
+			String errors = string.Empty;
 
 			try
 			{
@@ -159,16 +160,16 @@ namespace SelviVex.Hmi.Screens
 						}
 						catch(Exception exc)
 						{
-							// Row errors do not stop the loop. Only the last value of name, a name
-							// or a message, reaches txtErrors.
-							name = exc.Message;
+							// Row errors do not stop the loop. Only the last row error message
+							// reaches txtErrors.
+							errors = exc.Message;
 						}
 					}
 				}
 			}
 			catch(Exception exx)
 			{
-				name = exx.ToString();
+				errors = exx.ToString();
 			}
 			finally
 			{
@@ -177,7 +178,7 @@ namespace SelviVex.Hmi.Screens
 				xtw.WriteEndElement();
 				
 				this.txtXml.Text = sb.ToString();
-				this.txtErrors.Text = name;
+				this.txtErrors.Text = errors;
 			}		
 		}
 
