@@ -238,8 +238,8 @@ namespace SelviVex.Hmi.Screens
             {
 
                 // iCount is the byte offset of the current sample in buffer. The loop steps one
-                // whole sample at a time until it passes streamLength.
-                while (iCount < streamLength)
+                // whole sample at a time until the object no longer fits within streamLength.
+                while (iCount + startPos + sizeObject * 2 <= streamLength)
                 {
                     // When this is false the records are written back to back with no marker
                     // between them. The reader then has to rely on the record size that is listed
@@ -676,7 +676,7 @@ namespace SelviVex.Hmi.Screens
                         stream2 = new StreamWriter(ioFrameActViewPath, true);
                         try
                         {
-                            stream2.WriteLine(string.Format("{0} {1} {2}", binFileNames[j], modelNames[j], 2 * numberObjsList[j] + iHeaderSize));
+                            stream2.WriteLine(string.Format("{0} {1} {2}", binFileNames[j], modelNames[j], 2 * numberObjsList[j] + (_improfileOnlyForIoframe[j] ? iHeaderSize : 0)));
                         }
                         finally
                         {
