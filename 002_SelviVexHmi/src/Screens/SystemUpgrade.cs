@@ -35,6 +35,7 @@ namespace SelviVex.Hmi.Screens
 
         private string _code;
         private BackgroundWorker worker;
+        private string _pendingFileName;
         private byte[] _buffer;
         private bool _isQNXUpgrade = false;
         private bool _isLanguages = false;
@@ -69,14 +70,17 @@ namespace SelviVex.Hmi.Screens
             {
                 btnUpgradeFilePath.Text = dlgOpenUpgradeFile.FileName;
                 // RunWorkerAsync throws while the worker is still busy, so a load that is still
-                // running is cancelled first. The loop stops only once that load has fully
+                // running is cancelled first. The new load starts once that load has fully
                 // finished.
-                while (worker.IsBusy)
+                if (worker.IsBusy)
                 {
+                    _pendingFileName = btnUpgradeFilePath.Text;
                     worker.CancelAsync();
-                    System.Threading.Thread.Sleep(500);
                 }
-                worker.RunWorkerAsync(btnUpgradeFilePath.Text);
+                else
+                {
+                    worker.RunWorkerAsync(btnUpgradeFilePath.Text);
+                }
             }
         }
 
@@ -155,6 +159,14 @@ namespace SelviVex.Hmi.Screens
             //Update form controls with the returned result
             MethodInvoker invoker = new MethodInvoker(delegate
                                                           {
+                                                              if (_pendingFileName != null && !worker.IsBusy)
+                                                              {
+                                                                  string next = _pendingFileName;
+                                                                  _pendingFileName = null;
+                                                                  btnUpgrade.Enabled = false;
+                                                                  worker.RunWorkerAsync(next);
+                                                                  return;
+                                                              }
                                                               // Upgrading is allowed only after a load that had no
                                                               // error, was not cancelled and produced a buffer.
                                                               // The access-code controls are shown only for
