@@ -591,9 +591,9 @@ namespace SelviVex.Hmi.Screens
 			result = dialog.ShowDialog();
 			if (result == DialogResult.OK)
 			{
-				byte[] userData = File.ReadAllBytes(dialog.FileName);
 				try
 				{
+					byte[] userData = File.ReadAllBytes(dialog.FileName);
 					#region validar
 					bool valid = false;
 					MemoryStream ms = new MemoryStream(userData);
@@ -626,6 +626,16 @@ namespace SelviVex.Hmi.Screens
 				catch (InvalidOperationException)
 				{
 					MessagePopup.Show(this.Title, SelviVex.Hmi.Properties.Messages.NotAvailableOperationInWebServer, MessagePopupIcon.Warning, SystemSounds.Asterisk);
+					return;
+				}
+				catch (ZipException)
+				{
+					MessagePopup.Show(SelviVex.Hmi.Properties.Messages.NotValidUserDataRestorFile, MessagePopupIcon.Information);
+					return;
+				}
+				catch (IOException)
+				{
+					MessagePopup.Show(SelviVex.Hmi.Properties.Messages.NotValidUserDataRestorFile, MessagePopupIcon.Information);
 					return;
 				}
 			}
