@@ -44,7 +44,7 @@ namespace SelviVex.Hmi {
         public Dictionary<int, TransientHistogramHelper> Histograms {
             get {
                 if (!_dataProssesed) {
-                    CreateHistograms();
+                    ProcessHistograms();
                 }
                 return _data_histograms;
             }
@@ -53,7 +53,7 @@ namespace SelviVex.Hmi {
         public Dictionary<int, int[]> Histograms_Types {
             get {
                 if (!_dataProssesed) {
-                    CreateHistograms();
+                    ProcessHistograms();
                 }
                 return _data_histograms_types;
             }
