@@ -387,5 +387,43 @@ namespace SelviVex.Tests
         {
             Assert.Equal("live", InProgramDomain(PlotTrendsViewer));
         }
+
+        /// <summary>A trends export to .csv on a client whose culture writes decimal commas keeps one column per value.</summary>
+        [Fact]
+        public void ExportTrends_CsvKeepsItsColumnsOnACommaDecimalClient()
+        {
+            string file = System.IO.Path.Combine(DataTests.TempDir(), "trends.csv");
+            var save = new Timer { Interval = 100 };
+            save.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                {
+                    var dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as SaveFileDialog;
+                    if (dialog == null) continue;
+                    save.Stop();
+                    Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                    Field<Button>(dialog, "openSaveButton").PerformClick();
+                }
+            };
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+            try
+            {
+                System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                save.Start();
+                Util.ExportTrends("trends", new Dictionary<string, double[]>
+                {
+                    { "Timestamps", new[] { CustomZedGraph.DateTimeToCustomFormat(DateTime.UtcNow) } },
+                    { "Power", new[] { 1.5 } }
+                }, false);
+            }
+            finally
+            {
+                save.Stop();
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+            string[] row = System.IO.File.ReadAllLines(file)[1].Split(',');
+            Assert.Equal(3, row.Length);
+            Assert.Equal("1.5", row[2]);
+        }
     }
 }

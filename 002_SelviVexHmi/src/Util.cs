@@ -918,7 +918,7 @@ namespace SelviVex.Hmi
                                     foreach (string s in series.Keys)
                                     {
                                         if (s != "Timestamps")
-                                            sb.Append(series[s][i] + separator.ToString(CultureInfo.InvariantCulture));
+                                            sb.Append(series[s][i].ToString(separator == ',' ? CultureInfo.InvariantCulture : CultureInfo.CurrentCulture) + separator.ToString(CultureInfo.InvariantCulture));
                                     }
 
                                     sw.WriteLine(sb.ToString(0, sb.Length - 1));
@@ -1054,7 +1054,7 @@ namespace SelviVex.Hmi
                                     if (value >= double.MaxValue || value <= double.MinValue || double.IsInfinity(value) || double.IsNaN(value))
                                         value = 0;
 
-                                    sb.Append(value + separator.ToString(CultureInfo.InvariantCulture));
+                                    sb.Append(value.ToString(separator == ',' ? CultureInfo.InvariantCulture : CultureInfo.CurrentCulture) + separator.ToString(CultureInfo.InvariantCulture));
                                 }
 
                                 sw.WriteLine(sb.ToString(0, sb.Length - 1));
@@ -1710,7 +1710,7 @@ namespace SelviVex.Hmi
         {
             // Builds a single case-insensitive pattern with word boundaries. For example, "Write
             // failed" does not match "fail", but "fail: x" does.
-            string regex = "\\b(" + string.Join(")|(", dictionary) + ")\\b";
+            string regex = "\\b((" + string.Join(")|(", dictionary) + "))\\b";
 
             foreach (string txt in text)
             {
