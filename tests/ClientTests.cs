@@ -246,5 +246,42 @@ namespace SelviVex.Tests
             Assert.DoesNotContain(SelviVex.Diagnostics.Logger.Instance.GetMessages(),
                 r => ((string)r["Message"]).StartsWith("ModelManager.NotifyObservers() [Notify]  " + path));
         }
+
+        /// <summary>The regulator's write of a frame is split inside its 4-byte length: the HMI still gets the
+        /// message whole.</summary>
+        [Fact]
+        public void ClientListener_LengthPrefixArrivesInTwoReads_MessageReceived()
+        {
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            try
+            {
+                using (TcpClient hmi = new TcpClient())
+                {
+                    hmi.Connect(IPAddress.Loopback, ((IPEndPoint)server.LocalEndpoint).Port);
+                    using (Socket regulator = server.AcceptSocket())
+                    using (ClientListener listener = new ClientListener())
+                    {
+                        Composite received = null;
+                        listener.MessageReceived += (s, e) => received = e.Message;
+                        listener.Client = hmi.Client;
+                        listener.Start();
+                        byte[] body = MessageHandler.Serialize(new Composite("LogonRequest"));
+                        byte[] prefix = BitConverter.GetBytes(body.Length);
+                        regulator.Send(prefix, 0, 2, SocketFlags.None);
+                        Thread.Sleep(500);
+                        regulator.Send(prefix, 2, 2, SocketFlags.None);
+                        regulator.Send(body);
+                        Assert.True(WaitFor(() => received != null, 5));
+                        Assert.Equal("LogonRequest", received.Name);
+                        listener.Stop();
+                    }
+                }
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
 }
 }

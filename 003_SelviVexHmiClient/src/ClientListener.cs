@@ -97,6 +97,20 @@ namespace SelviVex.Hmi.Client
 							            // Each frame is a 4-byte Int32 length in BitConverter byte
 							            // order, followed by that many payload bytes, the same
 							            // layout WriteTostream produces.
+							            // The 4-byte prefix can also arrive split across reads, so
+							            // wait for it the same way as for the payload below.
+							            while (memoryStream.Length - memoryStream.Position < sizeof(Int32))
+							            {
+							                System.Threading.Thread.Sleep(ScanRate);
+							                long position = memoryStream.Position;
+							                long bufferedLength = memoryStream.Length;
+							                ReadStream(stream, memoryStream);
+							                memoryStream.Position = position;
+							                if (memoryStream.Length == bufferedLength &&
+							                    (!_tcpClient.Connected ||
+							                     (_tcpClient.Poll(0, SelectMode.SelectRead) && _tcpClient.Available == 0)))
+							                    throw new SocketException((int)SocketError.ConnectionReset);
+							            }
 							            Int32 messageLenght = br.ReadInt32();
 							            if (messageLenght < 0)
 							                throw new InvalidDataException(string.Format("Invalid message length: {0}", messageLenght));
