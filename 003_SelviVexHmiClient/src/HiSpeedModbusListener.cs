@@ -53,8 +53,7 @@ namespace SelviVex.Hmi.Client
 
         #region Configuration
         /// <summary>
-        /// TrimStart removes every leading '4', not just one, so "40010" parses as 10 and "44001"
-        /// as 1.
+        /// Only one leading '4' is removed, so "40010" parses as 10 and "44001" as 4001.
         /// </summary>
         private char[] param = {'4'};
         private bool _isRunning;
@@ -142,7 +141,7 @@ namespace SelviVex.Hmi.Client
             // Picks the object with the lowest startAddress. If two objects share that lowest
             // value, neither matches, SelectSingleNode returns null and this line throws.
             String strAddress = navigator.SelectSingleNode(xpath).GetAttribute("startAddress", string.Empty);
-            _firstAddress = UInt16.Parse(strAddress.TrimStart(param), System.Globalization.CultureInfo.InvariantCulture);
+            _firstAddress = UInt16.Parse(strAddress.Substring(strAddress.IndexOfAny(param) == 0 ? 1 : 0), System.Globalization.CultureInfo.InvariantCulture);
 
 
             // Last: find the object whose startAddress is higher than the startAddress of every preceding and following object,
@@ -150,7 +149,7 @@ namespace SelviVex.Hmi.Client
             xpath = @"object[string-length(@startAddress)>0][not(@startAddress <= preceding-sibling::object/@startAddress) and not(@startAddress <= following-sibling::object/@startAddress)]";
             System.Xml.XPath.XPathNavigator node = navigator.SelectSingleNode(xpath);
             strAddress = node.GetAttribute("startAddress", string.Empty);
-            _lastAddress = UInt16.Parse(strAddress.TrimStart(param), System.Globalization.CultureInfo.InvariantCulture);
+            _lastAddress = UInt16.Parse(strAddress.Substring(strAddress.IndexOfAny(param) == 0 ? 1 : 0), System.Globalization.CultureInfo.InvariantCulture);
             // The last address is the highest startAddress plus its child count; a start of 40100
             // with 10 fields gives 110. Every child node is counted, not only field elements.
             _lastAddress += (UInt16)(node.SelectChildren(System.Xml.XPath.XPathNodeType.All).Count);
@@ -251,7 +250,7 @@ namespace SelviVex.Hmi.Client
                 if ((_tcpClient != null) && (_tcpClient.Client.Connected))
                 {
                     // Addresses are one-based, hence the -1 offsets. For first 1 and last 300,
-                    // blocks start at offsets 0 and 120, then 58 registers are read from offset
+                    // blocks start at offsets 0 and 120, then 59 registers are read from offset
                     // 240.
                     while (currAddress + NumRegistersToRead < _lastAddress)
                     {
@@ -267,7 +266,7 @@ namespace SelviVex.Hmi.Client
                         currAddress += (ushort)NumRegistersToRead;
                     }
 
-                    foreach (ushort word in _modbusMaster.ReadHoldingRegisters((ushort)(currAddress - 1), (ushort)(_lastAddress - currAddress - 1)))
+                    foreach (ushort word in _modbusMaster.ReadHoldingRegisters((ushort)(currAddress - 1), (ushort)(_lastAddress - currAddress)))
                     {
                         rdrawData.Add((byte)word);
                         rdrawData.Add((byte)(word >> 8));

@@ -293,9 +293,9 @@ namespace SelviVex.Hmi.Client
                     // sibling. XPath compares the attribute values as numbers before the leading
                     // '4' is trimmed.
                     sAddress = _navigator.SelectSingleNode(xpath).GetAttribute("startAddress", string.Empty);
-                    // Every leading '4' character is removed before parsing, so "40012" parses as
-                    // 12.
-                    sAddress = sAddress.TrimStart(param);
+                    // One leading '4' is removed before parsing, so "40012" parses as 12 and
+                    // "44001" as 4001.
+                    sAddress = sAddress.Substring(sAddress.IndexOfAny(param) == 0 ? 1 : 0);
                     _startAddress = ushort.Parse(sAddress, CultureInfo.InvariantCulture);
 
                     // Get the maximum startAddress value plus the number of children.
@@ -304,7 +304,7 @@ namespace SelviVex.Hmi.Client
                             "not(@startAddress <= following-sibling::object/@startAddress)]";
                     XPathNavigator maxNav = _navigator.SelectSingleNode(xpath);
                     sAddress = maxNav.GetAttribute("startAddress", string.Empty);
-                    sAddress = sAddress.TrimStart(param);
+                    sAddress = sAddress.Substring(sAddress.IndexOfAny(param) == 0 ? 1 : 0);
                     _endAddress = ushort.Parse(sAddress, CultureInfo.InvariantCulture);
                     // Each child node of the highest object counts as one register, so the end
                     // address is one past that object's last register. An object at 40200 with 5
@@ -446,7 +446,8 @@ namespace SelviVex.Hmi.Client
                                 //Loops to read all of the objects
                                 while (countXXX.MoveNext())
                                 {
-                                    if (int.TryParse(countXXX.Current.GetAttribute("startAddress", string.Empty).TrimStart(param), out startAddress))
+                                    string sStart = countXXX.Current.GetAttribute("startAddress", string.Empty);
+                                    if (int.TryParse(sStart.Substring(sStart.IndexOfAny(param) == 0 ? 1 : 0), out startAddress))
                                     {
                                         XPathNodeIterator it = countXXX.Current.SelectChildren(XPathNodeType.Element);
 
@@ -1063,7 +1064,7 @@ namespace SelviVex.Hmi.Client
         private const byte MODBUS_SLAVE_ADD = 1;
 
         /// <summary>
-        /// Characters stripped from the start of every startAddress before parsing.
+        /// The character stripped once from the start of every startAddress before parsing.
         /// </summary>
         private char[] param = new char[] { '4' };
         private object _xmlSyncObj = new object();

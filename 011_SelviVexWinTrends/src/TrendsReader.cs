@@ -130,7 +130,8 @@ namespace SelviVex.Win.Trends
             XPathNodeIterator objects = root.Select("object[string-length(@startAddress)>0]");
             while (objects.MoveNext())
             {
-                int address = int.Parse(objects.Current.GetAttribute("startAddress", string.Empty).TrimStart('4'), CultureInfo.InvariantCulture);
+                string startAddress = objects.Current.GetAttribute("startAddress", string.Empty);
+                int address = int.Parse(startAddress.StartsWith("4") ? startAddress.Substring(1) : startAddress, CultureInfo.InvariantCulture);
                 bool logged = objects.Current.GetAttribute("logged", string.Empty) == "y";
                 XPathNodeIterator children = objects.Current.SelectChildren(XPathNodeType.Element);
                 while (children.MoveNext())

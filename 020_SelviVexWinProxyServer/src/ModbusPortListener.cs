@@ -35,8 +35,8 @@ namespace SelviVex.Win.ProxyServer
         #endregion
 
         /// <summary>
-        /// Leading '4' characters are stripped from map addresses. For example, "40501" parses as
-        /// 501.
+        /// One leading '4' is stripped from map addresses. For example, "40501" parses as 501 and
+        /// "44001" as 4001.
         /// </summary>
         char[] param = { '4' };
 
@@ -317,7 +317,7 @@ namespace SelviVex.Win.ProxyServer
                 xPath = String.Format("{0}[string-length(@startAddress)>0][not(@startAddress >= preceding-sibling::{0}/@startAddress) and not(@startAddress >= following-sibling::{0}/@startAddress)]", "object");
 
                 string addr = navigatorReader.SelectSingleNode(xPath).GetAttribute("startAddress", String.Empty);
-                HoldingStartAddress = UInt16.Parse(addr.TrimStart(param), System.Globalization.CultureInfo.InvariantCulture);
+                HoldingStartAddress = UInt16.Parse(addr.Substring(addr.IndexOfAny(param) == 0 ? 1 : 0), System.Globalization.CultureInfo.InvariantCulture);
 
 
                 // Picks the object with the strictly highest startAddress. Its child count is
@@ -327,7 +327,7 @@ namespace SelviVex.Win.ProxyServer
                 XPathNavigator theDate = navigatorReader.SelectSingleNode(xPath);
 
                 addr = theDate.GetAttribute("startAddress", String.Empty);
-                HoldingLastAddress = UInt16.Parse(addr.TrimStart(param), CultureInfo.InvariantCulture);
+                HoldingLastAddress = UInt16.Parse(addr.Substring(addr.IndexOfAny(param) == 0 ? 1 : 0), CultureInfo.InvariantCulture);
                 HoldingLastAddress += (ushort)theDate.SelectChildren(XPathNodeType.Element).Count;
                 return true;
 

@@ -58,7 +58,7 @@ namespace Regulator
         /// </summary>
         private static int Address(string startAddress)
         {
-            return int.Parse(startAddress.TrimStart('4'), CultureInfo.InvariantCulture);
+            return int.Parse(startAddress.StartsWith("4") ? startAddress.Substring(1) : startAddress, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
