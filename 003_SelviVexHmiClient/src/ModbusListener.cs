@@ -173,7 +173,7 @@ namespace SelviVex.Hmi.Client
         {
             _customXml = doc;
 
-            lock (_custom_map_display)
+            lock (_rawSyncObj)
             {
                 XPathNavigator nav = doc.CreateNavigator();
                 nav = nav.SelectSingleNode(MapRootNode);
@@ -243,6 +243,8 @@ namespace SelviVex.Hmi.Client
             // Load inputs
             XmlDocument inputsDoc = new XmlDocument();
             inputsDoc.Load(InputsMapFile);
+            lock (_rawSyncObj)
+            {
             // Inputs must be loaded before outputs. Each LoadXMLMap call replaces _xml and
             // _navigator, so the reader thread decodes only the objects of the outputs map, while
             // the input registers are still polled into _values.
@@ -262,6 +264,7 @@ namespace SelviVex.Hmi.Client
             for (ushort i = _startAddressOutputs; i < _endAddressOutputs; i++)
             {
                 _values.Add(i, 0);
+            }
             }
         }
 
@@ -901,6 +904,8 @@ namespace SelviVex.Hmi.Client
 
             //We only update expression series
 
+            lock (SerieCollection.Instance.ExpressionSyncObj)
+            {
             string[] series = new string[_expressionSeries.Count];
             _expressionSeries.Keys.CopyTo(series, 0);
 
@@ -953,6 +958,7 @@ namespace SelviVex.Hmi.Client
 
                     SerieCollection.Instance[serieName].Add(calculatedSerie);
                 }
+            }
             }
 
             return result;
