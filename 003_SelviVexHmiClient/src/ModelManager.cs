@@ -238,7 +238,7 @@ namespace SelviVex.Hmi.Client {
               new PreviewInputValueUIEventHandler(input_PreviewInputValueUI);
             NumericInput numericInput = (display as NumericInput);
             if (numericInput != null) {
-              Type tvalue = value.GetType();
+              Type tvalue = (value != null) ? value.GetType() : null;
               if (tvalue == typeof(System.Double)) {
                 numericInput.NumericType = NumericType.Double;
               }
@@ -321,9 +321,9 @@ namespace SelviVex.Hmi.Client {
 
     // Unsubscribe all controls hierarchically
     public void Unsubscribe(Control ctrl) {
-      // Only leaf controls are unsubscribed. A container control that is itself an IDataDisplay is
-      // skipped, unlike in Subscribe.
+      // A container control that is itself an IDataDisplay is unsubscribed too, as in Subscribe.
       if (ctrl.HasChildren) {
+        Unsubscribe(ctrl as IDataDisplay);
         foreach (Control child in ctrl.Controls) {
           this.Unsubscribe(child);
         }
@@ -344,9 +344,8 @@ namespace SelviVex.Hmi.Client {
 
     // Unsubscribe a single widget from its DataPath
     public void Unsubscribe(IDataDisplay display) {
-      // The key check runs outside the lock, so a null DataSourcePath throws ArgumentNullException
-      // here.
-      if ((display != null) && this._subjects.ContainsKey(display.DataSourcePath)) {
+      // The key check runs outside the lock. A widget without a DataSourcePath is skipped.
+      if ((display != null) && (display.DataSourcePath != null) && this._subjects.ContainsKey(display.DataSourcePath)) {
         lock (this._subjects) {
           this._subjects[display.DataSourcePath].Remove(display);
           if (this._subjects[display.DataSourcePath].Count == 0) {
