@@ -256,13 +256,13 @@ namespace SelviVex.Hmi.Client
             {
                 if (_tcpClient != null)
                 {
-                    _tcpClient.GetStream().Close();
+                    if (_tcpClient.Connected)
+                    {
+                        _tcpClient.GetStream().Close();
+                    }
                     _tcpClient.Close();
                 }
-                else
-                {
-                    _tcpClient = new TcpClient();
-                }
+                _tcpClient = new TcpClient();
                 // Connect blocks until it succeeds or fails. On failure the reader calls this
                 // again on its next pass.
                 _tcpClient.Connect(Properties.Settings.Default.RegulatorHost, QNXPort);
