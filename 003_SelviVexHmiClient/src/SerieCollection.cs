@@ -199,10 +199,13 @@ namespace SelviVex.Hmi.Client
         public double[] GetAvgItems(params string[] seriesName)
         {
             List<Serie> avgSeries = new List<Serie>();
-            foreach (string serieName in seriesName)
+            lock (_subjects)
             {
-                if (Contains(serieName))
-                    avgSeries.Add(_subjects[serieName]);
+                foreach (string serieName in seriesName)
+                {
+                    if (Contains(serieName))
+                        avgSeries.Add(_subjects[serieName]);
+                }
             }
             if (avgSeries.Count == 0)
                 return new double[0];
