@@ -136,10 +136,10 @@ namespace SelviVex.Hmi.Client
         private ModelManager _modelManager;
         private bool _versionActionIgnored = false;
         /// <summary>
-        /// Shared "reply pending" flag for both the actual-version wait and the save wait;
-        /// whichever reply handler runs clears it.
+        /// "Reply pending" flag for the save wait; the save reply handler clears it.
         /// </summary>
         private bool _flagSaveVersion = false;
+        private bool _flagActualVersion = false;
         private bool _flagLoadVersion = false;
         private ConfigurationOperationResult _actualVersionResult = null;
         private ConfigurationOperationResult _saveVersionResult = null;
@@ -260,7 +260,7 @@ namespace SelviVex.Hmi.Client
             // Blocks the calling thread, polling every 200 ms until the reply handler clears the
             // flag or 30 s pass.
             _actualVersionResult = new ConfigurationOperationResult(metadata);
-            _flagSaveVersion = true;
+            _flagActualVersion = true;
 
             // Subscribed before the request is sent so an early reply is not missed; the handler
             // removes itself.
@@ -269,7 +269,7 @@ namespace SelviVex.Hmi.Client
             _hmiClient.Request(HmiRequestType.ActualVersionRequest, new object[0]);
 
             System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
-            while (_flagSaveVersion)
+            while (_flagActualVersion)
             {
                 System.Threading.Thread.Sleep(200);
                 // 30000 ms is about 150 polls of 200 ms.
@@ -279,6 +279,8 @@ namespace SelviVex.Hmi.Client
                     break;
                 }
             }
+
+            _hmiClient.ActualVersion -= new PublishMessageHandler(HmiClient_ActualVersion);
 
             return _actualVersionResult;
 
@@ -307,7 +309,7 @@ namespace SelviVex.Hmi.Client
                 HmiClient.Instance.ActualVersion -= new PublishMessageHandler(HmiClient_ActualVersion);
 
                 // Cleared last, in finally, so the waiting loop sees Tag or Error already set.
-                _flagSaveVersion = false;
+                _flagActualVersion = false;
             }
         }
 
@@ -421,6 +423,10 @@ namespace SelviVex.Hmi.Client
             catch (Exception ex)
             {
                 _saveVersionResult.Error = new ConfigurationOperationException("Error on PerformSaveVersion", ex);
+            }
+            finally
+            {
+                HmiClient.Instance.VersionStored -= new PublishMessageHandler(HmiClient_VersionStored);
             }
             return _saveVersionResult;
         }
@@ -568,6 +574,10 @@ namespace SelviVex.Hmi.Client
             catch (Exception ex)
             {
                 _loadVersionResult.Error = new ConfigurationOperationException("Error on PerformLoadBackup", ex);
+            }
+            finally
+            {
+                HmiClient.Instance.VersionLoaded -= new PublishMessageHandler(HmiClient_VersionLoaded);
             }
             return _loadVersionResult;
         }
