@@ -397,7 +397,7 @@ namespace SelviVex.Hmi.Client
 				if (this._connected)
 				{
 					this._connected = false;
-					this.WebServerNotified(this, new ServerNotifiedEventArgs("Connect", "Alarms.WebAvailable", this._connected));
+					if (this.WebServerNotified != null) this.WebServerNotified(this, new ServerNotifiedEventArgs("Connect", "Alarms.WebAvailable", this._connected));
 					ModelManager.Instance.SetValue("Alarms.WebAvailable", this._connected);
 					Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "HMI.WebClient", ex, false, true);
 				}
@@ -407,7 +407,7 @@ namespace SelviVex.Hmi.Client
 			if (this._connected == false)
 			{
 				this._connected = true;
-				this.WebServerNotified(this, new ServerNotifiedEventArgs("Connect", "Alarms.WebAvailable", this._connected));
+				if (this.WebServerNotified != null) this.WebServerNotified(this, new ServerNotifiedEventArgs("Connect", "Alarms.WebAvailable", this._connected));
 				ModelManager.Instance.SetValue("Alarms.WebAvailable", this._connected);
 			}
 		}
@@ -1250,7 +1250,7 @@ namespace SelviVex.Hmi.Client
 				list += fieldsToRetrieve[i];
 			}
 			list += "]";
-			string key = WebClientCache.CreateKey("QueryHeatSheet", utcFrom, utcTo, list, trackingShell);
+			string key = WebClientCache.CreateKey("QueryHeatSheet", utcFrom, utcTo, list, subKey, trackingShell);
 			object value;
 			if (!WebClientCache.Instance.TryGet(key, out value))
 			{
@@ -1401,7 +1401,7 @@ namespace SelviVex.Hmi.Client
 			WebClient.AsyncHeatSheetsTableState state = (WebClient.AsyncHeatSheetsTableState)e.UserState;
 
 			state.Error = e.Error;
-			byte[] data = e.Result;
+			byte[] data = e.Error == null ? e.Result : null;
 			if (data != null)
 			{
 				Table t = new Table();
@@ -3704,7 +3704,7 @@ namespace SelviVex.Hmi.Client
 
 		public bool SaveOperatorPreference(string screenName, string fileName, byte[] fileBuffer)
 		{
-			return SaveUserPreference(screenName, fileName, fileBuffer, true);
+			return SaveOperatorPreference(screenName, fileName, fileBuffer, true);
 		}
 
 		public bool SaveOperatorPreference(string screenName, string fileName, byte[] fileBuffer, bool overwrite)
@@ -3847,7 +3847,7 @@ namespace SelviVex.Hmi.Client
 			if (saved)
 			{
 				// Subscribers are told only after the server confirmed the save.
-				this.WebServerNotified(this, new ServerNotifiedEventArgs("TrendsExceptionsReady", string.Empty, null));
+				if (this.WebServerNotified != null) this.WebServerNotified(this, new ServerNotifiedEventArgs("TrendsExceptionsReady", string.Empty, null));
 			}
 			return saved;
 		}
