@@ -413,10 +413,10 @@ namespace SelviVex.Model
 				{
 					foreach (string y in defines)
 					{
-						// Any define that contains the renamed frame name in upper case adds an
+						// Any define that contains the original frame name in upper case adds an
 						// array dimension. Because this is a substring match, one frame can get
 						// several dimensions if several defines match.
-						if(y.Contains(model[x.Value.Values[0]].Properties["Name"].ToString().ToUpperInvariant()))
+						if(y.Contains(x.Value.Values[0].ToUpperInvariant()))
 						{
 							commonNameStr = commonNameStr + "[" + y + "]";
 						}
