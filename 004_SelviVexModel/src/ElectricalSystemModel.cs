@@ -281,7 +281,7 @@ namespace SelviVex.Model {
             DataLine dataLine = new DataLine();
             dataLine.Columns = GetReactorTapColumns();
             dataLine["Number"] = number;
-            dataLine["I"] = 1900.0;
+            dataLine["I"] = 1900;
             dataLine["MVA"] = 0.0;
             dataLine["Z"] = 0.0;
             return dataLine;
