@@ -162,6 +162,7 @@ namespace SelviVex.Model
 
 			// Preserve text parsing
 			xmlText.WhitespaceHandling = WhitespaceHandling.None;
+			xmlText.XmlResolver = null;
 
 			// Wrap basic parsing exception calls into model-specific exception
 			try

@@ -108,6 +108,7 @@ namespace SelviVex.Model
 		public static Composite ParseProfile(XmlTextReader xmlText) {
 			Composite childModel = new Composite();
 			xmlText.WhitespaceHandling = WhitespaceHandling.None;
+			xmlText.XmlResolver = null;
 			try {
 				childModel.UnserializeFromXml(xmlText);
 			} catch (Exception ex) {

@@ -150,6 +150,7 @@ using Kernel.Message;
             Composite data = new Composite();
 
             xmlText.WhitespaceHandling = WhitespaceHandling.None;
+            xmlText.XmlResolver = null;
             try
             {
                 data.UnserializeFromXml(xmlText);

@@ -77,6 +77,7 @@ namespace SelviVex.Model
 			// Whitespace nodes are skipped so formatting in the stored file does not reach the
 			// deserializer.
 			xmlText.WhitespaceHandling = WhitespaceHandling.None;
+			xmlText.XmlResolver = null;
 			
 			try
 			{

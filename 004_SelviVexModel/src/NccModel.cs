@@ -100,6 +100,7 @@ namespace SelviVex.Model
 			Composite model = new Composite();
 			// Whitespace nodes are skipped so the unserializer reads only content nodes.
 			xmlText.WhitespaceHandling = System.Xml.WhitespaceHandling.None;
+			xmlText.XmlResolver = null;
 			try
 			{
 				model.UnserializeFromXml(xmlText);

@@ -165,6 +165,7 @@ namespace SelviVex.Model
             Composite powerProgram = new Composite();
             // Set before unserializing so whitespace-only nodes never reach the reader loop.
             xmlText.WhitespaceHandling = WhitespaceHandling.None;
+            xmlText.XmlResolver = null;
 
             try
             {

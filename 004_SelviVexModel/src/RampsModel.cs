@@ -76,6 +76,7 @@ namespace SelviVex.Model
 			// Whitespace nodes are skipped so formatting in the file does not reach the
 			// deserializer.
 			xmlText.WhitespaceHandling = WhitespaceHandling.None;
+			xmlText.XmlResolver = null;
 			try{
 				composite.UnserializeFromXml(xmlText);
 			}catch(Exception e){

@@ -347,6 +347,7 @@ namespace SelviVex.Model
             // Need to stop whitespace to prevent parsing of formatted text data in nested composites or tables
             // If formatting text data, ie. data with new lines and carriage returns will get parsed as actual data containing only white space. 
             xmlText.WhitespaceHandling = WhitespaceHandling.None;
+            xmlText.XmlResolver = null;
 
             try
             {
