@@ -47,6 +47,22 @@ namespace SelviVex.Tests
             AdvancedControlModel.GenerateCode(dir, true, true, true, false);
             Assert.True(File.Exists(Path.Combine(dir, "src", "CAdvancedControl.cpp")));
         }
+
+        /// <summary>Generated on a machine whose culture writes a decimal comma, the C++ defaults keep a decimal
+        /// point (in C++ "x = 0,5;" is the comma operator and sets x to 0).</summary>
+        [Fact]
+        public void Model_GeneratedUnderDecimalCommaCulture_WritesFractionalDefaultsWithPoint()
+        {
+            string dir = TempDir();
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try { FurnaceTypeModel.GenerateCode(dir, true, true, true, false); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+
+            string cpp = File.ReadAllText(Path.Combine(dir, "src", "CFurnaceType.cpp"));
+            Assert.Contains("data.ElectrodeSpeedOffsetAlpha = 0.5;", cpp);
+            Assert.Contains("data.limitSwitchEmulation.TopPosition = 99999.9;", cpp);
+        }
     
         private static DataAccessContext Ctx(string dir)
         {

@@ -234,7 +234,24 @@ namespace SelviVex.Model
                         // The loop is bounded by <ROOT>_MAX_<CHILD>, which must match a define
                         // from the struct header, because the member is a fixed-size array of that
                         // length.
-                        builder.AppendLine(tab + "for(size_t " + childNameCamelCase + "Idx = 0; " + childNameCamelCase + "Idx < " + rootName + "_MAX_" + childName.ToUpperInvariant() + ";  " + childNameCamelCase + "Idx++)");
+                        string repNameAux = childNameCamelCase.ToUpperInvariant();
+                        string repMaxDefine = rootName + "_MAX_" + repNameAux;
+                        while (!_defines.Contains(repMaxDefine))
+                        {
+                            if (repNameAux.Length > 1)
+                            {
+                                repNameAux = repNameAux.Remove(repNameAux.Length - 1, 1);
+                                repMaxDefine = rootName + "_MAX_" + repNameAux;
+                            }
+                            else
+                            {
+                                repNameAux = childNameCamelCase.ToUpperInvariant();
+                                repMaxDefine = rootName + "_MAX_" + repNameAux;
+                                break;
+                            }
+                        }
+                        builder.AppendLine(tab + "_" + childNameCamelCase + "RepCount = 0;");
+                        builder.AppendLine(tab + "for(size_t " + childNameCamelCase + "Idx = 0; " + childNameCamelCase + "Idx < " + repMaxDefine + ";  " + childNameCamelCase + "Idx++)");
                         builder.AppendLine(tab + "{");
                         // Each REPEATABLE level adds one extra brace level. The matching depth--
                         // and closing brace are at the end of this iteration, after the two inner
@@ -316,7 +333,7 @@ namespace SelviVex.Model
                     // cases copying stops at the array bound.
                     if (table.Properties.ContainsKey("DYNAMIC"))
                     {
-                        builder.AppendLine(tab + "_" + generator.ToCamelCase(table.Name) + "DataLineCount = " + name + ".getDataLineCount();");
+                        builder.AppendLine(tab + "_" + generator.ToCamelCase(table.Name) + "DataLineCount = " + name + ".getDataLineCount() < " + maxDatalinesDefine + " ? " + name + ".getDataLineCount() : " + maxDatalinesDefine + ";");
                         builder.AppendLine(tab + "for(size_t i = 0; i < _" + generator.ToCamelCase(table.Name) + "DataLineCount && i < " + maxDatalinesDefine + "; i++)");
                     }
                     else
@@ -397,8 +414,8 @@ namespace SelviVex.Model
                     }
                 }
                 header.AppendLine("		size_t _" + name + "RepCount;");
-                // RepCount starts at 1 here. The Composite constructor then adds one for each
-                // instance it finds.
+                // RepCount starts at 1 here. The Composite constructor resets it to 0 and then
+                // adds one for each instance it finds.
                 builder.AppendLine(tab + "_" + name + "RepCount = 1;");
                 builder.AppendLine(tab + "for(size_t " + name + "Idx = 0; " + name + "Idx < " + maxDefine + ";  " + name + "Idx++)");
                 builder.AppendLine(tab + "{");
@@ -446,8 +463,8 @@ namespace SelviVex.Model
                             else
                             {
                                 // Lower-casing turns .NET "True"/"False" into C++ true/false.
-                                // Numbers are emitted using the current culture's ToString.
-                                builder.AppendLine(tab + path + "." + key + " = " + frame.Properties[key].ToString().ToLowerInvariant() + ";");
+                                // Numbers are emitted using the invariant culture.
+                                builder.AppendLine(tab + path + "." + key + " = " + Convert.ToString(frame.Properties[key], CultureInfo.InvariantCulture).ToLowerInvariant() + ";");
                             }
                         }
                 }
@@ -526,7 +543,7 @@ namespace SelviVex.Model
                                 }
                                 else
                                 {
-                                    builder.AppendLine(tab + path + ".dataLine[i]." + c.Name + " = " + (table.Count > 0 ? table[0][c.Name].ToString().ToLowerInvariant() : "0") + ";");
+                                    builder.AppendLine(tab + path + ".dataLine[i]." + c.Name + " = " + (table.Count > 0 ? Convert.ToString(table[0][c.Name], CultureInfo.InvariantCulture).ToLowerInvariant() : "0") + ";");
                                 }
                             }
                         }
@@ -564,7 +581,7 @@ namespace SelviVex.Model
                                 }
                                 else
                                 {
-                                    builder.AppendLine(tab + path + ".dataLine[" + i + "]." + c.Name + " = " + table[i][c.Name].ToString().ToLowerInvariant() + ";");
+                                    builder.AppendLine(tab + path + ".dataLine[" + i + "]." + c.Name + " = " + Convert.ToString(table[i][c.Name], CultureInfo.InvariantCulture).ToLowerInvariant() + ";");
                                 }
                             }
                         }
@@ -606,7 +623,7 @@ namespace SelviVex.Model
                                 }
                                 else
                                 {
-                                    builder.AppendLine(tab + path + "." + c.Name + " = " + collection[c.Name].ToString().ToLower() + ";");
+                                    builder.AppendLine(tab + path + "." + c.Name + " = " + Convert.ToString(collection[c.Name], CultureInfo.InvariantCulture).ToLower() + ";");
                                 }
                             }
                         }
