@@ -144,6 +144,30 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>A second click while the action still runs is ignored (it used to throw from RunWorkerAsync on
+        /// the UI thread); the action runs once.</summary>
+        [Fact]
+        public void AsyncActionButton_ClickedAgainWhileRunning_RunsTheActionOnce()
+        {
+            var release = new System.Threading.ManualResetEvent(false);
+            int runs = 0;
+            var button = new AsyncActionButton();
+            button.DoAction += (s, e) => { System.Threading.Interlocked.Increment(ref runs); release.WaitOne(); };
+            using (var form = new Form())
+            {
+                form.Controls.Add(button);
+                form.Show();
+                Application.DoEvents();
+                CustomButton inner = button.Controls.OfType<CustomButton>().Single();
+                inner.PerformClick();
+                try { inner.PerformClick(); }
+                finally { release.Set(); }
+                DateTime end = DateTime.Now.AddSeconds(10);
+                while (button.IsBusy && DateTime.Now < end) Application.DoEvents();
+                Assert.Equal(1, runs);
+            }
+        }
+
         /// <summary>The Modbus thread sets the values: the repaint must not touch the handle off the UI thread
         /// (under Mono it raced the paint's double buffer: GDI+ InvalidParameter in Region.Exclude).</summary>
         [Fact]

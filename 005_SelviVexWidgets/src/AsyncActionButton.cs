@@ -58,12 +58,12 @@ namespace SelviVex.Widgets
 		Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible ),Bindable(true)]
 		public override string Text
 		{
-			// The inner button only picks up this text in OnPaint, so a new value shows on the
-			// next repaint.
+			// The inner button gets this text when it is set, and again in OnPaint.
 			get{return _text;}
 			set
 			{
 				_text = value;
+				button.Text = value;
 			}
 		}
 		[Category("Appearance"), DefaultValue(typeof(Font),"Arial 8.25")]
@@ -143,6 +143,8 @@ namespace SelviVex.Widgets
 		{
 			OnClick(EventArgs.Empty);
 			// RunWorkerAsync throws if a previous run is still in progress.
+			if (_worker.IsBusy)
+				return;
 			_worker.RunWorkerAsync(this.ActionArgument);
 		}
 
