@@ -51,10 +51,9 @@ namespace SelviVex.Widgets
             // Masking with KeyCode strips modifier bits from the virtual key.
             Keys vk = ((Keys)(int)m.WParam) & Keys.KeyCode;
 
-            if (m.Msg == WM_KEYDOWN || m.Msg == WM_KEYUP)
+            if (m.Msg == WM_KEYDOWN)
             {
-                // The event fires on both key down and key up, so a single press raises PageMove
-                // twice.
+                // The event fires on key down only, so a single press raises PageMove once.
                 if (vk == Keys.Prior || vk == Keys.Next)
                 {
                     if (PageMove != null)
