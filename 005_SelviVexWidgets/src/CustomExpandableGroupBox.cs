@@ -65,7 +65,7 @@ namespace SelviVex.Widgets
 
                 // At run time the stored bounds are design-time values, so they are scaled by the
                 // accumulated factor. Example: 200 wide at 1.5 becomes 300.
-                if (!this.DesignMode)
+                if (!this.DesignMode && value != gpbMode.Normal)
                 {
                     
                     rect.Height = (int)(rect.Height * _scaleFactor.Height);
@@ -75,8 +75,10 @@ namespace SelviVex.Widgets
                 }
                 // Setting Bounds raises Resize and Move, whose handler only stores the bounds in
                 // design mode.
+                gpbMode oldMode = _mode;
+                _mode = value;
                 this.Bounds = rect;
-                if (_mode != value)
+                if (oldMode != value)
                 {
                     _mode = value;
                     if (ModeChanged != null)
