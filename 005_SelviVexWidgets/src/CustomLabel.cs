@@ -62,7 +62,8 @@ namespace SelviVex.Widgets
 			g.TranslateTransform(geom.Width, geom.Height);
 			g.RotateTransform(180);
 
-			g.DrawString(Text, Font, s, e.ClipRectangle, sf);
+			g.DrawString(Text, Font, s, ClientRectangle, sf);
+			g.ResetTransform();
 
 			s.Dispose();
 		}
@@ -205,6 +206,8 @@ namespace SelviVex.Widgets
 		protected override void OnPaintBackground(PaintEventArgs pevent)
 		{
 			Rectangle r = ClientRectangle;
+			if (r.Width <= 0 || r.Height <= 0)
+				return;
 			// Fades from BackColor to BackColor2 across the whole client area in GradientMode.
 			// This replaces the base background, so BackColor alone never gives a solid fill.
 			using (LinearGradientBrush filler = new LinearGradientBrush(r, base.BackColor, _BackColor2, _GradientMode))
