@@ -168,6 +168,25 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>A panel asked to wait twice (a second request before the first ended) shows its children again
+        /// when the wait ends.</summary>
+        [Fact]
+        public void CustomPanel_ShowWaitTwiceThenHideWait_ShowsItsChildrenAgain()
+        {
+            var panel = new CustomPanel();
+            var child = new System.Windows.Forms.Label();
+            panel.Controls.Add(child);
+            using (var form = new Form())
+            {
+                form.Controls.Add(panel);
+                form.Show();
+                panel.ShowWait();
+                panel.ShowWait();
+                panel.HideWait();
+                Assert.True(child.Visible);
+            }
+        }
+
         /// <summary>The Modbus thread sets the values: the repaint must not touch the handle off the UI thread
         /// (under Mono it raced the paint's double buffer: GDI+ InvalidParameter in Region.Exclude).</summary>
         [Fact]

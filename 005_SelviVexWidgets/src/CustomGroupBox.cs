@@ -268,6 +268,7 @@ namespace SelviVex.Widgets
 
         protected override void OnPaint(PaintEventArgs e)
         {
+            base.OnPaint(e);
             // A zero or negative title height skips the whole paint, including the border.
             if (_titleHeight <= 0)
                 return;

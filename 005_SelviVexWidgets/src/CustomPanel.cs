@@ -134,14 +134,14 @@ namespace SelviVex.Widgets
 		/// </summary>
 		public void ShowWait(int msInterval)
 		{
-			_controlsVisibleOnHide = new System.Collections.Generic.List<Control>();
+			if (!Controls.Contains(_waitControl)) _controlsVisibleOnHide = new System.Collections.Generic.List<Control>();
 			_waitTimer.Interval = msInterval;
 
 			// Only children visible at this moment are recorded, so HideWait restores exactly
 			// those and leaves the others hidden.
 			foreach (Control c in Controls)
 			{
-				if (c.Visible)
+				if (c.Visible && c != _waitControl)
 				{
 					if (c.InvokeRequired)
 					{
@@ -229,6 +229,7 @@ namespace SelviVex.Widgets
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
+			base.OnPaint(e);
 			if (BorderStyle == System.Windows.Forms.BorderStyle.FixedSingle)
 			{
 				using (var p = new Pen(_borderColor))
