@@ -219,6 +219,19 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>The blur of a uniform matrix keeps its level in the first cells the 9-wide kernel fills.</summary>
+        [Fact]
+        public void GaussianBlur_UniformMatrix_KeepsTheLevelNextToTheBorder()
+        {
+            var m = new double[12, 12];
+            for (int i = 0; i < 12; i++)
+                for (int j = 0; j < 12; j++)
+                    m[i, j] = 1;
+            double[,] blurred = SelviVex.Widgets.CustomZedGraph.Utils.GaussianBlur(m);
+            Assert.Equal(1.0, blurred[4, 4], 3);
+            Assert.Equal(1.0, blurred[7, 7], 3);
+        }
+
         [Fact]
         public void Chart_DrawsRulerZAxisHistogram_ReportsCursorValueAndRangeStatistics()
         {

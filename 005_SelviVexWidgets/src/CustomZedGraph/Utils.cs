@@ -212,10 +212,10 @@ namespace SelviVex.Widgets.CustomZedGraph
             //i/j row/col counter for 2d-wise iterating along dimension and length 
 
             //convolving along the x-dimensions
-            for(j = z; j < (m.GetLength(0) - z); j++) {
-                // Only cells at least z cells away from every edge are filtered. A border of width
-                // z, which is 4 for the 9-wide kernel, stays 0, and a matrix smaller than the
-                // kernel comes back all zeros.
+            for(j = 0; j < m.GetLength(0); j++) {
+                // This pass filters every row, but only columns at least z cells from the edges. The
+                // result keeps a border of width z, which is 4 for the 9-wide kernel, at 0, and a
+                // matrix smaller than the kernel comes back all zeros.
                 for(i = z; i < (m.GetLength(1) - z); i++) {
                     kz_idx = i - z;
                     m_firstvector[j, i] = 0;
@@ -227,7 +227,7 @@ namespace SelviVex.Widgets.CustomZedGraph
             //convolving along the y-dimensions
             for(i = z; i < (m.GetLength(1) - z); i++) {
                 // The second pass reads the first pass's output, which makes the 2D blur
-                // separable. Its input border is 0, but the pass covers the same interior only.
+                // separable. Its input edge columns are 0, and the pass covers the same interior only.
                 for(j = z; j < (m.GetLength(0) - z); j++) {
                     kz_idx = j - z;
                     m_filtered[j, i] = 0;
