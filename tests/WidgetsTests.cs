@@ -219,6 +219,38 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>A check box display set on the Modbus thread takes each value on the UI thread, in order,
+        /// without blocking the Modbus thread.</summary>
+        [Fact]
+        public void CheckBoxDisplay_ValueSetOnModbusThread_ChecksOnUiThread()
+        {
+            var check = new CheckBoxDisplay();
+            using (var form = new Form())
+            {
+                form.Controls.Add(check);
+                form.Show();
+                Application.DoEvents();
+                Exception error = null;
+                bool done;
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    var modbus = new System.Threading.Thread(() =>
+                    {
+                        try { check.Value = true; check.Value = false; }
+                        catch (Exception e) { error = e; }
+                    });
+                    modbus.Start();
+                    done = modbus.Join(5000);
+                }
+                finally { Control.CheckForIllegalCrossThreadCalls = false; }
+                Application.DoEvents();
+                Assert.True(done, "Modbus thread blocked");
+                Assert.Null(error);
+                Assert.False(check.Value);
+            }
+        }
+
         /// <summary>The blur of a uniform matrix keeps its level in the first cells the 9-wide kernel fills.</summary>
         [Fact]
         public void GaussianBlur_UniformMatrix_KeepsTheLevelNextToTheBorder()

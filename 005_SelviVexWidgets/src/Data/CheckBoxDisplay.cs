@@ -328,21 +328,21 @@ namespace SelviVex.Widgets.Data
 			}
 			set
 			{
+				if (this.InvokeRequired)
+				{
+					// Off the UI thread the value is queued to the UI thread with BeginInvoke and
+					// set there, in the order the values came. Invoke would block the caller, which
+					// may hold the model's observer lock that the UI thread waits for.
+					this.BeginInvoke((MethodInvoker)delegate { this.Value = value; });
+					return;
+				}
+
 				if (base.Checked == value)
 				{
 					return;
 				}
 
-				if (!this.InvokeRequired)
-				{
-					base.Checked = value;
-				}
-				else
-				{
-					// Off the UI thread this goes through the same base assignment as the branch
-					// above; no Invoke is used.
-					this.Checked = value;
-				}
+				base.Checked = value;
 
 				this.Invalidate();
 
