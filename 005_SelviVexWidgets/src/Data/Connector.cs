@@ -195,12 +195,12 @@ namespace SelviVex.Widgets.Data
             gp2.AddLine(_midPointB, _endPointB);
             gp3.AddLine(_startPointC, _midPointC);
             gp3.AddLine(_midPointC, _endPointC);
-            using (Pen p = new Pen(Brushes.Black))
+            using (Pen p = new Pen(_color))
             {
                 p.Width = _with;
                 p.EndCap = _endCap;
                 p.StartCap = _startCap;
-                // Single draws only path B, the centre line, with the black pen. Tri_Phase draws
+                // Single draws only path B, the centre line, in the Color property. Tri_Phase draws
                 // A, B and C in fixed phase colours, reusing one pen whose width and caps are
                 // already set.
                 switch (_type)
