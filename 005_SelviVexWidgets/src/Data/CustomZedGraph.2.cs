@@ -921,12 +921,20 @@ namespace SelviVex.Widgets.Data
 
             if (_sec1ChartEnabled)
             {
-               _zedGraph.MasterPane[1].YAxisList[tAxisListIndex].IsVisible = value;
+               tAxisListIndex = _zedGraph.MasterPane[1].YAxisList.IndexOf(_YAxis2Name);
+               if (tAxisListIndex >= 0)
+               {
+                  _zedGraph.MasterPane[1].YAxisList[tAxisListIndex].IsVisible = value;
+               }
             }
 
             if (_sec2ChartEnabled)
             {
-               _zedGraph.MasterPane[2].YAxisList[tAxisListIndex].IsVisible = value;
+               tAxisListIndex = _zedGraph.MasterPane[2].YAxisList.IndexOf(_YAxis2Name);
+               if (tAxisListIndex >= 0)
+               {
+                  _zedGraph.MasterPane[2].YAxisList[tAxisListIndex].IsVisible = value;
+               }
             }
 
             _zedGraph.Invalidate();
