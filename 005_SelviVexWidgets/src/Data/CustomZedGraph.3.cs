@@ -155,10 +155,10 @@ namespace SelviVex.Widgets.Data
 
                 // Secondary panes are touched only while enabled. Pane 1 and pane 2 exist only in
                 // that state.
-                if (_sec1ChartEnabled && i >= 0)
+                if (_sec1ChartEnabled && i >= 0 && i < _zedGraph.MasterPane[1].Y2AxisList.Count)
                 { _zedGraph.MasterPane[1].Y2AxisList[i].IsVisible = value; }
 
-                if (_sec2ChartEnabled && i >= 0)
+                if (_sec2ChartEnabled && i >= 0 && i < _zedGraph.MasterPane[2].Y2AxisList.Count)
                 { _zedGraph.MasterPane[2].Y2AxisList[i].IsVisible = value; }
 
                 _zedGraph.Invalidate();
@@ -446,6 +446,10 @@ namespace SelviVex.Widgets.Data
             }
             set
             {
+                if (value == _sec1ChartEnabled)
+                {
+                    return;
+                }
                 // Pane 2 cannot exist without pane 1. Disabling chart 1 therefore disables chart 2
                 // first, which takes pane 2 out before pane 1.
                 if (_sec2ChartEnabled == true && value == false)
