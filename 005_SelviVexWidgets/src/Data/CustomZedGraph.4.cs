@@ -186,14 +186,14 @@ namespace SelviVex.Widgets.Data
                 // The second secondary chart can only be toggled while the first one exists. Its
                 // pane must sit at MasterPane index 2, after the main pane (0) and the first
                 // secondary pane (1), which every Sec2 member relies on.
-                if (_sec1ChartEnabled)
+                if (_sec1ChartEnabled && value != _sec2ChartEnabled)
                 { 
                     _sec2ChartEnabled = value;
-                    // A new pane is created on every set but is only used when enabling. Disabling
+                    // A new pane is created on every change but is only used when enabling. Disabling
                     // removes whatever pane is at index 2.
                     var Sec2Pane = new ZedGraph.GraphPane();
-                    // Setting true while the chart is already enabled appends another pane, so
-                    // call this only when the state actually changes.
+                    // Setting the current state again does nothing, so no extra pane is appended
+                    // and no pane is removed twice.
                     if (value)
                     {
                         ApplySettings(Sec2Pane);
