@@ -119,10 +119,10 @@ namespace SelviVex.Widgets.Data
                 points = new CustomPointPairList(xserie, yserie);
 
             // Discreetize Points and set z values
-            if (_curvesRendering == CurvesRendering.SymbolsZValue)
+            if (_curvesRendering == CurvesRendering.SymbolsZValue && points.SerieZ != null)
             {
                 // In SymbolsZValue mode the points are collapsed to one per grid cell with
-                // averaged Z. This needs a Z series, and this overload never supplies one.
+                // averaged Z. This needs a Z series, so it is skipped when none is present.
                 points = CreateDiscretizedPointPairList(points);
             }
 
