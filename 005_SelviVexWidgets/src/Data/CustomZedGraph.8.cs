@@ -50,8 +50,9 @@ namespace SelviVex.Widgets.Data
                         // Swapping the point list under _synchObj keeps a draw in progress from
                         // seeing a half-replaced curve. The filter is disposed only after the
                         // swap.
-                        pane.CurveList[index].Points = 
-                            new CustomPointPairList(filteredSerie.BaseSerie, points.SerieY);
+                        pane.CurveList[index].Points = points.SerieZ != null
+                            ? new CustomPointPairList(filteredSerie.BaseSerie, points.SerieY, points.SerieZ)
+                            : new CustomPointPairList(filteredSerie.BaseSerie, points.SerieY);
                     }
                     filteredSerie.Dispose();
                 }
@@ -71,8 +72,9 @@ namespace SelviVex.Widgets.Data
 
                     lock (_synchObj)
                     {
-                        pane.CurveList[index].Points = 
-                            new CustomPointPairList(filteredSerie, points.SerieY);
+                        pane.CurveList[index].Points = points.SerieZ != null
+                            ? new CustomPointPairList(filteredSerie, points.SerieY, points.SerieZ)
+                            : new CustomPointPairList(filteredSerie, points.SerieY);
                     }
                 }
             }
@@ -1071,10 +1073,15 @@ namespace SelviVex.Widgets.Data
                         }
 
                         // Stops scanning once both ends are known. If no sample exceeds max,
-                        // offsetMax stays -1, the check below returns an empty result, and a zoom
-                        // that reaches the newest sample yields nothing.
+                        // offsetMax is set to the newest sample after the scan.
                         if (offsetMin != -1 && offsetMax != -1)
                             break;
+                    }
+
+                    if (offsetMax == -1 && offsetMin != -1 &&
+                        xrefvalues[xrefvalues.Length - 1] <= max)
+                    {
+                        offsetMax = xrefvalues.Length - 1;
                     }
 
                     // failure zoom range condition
@@ -1086,15 +1093,15 @@ namespace SelviVex.Widgets.Data
                         if (!string.IsNullOrEmpty(pair.Key) &&
                             !series.ContainsKey(pair.Key))
                         {
-                            // The count is offsetMax - offsetMin, so the sample at offsetMax is
-                            // not copied. With offsets 2 and 3, only one value (index 2) goes into
+                            // The count is offsetMax - offsetMin + 1, so the sample at offsetMax
+                            // is copied. With offsets 2 and 3, two values (index 2 and 3) go into
                             // each section.
-                            int count = offsetMax - offsetMin;
+                            int count = offsetMax - offsetMin + 1;
                             double[] section = new double[count];
 
                             // The same offsets are applied to every serie. Each serie is therefore
-                            // assumed to be index-aligned with the first X reference and at least
-                            // offsetMax long, or Array.Copy throws.
+                            // assumed to be index-aligned with the first X reference and longer
+                            // than offsetMax, or Array.Copy throws.
                             Array.Copy(pair.Value.Items, offsetMin,
                                 section, 0, count);
 
