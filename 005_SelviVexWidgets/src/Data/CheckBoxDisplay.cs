@@ -355,7 +355,7 @@ namespace SelviVex.Widgets.Data
 						// ValueChanged is always posted, even on the UI thread, so handlers run
 						// after the setter returns. The sender is this control, passed as the post
 						// state.
-						_uiCtx.Post(delegate(object state) { this.ValueChanged(state, EventArgs.Empty); }, this);
+						_uiCtx.Post(delegate(object state) { this.ValueChanged?.Invoke(state, EventArgs.Empty); }, this);
 					}
 					catch (Exception)
 					{

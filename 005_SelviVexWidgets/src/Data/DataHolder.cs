@@ -58,7 +58,7 @@ namespace SelviVex.Widgets.Data
                         // The handler runs later on the captured context with this holder as
                         // sender, so it may read a newer Value than the one that raised it. The
                         // catch covers only Post, not the handler.
-                        _uiCtx.Post(state => { ValueChanged(state, EventArgs.Empty); }, this);
+                        _uiCtx.Post(state => { ValueChanged?.Invoke(state, EventArgs.Empty); }, this);
                     }
                     catch (Exception)
                     {

@@ -76,7 +76,7 @@ namespace SelviVex.Widgets.Data
                 if (ValueChanged != null)
                     try
                     {
-                        _uiCtx.Post(state => { ValueChanged(state, EventArgs.Empty); }, this);
+                        _uiCtx.Post(state => { ValueChanged?.Invoke(state, EventArgs.Empty); }, this);
                     }
                     catch (Exception)
                     {

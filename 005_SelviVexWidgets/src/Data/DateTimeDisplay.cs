@@ -410,7 +410,9 @@ namespace SelviVex.Widgets.Data
                   {
                      // Reads the field at invocation time, so a handler removed after posting is
                      // not called, and the call is skipped if all were removed.
-                     _valueChanged.Invoke (state, EventArgs.Empty);
+                     var handler = _valueChanged;
+                     if (handler != null)
+                        handler.Invoke (state, EventArgs.Empty);
                   }, this);
                }
                catch (Exception)

@@ -175,7 +175,7 @@ namespace SelviVex.Widgets.Data
                 Invalidate();
                 if (ValueChanged != null)
                 {
-                    try { _uiCtx.Post(state => ValueChanged(state, EventArgs.Empty), this); }
+                    try { _uiCtx.Post(state => ValueChanged?.Invoke(state, EventArgs.Empty), this); }
                     catch (Exception) { }
                 }
             }

@@ -310,7 +310,7 @@ namespace SelviVex.Widgets.Data {
                     try {
                         // Posted rather than called, so handlers run on the interface thread after
                         // the setter returns; exceptions thrown while posting are dropped.
-                        _uiCtx.Post(delegate { ValueChangedEvent(this, EventArgs.Empty); }, this);
+                        _uiCtx.Post(delegate { ValueChangedEvent?.Invoke(this, EventArgs.Empty); }, this);
                     }
                     catch(Exception) {
                     }

@@ -326,7 +326,7 @@ namespace SelviVex.Widgets.Data {
                     try {
                         // Handlers run later on the interface thread; exceptions thrown while
                         // posting, including with no captured context, are dropped.
-                        _uiCtx.Post(delegate { ValueChangedEvent(this, EventArgs.Empty); }, this);
+                        _uiCtx.Post(delegate { ValueChangedEvent?.Invoke(this, EventArgs.Empty); }, this);
                     }
                     catch(Exception) {
                     }

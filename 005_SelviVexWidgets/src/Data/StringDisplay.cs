@@ -364,7 +364,7 @@ public class StringDisplay : System.Windows.Forms.Control, IDataDisplay
 			{
 				try
 				{
-					_uiCtx.Post(state => ValueChanged(state, System.EventArgs.Empty), this);
+					_uiCtx.Post(state => ValueChanged?.Invoke(state, System.EventArgs.Empty), this);
 				}
 				catch (Exception)
 				{ }

@@ -466,7 +466,7 @@ public class StringInput : System.Windows.Forms.ButtonBase, IDataInput, IDataDis
 				{
 					// Raised later on the captured UI context, so it fires after this setter has
 					// returned; a null context throws, and the catch hides that.
-					_uiCtx.Post(state => ValueChanged(state, System.EventArgs.Empty), this);
+					_uiCtx.Post(state => ValueChanged?.Invoke(state, System.EventArgs.Empty), this);
 				}
 				catch (Exception)
 				{ }
