@@ -27,6 +27,7 @@ namespace SelviVex.Widgets.Data
             // Only a Serie or an AveragedSerie base gets live updates. Any other ISerie is read
             // once by Load and never refreshed.
             _baseSerie = baseSerie;
+            Load();
             Serie tmpSerie = _baseSerie as Serie;
             if (tmpSerie != null)
             {
