@@ -154,6 +154,10 @@ namespace SelviVex.Widgets.Data
         #region disposable-pattern.
         public void Dispose()
         {
+            if (_baseSeries == null)
+            {
+                return;
+            }
             foreach (Serie serie in _baseSeries)
             {
                 serie.ItemAdded -= _baseSerie_ItemAdded;
