@@ -671,7 +671,9 @@ namespace SelviVex.Widgets.Data
                      // posting is swallowed.
                      _uiCtx.Post ((state) =>
                      {
-                        _valueChanged.Invoke (state, EventArgs.Empty);
+                        EventHandler handler = _valueChanged;
+                        if (handler != null)
+                           handler.Invoke (state, EventArgs.Empty);
                      }, this);
                   }
                   catch (Exception)
