@@ -235,6 +235,8 @@ namespace SelviVex.Widgets.Data {
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs pevent) {
             Rectangle rect = this.ClientRectangle;
+            if(rect.Width <= 0 || rect.Height <= 0)
+                return;
             using(LinearGradientBrush br = new LinearGradientBrush(rect, _backColor1, _backColor2, _gradientMode)) {
                 pevent.Graphics.FillRectangle(br, rect);
             }

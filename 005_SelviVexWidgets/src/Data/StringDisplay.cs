@@ -286,7 +286,9 @@ public class StringDisplay : System.Windows.Forms.Control, IDataDisplay
 	{
 		Rectangle clientRectangle = this.ClientRectangle;
 		// The gradient brush spans the whole client rectangle; a zero-width or zero-height control
-		// makes LinearGradientBrush throw here.
+		// has nothing to paint, and LinearGradientBrush would throw on it.
+		if (clientRectangle.Width <= 0 || clientRectangle.Height <= 0)
+			return;
 		using (LinearGradientBrush bgBrush = new System.Drawing.Drawing2D.LinearGradientBrush(clientRectangle, _backColor1, _backColor2, _gradientMode))
 		{
 			pevent.Graphics.FillRectangle(bgBrush, clientRectangle);
