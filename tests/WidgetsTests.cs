@@ -264,6 +264,17 @@ namespace SelviVex.Tests
             Assert.Equal(1.0, blurred[7, 7], 3);
         }
 
+        /// <summary>A full chart serie drops its oldest TrimSize values and keeps the rest, the latest included.</summary>
+        [Fact]
+        public void Serie_AddWhenFull_KeepsTheLatestValues()
+        {
+            var serie = new Serie("I", 100);
+            for (int i = 0; i <= 100; i++) serie.Add(i);
+            Assert.Equal(99, serie.Count);
+            Assert.Equal(new[] { 2.0, 3.0 }, serie.Items.Take(2));
+            Assert.Equal(new[] { 98.0, 99.0, 100.0 }, serie.Items.Skip(96));
+        }
+
         [Fact]
         public void Chart_DrawsRulerZAxisHistogram_ReportsCursorValueAndRangeStatistics()
         {

@@ -193,14 +193,15 @@ namespace SelviVex.Widgets.Data
                 {
                     // When full, the oldest TrimSize items are dropped, the rest are shifted to
                     // the front, and the new item goes right after them. For capacity 100 and
-                    // TrimSize 2, _pointer goes from 99 to 97, items 2..98 move to 0..96, and the
-                    // new item lands at 97, which gives Count 98.
+                    // TrimSize 2, _pointer goes from 99 to 97, items 2..99 move to 0..97, and the
+                    // new item lands at 98, which gives Count 99.
                     _pointer = Math.Min(MaxSerieSize - 1, _pointer);
                     // TrimSize is lowered for good when it is larger than _pointer, so a tiny
                     // capacity cannot shift with a negative length.
                     TrimSize = _pointer < TrimSize ? _pointer : TrimSize;
                     _pointer -= TrimSize;
-                    Array.Copy(_items, TrimSize, _items, 0, _pointer);
+                    Array.Copy(_items, TrimSize, _items, 0, _pointer + 1);
+                    _pointer = Math.Min(MaxSerieSize - 1, _pointer + 1);
                     // Slots past the new end are zeroed so stale values do not show through the
                     // unchecked indexer.
                     Array.Clear(_items, _pointer, _items.Length - _pointer);
