@@ -452,8 +452,8 @@ public class StringInput : System.Windows.Forms.ButtonBase, IDataInput, IDataDis
 		set
 		{
 			// An unchanged value causes no repaint and no event. In the designer every set is
-			// dropped. A null value is stored, but any later set then throws on Equals.
-			if (this._value.Equals(value) || this.DesignMode)
+			// dropped. A null value is stored as given.
+			if (string.Equals(this._value, value) || this.DesignMode)
 				return;
 
 			this._value = value;
