@@ -28,7 +28,7 @@ namespace SelviVex.Widgets
         private Color _borderColor = Color.Silver;
         private float _minX;
         private float _minY;
-        private float _maxX;
+        private float _maxX = 100;
         private float _maxY = 300;
         private float _gMinX;
         private float _gMinY;
@@ -605,6 +605,7 @@ namespace SelviVex.Widgets
             {
                 Size = new Size(Size.Width < 50 ? 50 : Size.Width, Size.Height < 50 ? 50 : Size.Height);
             }
+            base.OnSizeChanged(e);
         }
 
         private void GraphPanel_MouseMove(object sender, MouseEventArgs e)

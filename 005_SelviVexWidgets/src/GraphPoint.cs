@@ -126,6 +126,7 @@ namespace SelviVex.Widgets
             // SizeChanged this raises finds the size already 7x7 and goes no further.
             Size = new Size(7, 7);
             Invalidate();
+            base.OnSizeChanged(e);
         }
 
         /// <summary>

@@ -211,6 +211,7 @@ namespace SelviVex.Hmi.Compounds
         protected override void OnSizeChanged(EventArgs e)
         {
             Size = new Size(Size.Width, Size.Width );
+            base.OnSizeChanged(e);
         }
 
 
