@@ -41,7 +41,7 @@ namespace SelviVex.Widgets
                 {
                     // Equal only when both Name and Value match, with Value compared by its own
                     // Equals.
-                    if (Name.Equals(it.Name) && Value.Equals(it.Value))
+                    if (string.Equals(Name, it.Name) && object.Equals(Value, it.Value))
                         return true; 
                 }
             }
