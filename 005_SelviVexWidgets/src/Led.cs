@@ -48,6 +48,8 @@ namespace SelviVex.Widgets
             set
             {
                 _blinkActive = value;
+                if (!_blinkActive)
+                    _showOn = _active;
                 // The timer stays off in the designer, so blinking is seen only at run time.
                 if (!DesignMode)
                     timerBlink.Enabled = _blinkActive;
@@ -115,6 +117,7 @@ namespace SelviVex.Widgets
         /// </summary>
         protected override void OnSizeChanged(EventArgs e)
         {
+            base.OnSizeChanged(e);
             Invalidate();
         }
 
