@@ -30,9 +30,8 @@ namespace SelviVex.Widgets
 
         public bool ConnectionSettingsOnly
         {
-            // Returns whether the user/password panel is visible, which is the opposite of what
-            // the setter was given.
-            get { return pnlUserPwd.Visible; }
+            // Reads back the mode from the logon button caption, which the setter keeps in step.
+            get { return btnLogon.Text == "Connect"; }
             set
             {
                 pnlConnSettings.Visible = value;
