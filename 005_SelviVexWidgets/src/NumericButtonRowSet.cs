@@ -192,6 +192,7 @@ namespace SelviVex.Widgets
         {
             _items.Clear();
             _selectedItems.Clear();
+            _idx = 0;
 
             UpdateView();
         }
@@ -343,6 +344,13 @@ namespace SelviVex.Widgets
                 _updateViewFlag = true;
                 try
                 {
+                    for (int i = pnlButtons.Controls.Count - 1; i >= 0; --i)
+                    {
+                        Control old = pnlButtons.Controls[i];
+                        System.Drawing.Font oldFont = old.Font;
+                        old.Dispose();
+                        oldFont.Dispose();
+                    }
                     pnlButtons.Controls.Clear();
 
                     if (_items.Count > 0)
@@ -562,6 +570,8 @@ namespace SelviVex.Widgets
         /// </summary>
         private void btnCopyToAll_Click(object sender, EventArgs e)
         {
+            if (_selectedItems.Count == 0)
+                return;
             _tapSelected = _selectedItems[0];
             string message = string.Format(Resources.CopyPolygonFromTapToAll, _tapSelected);
             if (MessagePopup.Ask(Resources.Confirmation, message) != DialogResult.Yes)
@@ -668,6 +678,9 @@ namespace SelviVex.Widgets
         private void btn_DragDrop(object sender, DragEventArgs e)
         {
             var dropped = sender as CustomButton;
+
+            if (_draggingCtrl == null)
+                return;
 
             _draggingCtrl.State = ButtonState.Normal;
             e.Effect = DragDropEffects.None;
