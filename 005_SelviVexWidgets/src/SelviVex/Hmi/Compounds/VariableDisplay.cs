@@ -69,14 +69,13 @@ namespace SelviVex.Hmi.Compounds {
 
     [DefaultValue(typeof(Font), "Tahoma, 9.75pt, style=Bold")]
     public Font LabelsFont {
-      // Until the label has a handle, the getter returns a new Tahoma 9.75 bold font and the
-      // setter changes nothing.
+      // Until the label has a handle, the getter returns a new Tahoma 9.75 bold font.
       get { return ((this.lblVariable == null) || (!lblVariable.IsHandleCreated)) ? new Font("Tahoma", 9.75F, FontStyle.Bold) : this.lblVariable.Font; }
       set {
-        if ((this.lblVariable != null) && (lblVariable.IsHandleCreated)) {
+        if (this.lblVariable != null) {
           this.lblVariable.Font = value;
         }
-        if ((this.lblUnits != null) && (lblUnits.IsHandleCreated)) {
+        if (this.lblUnits != null) {
           this.lblUnits.Font = value;
         }
       }
