@@ -25,6 +25,7 @@ namespace SelviVex.Widgets
         /// The Symbol setter ignores null, so this keeps the last non-null symbol assigned.
         /// </summary>
         private Symbol _symbol;   
+        private bool _loading;
         public SymbolEditor()
             : this(new Symbol())
         {
@@ -58,13 +59,19 @@ namespace SelviVex.Widgets
                 if (value != null) {
                     // Size must lie within numThick's range of 1 to 10, or the NumericUpDown
                     // throws and the rest of the symbol is not loaded.
-                    this.numThick.Value = Convert.ToDecimal(value.Size);
-                    this.pnlFillColor.BackColor = value.Fill.Color;
-                    this.ckbFilled.Checked = value.Fill.IsVisible;
-                    this.pnlBorderColor.BackColor = value.Border.Color;
-                    this.cmbType.SelectedItem = value.Type;
-                    this.ckbVisible.Checked = value.IsVisible;
+                    _loading = true;
+                    try {
+                        this.numThick.Value = Convert.ToDecimal(value.Size);
+                        this.pnlFillColor.BackColor = value.Fill.Color;
+                        this.ckbFilled.Checked = value.Fill.IsVisible;
+                        this.pnlBorderColor.BackColor = value.Border.Color;
+                        this.cmbType.SelectedItem = value.Type;
+                        this.ckbVisible.Checked = value.IsVisible;
+                    } finally {
+                        _loading = false;
+                    }
                     _symbol = value;
+                    this.pnlPreview.Invalidate();
                 }
             }
         }
@@ -103,6 +110,7 @@ namespace SelviVex.Widgets
         /// </summary>
         void refresh(object sender, EventArgs e)
         {
+            if (_loading) return;
             this._symbol.Fill.IsVisible = ckbFilled.Checked;
             this._symbol.Fill.Color = this.pnlFillColor.BackColor;
             this._symbol.Border.Color = this.pnlBorderColor.BackColor;
