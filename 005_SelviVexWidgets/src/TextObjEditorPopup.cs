@@ -76,6 +76,7 @@ namespace SelviVex.Widgets
                     fnS |= FontStyle.Underline;
                 Font fn = new Font(txtObj.FontSpec.Family, txtObj.FontSpec.Size, fnS);
                 this.txtString.Font = fn;
+                this.txtString.ForeColor = txtObj.FontSpec.FontColor;
                 DialogResult result = this.ShowDialog();
                 // The TextObj is written only on OK; any other result leaves it as it was.
                 if (result == DialogResult.OK) {
