@@ -298,18 +298,19 @@ namespace SelviVex.Win.LogProcessing
                     // Check all processors for potential issues
                     foreach (ILogProcessor proc in availableProcessors)
                     {
-                        TimeSpan elapsed = proc.StartTime - DateTime.UtcNow;
-                        if (elapsed.Milliseconds > MAX_PROC_TIME_USAGE)
+                        TimeSpan elapsed = DateTime.Now - proc.StartTime;
+                        if (elapsed.TotalMilliseconds > MAX_PROC_TIME_USAGE)
                         {
                             // Recovery: cancel, allow one second, and if the processor is still
-                            // busy, stop the processors thread and start a new one; if the
-                            // reference was not cleared, log and kill the whole process.
+                            // busy, stop the processors thread and start a new one; if the old
+                            // thread is still alive, log and kill the whole process.
                             proc.Cancel();
                             Thread.Sleep(1000);
                             if (proc.IsBusy)
                             {
+                                Thread oldThread = _processorsThread;
                                 this.StopProcessors();
-                                if (_processorsThread == null)
+                                if (oldThread == null || !oldThread.IsAlive)
                                 {
                                     StartProcessors();
                                 }
