@@ -44,23 +44,23 @@ namespace SelviVex.Win.Updater
 		private static extern int GetLastError();
 		[DllImport("advapi32.dll", EntryPoint = "QueryServiceConfig", SetLastError = true)]
 		private static extern int QueryServiceConfigA(
-			int hService,
+			IntPtr hService,
 			byte[] lpServiceConfig,
 			int cbBufSize,
 			ref int pcbBytesNeeded);
 		[DllImport("advapi32.dll", EntryPoint = "OpenSCManager", SetLastError = true)]
-		private static extern int OpenSCManagerA(
+		private static extern IntPtr OpenSCManagerA(
 			string lpMachineName,
 			string lpDatabaseName,
 			int dwDesiredAccess);
 		[DllImport("advapi32.dll", EntryPoint = "OpenService", SetLastError = true)]
-		private static extern int OpenServiceA(
-			int hSCManager,
+		private static extern IntPtr OpenServiceA(
+			IntPtr hSCManager,
 			string lpServiceName,
 			int dwDesiredAccess);
 		[DllImport("advapi32.dll", EntryPoint = "CloseServiceHandle")]
 		private static extern int CloseServiceHandle(
-			int hSCObject);
+			IntPtr hSCObject);
 
 		/// <summary>
 		/// BaseDirectory ends with a separator, so this only strips it and yields the program
@@ -111,13 +111,13 @@ namespace SelviVex.Win.Updater
 			string processName = null;
 			try
 			{
-				int scManagerHandle = OpenSCManagerA(serverName,
+				IntPtr scManagerHandle = OpenSCManagerA(serverName,
 												SERVICES_ACTIVE_DATABASE, SC_MANAGER_ALL_ACCESS);
-				if (scManagerHandle != 0)
+				if (scManagerHandle != IntPtr.Zero)
 				{
 					int returnByteCount = 0;
-					int serviceHandle = OpenServiceA(scManagerHandle, serviceName, SERVICE_ALL_ACCESS);
-					if (serviceHandle != 0)
+					IntPtr serviceHandle = OpenServiceA(scManagerHandle, serviceName, SERVICE_ALL_ACCESS);
+					if (serviceHandle != IntPtr.Zero)
 					{
 						byte[] tarray = new byte[BUFFER_LENGTH];
 						QueryServiceConfigA(serviceHandle, tarray, BUFFER_LENGTH, ref returnByteCount);
@@ -143,13 +143,14 @@ namespace SelviVex.Win.Updater
 							// Keeps only the file name without the extension, e.g. "C:\S\Svc.exe
 							// -x" becomes "Svc". A path with no backslash is returned as it is,
 							// extension included.
-							int lastIndexSlash = processName.LastIndexOf('\\');
+							int indexExe = processName.ToUpper().IndexOf(".EXE");
+							int lastIndexSlash = indexExe >= 0 ? processName.LastIndexOf('\\', indexExe) : processName.LastIndexOf('\\');
 							if (lastIndexSlash >= 0)
 							{
 								processName = processName.Substring(lastIndexSlash + 1);
 								// The uppercase copy makes the match case-insensitive. Its indexes
 								// equal the original's for these ASCII characters.
-								int lastIndexPeriod = processName.ToUpper().LastIndexOf(".EXE");
+								int lastIndexPeriod = processName.ToUpper().IndexOf(".EXE");
 								if (lastIndexPeriod >= 0)
 								{
 									processName = processName.Substring(0, lastIndexPeriod);
