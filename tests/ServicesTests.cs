@@ -77,6 +77,27 @@ namespace SelviVex.Tests
         }
 
         [Fact]
+        public void Upgrade_WithoutTheHmiFolder_InstallsNothingAndMarksFailure()
+        {
+            string root = Upgrade(new[] { "Win/Trends/Version.txt", "2.0" }, new[] { "PreUpgrade.bat", "exit 0\n" },
+                                  new[] { "PostUpgrade.bat", "exit 0\n" });
+            Assert.True(File.Exists(Path.Combine(root, "UpgradeFinishedFailed")));
+            Assert.False(File.Exists(Path.Combine(root, "Win", "Trends", "Version.txt")));
+            Directory.Delete(root, true);
+        }
+
+        [Fact]
+        public void Upgrade_PostUpgradeReportsOnlyTheWebServerBit_KeepsTheInstalledFilesAndMarksSuccess()
+        {
+            // Bit 2 (web server) is not critical: the upgrade is kept, not reverted.
+            string root = Upgrade(new[] { "HMI/Version.txt", "2.0" }, new[] { "PreUpgrade.bat", "exit 0\n" },
+                                  new[] { "PostUpgrade.bat", "exit 4\n" });
+            Assert.True(File.Exists(Path.Combine(root, "UpgradeFinishedSuccess")), File.ReadAllText(Path.Combine(root, "Win", "Updater", "Updater.log")));
+            Assert.Equal("2.0", File.ReadAllText(Path.Combine(root, "HMI", "Version.txt")));
+            Directory.Delete(root, true);
+        }
+
+        [Fact]
         public void PortListener_RelaysToItsTarget_AndClosesOnADeniedAddress()
         {
             // The target: answers each connection with what it reads.

@@ -140,7 +140,8 @@ namespace SelviVex.Win.Updater
                         try
                         {                            
                             myZipFile = new ZipFile(args[0]);
-                            myZipFile.FindEntry("HMI/", true);
+                            if (!myZipFile.Cast<ZipEntry>().Any(ze => ze.Name.StartsWith("HMI/", StringComparison.OrdinalIgnoreCase)))
+                                throw new InvalidDataException($"File {args[0]} holds no HMI folder");
                         }
                         catch (Exception e)
                         {
@@ -502,13 +503,15 @@ namespace SelviVex.Win.Updater
                                                            "DAPX3 Updater Service: AssistantService could not be started in postUpgrade, check log in WS"};
 
                 
-                // this part calculates: Postupgrade retVal, and connection server message, analyzing operational bits, retrieves FALSE if everything's OK, TRUE if any error.
+                // this part calculates: Postupgrade retVal, and connection server message, analyzing operational bits, retrieves FALSE if everything's OK, TRUE if any critical error.
                 uint compMask = 1;
                 for (int i = 0; i < operationCodeText.Length; i++)
                 {
                     if ((retVal & compMask) > 0)
+                    {
                         UpdaterConnectionManager.Instance.postUpgradeMessage(operationCodeText[i]);
-                    ps_retVal |= resultArray[i];
+                        ps_retVal |= resultArray[i];
+                    }
                     compMask <<= 1; // logical left shift for next compar on bit
                 }
             }
