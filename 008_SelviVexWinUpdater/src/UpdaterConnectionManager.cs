@@ -68,13 +68,14 @@ namespace SelviVex.Win.Updater
             if(File.Exists(Helper.LogPath))
             {
                 timeIndex = 0;
-                // An empty file also ends the loop at once, because only a thrown read increments
-                // the counter.
+                // An empty file also ends the loop at once, because a successful read leaves it;
+                // only a thrown read increments the counter.
                 while(string.IsNullOrEmpty(message) && timeIndex < 5)
                 {
                     try
                     {
                         message = File.ReadAllText(Helper.LogPath);
+                        break;
                     }
                     catch
                     {

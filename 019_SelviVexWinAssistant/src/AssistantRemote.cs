@@ -438,6 +438,7 @@ namespace SelviVex.Win.Assistant
 					try
 					{
 						upgradeLog = File.ReadAllText(upgradeLogPath);
+						break;
 					}
 					catch
 					{
