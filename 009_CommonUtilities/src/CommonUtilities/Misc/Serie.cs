@@ -266,12 +266,12 @@ namespace CommonUtilities.Misc
 				}
 				else if(_items.Count >= _capacity)
 				{
-                    // Already full: the same 20% step as Add(double), then every new value is
-                    // appended.
+                    // Already full: every new value is appended, then the overflow plus 20% of
+                    // capacity is removed from the front.
                     localIndex = Convert.ToInt32(_capacity * 0.2);
-					localIndex = localIndex == 0 ? 1 : localIndex;
-					_items.RemoveRange(0, localIndex);
+					localIndex += _items.Count + items.Count - _capacity;
 					_items.AddRange(items);
+					_items.RemoveRange(0, localIndex);
 				}
 				else if(_items.Count + items.Count >= _capacity)
 				{
