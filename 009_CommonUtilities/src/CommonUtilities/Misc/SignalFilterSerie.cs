@@ -46,7 +46,7 @@ namespace CommonUtilities.Misc
         }
 
         public SignalFilterSerie(ISerie serie, double freqFilter, double samplingFreq)
-            : this(serie.Name, serie, CalculateAlpha(freqFilter, samplingFreq)) { }
+            : this(serie.Name, serie, freqFilter, samplingFreq) { }
 
         public ISerie BaseSerie
         {
@@ -140,6 +140,7 @@ namespace CommonUtilities.Misc
         private void _baseSerie_ItemsListChanged(object sender, SerieEventArgs e)
         {
             Load();
+            ItemsListChanged?.Invoke(this, e);
         }
 
         private void _baseSerie_ItemAdded(object sender, SerieEventArgs e)
@@ -147,6 +148,7 @@ namespace CommonUtilities.Misc
             // This assumes the new item's index equals the current filtered count, so the filtered
             // value lands at the same index.
             _innerSerie.Add(Filter(e.Index));
+            ItemAdded?.Invoke(this, e);
         }
 
         #region ISerie Members
