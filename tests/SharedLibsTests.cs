@@ -124,6 +124,14 @@ namespace SelviVex.Tests
         }
 
         [Fact]
+        public void LastBeforeReset_GivesTheValueBeforeACounterDrop_AndNaNWithoutOne()
+        {
+            // The heat sheet UDF function LASTBR (threshold 0.5).
+            Assert.Equal(30.0, AggregateMathFunctions.LastBeforeReset(new[] { 10.0, 20.0, 30.0, 2.0, 5.0 }, 0.5));
+            Assert.True(double.IsNaN(AggregateMathFunctions.LastBeforeReset(new[] { 1.0, 2.0, 3.0 }, 0.5)));
+        }
+
+        [Fact]
         public void ControllerGen_DesignsAPredictiveControllerForAPlant()
         {
             // y(k) = 0.8 y(k-1) + 0.2 u(k-1) + 0.1 u(k-2), with integral action, horizon 3, one move.

@@ -147,9 +147,9 @@ namespace SYNOLIO.Utilities
             for (i--; i >= 0; i--)
             {
                 double temp = serie[i];
-                returnValue = temp - refValue;
+                double diff = temp - refValue;
                 // A forward rise gives a non-positive difference and is never taken as a reset.
-                if (returnValue > 0 && returnValue >= (temp * umbralPct))
+                if (diff > 0 && diff >= (temp * umbralPct))
                 {
                     returnValue = temp;
                     break;
