@@ -372,10 +372,14 @@ namespace SelviVex.Domain
 			{
 				Gj[0,I] = _planta.B[IX-1,I];
 			}
-			// Rows 1 and above are not cleared first, so they add onto the values left by the
-			// previous input.
+			// Rows 1 and above are cleared first, so values left by the previous input are
+			// discarded.
 			for( long J = 1; J < _planta.N2; J++)
 			{
+				for( long K = 0; K <= J + _planta.NB[IX-1]; K++)
+				{
+					Gj[J,K] = 0;
+				}
 				for( long I = 0; I <= J; I++)
 				{
 					for( long I1 = 0; I1 <= _planta.NB[IX-1]; I1++)
@@ -392,7 +396,7 @@ namespace SelviVex.Domain
 		#region CONTROLLER GENERATION: CALCULATES LAMBDA * THETA TRANSPOSED
 		private void CALCG1YgT()
 		{
-			for( long j = _planta.N1; j <= _planta.N2; j++)
+			for( long j = 1; j <= _planta.N2; j++)
 			{
 				for( long i = 0; i <= _planta.NU - 1; i++)
 				{
