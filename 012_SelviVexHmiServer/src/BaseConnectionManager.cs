@@ -34,7 +34,7 @@ namespace SelviVex.Hmi.Server
 
         public int ConnectionsCount
         {
-            get { return _connections.Count; }
+            get { lock (_connections) { return _connections.Count; } }
         }
 
         public void Start()
@@ -57,7 +57,13 @@ namespace SelviVex.Hmi.Server
                 _running = false;
                 _thread.Join(10000);
 
-                foreach (IHmiServer client in _connections.Values)
+                List<IHmiServer> clients;
+                lock (_connections)
+                {
+                    clients = new List<IHmiServer>(_connections.Values);
+                }
+
+                foreach (IHmiServer client in clients)
                 {
                     try
                     {
@@ -109,7 +115,7 @@ namespace SelviVex.Hmi.Server
 
                         if (client != null)
                         {
-                            _connections.Add(client.Id, client);
+                            lock (_connections) { _connections.Add(client.Id, client); }
                             client.Start();
                         }
                     }
@@ -120,11 +126,14 @@ namespace SelviVex.Hmi.Server
                     {
                         var clientsToRemove = new List<IHmiServer>();
 
-                        foreach (IHmiServer client in _connections.Values)
+                        lock (_connections)
                         {
-                            if (client.IsActive == false)
+                            foreach (IHmiServer client in _connections.Values)
                             {
-                                clientsToRemove.Add(client);
+                                if (client.IsActive == false)
+                                {
+                                    clientsToRemove.Add(client);
+                                }
                             }
                         }
 
@@ -138,7 +147,7 @@ namespace SelviVex.Hmi.Server
                             {
                             }
 
-                            _connections.Remove(client.Id);
+                            lock (_connections) { _connections.Remove(client.Id); }
                         }
                     }
                 }
@@ -169,7 +178,13 @@ namespace SelviVex.Hmi.Server
         {
             try
             {
-                foreach(IHmiServer connection in _connections.Values)
+                List<IHmiServer> connections;
+                lock (_connections)
+                {
+                    connections = new List<IHmiServer>(_connections.Values);
+                }
+
+                foreach(IHmiServer connection in connections)
                 {
                     connection.PostMessage(message);
                 }
@@ -190,22 +205,25 @@ namespace SelviVex.Hmi.Server
 
                 IHmiServer connection=null;
 
-                if (_connections.ContainsKey(id))
+                lock (_connections)
                 {
-                    connection = _connections[id];
-                }
-                else                // check if IP is the same, but port is different. Different port for the normal IO connection and DPC link connection
-                {
-                    string[] parts = id.Split(':');
-                    string[] keys = new string[_connections.Keys.Count];
-                    _connections.Keys.CopyTo(keys, 0);
-
-                    foreach (var key in keys)
+                    if (_connections.ContainsKey(id))
                     {
-                        if (key.StartsWith(parts[0] + ":"))
+                        connection = _connections[id];
+                    }
+                    else                // check if IP is the same, but port is different. Different port for the normal IO connection and DPC link connection
+                    {
+                        string[] parts = id.Split(':');
+                        string[] keys = new string[_connections.Keys.Count];
+                        _connections.Keys.CopyTo(keys, 0);
+
+                        foreach (var key in keys)
                         {
-                            connection = _connections[key];
-                            break;
+                            if (key.StartsWith(parts[0] + ":"))
+                            {
+                                connection = _connections[key];
+                                break;
+                            }
                         }
                     }
                 }
