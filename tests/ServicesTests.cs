@@ -98,6 +98,53 @@ namespace SelviVex.Tests
         }
 
         [Fact]
+        public void HmiServer_LengthPrefixSplitAcrossTwoReads_StillReadsTheMessage()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            using (var hmi = new TcpClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port))
+            {
+                var server = new EchoServer(listener.AcceptSocket());
+                listener.Stop();
+                server.Start();
+                try
+                {
+                    NetworkStream stream = hmi.GetStream();
+                    stream.ReadTimeout = 10000;
+                    byte[] data = MessageHandler.Serialize(new Composite("Split"));
+                    byte[] length = BitConverter.GetBytes(data.Length);
+                    stream.Write(length, 0, 2);
+                    Thread.Sleep(500);
+                    stream.Write(length, 2, 2);
+                    stream.Write(data, 0, data.Length);
+
+                    Assert.Equal("Split", Receive(stream).Name);
+                }
+                finally
+                {
+                    server.Stop();
+                }
+            }
+        }
+
+        /// <summary>A 012 message link answering each message with itself.</summary>
+        private sealed class EchoServer : SelviVex.Hmi.Server.BaseHmiServer
+        {
+            public EchoServer(Socket client) : base(client)
+            {
+            }
+
+            public override void ProcessMessage(Composite message)
+            {
+                PostMessage(message);
+            }
+
+            public override void OnDiagnosticRaised(SelviVex.Diagnostics.Priority priority, string message, string innerdata, bool display, bool archive)
+            {
+            }
+        }
+
+        [Fact]
         public void PortListener_RelaysToItsTarget_AndClosesOnADeniedAddress()
         {
             // The target: answers each connection with what it reads.

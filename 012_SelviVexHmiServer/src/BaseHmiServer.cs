@@ -90,15 +90,27 @@ namespace SelviVex.Hmi.Server
 		                        {
 		                            try
 		                            {
-		                                int len = reader.ReadInt32();
-
-		                                while (len > memoryStream.Length - memoryStream.Position)
+		                                while (_running && memoryStream.Length - memoryStream.Position < sizeof(int))
 		                                {
 		                                    Thread.Sleep(100);
+		                                    if (_client.Poll(0, SelectMode.SelectRead) && _client.Available == 0) _running = false;
 		                                    long position = memoryStream.Position;
 		                                    ReadStream(stream, memoryStream);
 		                                    memoryStream.Position = position;
 		                                }
+		                                if (!_running) break;
+
+		                                int len = reader.ReadInt32();
+
+		                                while (_running && len > memoryStream.Length - memoryStream.Position)
+		                                {
+		                                    Thread.Sleep(100);
+		                                    if (_client.Poll(0, SelectMode.SelectRead) && _client.Available == 0) _running = false;
+		                                    long position = memoryStream.Position;
+		                                    ReadStream(stream, memoryStream);
+		                                    memoryStream.Position = position;
+		                                }
+		                                if (!_running) break;
 
 		                                Composite message = MessageHandler.Unserialize(reader.ReadBytes(len));
 
@@ -170,7 +182,14 @@ namespace SelviVex.Hmi.Server
         private void ProcessorCallback(IAsyncResult result)
         {
             var processor = result.AsyncState as MessageProcessor;
-            processor.EndInvoke(result);
+            try
+            {
+                processor.EndInvoke(result);
+            }
+            catch (Exception ex)
+            {
+                OnDiagnosticRaised(Priority.High, ex.Message, _thread.Name + " " + ex.StackTrace, false, true);
+            }
         }
 
         public void PostMessage(Composite message)
