@@ -532,7 +532,7 @@ namespace SelviVex.LogPackage
                             value = ((wValue >> i) & 1) == 1 ? 1 : 0;
 
                             // coloca no retorno
-                            values[info.Name][sIdx] = value;
+                            values[fieldsInfo[idx].Name][sIdx] = value;
 
                             idx++;
                         }
@@ -642,6 +642,7 @@ namespace SelviVex.LogPackage
             {
                 tmp = to;
                 to = from;
+                from = tmp;
             }
             else
             {
@@ -719,14 +720,17 @@ namespace SelviVex.LogPackage
         /// </summary>
         public double GetValue(string name, long idx)
         {
-            double[] retorno = Load(_definition, name, _rawData, idx, idx, GetDivisor);
+            double[] retorno;
+            lock (_syncObj)
+                retorno = Load(_definition, name, _rawData, idx, idx, GetDivisor);
 
             return retorno[0];
         }
 
         public double[] GetValues(long idx)
         {
-            return Load(_definition, _rawData, idx, GetDivisor);
+            lock (_syncObj)
+                return Load(_definition, _rawData, idx, GetDivisor);
         }
 
         public double[] GetValues(string name)
@@ -736,17 +740,20 @@ namespace SelviVex.LogPackage
 
         public double[] GetValues(string name, long from, long to)
         {
-            return Load(_definition, name, _rawData, from, to, GetDivisor);
+            lock (_syncObj)
+                return Load(_definition, name, _rawData, from, to, GetDivisor);
         }
 
         public Dictionary<string, double[]> GetValues(long from, long to)
         {
-            return Load(_definition, _rawData, from, to, GetDivisor);
+            lock (_syncObj)
+                return Load(_definition, _rawData, from, to, GetDivisor);
         }
 
         public Dictionary<string, double[]> GetValues(string[] names, long from, long to)
         {
-            return Load(_definition, _rawData, names, from, to, GetDivisor);
+            lock (_syncObj)
+                return Load(_definition, _rawData, names, from, to, GetDivisor);
         }
 
         public Dictionary<string, double[]> GetValues(string[] names)
@@ -762,7 +769,8 @@ namespace SelviVex.LogPackage
 
         public Dictionary<string, double[]> GetValues(string[] names, long[] indexes)
         {
-            return Load(_definition, _rawData, names, indexes, GetDivisor);
+            lock (_syncObj)
+                return Load(_definition, _rawData, names, indexes, GetDivisor);
         }
 
         public Dictionary<string, double[]> Explode()
@@ -812,6 +820,7 @@ namespace SelviVex.LogPackage
                     {
                         throw new ApplicationException("Add package operation fail. Destination package corrupted.", ex);
                     }
+                    throw new Exception("Add package operation fail.", ex);
                 }
                 finally
                 {
