@@ -85,7 +85,7 @@ namespace SelviVex.LogPackage
         /// </summary>
         /// <param name="pack"></param>
         public LogPackage(LogPackage pack)
-            : this(pack.Version, pack.StartTime, pack.Increment, 0, pack.Definition, pack.RawData, "RegStatus.RegulationMode", "RegStatus.ExtMultiplier", "RegStatus.IntMultiplier")
+            : this(pack.Version, pack.StartTime, pack.Increment, pack.Duration, pack.Definition, pack.RawData, pack.RegModeAlias, pack.ExtMultAlias, pack.IntMultAlias)
         { }
 
         public LogPackage(IPackage pack, DateTime utcStartTime, Double incrementMillisecs, Double durationSecs, String regModeAlias, String extMultAlias, String intMultAlias)
@@ -339,6 +339,9 @@ namespace SelviVex.LogPackage
             // new sample count. Any duration passed in earlier is replaced.
             base.Add(model);
             _durationSecs = _incrementMillisecs / 1000.0 * TotalSamples;
+            _regModeData = GetValues(_regModeAlias);
+            _extMultData = GetValues(_extMultAlias);
+            _intMultData = GetValues(_intMultAlias);
         }
 
         /// <summary>
