@@ -84,9 +84,9 @@ namespace SelviVex.LogPackage
 
         public override IPackage ToPackage()
         {
-            // The shared _definition is passed without a copy, so disposing this builder also
-            // disposes the definition used by the package.
-            IPackage basePack = new Package(_version, _definition, _buffer.ToArray());
+            // A copy of _definition is passed, so disposing this builder leaves the
+            // definition used by the package intact.
+            IPackage basePack = new Package(_version, new PackageDefinition(_definition), _buffer.ToArray());
 
             // Duration comes from the count of buffered samples, for example 10 ms * 500 = 5
             // seconds.
