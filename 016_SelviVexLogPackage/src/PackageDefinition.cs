@@ -281,6 +281,9 @@ namespace SelviVex.LogPackage
 
             _fieldsCount = fieldIterator.Count;
 
+            _namePosition.Clear();
+            _positionDiv.Clear();
+
             while (fieldIterator.MoveNext())
             {
                 String type = fieldIterator.Current.GetAttribute("type", String.Empty);
