@@ -43,8 +43,8 @@ namespace SelviVex.LogPackage
                 Int32 skipOldSamples;
                 Int32 sampleLength = Definition.FieldsCount * 2;
 
-                // When a batch is at least as large as the capacity, only its first Capacity
-                // samples are kept, not its last ones.
+                // When a batch is at least as large as the capacity, only its last Capacity
+                // samples are kept.
                 if (timestamps.Length >= Capacity)
                 {
                     newSamplesCount = Capacity;
@@ -79,8 +79,8 @@ namespace SelviVex.LogPackage
                     Array.Copy(Timestamps, skipOldSamples, newTimestamps, 0, oldSamplesCount);
                 }
 
-                Array.Copy(rawdata, 0, newRawData, oldSamplesCount * sampleLength, newSamplesCount * sampleLength);
-                Array.Copy(timestamps, 0, newTimestamps, oldSamplesCount, newSamplesCount);
+                Array.Copy(rawdata, (timestamps.Length - newSamplesCount) * sampleLength, newRawData, oldSamplesCount * sampleLength, newSamplesCount * sampleLength);
+                Array.Copy(timestamps, timestamps.Length - newSamplesCount, newTimestamps, oldSamplesCount, newSamplesCount);
 
                 // The stream is rebuilt so that its length matches the trimmed data exactly.
                 _rawData.Dispose();
