@@ -104,11 +104,12 @@ namespace SelviVex
                         splash.Hide();
                         // Stopped is reset before each attempt so that a cancel from an earlier
                         // attempt does not end the new one at once.
+                        bool stopped = splash.Stopped;
                         splash.Stopped = false;
 
                         // The dialog is shown only when the saved setting asks for it; otherwise
                         // the stored host, ports and name are used without asking.
-                        if (HmiClient.ConnSettingsNextTime || splash.Stopped)
+                        if (HmiClient.ConnSettingsNextTime || stopped)
                         {
                             DialogResult result = log.ShowDialog();
                             if (result == DialogResult.OK)
@@ -463,6 +464,7 @@ namespace SelviVex
 
         private static void ConnectAsync()
         {
+            _asyncFinished = false;
             connWorker.RunWorkerAsync();
             // This loop blocks Main while pumping messages every 100 ms, so the splash stays
             // responsive and its Cancel button can be read by the worker.
