@@ -65,6 +65,16 @@ namespace SelviVex.Tests
         }
 
         [Fact]
+        public void Upgrade_InAnInstallationFolderWithASpace_InstallsTheZipAndMarksSuccess()
+        {
+            string root = UpgradeIn("SelviVex Services", new[] { "HMI/Version.txt", "2.0" }, new[] { "PreUpgrade.bat", "exit 0\n" },
+                                    new[] { "PostUpgrade.bat", "exit 0\n" });
+            Assert.True(File.Exists(Path.Combine(root, "UpgradeFinishedSuccess")), File.ReadAllText(Path.Combine(root, "Win", "Updater", "Updater.log")));
+            Assert.Equal("2.0", File.ReadAllText(Path.Combine(root, "HMI", "Version.txt")));
+            Directory.Delete(root, true);
+        }
+
+        [Fact]
         public void Upgrade_WithAnEntryOutsideTheInstallation_ExtractsNothingAndMarksFailure()
         {
             string name = "Escaped" + Guid.NewGuid().ToString("N") + ".txt";
@@ -201,7 +211,12 @@ namespace SelviVex.Tests
         // <root>\Win\Assistant, <root>\Win\Updater, the installed updater's turn; an HMI on the Updater's port.
         private static string Upgrade(params string[][] entries)
         {
-            string root = Path.Combine(Path.GetTempPath(), "SelviVexServices" + Guid.NewGuid().ToString("N"));
+            return UpgradeIn("SelviVexServices", entries);
+        }
+
+        private static string UpgradeIn(string folder, params string[][] entries)
+        {
+            string root = Path.Combine(Path.GetTempPath(), folder + Guid.NewGuid().ToString("N"));
             string repo = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(repo, "SelviVex.sln")))
                 repo = Path.GetDirectoryName(repo.TrimEnd('/'));

@@ -577,9 +577,9 @@ namespace SelviVex.Win.Updater
                 proc.WindowStyle = ProcessWindowStyle.Hidden;
 
                 if (string.Equals(upgradeID, ""))
-                    proc.Arguments = ">> " + Helper.LogPath;
+                    proc.Arguments = ">> \"" + Helper.LogPath + "\"";
                 else
-                    proc.Arguments = upgradeID + " " + exitOnFailure + " >> " + Helper.LogPath;
+                    proc.Arguments = upgradeID + " " + exitOnFailure + " >> \"" + Helper.LogPath + "\"";
 
                 Process p = Process.Start(SelviVex.Stubs.Windows.Shell.Here(proc));
                 p.WaitForExit();

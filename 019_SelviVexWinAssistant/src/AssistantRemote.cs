@@ -206,7 +206,7 @@ namespace SelviVex.Win.Assistant
 									psi.FileName = Path.Combine(startDir, @"Win\TwinUpgrader\" + @"SelviVex.Win.Upgrader.exe");
 								}
 								psi.WorkingDirectory = startDir;
-								psi.Arguments = fileName;
+								psi.Arguments = "\"" + fileName + "\"";
 								psi.WindowStyle = ProcessWindowStyle.Hidden;
 								try
 								{
@@ -349,7 +349,12 @@ namespace SelviVex.Win.Assistant
 			{
 				foreach (ZipEntry entry in zipFile)
 				{
-					string outFile = Path.Combine(helpDir, entry.Name);
+					string outFile = Path.GetFullPath(Path.Combine(helpDir, entry.Name));
+					string rootDir = Path.GetFullPath(helpDir).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+					if (!outFile.StartsWith(rootDir, StringComparison.OrdinalIgnoreCase))
+					{
+						continue;
+					}
 					if (entry.IsDirectory)
 					{
 						if (!Directory.Exists(outFile))
