@@ -5,6 +5,7 @@ using System.Runtime.Remoting.Channels.Ipc;
 using System.Collections;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting;
+using System.Security.Principal;
 
 namespace SelviVex.Win.Assistant
 {
@@ -18,7 +19,7 @@ namespace SelviVex.Win.Assistant
 		{
 			this.InitializeComponent();
 			IDictionary properties = new Hashtable();
-			properties.Add("authorizedGroup", "Everyone");
+			properties.Add("authorizedGroup", new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null).Translate(typeof(NTAccount)).Value);
 			properties.Add("portName", "AssistantServiceChannel");
 			properties.Add("exclusiveAddressUse", "false");
 			_serverCh = new IpcServerChannel(properties, null);
