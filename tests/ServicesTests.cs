@@ -305,6 +305,33 @@ namespace SelviVex.Tests
             }
         }
 
+        [Fact]
+        public void ModbusProxy_StoppedWhileItsTargetIsUnreachable_DoesNotServeOnceTheTargetIsUp()
+        {
+            // The proxy and its target on 127.0.0.2, apart from the other Modbus test's 127.0.0.1.
+            IPAddress address = IPAddress.Parse("127.0.0.2");
+            Type listenerType = typeof(SelviVex.Win.ProxyServer.Util).Assembly.GetType("SelviVex.Win.ProxyServer.ModbusPortListener");
+            object proxy = Activator.CreateInstance(listenerType, address, address);
+            listenerType.GetMethod("Start").Invoke(proxy, null);
+            Thread.Sleep(500);
+            listenerType.GetMethod("Stop").Invoke(proxy, null);
+
+            var targetListener = new TcpListener(address, 502);
+            targetListener.Start();
+            ModbusTcpSlave target = ModbusTcpSlave.CreateTcp(1, targetListener);
+            target.DataStore = DataStoreFactory.CreateDefaultDataStore();
+            target.Listen();
+            try
+            {
+                Thread.Sleep(6000);
+                Assert.Throws<SocketException>(() => new TcpClient("127.0.0.2", 503).Close());
+            }
+            finally
+            {
+                targetListener.Stop();
+            }
+        }
+
         private const int UpdaterPort = 10004;
 
         private static TcpClient Connect(int port, int seconds)

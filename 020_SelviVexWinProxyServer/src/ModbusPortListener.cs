@@ -92,6 +92,8 @@ namespace SelviVex.Win.ProxyServer
                 | NotifyFilters.DirectoryName;
             // Add event handlers.
             _mapUpdateWatcher.Changed += new FileSystemEventHandler(ModbusMapUpdateWatcher_Changed);
+            _mapUpdateWatcher.Created += new FileSystemEventHandler(ModbusMapUpdateWatcher_Changed);
+            _mapUpdateWatcher.Renamed += new RenamedEventHandler(ModbusMapUpdateWatcher_Changed);
             _mapUpdateWatcher.EnableRaisingEvents = true;
 
             LoadXmlMap();
@@ -114,7 +116,7 @@ namespace SelviVex.Win.ProxyServer
         }
         public void Stop()
         {
-            if (_listener != null)
+            if (_thread != null)
             {
                 // Interrupt thread
                 _thread.Interrupt();
@@ -138,8 +140,22 @@ namespace SelviVex.Win.ProxyServer
             // Must be true before ConnectMaster, whose retry loop exits as soon as _running is
             // false.
             _running = true;
-            ConnectMaster();
-            StartSlave();
+            try
+            {
+                ConnectMaster();
+                StartSlave();
+            }
+            catch (ThreadInterruptedException)
+            {
+                _running = false;
+                return;
+            }
+            catch (System.Exception ex)
+            {
+                Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "Win.Proxy", ex.Message, "Listening Modbus Port", false, true);
+                _running = false;
+                return;
+            }
 
             while (_running)
             {
@@ -276,22 +292,29 @@ namespace SelviVex.Win.ProxyServer
         {
             // Polling is stopped before the map is replaced, so no read mixes old and new
             // addresses.
-            if (e.ChangeType == WatcherChangeTypes.Created || e.ChangeType == WatcherChangeTypes.Changed)
+            if (e.ChangeType == WatcherChangeTypes.Created || e.ChangeType == WatcherChangeTypes.Changed || e.ChangeType == WatcherChangeTypes.Renamed)
             {
                 Stop();
-                if (System.IO.File.Exists(UPDATE_MAP_FILE))
+                try
                 {
-                    System.IO.File.Copy(UPDATE_MAP_FILE, MAP_FILE, true);
-                    System.IO.File.Delete(UPDATE_MAP_FILE);
-                    if (!LoadXmlMap())
+                    if (System.IO.File.Exists(UPDATE_MAP_FILE))
                     {
-                        //default
-                        HoldingStartAddress = 501;
-                        HoldingLastAddress = 1432;
+                        System.IO.File.Copy(UPDATE_MAP_FILE, MAP_FILE, true);
+                        System.IO.File.Delete(UPDATE_MAP_FILE);
+                        if (!LoadXmlMap())
+                        {
+                            //default
+                            HoldingStartAddress = 501;
+                            HoldingLastAddress = 1432;
+                        }
+                        // A fresh store drops registers of the old map. It is assigned before Start so
+                        // the new slave serves it.
+                        _dataStore = DataStoreFactory.CreateDefaultDataStore();
                     }
-                    // A fresh store drops registers of the old map. It is assigned before Start so
-                    // the new slave serves it.
-                    _dataStore = DataStoreFactory.CreateDefaultDataStore();
+                }
+                catch (System.Exception ex)
+                {
+                    Logger.Instance.Publish(Priority.High, TimeClient.Instance.DateTimeUtcNow, "Win.Proxy", ex.Message, "Modbus map update", false, true);
                 }
                 Start();
             }
