@@ -85,11 +85,13 @@ namespace SelviVex.Win.ProxyServer
             if (_listener != null)
             {
                 // Interrupt thread
-                _thread.Interrupt();
+                if (_thread != null)
+                    _thread.Interrupt();
 
                 // Wait thread to exit
                 _running = false;
-                _thread.Join(5000);
+                if (_thread != null)
+                    _thread.Join(5000);
 
                 // Stop Listening
                 _listener.Stop();
