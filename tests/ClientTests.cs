@@ -175,6 +175,30 @@ namespace SelviVex.Tests
             }
         }
 
+        [Fact]
+        public void ConfigurationCacheListener_ReadsAMessageWhoseLengthPrefixArrivesInTwoParts()
+        {
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            using (var peer = new TcpClient("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port))
+            using (Socket socket = server.AcceptSocket())
+            using (var listener = new SelviVex.Win.ConfigurationCache.ClientListener { Client = socket })
+            {
+                Composite received = null;
+                listener.MessageReceived += (sender, e) => received = e.Message;
+                byte[] data = MessageHandler.Serialize(new Composite("PingResponse"));
+                byte[] frame = BitConverter.GetBytes(data.Length).Concat(data).ToArray();
+                listener.Start();
+                peer.GetStream().Write(frame, 0, 2);
+                Thread.Sleep(500);
+                peer.GetStream().Write(frame, 2, frame.Length - 2);
+                Assert.True(WaitFor(() => received != null, 5));
+                Assert.Equal("PingResponse", received.Name);
+                listener.Stop();
+            }
+            server.Stop();
+        }
+
         /// <summary>
         /// A speed test as the electrode test screen runs it: the command of its test analysis goes to the regulator,
         /// and the analysis saved in the web services (its auto-save) comes back with that command.

@@ -151,15 +151,15 @@ namespace SelviVex.Win.ConfigurationCache
 							{
 								try
 								{
+                                    int idle = 0;
+									while(memoryStream.Length - memoryStream.Position < sizeof(int))
+									{
+										idle = WaitForData(stream, memoryStream, idle);
+									}
                                     int count = reader.ReadInt32();
 									while(count > memoryStream.Length - memoryStream.Position)
 									{
-										Thread.Sleep(ScanRate);
-										long memoryPosition = memoryStream.Position;
-									
-										ReadStream(stream,memoryStream);
-									
-										memoryStream.Position = memoryPosition;
+										idle = WaitForData(stream, memoryStream, idle);
 									}
 									
 									Composite message = MessageHandler.Unserialize(reader.ReadBytes(count));
@@ -179,6 +179,10 @@ namespace SelviVex.Win.ConfigurationCache
 							        //publish the rest
 							        Logger.Instance.Publish(Priority.Notice, DateTime.UtcNow, "ConfigurationCache.ClientListener", ex, false, true);
 						        }
+                                catch (SocketException)
+								{
+									throw;
+								}
                                 catch (Exception ex)
 								{
 									Logger.Instance.Publish(Priority.Notice,DateTime.UtcNow,"ConfigurationCache.ClientListener",ex, false, true);
@@ -266,6 +270,25 @@ namespace SelviVex.Win.ConfigurationCache
 				int byteCount = stream.Read(incoming,0,incoming.Length);
 				memoryStream.Write(incoming,0,byteCount);
 			}
+		}
+
+        /// <summary>
+        /// Waits one scan for more data, keeping the buffer position.
+        /// </summary>
+        /// <param name="stream">Network streaming.</param>
+        /// <param name="memoryStream">Buffer stream.</param>
+        /// <param name="idle">Milliseconds waited without new data.</param>
+        /// <returns>Updated milliseconds waited without new data.</returns>
+        private static int WaitForData(NetworkStream stream, MemoryStream memoryStream, int idle)
+		{
+			if(idle >= SignalRate)
+				throw new SocketException((int)SocketError.TimedOut);
+			Thread.Sleep(ScanRate);
+			long memoryPosition = memoryStream.Position;
+			long memoryLength = memoryStream.Length;
+			ReadStream(stream,memoryStream);
+			memoryStream.Position = memoryPosition;
+			return memoryStream.Length > memoryLength ? 0 : idle + ScanRate;
 		}
 
         /// <summary>
