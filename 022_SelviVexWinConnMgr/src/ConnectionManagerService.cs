@@ -49,7 +49,8 @@ namespace SelviVex.Win.ConnMgr
 
         private void ConnectionManager_ThreadStoped(object sender, EventArgs e)
         {
-            this.OnStop();
+            // Raised on the listener thread itself, which OnStop joins: the stop runs on another thread.
+            System.Threading.ThreadPool.QueueUserWorkItem(delegate { this.Stop(); });
         }
         
         
