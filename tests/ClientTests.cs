@@ -15,8 +15,8 @@ using Xunit;
 namespace SelviVex.Tests
 {
     /// <summary>
-    /// The HMI client (003) on loopback: online against the regulator stand-in, offline from a configuration
-    /// file, the web-service proxies, and the configuration cache service (021). One class: HmiClient and
+    /// The HMI client (SelviVex.Hmi.Client) on loopback: online against the regulator stand-in, offline from a configuration
+    /// file, the web-service proxies, and the configuration cache service (SelviVex.Win.ConfigurationCache). One class: HmiClient and
     /// ModelManager are process-wide, so these run one after the other.
     /// </summary>
     public class ClientTests

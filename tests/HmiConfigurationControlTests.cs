@@ -14,7 +14,7 @@ using Xunit;
 
 namespace SelviVex.Tests
 {
-    /// <summary>ConfigurationControl (versions from the web-services stand-in) and FurnaceType (002 Screens).</summary>
+    /// <summary>ConfigurationControl (versions from the web-services stand-in) and FurnaceType (SelviVex.Hmi Screens).</summary>
     [Collection("WinForms")]
     public class HmiConfigurationControlTests
     {

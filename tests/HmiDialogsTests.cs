@@ -12,7 +12,7 @@ using Xunit;
 
 namespace SelviVex.Tests
 {
-    /// <summary>Dialogs and compounds of the HMI (002 Dialogs, Compounds), each through its own class.</summary>
+    /// <summary>Dialogs and compounds of the HMI (SelviVex.Hmi Dialogs, Compounds), each through its own class.</summary>
     [Collection("WinForms")]
     public class HmiDialogsTests
     {

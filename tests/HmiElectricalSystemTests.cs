@@ -22,7 +22,7 @@ namespace SelviVex.Tests
 {
     /// <summary>
     /// The ElectricalSystem setup screen (RegulatorMenu tag ElectricalSystem): its tap, threshold, tap
-    /// combination and overcurrent pages against the ModelManager, which starts holding 004's default model.
+    /// combination and overcurrent pages against the ModelManager, which starts holding SelviVex.Model's default model.
     /// </summary>
     [Collection("WinForms")]
     public class HmiElectricalSystemTests

@@ -16,7 +16,7 @@ using ZedGraph;
 
 namespace SelviVex.Tests
 {
-    /// <summary>The event and wave log viewer of the HMI (002 Dialogs/EventLogViewer) on the log packages of the web-services stand-in.</summary>
+    /// <summary>The event and wave log viewer of the HMI (SelviVex.Hmi Dialogs/EventLogViewer) on the log packages of the web-services stand-in.</summary>
     [Collection("WinForms")]
     public class HmiEventLogViewerTests
     {

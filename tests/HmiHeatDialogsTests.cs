@@ -13,7 +13,7 @@ using Xunit;
 
 namespace SelviVex.Tests
 {
-    /// <summary>The heat-sheet and heat-event dialogs of the HMI (002) against the web-services stand-in.</summary>
+    /// <summary>The heat-sheet and heat-event dialogs of the HMI (SelviVex.Hmi) against the web-services stand-in.</summary>
     [Collection("WinForms")]
     public class HmiHeatDialogsTests
     {

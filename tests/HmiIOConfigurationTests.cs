@@ -19,7 +19,7 @@ using ToolBar = SelviVex.Hmi.Compounds.ToolBar;
 namespace SelviVex.Tests
 {
     /// <summary>
-    /// The I/O configuration and external loop screens (002) that RegulatorMenu opens, online against the
+    /// The I/O configuration and external loop screens (SelviVex.Hmi) that RegulatorMenu opens, online against the
     /// regulator stand-in: the screen shows the stand-in's model, an edit is saved to it and shown again
     /// after reopening; and the I/O assignment rules the screen checks before it saves.
     /// </summary>

@@ -9,7 +9,7 @@ using Xunit;
 namespace SelviVex.Tests
 {
     /// <summary>
-    /// The live series the HMI's charts read (SerieCollection.Instance), as the start (018 Program) has them made
+    /// The live series the HMI's charts read (SerieCollection.Instance), as the start (SelviVex Program) has them made
     /// and fed once connected: BaseHmiClient.StartReading, against the regulator stand-in's Modbus.
     /// </summary>
     public class HmiLiveDataTests

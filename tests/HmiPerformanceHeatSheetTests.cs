@@ -76,7 +76,7 @@ namespace SelviVex.Tests
             IHeatSheetRepository heats = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, new DataAccessContext(Path.Combine(dir, "HeatSheets")));
             Composite heat = DataTests.HeatSheet(Heat, start, 47);
             heats.SaveHeatSheet(heat);
-            // The heat file gets the sheet with its events (the heat list can't take the events' columns, see 001).
+            // The heat file gets the sheet with its events (the heat list can't take the events' columns, see SelviVex.Data).
             File.WriteAllBytes(Directory.GetFiles(dir, "*.heat", SearchOption.AllDirectories).Single(), MessageHandler.Serialize(WithEvents(heat, start)));
             prepare(dir);
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);

@@ -16,8 +16,8 @@ using Xunit;
 namespace SelviVex.Tests
 {
     /// <summary>
-    /// The diagnostics and maintenance screens of the HMI (002 Screens) against the ModelManager, which starts
-    /// holding 004's default model, and ScreenManager, which shows them in the main screen as the buttons do.
+    /// The diagnostics and maintenance screens of the HMI (SelviVex.Hmi Screens) against the ModelManager, which starts
+    /// holding SelviVex.Model's default model, and ScreenManager, which shows them in the main screen as the buttons do.
     /// </summary>
     [Collection("WinForms")]
     public class HmiScreensDiagTests

@@ -13,8 +13,8 @@ using Xunit;
 namespace SelviVex.Tests
 {
     /// <summary>
-    /// The operation screens of the HMI (002 Screens) against the ModelManager, which starts holding
-    /// 004's default model (DataModel.HmiModel).
+    /// The operation screens of the HMI (SelviVex.Hmi Screens) against the ModelManager, which starts holding
+    /// SelviVex.Model's default model (DataModel.HmiModel).
     /// </summary>
     [Collection("WinForms")]
     public class HmiScreensOperationTests

@@ -16,8 +16,8 @@ using ToolBar = SelviVex.Hmi.Compounds.ToolBar;
 namespace SelviVex.Tests
 {
     /// <summary>
-    /// The setup screens of the HMI (002 Screens that RegulatorMenu opens) against the ModelManager, which starts
-    /// holding 004's default model.
+    /// The setup screens of the HMI (SelviVex.Hmi Screens that RegulatorMenu opens) against the ModelManager, which starts
+    /// holding SelviVex.Model's default model.
     /// </summary>
     [Collection("WinForms")]
     public class HmiScreensSetupTests

@@ -23,7 +23,7 @@ namespace SelviVex.Tests
     }
 
     /// <summary>
-    /// The HMI's start (018 Program.Main) run as it runs, its dialogs answered by a driver on its own thread;
+    /// The HMI's start (SelviVex Program.Main) run as it runs, its dialogs answered by a driver on its own thread;
     /// and ScreenManager showing the screens of the button tags.
     /// </summary>
     [Collection("HmiStart")]
@@ -257,7 +257,7 @@ namespace SelviVex.Tests
             return text;
         }
 
-        /// <summary>A text of 018's own resources.</summary>
+        /// <summary>A text of SelviVex's own resources.</summary>
         private static string Text(string name)
         {
             Type resources = ProgramType.Assembly.GetType("SelviVex.Properties.Resources", true);

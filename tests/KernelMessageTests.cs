@@ -10,7 +10,7 @@ namespace SelviVex.Tests
 {
     public class KernelMessageTests
     {
-        // A frame with what the 004 models lack: a nested Composite holding a Binary.
+        // A frame with what the SelviVex.Model models lack: a nested Composite holding a Binary.
         private static Composite WithBinary()
         {
             Composite msg = ElectricalSystemModel.Model;
@@ -36,7 +36,7 @@ namespace SelviVex.Tests
             foreach (Composite model in new[] { GeneralSettingsModel.Model, GeneralSettingsModel.DiagnosticsModel, WithBinary() })
             {
                 Composite back = MessageHandler.Unserialize(MessageHandler.Serialize(model));
-                ModelUtil.Assert(back, model);      // 004's own check: names, properties, field and column types
+                ModelUtil.Assert(back, model);      // SelviVex.Model's own check: names, properties, field and column types
                 Assert.Empty(GenericFrameBaseComparer.DataCompare(model, back));
                 Assert.Equal(model[model.Count - 1].Name, back[back.Count - 1].Name);
             }
@@ -44,7 +44,7 @@ namespace SelviVex.Tests
             Assert.Equal(new byte[] { 1, 2, 3, 250 }, ((Binary)b.GetValue("Steps.First")).Memory);
             Assert.IsType<short>(b.Properties["Status"]);
 
-            // .NET Remoting carries a Composite with the BinaryFormatter (022 ConnMgrRemote).
+            // .NET Remoting carries a Composite with the BinaryFormatter (SelviVex.Win.ConnMgr ConnMgrRemote).
             var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             MemoryStream ms = new MemoryStream();
             formatter.Serialize(ms, WithBinary());

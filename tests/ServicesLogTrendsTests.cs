@@ -17,8 +17,8 @@ using Xunit;
 namespace SelviVex.Tests
 {
     /// <summary>
-    /// 007 LogProcessing's processors over a heat stored for the run and the two-second logs the regulator stand-in
-    /// records (SQLite, as 001 keeps them); 011 Trends started as the service manager starts it (OnStart with its
+    /// SelviVex.Win.LogProcessing's processors over a heat stored for the run and the two-second logs the regulator stand-in
+    /// records (SQLite, as SelviVex.Data keeps them); SelviVex.Win.Trends started as the service manager starts it (OnStart with its
     /// arguments) against the regulator stand-in's Modbus registers, asked over its IPC channel as ConnMgr asks it.
     /// </summary>
     public class ServicesLogTrendsTests

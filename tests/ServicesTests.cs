@@ -137,7 +137,7 @@ namespace SelviVex.Tests
             }
         }
 
-        /// <summary>A 012 message link answering each message with itself.</summary>
+        /// <summary>A SelviVex.Hmi.Server message link answering each message with itself.</summary>
         private sealed class EchoServer : SelviVex.Hmi.Server.BaseHmiServer
         {
             public EchoServer(Socket client) : base(client)
@@ -220,8 +220,8 @@ namespace SelviVex.Tests
             string repo = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(repo, "SelviVex.sln")))
                 repo = Path.GetDirectoryName(repo.TrimEnd('/'));
-            CopyDir(Path.Combine(repo, "019_SelviVexWinAssistant", "bin", "Debug"), Path.Combine(root, "Win", "Assistant"));
-            CopyDir(Path.Combine(repo, "008_SelviVexWinUpdater", "bin", "Debug"), Path.Combine(root, "Win", "Updater"));
+            CopyDir(Path.Combine(repo, "SelviVex.Win.Assistant", "bin", "Debug"), Path.Combine(root, "Win", "Assistant"));
+            CopyDir(Path.Combine(repo, "SelviVex.Win.Updater", "bin", "Debug"), Path.Combine(root, "Win", "Updater"));
             File.WriteAllText(Path.Combine(root, "Win", "UpdaterAssigned.txt"), "1\n");
 
             var zip = new MemoryStream();
@@ -353,7 +353,7 @@ namespace SelviVex.Tests
             }
         }
 
-        // Frames as 012 BaseHmiServer reads and writes them: an Int32 length, then MessageHandler bytes.
+        // Frames as SelviVex.Hmi.Server BaseHmiServer reads and writes them: an Int32 length, then MessageHandler bytes.
         private static void Send(NetworkStream stream, Composite message)
         {
             byte[] data = MessageHandler.Serialize(message);

@@ -10,8 +10,8 @@ using Xunit;
 namespace SelviVex.Tests
 {
     /// <summary>
-    /// 006 BinToRph and 017 DetectCrossArc run as their users run them (mono X.exe ...) on .bin packs made here with
-    /// 016 LogPackage and Kernel.Message.
+    /// SelviVex.Tools.BinToRph and SelviVex.Tools.DetectCrossArc run as their users run them (mono X.exe ...) on .bin packs made here with
+    /// SelviVex.LogPackage's LogPackage and Kernel.Message.
     /// </summary>
     public class ToolsTests
     {

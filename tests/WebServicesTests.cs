@@ -17,8 +17,8 @@ using Xunit;
 namespace SelviVex.Tests
 {
     /// <summary>
-    /// 003's WebClient and 013's Logger against the server PC's stand-in (stubs/WebServices) on loopback, over a
-    /// data folder filled through 001's repositories.
+    /// SelviVex.Hmi.Client's WebClient and SelviVex.Diagnostics's Logger against the server PC's stand-in (stubs/WebServices) on loopback, over a
+    /// data folder filled through SelviVex.Data's repositories.
     /// </summary>
     public class WebServicesTests
     {
@@ -83,7 +83,7 @@ namespace SelviVex.Tests
                 Assert.True(WaitFor(() => (entry = web.GetModifications(true).FirstOrDefault()) != null));
                 Assert.Equal(new[] { "20260307T100500Z", "GeneralSettings", "operator" }, new[] { entry[0], entry[2], entry[3] });
 
-                // 013's Logger, pointed at the server by Connect, archives its pending entries to the Diagnostics service
+                // SelviVex.Diagnostics's Logger, pointed at the server by Connect, archives its pending entries to the Diagnostics service
                 // and reads them back from it (as AlarmDetails does).
                 Logger.Instance.Publish(Priority.High, DataTests.Start, "Tests.WebServices", "archived through the stand-in", "inner", true, true);
                 Logger.Instance.ArchiveNow(false);

@@ -1,5 +1,5 @@
 // Stand-in for ODBC with the Microsoft Text Driver (*.txt; *.csv) (not served here: Mono's System.Data.Odbc needs
-// unixODBC and a text driver, which Linux lacks). Compiled into the tools that read text tables (017 links this file),
+// unixODBC and a text driver, which Linux lacks). Compiled into the tools that read text tables (SelviVex.Tools.DetectCrossArc links this file),
 // so their own code keeps its OdbcConnection/OdbcCommand/OdbcDataAdapter calls. Like the Text Driver it takes the
 // folder named by Dbq as the database and a file in it as a table: the first line holds the column names, values
 // are comma separated ("..." quotes a value), and each column is typed from its values as Int32, Double or String.

@@ -1,9 +1,9 @@
-// Stand-in for the regulator (see Program.cs): the hub between the HMIs and the server PC's ConnMgr (022, TCP 10002 by
-// default; Program's --conn-mgr), in 012's framing (a 4-byte length, then the MessageHandler bytes). The HMI's requests
+// Stand-in for the regulator (see Program.cs): the hub between the HMIs and the server PC's ConnMgr (SelviVex.Win.ConnMgr, TCP 10002 by
+// default; Program's --conn-mgr), in SelviVex.Hmi.Server's framing (a 4-byte length, then the MessageHandler bytes). The HMI's requests
 // for the server's services go on as ConnMgr reads them: WinUpgrade as UpgradeServices (UpgradeFile), LanguageUpgrade
 // as UpgradeLanguages (UpgradeFileLanguages), ResetCustomHistogram (Stage: the regulator's RegStatus.HeatStage,
 // ShellNumber), UpdateErrorHistogram as ErrorHistogramRequest (ShellNumber). Whatever ConnMgr sends goes to every
-// logged-on HMI as it comes, its AccumErrorHistogram as the model at that path. The Updater (008) that an upgrade
+// logged-on HMI as it comes, its AccumErrorHistogram as the model at that path. The Updater (SelviVex.Win.Updater) that an upgrade
 // starts waits for the regulator on its port 10004 of the same host: after an UpgradeServices the relay connects
 // there (for up to two minutes) and passes its messages on likewise. Without ConnMgr the request is dropped; the next
 // one tries again.

@@ -1,5 +1,5 @@
 // Stand-in for the regulator (see Program.cs): the electrode tests it runs on a ValveTestCommand
-// ("TEST 1-3 42 SINE", "ABORT 123 42 SINE"; verb, phases, command id, test type as 002 ValveTestCommand
+// ("TEST 1-3 42 SINE", "ABORT 123 42 SINE"; verb, phases, command id, test type as SelviVex.Hmi ValveTestCommand
 // encodes them). It moves the simulated electrodes of the selected phases by the test's own model
 // (ElectrodeSpeedTest, GainTest, ValveTest, FastRaiseTest), through their regulator outputs (raw and ramped alike: it
 // ramps nothing) and, in the fast-raise test, their fast-raise outputs, and reports the identification flags of each

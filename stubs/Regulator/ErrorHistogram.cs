@@ -1,9 +1,9 @@
-// Stand-in for the regulator (see Program.cs): its regulation error and the error histogram 002 ErrorMonitoring shows.
+// Stand-in for the regulator (see Program.cs): its regulation error and the error histogram SelviVex.Hmi ErrorMonitoring shows.
 // Every 100 ms each phase's error (in %, the histogram's -10..10 range) and the external loop's (-20..20) move as a
 // regulated first-order loop under random arc disturbances. Every 100 samples (10 s) they make the model at
-// ErrorHistogram (004 Misc.ErrorHistogramModel: 40 bins, mean, standard deviation, mean square and zero crossings per
+// ErrorHistogram (SelviVex.Model Misc.ErrorHistogramModel: 40 bins, mean, standard deviation, mean square and zero crossings per
 // phase, Count samples, Sequence counting up), which goes to every HMI; the HMI asks for it again (UpdateErrorHistogram)
-// when its Sequence changes. Its Modbus registers (the objects map's ErrorHistogram, which 011 Trends reads) hold it too.
+// when its Sequence changes. Its Modbus registers (the objects map's ErrorHistogram, which SelviVex.Win.Trends reads) hold it too.
 using System;
 using System.Collections.Generic;
 using System.Linq;

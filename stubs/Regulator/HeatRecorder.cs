@@ -1,7 +1,7 @@
 // Stand-in for the regulator (see Program.cs): its end of heat. At the HMI's EOH signal it stores the heat that ends
 // in the data directory its GeneralSettings name (GeneralSettings.System.DataDirectory: Program's --web-data, or the
-// folder the HMI's GeneralSettings saved since; HeatSheets) through 001's heat-sheet repository, as the plant's heat
-// sheets are stored: a HeatSheet (004) of the heat number its RegStatus shows, from the previous end of heat (at first,
+// folder the HMI's GeneralSettings saved since; HeatSheets) through SelviVex.Data's heat-sheet repository, as the plant's heat
+// sheets are stored: a HeatSheet (SelviVex.Model) of the heat number its RegStatus shows, from the previous end of heat (at first,
 // its own start) to now, with an ExtraReports composite holding the sheet of the taps it ran on
 // ("FurnaceTapF,ReactorTapR,SubstationTapS") and an Events table holding the heat's start; then it moves its heat
 // number on. Its first heat is heat 1 (the heat screens take heat 0 for none). Both sheets carry the heat's values from

@@ -2,11 +2,11 @@
 // database. While HMIs are logged on, it samples the logged fields every 100 ms (the words of RtStream: the
 // objects map's //object[@logged='y']/field, in order) and, every PackageSeconds, stores one log package "EventLog" (Version 2,
 // Definition the objects map, StartTime UTC on a whole second, Increment 100 ms, Duration s, RawData the samples one
-// after another) through 001's standard logs repository, which the web-services stand-in serves (GetLogPackages).
+// after another) through SelviVex.Data's standard logs repository, which the web-services stand-in serves (GetLogPackages).
 // Packages follow each other without a gap while HMIs stay logged on. Made without a repository (Program), it stores
 // each package in the data directory its GeneralSettings name at the time (GeneralSettings.System.DataDirectory:
 // Program's --web-data, or the folder the HMI's GeneralSettings saved since; HeatLogs) and also keeps the two-second
-// logs there (TwoSecLogs, 001's heat logs repository), which 007's processors read: all the time, one sample every
+// logs there (TwoSecLogs, SelviVex.Data's heat logs repository), which SelviVex.Win.LogProcessing's processors read: all the time, one sample every
 // 2 s, a package of TwoSecondSamples of them.
 using System;
 using System.IO;

@@ -62,7 +62,7 @@ namespace Regulator
         }
 
         /// <summary>
-        /// The furnace on 004's default transformer tap (850 V secondary, so 490.7 V a phase off load) at a time (s): each
+        /// The furnace on SelviVex.Model's default transformer tap (850 V secondary, so 490.7 V a phase off load) at a time (s): each
         /// phase's arc resistance R (mOhm) moves on a slow sine; with the circuit's reactance (4.5 mOhm, 4 of them beyond
         /// the measuring point) it makes the current I (kA, 79-99), the measured impedance Z (reactance X) and voltage V = I Z, the power
         /// factor R/Z and the powers (MW, MVAR, MVA); 0.5 mOhm of R are the conductors, the rest the arc (its resistance, voltage,

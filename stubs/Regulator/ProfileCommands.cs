@@ -1,5 +1,5 @@
 // Stand-in for the regulator (see Program.cs): the profile requests of the HMI's ProfileSelector. ResetProfile (Arg0:
-// the profile's edit path) is answered with the profile's defaults from 004's DataModel, marked Reset, for that edit
+// the profile's edit path) is answered with the profile's defaults from SelviVex.Model's DataModel, marked Reset, for that edit
 // copy (its own profile stays as saved until the HMI saves the reset one); CopyToAll (Arg0: the profile's path, Arg1:
 // the profile) keeps that profile in place of every operator profile (Profile1..N) beside it, each keeping its number.
 using System;

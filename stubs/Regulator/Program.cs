@@ -1,9 +1,9 @@
 // Stand-in for the regulator (a real-time controller, not in this repository). It commands and regulates nothing;
-// it lets the HMI (018 with 003) and the services (021, 020, 011) run on this machine:
-//  - the TCP message link (length-prefixed MessageHandler frames, served through 012 BaseHmiServer): log-on, model
-//    requests and selects answered from 004's default models, model updates kept, ActualVersion answered with a
+// it lets the HMI (SelviVex with SelviVex.Hmi.Client) and the services (SelviVex.Win.ConfigurationCache, SelviVex.Win.ProxyServer, SelviVex.Win.Trends) run on this machine:
+//  - the TCP message link (length-prefixed MessageHandler frames, served through SelviVex.Hmi.Server BaseHmiServer): log-on, model
+//    requests and selects answered from SelviVex.Model's default models, model updates kept, ActualVersion answered with a
 //    .tgz package of those models;
-//  - the time service on TCP 10001 that 003 TimeClient syncs with;
+//  - the time service on TCP 10001 that SelviVex.Hmi.Client TimeClient syncs with;
 //  - a Modbus TCP slave (stubs/Modbus) serving the registers the objects map files name, values changing over time;
 //  - the status port 10005 (QNX upgrades, dumps, time settings), which answers a target code check and a date setting
 //    (StatusPort);
@@ -13,8 +13,8 @@
 // everything on 127.0.0.1. --web-server is the NetworkSettings.WebServerIP it serves (the web-services stand-in);
 // --web-data that stand-in's data folder, where stored versions are filed (its GeneralSettings name it as the data
 // directory, where LogRecorder and HeatRecorder store until the HMI's GeneralSettings save another); --product-type the kind of
-// furnace it regulates as the log-on answers it (004 ProductTypeEnum: 0 EAF AC, 1 LMF AC, 2 EAF DC, 3 LMF DC);
-// --conn-mgr the server PC's ConnMgr (022) it carries the HMI's upgrades and error-histogram requests to.
+// furnace it regulates as the log-on answers it (SelviVex.Model ProductTypeEnum: 0 EAF AC, 1 LMF AC, 2 EAF DC, 3 LMF DC);
+// --conn-mgr the server PC's ConnMgr (SelviVex.Win.ConnMgr) it carries the HMI's upgrades and error-histogram requests to.
 using System;
 using System.IO;
 using SelviVex.Data;
@@ -50,7 +50,7 @@ namespace Regulator
             host.ConnMgr = new ConnMgrRelay(host, connMgr);
             if (webData != null)
             {
-                // The server's data folder its GeneralSettings name (007 processes the logs and heat sheets there); the
+                // The server's data folder its GeneralSettings name (SelviVex.Win.LogProcessing processes the logs and heat sheets there); the
                 // recorders store in the folder it names at the time, which the HMI's GeneralSettings change (the web
                 // services keep a change in DataDirectory.txt of that folder, and start there again).
                 string kept = Path.Combine(webData, "DataDirectory.txt");

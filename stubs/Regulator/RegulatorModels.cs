@@ -1,4 +1,4 @@
-// Stand-in for the regulator (see Program.cs): the models it holds, built from 004's default models.
+// Stand-in for the regulator (see Program.cs): the models it holds, built from SelviVex.Model's default models.
 using System;
 using System.IO;
 using ICSharpCode.SharpZipLib.GZip;
@@ -29,7 +29,7 @@ namespace Regulator
             // those the objects map names.
             _root = DataModel.HmiModel;
             _root.Remove(_root["Edit"]);
-            // The frames it streams (004's objects map collections), full, so the electrode tests have
+            // The frames it streams (SelviVex.Model's objects map collections), full, so the electrode tests have
             // their flags, positions and outputs, and the taps are there.
             // The objects map (when beside the program) names only the fields it streams: the rest are added.
             foreach (Collection frame in new Collection[] { IOCombinedModel.PhysicalFrame, IOCombinedModel.RegOutputs, IOCombinedModel.RegStatus, IOCombinedModel.TapStatus, Misc.CaveInBreakpoints })
@@ -41,7 +41,7 @@ namespace Regulator
                         if (!mapped.ContainsKey(column.Name))
                             mapped.Add(column.Name, column.Type, frame[column.Name]);
             }
-            // The variables the HMI's charts know (004's XmlDefault is empty): the file beside the program.
+            // The variables the HMI's charts know (SelviVex.Model's XmlDefault is empty): the file beside the program.
             string vars = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VarsConfig.xml");
             if (File.Exists(vars))
                 ((Composite)_root["VarsConfig"]).Properties["XmlDefault"] = File.ReadAllText(vars);

@@ -1,4 +1,4 @@
-// Stand-in for the regulator (see Program.cs): its real-time stream, which 002 RTCharts (SystemMaintenance's RT charts)
+// Stand-in for the regulator (see Program.cs): its real-time stream, which SelviVex.Hmi RTCharts (SystemMaintenance's RT charts)
 // listens for on UDP port 11000. The HMI asks for nothing: every 100 ms, while HMIs are logged on, one packet goes to
 // port 11000 of each logged-on HMI's address. A packet: the time (DateTime ticks / 10, Int64) at byte 0, bytes 8-23
 // zero, then from byte 24 one 16-bit word per field of the logged objects of the objects map beside the program

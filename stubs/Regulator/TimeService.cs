@@ -1,4 +1,4 @@
-// Stand-in for the regulator (see Program.cs): the time service 003 TimeClient talks to.
+// Stand-in for the regulator (see Program.cs): the time service SelviVex.Hmi.Client TimeClient talks to.
 // Request 1 (sync): 1 + Julian day (double) of the HMI clock; answer 1 + zone offset (Int32 s) + delta to the
 // regulator clock (double s). Request 2 (time): 2; answer 2 + zone offset (Int32 s) + clock (Int64 us since 1970).
 // The regulator's clock is the machine's UTC clock moved by the Offset a DateNTP set (StatusPort).

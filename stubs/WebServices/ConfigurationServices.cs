@@ -1,8 +1,8 @@
 // Stand-in for the server PC's SOAP web services (not in this repository): ConfigurationManager.asmx,
 // VersionControl.asmx and ModificationsHistory.asmx. Configuration versions and model revisions are kept by
-// 001's SQLite modification-history repository; the actual configuration and the regulator id by 001's
+// SelviVex.Data's SQLite modification-history repository; the actual configuration and the regulator id by SelviVex.Data's
 // ConfigurationCache. Infos travel in the '$' forms of VersionInfo/RevisionInfo.ToString, which the client parses;
-// revision diffs compare the values of stored revisions path by path (004's ModelUtil.GetAll).
+// revision diffs compare the values of stored revisions path by path (SelviVex.Model's ModelUtil.GetAll).
 using System;
 using System.Collections.Generic;
 using System.Globalization;

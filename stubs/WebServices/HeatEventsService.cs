@@ -1,8 +1,8 @@
 // Stand-in for the server PC's SOAP web services (not in this repository): HeatEvents.asmx. No repository of the
 // tree keeps heat events, so they live in a SQLite database HeatEvents/HeatEvents.sqlite of the data folder:
-// the events the HMI adds (and, when asked, only those whose log package 001's log repositories hold), the
+// the events the HMI adds (and, when asked, only those whose log package SelviVex.Data's log repositories hold), the
 // display names given per product type and the colours per event type. The event types are the members of
-// 004's HeatEventType.
+// SelviVex.Model's HeatEventType.
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;

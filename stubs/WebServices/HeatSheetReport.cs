@@ -1,5 +1,5 @@
 // Stand-in for the server PC's SOAP web services (not in this repository): the PDF reports of HeatSheets.asmx
-// (GeneratePDFHeatReport, GeneratePDFHeatEventsReport), drawn on 001's PdfReportFactory. A title with the heat id
+// (GeneratePDFHeatReport, GeneratePDFHeatEventsReport), drawn on SelviVex.Data's PdfReportFactory. A title with the heat id
 // and times, then either a table per group of the heat sheet (field = value) or the rows of its Events table.
 using System.Data;
 using System.Globalization;

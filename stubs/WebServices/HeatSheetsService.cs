@@ -1,6 +1,6 @@
 // Stand-in for the server PC's SOAP web services (not in this repository): HeatSheets.asmx. The heat sheets,
-// their lists and queries, error histograms, alarm/UDF definitions and UDF values (as 007 saved them) come from 001's
-// SQLite heat-sheet repository, the balance (007's) from 001's balance repository, the PDF reports from HeatSheetReport. Operations not served here answer as an unknown web method, and WebClient falls back to the
+// their lists and queries, error histograms, alarm/UDF definitions and UDF values (as SelviVex.Win.LogProcessing saved them) come from SelviVex.Data's
+// SQLite heat-sheet repository, the balance (SelviVex.Win.LogProcessing's) from SelviVex.Data's balance repository, the PDF reports from HeatSheetReport. Operations not served here answer as an unknown web method, and WebClient falls back to the
 // older ones it knows.
 using System;
 using System.Collections.Generic;
@@ -127,7 +127,7 @@ namespace WebServices
             return found == null ? null : Repo.GetHeatSheetBuffer(Convert.ToInt64(found["Id"], CultureInfo.InvariantCulture), Time(found["StartTime"]));
         }
 
-        /// <summary>The sheet as stored, with the UDF table 007 saved into it once it processed the heat.</summary>
+        /// <summary>The sheet as stored, with the UDF table SelviVex.Win.LogProcessing saved into it once it processed the heat.</summary>
         public byte[] GetHeatSheetWithUDF(string heatId, DateTime utcStartTime)
         {
             return Repo.GetHeatSheetBuffer(long.Parse(heatId, CultureInfo.InvariantCulture), utcStartTime);
@@ -167,7 +167,7 @@ namespace WebServices
 
         /// <summary>
         /// The asked heat-sheet columns of the heats ending in [utcFrom, utcTo), one &lt;HeatSheet&gt; each with a
-        /// column per attribute (times as yyyyMMddTHHmmssZ). Only names of the heat table are taken; 001's list
+        /// column per attribute (times as yyyyMMddTHHmmssZ). Only names of the heat table are taken; SelviVex.Data's list
         /// query holds the "Main" rows, so other sub keys are not served.
         /// </summary>
         public string QueryHeatSheetsWithSubKeyShell(DateTime utcFrom, DateTime utcTo, string[] fieldsToRetrieve, string subKey, int trackingShell)

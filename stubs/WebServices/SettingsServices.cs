@@ -1,11 +1,11 @@
 // Stand-in for the server PC's SOAP web services (not in this repository): Overcurrent.asmx,
-// GeneralHmiSettings.asmx and HeatLogs.asmx. Relay shapes come from 001's SQLite overcurrent
+// GeneralHmiSettings.asmx and HeatLogs.asmx. Relay shapes come from SelviVex.Data's SQLite overcurrent
 // repository, HMI settings (preference files, pencil sets, expressions, chart annotations, trends maps, user-data
-// backups) from 001's user-preferences repository, whether upgrade scripts run (through sh), log packages and source impedance results from 001's
+// backups) from SelviVex.Data's user-preferences repository, whether upgrade scripts run (through sh), log packages and source impedance results from SelviVex.Data's
 // SQLite log and primary short-circuit repositories. The electrode (valve) test analyses and baselines, which no
 // repository of the tree keeps, live in ValveTests/ValveTests.sqlite of the data folder; the data directory the HMI
 // sets is kept in the folder the program started on and the services move there; the proxy settings go to the file
-// 020 reads; the log quota (LogQuota.txt of the data folder) deletes the oldest normal log packages above it.
+// SelviVex.Win.ProxyServer reads; the log quota (LogQuota.txt of the data folder) deletes the oldest normal log packages above it.
 // Operations not served here answer as an unknown web method.
 using System;
 using System.Collections;
@@ -167,10 +167,10 @@ namespace WebServices
         }
 
         /// <summary>
-        /// Writes the proxy settings where 020 reads them, a line each (its regulator's address, whether the power
+        /// Writes the proxy settings where SelviVex.Win.ProxyServer reads them, a line each (its regulator's address, whether the power
         /// meter goes through the proxy, the meter's address and port): Cache/Other/ProxySettings.bin of the
         /// installation, the folder above the data folder the program started on (the default data directory of the
-        /// GeneralSettings is the installation's Web folder, 020 runs from its Win/Proxy folder).
+        /// GeneralSettings is the installation's Web folder, SelviVex.Win.ProxyServer runs from its Win/Proxy folder).
         /// </summary>
         public bool Set_ProxySettings(string qnxIPAddress, bool useProxyForPowerMeter, string powerMeterIPAddress, string powerMeterPort)
         {
@@ -249,7 +249,7 @@ namespace WebServices
             return utc.ToString(ValveDateFormat, CultureInfo.InvariantCulture);
         }
 
-        /// <summary>The test's finished status (004's ElectrodeTestFinishedStatus; 0, Unknown, when it has none).</summary>
+        /// <summary>The test's finished status (SelviVex.Model's ElectrodeTestFinishedStatus; 0, Unknown, when it has none).</summary>
         private static int ValveStatus(byte[] package)
         {
             Composite test = MessageHandler.Unserialize(package);
@@ -374,7 +374,7 @@ namespace WebServices
             return true;
         }
 
-        // Chart annotations of a heat or wave log, per user, where 001's UserPreferencesPath puts them.
+        // Chart annotations of a heat or wave log, per user, where SelviVex.Data's UserPreferencesPath puts them.
         private static UserPreferencesPath AnnotationPath(string userName, DateTime utcTime, bool isWaveLog)
         {
             return UserPreferencesPath.CreateChartAnnotationsPath(userName, utcTime.ToString("yyyyMMddTHHmmss.fffZ", CultureInfo.InvariantCulture) + ".bin", utcTime,
@@ -456,7 +456,7 @@ namespace WebServices
             return ms.ToArray();
         }
 
-        /// <summary>Unpacks a backup of GetUserDataBackup over the user-preferences folder (001's CommonUtilities unzip).</summary>
+        /// <summary>Unpacks a backup of GetUserDataBackup over the user-preferences folder (SelviVex.Data's CommonUtilities unzip).</summary>
         public bool RestoreUserDataBackup(byte[] buffer)
         {
             FileSystem.UnZip(Prefs.Context.BasePath, new MemoryStream(buffer));
@@ -493,7 +493,7 @@ namespace WebServices
 
         /// <summary>
         /// Deletes the oldest package files of the normal (not permanent) standard and wave logs until they take no
-        /// more than the quota kept; a package whose file is gone is no longer found by 001's repositories.
+        /// more than the quota kept; a package whose file is gone is no longer found by SelviVex.Data's repositories.
         /// </summary>
         private void ApplyLogQuota()
         {
@@ -520,7 +520,7 @@ namespace WebServices
 
         /// <summary>
         /// &lt;HeatLogPackages&gt;&lt;LogPackage isWaveType startTime duration isPermanentLog/&gt;: the standard and wave
-        /// packages over [utcStart, utcEnd] that 001's repositories hold (normal or permanent), oldest first (the HMI's
+        /// packages over [utcStart, utcEnd] that SelviVex.Data's repositories hold (normal or permanent), oldest first (the HMI's
         /// CreateCustomEvent takes the first package that holds the event's start or, in a gap, its next seconds).
         /// </summary>
         public string GetPackageInfo(DateTime utcStart, DateTime utcEnd)
@@ -582,7 +582,7 @@ namespace WebServices
             return packages.ToArray();
         }
 
-        /// <summary>Source impedance (primary short-circuit) results of the method in [utcFrom, utcTo], from 001's SQLite repository.</summary>
+        /// <summary>Source impedance (primary short-circuit) results of the method in [utcFrom, utcTo], from SelviVex.Data's SQLite repository.</summary>
         public byte[] GetSourceImpedanceTable(int method, DateTime utcStart, DateTime utcEnd)
         {
             return OvercurrentService.TableBytes(_store.PrimarySC.GetPrimarySCTable((PrimarySCMethod)method, utcStart, utcEnd));

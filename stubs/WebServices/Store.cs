@@ -1,6 +1,6 @@
 // Stand-in for the server PC's SOAP web services (not in this repository): the data folder behind them. Each
-// store is one of 001's repositories on its own sub-folder of the folder given to the program (the data directory
-// the regulator's GeneralSettings name); 007's results are read where 007 writes them there: source impedance,
+// store is one of SelviVex.Data's repositories on its own sub-folder of the folder given to the program (the data directory
+// the regulator's GeneralSettings name); SelviVex.Win.LogProcessing's results are read where SelviVex.Win.LogProcessing writes them there: source impedance,
 // reactive power and relative voltage in MVAShortCircuit, the balance in HeatSheets.
 using System;
 using System.IO;
