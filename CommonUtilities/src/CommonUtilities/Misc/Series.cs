@@ -40,7 +40,7 @@ namespace CommonUtilities.Misc
         {
             foreach (KeyValuePair<string, double[]> ser in series)
             {
-                _series.Add(ser.Key, new Serie(ser.Key, (ICollection<double>)ser.Value));
+                _series.Add(ser.Key, new Serie(ser.Key, ser.Value));
             }
         }
 

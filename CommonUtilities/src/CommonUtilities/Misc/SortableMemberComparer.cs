@@ -75,8 +75,8 @@ namespace CommonUtilities.Misc
             Type aType = typeof(T);
             PropertyInfo pInfo = aType.GetProperty(_memberName);
 
-            IComparable obj1 = (IComparable)(_direction == ListSortDirection.Ascending ? pInfo.GetValue((object)a, null) : pInfo.GetValue((object)b, null));
-            IComparable obj2 = (IComparable)(_direction == ListSortDirection.Ascending ? pInfo.GetValue((object)b, null) : pInfo.GetValue((object)a, null));
+            IComparable obj1 = (IComparable)(_direction == ListSortDirection.Ascending ? pInfo.GetValue(a, null) : pInfo.GetValue(b, null));
+            IComparable obj2 = (IComparable)(_direction == ListSortDirection.Ascending ? pInfo.GetValue(b, null) : pInfo.GetValue(a, null));
 
             if (obj1 == null && obj2 == null)
             {
