@@ -159,7 +159,7 @@ namespace SelviVex
                     if (HmiClient.Instance.IsOffLineMode)
                     {
                         DisconnectedHmiClient client = (HmiClient.Instance as DisconnectedHmiClient);
-                        OffLineStartupModel startupModel = (client.StartupModel as OffLineStartupModel);
+                        OffLineStartupModel startupModel = client.StartupModel;
 
                         // Offline without Modbus has nothing to connect to, so the loop ends here;
                         // with Modbus the normal connect path below still runs.
