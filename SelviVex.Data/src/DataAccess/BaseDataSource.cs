@@ -137,7 +137,7 @@ namespace SelviVex.Data.DataAccess
                 case "DateTime":
                     {
                         return reader.IsDBNull(idx)
-                           ? (DateTime)DateTime.MinValue
+                           ? DateTime.MinValue
                            : reader.GetDateTime(idx);
                     }
                 default:

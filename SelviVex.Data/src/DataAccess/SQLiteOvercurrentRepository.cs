@@ -403,9 +403,9 @@ namespace SelviVex.Data.DataAccess
                         List<SQLiteParameter> parms = new List<SQLiteParameter>();
                         // Parameter names carry no prefix and are matched to the @Standard, @Shape
                         // and @Formula placeholders in both the insert and the update text.
-                        parms.Add(new SQLiteParameter("Standard", (object)standard));
-                        parms.Add(new SQLiteParameter("Shape", (object)shape));
-                        parms.Add(new SQLiteParameter("Formula", (object)formula));
+                        parms.Add(new SQLiteParameter("Standard", standard));
+                        parms.Add(new SQLiteParameter("Shape", shape));
+                        parms.Add(new SQLiteParameter("Formula", formula));
 
                         int rowsAffected = this._dataSource.ExecuteNonQuery(trans, sb.ToString(), parms.ToArray());
 

@@ -449,7 +449,7 @@ namespace SelviVex.Data.Entities
         public HeatUDFDefinitionCollectionEnumerator(HeatUDFDefinitionCollection coll)
         {
             // Enumerates a copy so the source collection can change during iteration.
-            _coll = (HeatUDFDefinitionCollection)coll.Clone();
+            _coll = coll.Clone();
             Reset();
         }
         #region IEnumerator<HeatUDFDefinition> Members

@@ -201,7 +201,7 @@ namespace SelviVex.Data.Services
                         {
                             //dictionary contains the path as key
                             if (!logPackageDictionary.ContainsKey(path))
-                                logPackageDictionary.Add(path, (double[])logData[path]);
+                                logPackageDictionary.Add(path, logData[path]);
                             //concatenate the array
                             else if (logPackageDictionary[path] == null || logPackageDictionary[path].Length <= 0)
                                 logPackageDictionary[path] = logData[path];
@@ -210,7 +210,7 @@ namespace SelviVex.Data.Services
                                 // Two packages holding 100 and 60 samples for one path give a
                                 // combined array of 160, with the second package's values starting
                                 // at index 100.
-                                double[] logValue = (double[])logData[path];
+                                double[] logValue = logData[path];
                                 double[] newValue = new double[logPackageDictionary[path].Length + logValue.Length];
                                 Array.Copy(logPackageDictionary[path], 0, newValue, 0, logPackageDictionary[path].Length);
                                 Array.Copy(logValue, 0, newValue, logPackageDictionary[path].Length, logValue.Length);
