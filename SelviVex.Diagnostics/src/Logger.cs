@@ -489,12 +489,12 @@ namespace SelviVex.Diagnostics
             {
                 // The copy is taken under the lock and translated outside it. Rewriting Message
                 // changes only the copy, never _logs.
-                log = (_logs as FrameBase).Copy() as Table;
+                log = _logs.Copy() as Table;
             }
             for (int i = 0; i < log.Count; i++)
             {
                 DataLine l = log[i];
-                string msg = ((object)l["Message"]).ToString();
+                string msg = l["Message"].ToString();
                 // The 5-character "i18n:" prefix is stripped and the rest trimmed: "i18n: Door
                 // open" becomes "Door open". If Translate returns null or empty, the stripped text
                 // is kept.
@@ -525,7 +525,7 @@ namespace SelviVex.Diagnostics
                 for (int i = 0; i < count; i++)
                 {
                     DataLine l = _logs[i].Copy() as DataLine;
-                    string msg = ((object)l["Message"]).ToString();
+                    string msg = l["Message"].ToString();
                     if (msg.StartsWith("i18n:", StringComparison.Ordinal))
                     {
                         msg = msg.Substring(5).Trim();
@@ -739,7 +739,7 @@ namespace SelviVex.Diagnostics
             if (config.Name == "Subscriptions" && config.Properties.ContainsKey("Host") && config.Properties.ContainsKey("Port"))
             {
                 Composite diagnostics = new Composite("SubscriptionsConfig");
-                diagnostics.Add(config.Name, config as FrameBase);
+                diagnostics.Add(config.Name, config);
                 byte[] buffer = MessageHandler.Serialize(diagnostics);
                 _webService.SetSubscriptionsConfigAsync(buffer);
             }
