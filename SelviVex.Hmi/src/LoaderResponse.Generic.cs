@@ -10,6 +10,6 @@ namespace SelviVex.Hmi
         public new IRequest Request { get { return base.Request; } }
         
 
-        public LoaderResponse(IRequest request, T result) : base(request, (object)result) { }
+        public LoaderResponse(IRequest request, T result) : base(request, result) { }
 	}
 }

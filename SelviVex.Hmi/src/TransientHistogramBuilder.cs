@@ -109,11 +109,11 @@ namespace SelviVex.Hmi {
             // histogram.
             List<int> coveredTypes = new List<int>();
             foreach (short type in _transient_catalogs.Types.Keys) {
-                short actualType = (short)type;
-                short actualMasterType = (short)0;
+                short actualType = type;
+                short actualMasterType = 0;
                 if (_transient_catalogs.TypeMasterRelation.ContainsKey(type)) {
                     //find master type for the current type
-                    actualMasterType = (short)_transient_catalogs.TypeMasterRelation[type];
+                    actualMasterType = _transient_catalogs.TypeMasterRelation[type];
                 }
 
                 List<int> typesInvolved = new List<int>();
@@ -125,7 +125,7 @@ namespace SelviVex.Hmi {
                     foreach (short checkType in _transient_catalogs.Types.Keys) {
                         if (_transient_catalogs.TypeMasterRelation.ContainsKey(checkType)) {
                             if (_transient_catalogs.TypeMasterRelation[checkType] == actualMasterType && checkType != actualType) {
-                                typesInvolved.Add((int)checkType);
+                                typesInvolved.Add(checkType);
                             }
                         }
                     }

@@ -821,7 +821,7 @@ namespace SelviVex.Hmi
                                     }
 
                                     // Writes the closing zero int that ends the file.
-                                    writer.Write((int)0);
+                                    writer.Write(0);
                                 }
                             }
                             catch (IOException)
@@ -1501,7 +1501,7 @@ namespace SelviVex.Hmi
                 AssemblyName exeInfo = AssemblyName.GetAssemblyName(Application.ExecutablePath);
                 Attribute info = Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(System.Reflection.AssemblyCompanyAttribute));
 
-                string appDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) as string;
+                string appDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                 string companyName = ((AssemblyCompanyAttribute)info).Company;
                 string productName = exeInfo.Name;
 

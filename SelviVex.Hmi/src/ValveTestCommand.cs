@@ -115,7 +115,7 @@ namespace SelviVex.Hmi
 
             // Append ID
             msg.Append(' ');
-            ulong x = (ulong)Id;
+            ulong x = Id;
             msg.Append(x);
 
             // Append test

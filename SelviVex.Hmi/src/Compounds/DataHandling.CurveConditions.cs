@@ -132,7 +132,7 @@ namespace SelviVex.Hmi.Compounds
                     {
                         Util.AddSeriesToGraph(graphCustomTrendings, new string[] { keyA });
                         graphCustomTrendings.ShowCurve(keyA, ckbA.ForeColor, yAxisName,
-                            new ChartSerieProperties(ResolveSymbol(yAxisName), ResolveSymbolSize(yAxisName)), (string)null);
+                            new ChartSerieProperties(ResolveSymbol(yAxisName), ResolveSymbolSize(yAxisName)), null);
                         graphCustomTrendings.AddAutoHighlightControl(ckbA, keyA);
                     }
                     else

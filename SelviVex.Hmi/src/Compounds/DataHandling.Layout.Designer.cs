@@ -492,7 +492,7 @@ namespace SelviVex.Hmi.Compounds
             // lblOptions
             // 
             resources.ApplyResources(this.lblOptions, "lblOptions");
-            this.lblOptions.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.lblOptions.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.lblOptions.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblOptions.ForeColor = System.Drawing.Color.MidnightBlue;
             this.lblOptions.Name = "lblOptions";

@@ -644,8 +644,8 @@ namespace SelviVex.Hmi.Compounds
 
         private void chbFiltering_Click(object sender, EventArgs e)
         {
-            pnlAdvancedFiltering.Visible = (bool)chbFiltering.Checked;
-            btnAutoScale.Enabled = (bool)chbFiltering.Checked;
+            pnlAdvancedFiltering.Visible = chbFiltering.Checked;
+            btnAutoScale.Enabled = chbFiltering.Checked;
             // Switching filtering off removes the conditions from the chart but keeps a copy in
             // the list Tag, so switching it on again reapplies the same conditions.
             if (!chbFiltering.Checked)
@@ -679,9 +679,9 @@ namespace SelviVex.Hmi.Compounds
             // Auto scroll and auto x-scale are only on while the chart is in trending mode with
             // auto scale checked.
             graphCustomTrendings.RightAutoScroll = (_mode == ChartType.Trend &&
-                (bool)btnAutoScale.Checked == true);
+                btnAutoScale.Checked == true);
             graphCustomTrendings.XAxisScaleAuto = (_mode == ChartType.Trend &&
-                (bool)btnAutoScale.Checked == true);
+                btnAutoScale.Checked == true);
             #endregion Mientras el Auto escalamiento se mantenga activado, haga lo más necesario en la transición
             if (graphCustomTrendings.RightAutoScroll)
                 graphCustomTrendings.AjustScroll();

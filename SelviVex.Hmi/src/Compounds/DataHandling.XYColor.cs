@@ -255,7 +255,7 @@ namespace SelviVex.Hmi.Compounds
                 // The curve is keyed by the Y series name. Points are coloured between
                 // MinRangeColor and MaxRangeColor over the colour pencil's MinValue..MaxValue.
                 graphCustomTrendings.AddCurve(serieYAxis.Name,
-                    new CustomPointPairList((ISerie)serieXAxis, (ISerie)serieYAxis, (ISerie)serieColor), pencil2VarName,
+                    new CustomPointPairList(serieXAxis, serieYAxis, serieColor), pencil2VarName,
                     pencil3Config.MinValue, pencil3Config.MaxValue,
                     pencil3Config.AdditionalData.MinRangeColor,
                     pencil3Config.AdditionalData.MaxRangeColor,

@@ -259,7 +259,7 @@ namespace SelviVex.Hmi.Compounds
       graphCustomTrendings.XTickValuesFormat = CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
       // Convert.ToInt16 throws if the stored preference is outside the Int16 range or is not
       // numeric.
-      graphCustomTrendings.SamplingFreq = (int)Convert.ToInt16(ModelManager.Instance.GetValue("Edit.UserPreferences.TrendsFreq"));
+      graphCustomTrendings.SamplingFreq = Convert.ToInt16(ModelManager.Instance.GetValue("Edit.UserPreferences.TrendsFreq"));
       foreach (ChartType chartType in Enum.GetValues(typeof(ChartType)))
       {
         cmbChartType.Items.Add(chartType);

@@ -123,8 +123,8 @@ namespace SelviVex.Hmi.Compounds {
             {
                 _selectedHeat = value;
 
-                btnHeatID.Text = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, value);
-                btnHeatIDLong.Text = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, value);
+                btnHeatID.Text = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, ModelManager.Instance.HeatNumberDigits, value);
+                btnHeatIDLong.Text = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, ModelManager.Instance.HeatNumberDigits, value);
 
                 // Heat ids of nine or more digits are shown on the wide heat button instead of the
                 // normal one.
@@ -337,7 +337,7 @@ namespace SelviVex.Hmi.Compounds {
                     Control ctrl;
                     foreach (EventInfoDisplay l in _dplyEventControls.Values)
                     {
-                        ctrl = l as Control;
+                        ctrl = l;
                         if (startWithWhite)
                         {
                             ctrl.BackColor = Color.White;
@@ -641,8 +641,8 @@ namespace SelviVex.Hmi.Compounds {
                 if (_selectedHeats.Count > 1)
                 {
                     _selectedHeat = Convert.ToInt64(_selectedHeats[0]);
-                    btnHeatID.Text = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, Convert.ToInt64(_selectedHeats[0]));
-                    btnHeatIDLong.Text = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, Convert.ToInt64(_selectedHeats[0]));
+                    btnHeatID.Text = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, ModelManager.Instance.HeatNumberDigits, Convert.ToInt64(_selectedHeats[0]));
+                    btnHeatIDLong.Text = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, ModelManager.Instance.HeatNumberDigits, Convert.ToInt64(_selectedHeats[0]));
 
                     if (Convert.ToInt64(_selectedHeats[0]) >= 100000000)
                     {
@@ -1130,7 +1130,7 @@ namespace SelviVex.Hmi.Compounds {
             if (waveLogTime > 0)
             {
 
-                HmiClient.Instance.AsyncRequest(HmiRequestType.TriggerWaveLogEvent, new object[] { (uint)waveLogTime, (UInt32)0, strWriter.ToString(), (UInt64)_actualHeat });
+                HmiClient.Instance.AsyncRequest(HmiRequestType.TriggerWaveLogEvent, new object[] { waveLogTime, (UInt32)0, strWriter.ToString(), (UInt64)_actualHeat });
                 dplyUserEventDesc.Value = string.Empty;
 
                 MessagePopup.Show(Messages.WaveLogEventTriggered);

@@ -47,7 +47,7 @@ namespace SelviVex.Hmi.Compounds
             InitializeComponent();
             base.BackColor = System.Drawing.Color.White;
             this.Size = new System.Drawing.Size(350, 350);
-            this.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.ForeColor = Color.RoyalBlue;
 
 
@@ -412,7 +412,7 @@ namespace SelviVex.Hmi.Compounds
 
                     rect.Width = rect.Height = d1 * 2;
                     using (Brush brush = new SolidBrush(Color.Black))
-                    using (Font font = new Font("Arial", 14, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))))
+                    using (Font font = new Font("Arial", 14, FontStyle.Regular, GraphicsUnit.Point, 0))
                     using (StringFormat format = new StringFormat())
                     {
                         format.LineAlignment = StringAlignment.Far;

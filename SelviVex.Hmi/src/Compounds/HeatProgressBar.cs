@@ -154,8 +154,8 @@ namespace SelviVex.Hmi.Compounds
                     // Widths scale with the defaults: on a 200 px bar, 30/150 gives 40, 60/150
                     // gives 80, and refine takes the remaining 80. Refine gets the rest so that
                     // truncation leaves no gap.
-                    int boreWidth = (int)(_boreMWH * (double)rect.Width / _refineMWH);
-                    int meltWidth = (int)((_meltMWH - _boreMWH) * (double)rect.Width / _refineMWH);
+                    int boreWidth = (int)(_boreMWH * rect.Width / _refineMWH);
+                    int meltWidth = (int)((_meltMWH - _boreMWH) * rect.Width / _refineMWH);
                     int refineWidth = rect.Width - meltWidth - boreWidth;
                     // The font size comes from a resource string parsed with the current culture.
                     Font font = new Font("Tahoma", float.Parse(Resources.HeatProgressBarFont), FontStyle.Regular);
@@ -174,7 +174,7 @@ namespace SelviVex.Hmi.Compounds
                                 _gradientMode);
                             // The integer division truncates before the cast. For example, 40 × 55
                             // / 100 gives 22.
-                            boreRect.Width = (float)(boreWidth * _boreProgress / 100);
+                            boreRect.Width = boreWidth * _boreProgress / 100;
                             e.Graphics.FillRectangle(brush, boreRect);
                             brush.Dispose();
                             // The full width is restored so the label centers on the whole segment
@@ -202,7 +202,7 @@ namespace SelviVex.Hmi.Compounds
                                 Color.Lime,
                                 Color.LimeGreen,
                                 _gradientMode);
-                            meltRect.Width = (float)(meltWidth * _meltProgress / 100);
+                            meltRect.Width = meltWidth * _meltProgress / 100;
                             e.Graphics.FillRectangle(brush, meltRect);
                             brush.Dispose();
                             meltRect.Width = meltWidth;
@@ -225,7 +225,7 @@ namespace SelviVex.Hmi.Compounds
                                 Color.Lime,
                                 Color.LimeGreen,
                                 _gradientMode);
-                            refineRect.Width = (float)(refineWidth * _refineProgress / 100);
+                            refineRect.Width = refineWidth * _refineProgress / 100;
                             e.Graphics.FillRectangle(brush, refineRect);
                             brush.Dispose();
                             refineRect.Width = refineWidth;

@@ -148,7 +148,7 @@ namespace SelviVex.Hmi.Compounds
                 for (int i = 0; i < extra.Count; i++)
                 {
                     Composite report = extra[i] as Composite;
-                    cbSubReport.Items.Add(report != null && report.Properties.ContainsKey("Name") ? report.Properties["Name"] : (object)(i + 1));
+                    cbSubReport.Items.Add(report != null && report.Properties.ContainsKey("Name") ? report.Properties["Name"] : i + 1);
                 }
             cbSubReport.SelectedIndex = 0;
             RaiseHeatSheetLoaded(SelectedHeatSheet);

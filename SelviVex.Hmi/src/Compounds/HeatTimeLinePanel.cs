@@ -54,7 +54,7 @@ namespace SelviVex.Hmi.Compounds
 
                     using (System.Drawing.Brush bush = new System.Drawing.SolidBrush(System.Drawing.Color.Black))
                     {
-                        using (System.Drawing.Font font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0))))
+                        using (System.Drawing.Font font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0))
                         {
                             e.Graphics.DrawString(i.ToString("00"), font, bush, (tick * i) - (i == 0 ? 1 : 6), 266f);
                         }

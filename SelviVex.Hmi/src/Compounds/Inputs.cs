@@ -414,9 +414,9 @@ namespace SelviVex.Hmi.Compounds
 			// 
 			// panel1
 			// 
-			this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.panel1.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
 			this.panel1.BackColor = System.Drawing.Color.White;
 			this.panel1.Controls.Add(this.checkBoxDisplay6);
 			this.panel1.Controls.Add(this.lblITapComp);
@@ -444,7 +444,7 @@ namespace SelviVex.Hmi.Compounds
 			// 
 			// lblITapComp
 			// 
-			this.lblITapComp.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+			this.lblITapComp.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblITapComp.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.lblITapComp.Location = new System.Drawing.Point(24, 116);
 			this.lblITapComp.Name = "lblITapComp";
@@ -458,7 +458,7 @@ namespace SelviVex.Hmi.Compounds
 			// checkBoxDisplay5
 			// 
 			this.checkBoxDisplay5.DataSourcePath = "Edit.IOConfiguration.Inputs.RogowskyCoilsSensitivity.Active";
-			this.checkBoxDisplay5.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+			this.checkBoxDisplay5.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.checkBoxDisplay5.Location = new System.Drawing.Point(8, 5);
 			this.checkBoxDisplay5.Name = "checkBoxDisplay5";
 			this.checkBoxDisplay5.Size = new System.Drawing.Size(193, 20);
@@ -549,9 +549,9 @@ namespace SelviVex.Hmi.Compounds
 			// 
 			// panel2
 			// 
-			this.panel2.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.panel2.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
 			this.panel2.BackColor = System.Drawing.Color.White;
 			this.panel2.Controls.Add(this.btnVDividerR2);
 			this.panel2.Controls.Add(this.btnPTRateLo);
@@ -650,9 +650,9 @@ namespace SelviVex.Hmi.Compounds
 			// 
 			// panel3
 			// 
-			this.panel3.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.panel3.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
 			this.panel3.BackColor = System.Drawing.Color.White;
 			this.panel3.Controls.Add(this.btnPrimaryVDividerR2);
 			this.panel3.Controls.Add(this.btnPrimaryPTRateLo);
@@ -1034,7 +1034,7 @@ namespace SelviVex.Hmi.Compounds
 			// ckbPhase1IInvert
 			// 
 			this.ckbPhase1IInvert.DataSourcePath = "Edit.IOConfiguration.Inputs.InputInvertPolarity.IPhase1";
-			this.ckbPhase1IInvert.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+			this.ckbPhase1IInvert.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.ckbPhase1IInvert.Location = new System.Drawing.Point(279, 68);
 			this.ckbPhase1IInvert.Name = "ckbPhase1IInvert";
 			this.ckbPhase1IInvert.Size = new System.Drawing.Size(25, 20);
@@ -1043,7 +1043,7 @@ namespace SelviVex.Hmi.Compounds
 			// ckbPhase2IInvert
 			// 
 			this.ckbPhase2IInvert.DataSourcePath = "Edit.IOConfiguration.Inputs.InputInvertPolarity.IPhase2";
-			this.ckbPhase2IInvert.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+			this.ckbPhase2IInvert.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.ckbPhase2IInvert.Location = new System.Drawing.Point(279, 104);
 			this.ckbPhase2IInvert.Name = "ckbPhase2IInvert";
 			this.ckbPhase2IInvert.Size = new System.Drawing.Size(25, 20);
@@ -1052,7 +1052,7 @@ namespace SelviVex.Hmi.Compounds
 			// ckbPhase3IInvert
 			// 
 			this.ckbPhase3IInvert.DataSourcePath = "Edit.IOConfiguration.Inputs.InputInvertPolarity.IPhase3";
-			this.ckbPhase3IInvert.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+			this.ckbPhase3IInvert.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.ckbPhase3IInvert.Location = new System.Drawing.Point(279, 139);
 			this.ckbPhase3IInvert.Name = "ckbPhase3IInvert";
 			this.ckbPhase3IInvert.Size = new System.Drawing.Size(25, 20);
@@ -1061,7 +1061,7 @@ namespace SelviVex.Hmi.Compounds
 			// ckbPhase1VInvert
 			// 
 			this.ckbPhase1VInvert.DataSourcePath = "Edit.IOConfiguration.Inputs.InputInvertPolarity.VPhase1";
-			this.ckbPhase1VInvert.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+			this.ckbPhase1VInvert.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.ckbPhase1VInvert.Location = new System.Drawing.Point(279, 178);
 			this.ckbPhase1VInvert.Name = "ckbPhase1VInvert";
 			this.ckbPhase1VInvert.Size = new System.Drawing.Size(25, 20);
@@ -1070,7 +1070,7 @@ namespace SelviVex.Hmi.Compounds
 			// ckbPhase2VInvert
 			// 
 			this.ckbPhase2VInvert.DataSourcePath = "Edit.IOConfiguration.Inputs.InputInvertPolarity.VPhase2";
-			this.ckbPhase2VInvert.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+			this.ckbPhase2VInvert.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.ckbPhase2VInvert.Location = new System.Drawing.Point(279, 213);
 			this.ckbPhase2VInvert.Name = "ckbPhase2VInvert";
 			this.ckbPhase2VInvert.Size = new System.Drawing.Size(25, 20);
@@ -1079,7 +1079,7 @@ namespace SelviVex.Hmi.Compounds
 			// ckbPhase3VInvert
 			// 
 			this.ckbPhase3VInvert.DataSourcePath = "Edit.IOConfiguration.Inputs.InputInvertPolarity.VPhase3";
-			this.ckbPhase3VInvert.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+			this.ckbPhase3VInvert.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.ckbPhase3VInvert.Location = new System.Drawing.Point(279, 248);
 			this.ckbPhase3VInvert.Name = "ckbPhase3VInvert";
 			this.ckbPhase3VInvert.Size = new System.Drawing.Size(25, 20);
@@ -1383,7 +1383,7 @@ namespace SelviVex.Hmi.Compounds
 			// checkBoxDisplay1
 			// 
 			this.checkBoxDisplay1.DataSourcePath = "Edit.IOConfiguration.Inputs.InputInvertPolarity.VPhase2";
-			this.checkBoxDisplay1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+			this.checkBoxDisplay1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.checkBoxDisplay1.Location = new System.Drawing.Point(279, 363);
 			this.checkBoxDisplay1.Name = "checkBoxDisplay1";
 			this.checkBoxDisplay1.Size = new System.Drawing.Size(25, 20);
@@ -1401,7 +1401,7 @@ namespace SelviVex.Hmi.Compounds
 			// checkBoxDisplay2
 			// 
 			this.checkBoxDisplay2.DataSourcePath = "Edit.IOConfiguration.Inputs.InputInvertPolarity.VPhase1";
-			this.checkBoxDisplay2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+			this.checkBoxDisplay2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.checkBoxDisplay2.Location = new System.Drawing.Point(279, 328);
 			this.checkBoxDisplay2.Name = "checkBoxDisplay2";
 			this.checkBoxDisplay2.Size = new System.Drawing.Size(25, 20);
@@ -1410,7 +1410,7 @@ namespace SelviVex.Hmi.Compounds
 			// checkBoxDisplay3
 			// 
 			this.checkBoxDisplay3.DataSourcePath = "Edit.IOConfiguration.Inputs.InputInvertPolarity.VPhase3";
-			this.checkBoxDisplay3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+			this.checkBoxDisplay3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.checkBoxDisplay3.Location = new System.Drawing.Point(279, 398);
 			this.checkBoxDisplay3.Name = "checkBoxDisplay3";
 			this.checkBoxDisplay3.Size = new System.Drawing.Size(25, 20);
@@ -1558,9 +1558,9 @@ namespace SelviVex.Hmi.Compounds
 			// 
 			// panel4
 			// 
-			this.panel4.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.panel4.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
 			this.panel4.BackColor = System.Drawing.Color.White;
 			this.panel4.Controls.Add(this.numericInput16);
 			this.panel4.Controls.Add(this.numericInput17);
@@ -1673,7 +1673,7 @@ namespace SelviVex.Hmi.Compounds
 			// checkBoxDisplay4
 			// 
 			this.checkBoxDisplay4.DataSourcePath = "Edit.IOConfiguration.Inputs.RogowskyCoilsSensitivity.Active";
-			this.checkBoxDisplay4.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+			this.checkBoxDisplay4.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.checkBoxDisplay4.Location = new System.Drawing.Point(8, 5);
 			this.checkBoxDisplay4.Name = "checkBoxDisplay4";
 			this.checkBoxDisplay4.Size = new System.Drawing.Size(193, 20);
@@ -1770,9 +1770,9 @@ namespace SelviVex.Hmi.Compounds
 			// 
 			// panel5
 			// 
-			this.panel5.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.panel5.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
 			this.panel5.BackColor = System.Drawing.Color.Silver;
 			this.panel5.Controls.Add(this.diagSingleLine);
 			this.panel5.Controls.Add(this.ckbDiffInputs);
@@ -1798,7 +1798,7 @@ namespace SelviVex.Hmi.Compounds
 			this.diagSingleLine.TabIndex = 226;
 			this.diagSingleLine.Text = "diagram1";
 			this.diagSingleLine.View.ClientRectangle = new System.Drawing.Rectangle(0, 0, 0, 0);
-			this.diagSingleLine.View.Controller = ((Syncfusion.Windows.Forms.Diagram.Controller)(this.diagSingleLine.Controller));
+			this.diagSingleLine.View.Controller = diagSingleLine.Controller;
 			this.diagSingleLine.View.Grid.MinPixelSpacing = 4F;
 			this.diagSingleLine.View.Grid.Visible = false;
 			this.diagSingleLine.View.ScrollVirtualBounds = ((System.Drawing.RectangleF)(resources.GetObject("resource.ScrollVirtualBounds")));
@@ -1815,8 +1815,8 @@ namespace SelviVex.Hmi.Compounds
 			this.modelDiagSingleLine.LineStyle.LineColor = System.Drawing.Color.Black;
 			this.modelDiagSingleLine.LogicalSize = new System.Drawing.SizeF(827F, 1169F);
 			this.modelDiagSingleLine.RenderingStyle.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-			this.modelDiagSingleLine.ShadowStyle.Color = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(105)))), ((int)(((byte)(105)))), ((int)(((byte)(105)))));
-			this.modelDiagSingleLine.ShadowStyle.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(105)))), ((int)(((byte)(105)))), ((int)(((byte)(105)))));
+			this.modelDiagSingleLine.ShadowStyle.Color = System.Drawing.Color.FromArgb(((byte)(128)), ((byte)(105)), ((byte)(105)), ((byte)(105)));
+			this.modelDiagSingleLine.ShadowStyle.ForeColor = System.Drawing.Color.FromArgb(((byte)(128)), ((byte)(105)), ((byte)(105)), ((byte)(105)));
 			// 
 			// ckbDiffInputs
 			// 
@@ -2103,7 +2103,7 @@ namespace SelviVex.Hmi.Compounds
 			// customGroupBox4
 			// 
 			this.customGroupBox4.Controls.Add(this.panel4);
-			this.customGroupBox4.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+			this.customGroupBox4.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.customGroupBox4.Location = new System.Drawing.Point(6, 299);
 			this.customGroupBox4.Name = "customGroupBox4";
 			this.customGroupBox4.Size = new System.Drawing.Size(443, 180);
@@ -2114,7 +2114,7 @@ namespace SelviVex.Hmi.Compounds
 			// customGroupBox5
 			// 
 			this.customGroupBox5.Controls.Add(this.panel5);
-			this.customGroupBox5.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+			this.customGroupBox5.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.customGroupBox5.Location = new System.Drawing.Point(454, 5);
 			this.customGroupBox5.Name = "customGroupBox5";
 			this.customGroupBox5.Size = new System.Drawing.Size(306, 591);
@@ -2125,7 +2125,7 @@ namespace SelviVex.Hmi.Compounds
 			// customGroupBox6
 			// 
 			this.customGroupBox6.Controls.Add(this.panel2);
-			this.customGroupBox6.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+			this.customGroupBox6.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.customGroupBox6.Location = new System.Drawing.Point(6, 483);
 			this.customGroupBox6.Name = "customGroupBox6";
 			this.customGroupBox6.Size = new System.Drawing.Size(443, 113);

@@ -412,7 +412,7 @@ namespace SelviVex.Hmi.Compounds {
                 }
             }
 
-            (graph.GraphPane.GraphObjList as List<GraphObj>).Clear();
+            graph.GraphPane.GraphObjList.Clear();
 
             // Arcs and PF lines only make sense when X is reactive power and Y is active power,
             // either primary or secondary.
@@ -699,7 +699,7 @@ namespace SelviVex.Hmi.Compounds {
                     LineItem curve = graph.GraphPane.CurveList[cursorName] as LineItem;
                     curve.IsSelectable = true;
                     // The marker goes on Y2 when this axis name is the title of the Y2 axis.
-                    curve.IsY2Axis = ((ZedGraph.Label)graph.GraphPane.Y2Axis.Title).Text == yAxisName;
+                    curve.IsY2Axis = graph.GraphPane.Y2Axis.Title.Text == yAxisName;
                     curve.Symbol.Fill = new Fill(_preferences.UserCursorColor);
                     curve.Symbol.Size += 2;
                     curve.Symbol.IsAntiAlias = true;
@@ -1142,8 +1142,8 @@ namespace SelviVex.Hmi.Compounds {
         /// <returns></returns>
         Dictionary<string, double> GetUserCursorData(PointPair pt, int furnaceTap, int reactorTap, int substationTap) {
 
-            double MVAR = ((PointPairBase)pt).X;
-            double MW = ((PointPairBase)pt).Y;
+            double MVAR = pt.X;
+            double MW = pt.Y;
 
             return GetUserCursorData(MVAR, MW, furnaceTap, reactorTap, substationTap);
         }
@@ -1184,7 +1184,7 @@ namespace SelviVex.Hmi.Compounds {
         void InnerZedGraph_Invalidated(object sender, InvalidateEventArgs e) {
             if (!this.DesignMode) {
                 ZedGraphControl graph = sender as ZedGraphControl;
-                if (((ZedGraph.Label)graph.GraphPane.XAxis.Title).Text == "MVAR" && ((ZedGraph.Label)graph.GraphPane.YAxis.Title).Text == "MW") {
+                if (graph.GraphPane.XAxis.Title.Text == "MVAR" && graph.GraphPane.YAxis.Title.Text == "MW") {
                     // Labels are positioned as chart fractions from the current scale, so they are
                     // rebuilt on each invalidate to follow zoom and pan. DrawPFLabels first
                     // removes every TextObj on the pane.
@@ -1207,7 +1207,7 @@ namespace SelviVex.Hmi.Compounds {
                 {
                     GraphPane gPane = graph.GraphPane;
                     System.Drawing.PointF mousePt = new System.Drawing.PointF(e.X, e.Y);
-                    if (((ZedGraph.Label)graph.GraphPane.XAxis.Title).Text == "MVAR" && ((ZedGraph.Label)graph.GraphPane.YAxis.Title).Text == "MW")
+                    if (graph.GraphPane.XAxis.Title.Text == "MVAR" && graph.GraphPane.YAxis.Title.Text == "MW")
                     {
                         //just works if mouse is near the Cursor
                         try
@@ -1257,7 +1257,7 @@ namespace SelviVex.Hmi.Compounds {
                     GraphPane gPane = graph.GraphPane;
                     System.Drawing.PointF mousePt = new System.Drawing.PointF(e.X, e.Y);
 
-                    if (((ZedGraph.Label)graph.GraphPane.XAxis.Title).Text == "MVAR" && ((ZedGraph.Label)graph.GraphPane.YAxis.Title).Text == "MW")
+                    if (graph.GraphPane.XAxis.Title.Text == "MVAR" && graph.GraphPane.YAxis.Title.Text == "MW")
                     {
                         PowerCurvePreferencesModel.AxisPreferencesModel xAxis = _chartPreferences.XAxis;
                         PowerCurvePreferencesModel.AxisPreferencesModel yAxis = _chartPreferences.YAxis;
@@ -1296,7 +1296,7 @@ namespace SelviVex.Hmi.Compounds {
                                         try
                                         {
                                             Axis axis = curve.GetYAxis(gPane);
-                                            object axisCursor = (this.dragCurve.IsY2Axis) ? (object)gPane.Y2Axis : (object)gPane.YAxis;
+                                            object axisCursor = (this.dragCurve.IsY2Axis) ? gPane.Y2Axis : gPane.YAxis;
                                             // The drag may not jump to a curve on a different Y
                                             // axis than the cursor.
                                             if (axis != axisCursor)

@@ -678,7 +678,7 @@ namespace SelviVex.Hmi.Compounds
             this.tabControl.Controls.Add(this.tabPageChart3);
             this.tabControl.Controls.Add(this.tabPageChart4);
             this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tabControl.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.tabControl.Location = new System.Drawing.Point(0, 0);
             this.tabControl.Name = "tabControl";
             this.tabControl.SelectedIndex = 0;
@@ -702,13 +702,13 @@ namespace SelviVex.Hmi.Compounds
             //
             // tabControl1
             //
-            this.tabControl1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.tabControl1.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.tabControl1.Controls.Add(this.tabPageLimits);
             this.tabControl1.Controls.Add(this.tabPageCursors);
             this.tabControl1.Controls.Add(this.tabPageXOp);
-            this.tabControl1.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tabControl1.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.tabControl1.Location = new System.Drawing.Point(1, 31);
             this.tabControl1.MinimumSize = new System.Drawing.Size(275, 200);
             this.tabControl1.Name = "tabControl1";
@@ -748,7 +748,7 @@ namespace SelviVex.Hmi.Compounds
             //
             // btnMVAStep
             //
-            this.btnMVAStep.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnMVAStep.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnMVAStep.Location = new System.Drawing.Point(163, 126);
             this.btnMVAStep.MinValue = "1";
             this.btnMVAStep.Name = "btnMVAStep";
@@ -772,7 +772,7 @@ namespace SelviVex.Hmi.Compounds
             //
             // btnPFStep
             //
-            this.btnPFStep.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnPFStep.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnPFStep.Location = new System.Drawing.Point(163, 90);
             this.btnPFStep.MaxValue = "0.5";
             this.btnPFStep.MinValue = "0.01";
@@ -784,7 +784,7 @@ namespace SelviVex.Hmi.Compounds
             //
             // btnPFStop
             //
-            this.btnPFStop.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnPFStop.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnPFStop.Location = new System.Drawing.Point(163, 54);
             this.btnPFStop.MaxValue = "1.0";
             this.btnPFStop.Name = "btnPFStop";
@@ -795,7 +795,7 @@ namespace SelviVex.Hmi.Compounds
             //
             // btnPFStart
             //
-            this.btnPFStart.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnPFStart.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnPFStart.Location = new System.Drawing.Point(163, 18);
             this.btnPFStart.MaxValue = "1.0";
             this.btnPFStart.MinValue = "0.0";
@@ -894,7 +894,7 @@ namespace SelviVex.Hmi.Compounds
             //
             // bvlSetPointCursor
             //
-            this.bvlSetPointCursor.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.bvlSetPointCursor.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.bvlSetPointCursor.BackColor = System.Drawing.Color.Purple;
             this.bvlSetPointCursor.BevelStyle = SelviVex.Widgets.BevelStyle.Raised;
             this.bvlSetPointCursor.BevelType = SelviVex.Widgets.BevelType.Box;
@@ -933,7 +933,7 @@ namespace SelviVex.Hmi.Compounds
             //
             // bvlIMaxOverload
             //
-            this.bvlIMaxOverload.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.bvlIMaxOverload.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.bvlIMaxOverload.BackColor = System.Drawing.Color.Green;
             this.bvlIMaxOverload.BevelStyle = SelviVex.Widgets.BevelStyle.Raised;
             this.bvlIMaxOverload.BevelType = SelviVex.Widgets.BevelType.Box;
@@ -987,7 +987,7 @@ namespace SelviVex.Hmi.Compounds
             //
             // bvlUserCursor
             //
-            this.bvlUserCursor.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.bvlUserCursor.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.bvlUserCursor.BackColor = System.Drawing.Color.Red;
             this.bvlUserCursor.BevelStyle = SelviVex.Widgets.BevelStyle.Raised;
             this.bvlUserCursor.BevelType = SelviVex.Widgets.BevelType.Box;
@@ -1000,7 +1000,7 @@ namespace SelviVex.Hmi.Compounds
             //
             // bvlIMax
             //
-            this.bvlIMax.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.bvlIMax.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.bvlIMax.BackColor = System.Drawing.Color.Blue;
             this.bvlIMax.BevelStyle = SelviVex.Widgets.BevelStyle.Raised;
             this.bvlIMax.BevelType = SelviVex.Widgets.BevelType.Box;
@@ -1061,9 +1061,9 @@ namespace SelviVex.Hmi.Compounds
             //
             // pnlXop
             //
-            this.pnlXop.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.pnlXop.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+                        | System.Windows.Forms.AnchorStyles.Right);
             this.pnlXop.Controls.Add(this.lblXop);
             this.pnlXop.Controls.Add(this.rdbXopNone);
             this.pnlXop.Controls.Add(this.rdbXopAll);
@@ -1079,7 +1079,7 @@ namespace SelviVex.Hmi.Compounds
             //
             this.lblXop.AutoSize = true;
             this.lblXop.BackColor = System.Drawing.Color.Transparent;
-            this.lblXop.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblXop.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblXop.ForeColor = System.Drawing.Color.Black;
             this.lblXop.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.lblXop.Location = new System.Drawing.Point(17, 7);
@@ -1092,7 +1092,7 @@ namespace SelviVex.Hmi.Compounds
             //
             this.rdbXopNone.AutoSize = true;
             this.rdbXopNone.BackColor = System.Drawing.Color.Transparent;
-            this.rdbXopNone.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rdbXopNone.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.rdbXopNone.ForeColor = System.Drawing.Color.Black;
             this.rdbXopNone.Location = new System.Drawing.Point(20, 46);
             this.rdbXopNone.Name = "rdbXopNone";
@@ -1108,7 +1108,7 @@ namespace SelviVex.Hmi.Compounds
             //
             this.rdbXopAll.AutoSize = true;
             this.rdbXopAll.BackColor = System.Drawing.Color.Transparent;
-            this.rdbXopAll.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rdbXopAll.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.rdbXopAll.ForeColor = System.Drawing.Color.Black;
             this.rdbXopAll.Location = new System.Drawing.Point(20, 142);
             this.rdbXopAll.Name = "rdbXopAll";
@@ -1124,7 +1124,7 @@ namespace SelviVex.Hmi.Compounds
             //
             this.rdbXopBoreIn.AutoSize = true;
             this.rdbXopBoreIn.BackColor = System.Drawing.Color.Transparent;
-            this.rdbXopBoreIn.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rdbXopBoreIn.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.rdbXopBoreIn.ForeColor = System.Drawing.Color.Black;
             this.rdbXopBoreIn.Location = new System.Drawing.Point(20, 70);
             this.rdbXopBoreIn.Name = "rdbXopBoreIn";
@@ -1140,7 +1140,7 @@ namespace SelviVex.Hmi.Compounds
             //
             this.rdbXopRefining.AutoSize = true;
             this.rdbXopRefining.BackColor = System.Drawing.Color.Transparent;
-            this.rdbXopRefining.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rdbXopRefining.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.rdbXopRefining.ForeColor = System.Drawing.Color.Black;
             this.rdbXopRefining.Location = new System.Drawing.Point(20, 118);
             this.rdbXopRefining.Name = "rdbXopRefining";
@@ -1156,7 +1156,7 @@ namespace SelviVex.Hmi.Compounds
             //
             this.rdbXopMelting.AutoSize = true;
             this.rdbXopMelting.BackColor = System.Drawing.Color.Transparent;
-            this.rdbXopMelting.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rdbXopMelting.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.rdbXopMelting.ForeColor = System.Drawing.Color.Black;
             this.rdbXopMelting.Location = new System.Drawing.Point(20, 94);
             this.rdbXopMelting.Name = "rdbXopMelting";
@@ -1185,7 +1185,7 @@ namespace SelviVex.Hmi.Compounds
             //
             this.btnViewSquare.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnViewSquare.ButtonType = SelviVex.Widgets.ButtonType.Toggle;
-            this.btnViewSquare.Font = new System.Drawing.Font("Tahoma", 24F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnViewSquare.Font = new System.Drawing.Font("Tahoma", 24F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnViewSquare.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.btnViewSquare.Location = new System.Drawing.Point(201, 31);
             this.btnViewSquare.Name = "btnViewSquare";
@@ -1200,7 +1200,7 @@ namespace SelviVex.Hmi.Compounds
             //
             this.btnViewTwoHorizontal.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnViewTwoHorizontal.ButtonType = SelviVex.Widgets.ButtonType.Toggle;
-            this.btnViewTwoHorizontal.Font = new System.Drawing.Font("Tahoma", 24F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnViewTwoHorizontal.Font = new System.Drawing.Font("Tahoma", 24F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnViewTwoHorizontal.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.btnViewTwoHorizontal.Location = new System.Drawing.Point(142, 31);
             this.btnViewTwoHorizontal.Name = "btnViewTwoHorizontal";
@@ -1215,7 +1215,7 @@ namespace SelviVex.Hmi.Compounds
             //
             this.btnViewTwoVertical.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnViewTwoVertical.ButtonType = SelviVex.Widgets.ButtonType.Toggle;
-            this.btnViewTwoVertical.Font = new System.Drawing.Font("Tahoma", 24F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnViewTwoVertical.Font = new System.Drawing.Font("Tahoma", 24F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnViewTwoVertical.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.btnViewTwoVertical.Location = new System.Drawing.Point(83, 31);
             this.btnViewTwoVertical.Name = "btnViewTwoVertical";
@@ -1230,7 +1230,7 @@ namespace SelviVex.Hmi.Compounds
             //
             this.btnViewOne.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnViewOne.ButtonType = SelviVex.Widgets.ButtonType.Toggle;
-            this.btnViewOne.Font = new System.Drawing.Font("Tahoma", 24F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnViewOne.Font = new System.Drawing.Font("Tahoma", 24F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnViewOne.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.btnViewOne.Location = new System.Drawing.Point(24, 31);
             this.btnViewOne.Name = "btnViewOne";
@@ -1336,7 +1336,7 @@ namespace SelviVex.Hmi.Compounds
             //
             // btnRestore
             //
-            this.btnRestore.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnRestore.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnRestore.Enabled = false;
             this.btnRestore.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnRestore.ImeMode = System.Windows.Forms.ImeMode.NoControl;
@@ -1351,7 +1351,7 @@ namespace SelviVex.Hmi.Compounds
             //
             // btnSave
             //
-            this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnSave.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.btnSave.ButtonType = SelviVex.Widgets.ButtonType.Accept;
             this.btnSave.Enabled = false;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
@@ -1418,7 +1418,7 @@ namespace SelviVex.Hmi.Compounds
             // PowerCurvesOptionsPanel
             //
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.Controls.Add(this.pnlMainOptions);
             this.Name = "PowerCurvesOptionsPanel";
             this.Size = new System.Drawing.Size(326, 645);

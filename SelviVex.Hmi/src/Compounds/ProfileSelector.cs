@@ -1038,7 +1038,7 @@ namespace SelviVex.Hmi.Compounds
             // 
             resources.ApplyResources(this.dateTimeDisplay1, "dateTimeDisplay1");
             this.dateTimeDisplay1.Name = "dateTimeDisplay1";
-            this.dateTimeDisplay1.Value = new System.DateTime(((long)(0)));
+            this.dateTimeDisplay1.Value = new System.DateTime(0);
             this.dateTimeDisplay1.ValueChanged += new System.EventHandler(this.dateTimeDisplay1_ValueChanged);
             // 
             // dplyProfile

@@ -254,7 +254,7 @@ namespace SelviVex.Hmi.Compounds
             // Ignore if click on row header or outside the grid
             if (e.Inner.RowIndex >= 0)
             {
-                Record record = e.TableControl.Table.DisplayElements[e.Inner.RowIndex].GetRecord() as Record;
+                Record record = e.TableControl.Table.DisplayElements[e.Inner.RowIndex].GetRecord();
                 if (record != null)
                 {
                     try

@@ -50,8 +50,8 @@ namespace SelviVex.Hmi.Compounds
             ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dplyBaseVersion);
             ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dplyDateModified);
             ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dplyDescription);
-            ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dhModified);
-            ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)dhVersion);
+            ModelManager.Instance.Subscribe(dhModified);
+            ModelManager.Instance.Subscribe(dhVersion);
         }
 
         #endregion

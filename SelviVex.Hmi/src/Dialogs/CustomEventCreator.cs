@@ -180,12 +180,12 @@ namespace SelviVex.Hmi.Dialogs
                         if (heatSheet != null)
                         {
                             HeatSheet toAddArgs = new HeatSheet(heatSheet);
-                            WebClient.Instance.AddHeatEvent(isWaveType ? (byte)12 : (byte)7, (short)0, (ulong)toAddArgs.HeatNumber, utcStartTime, utcEndTime, description, isWaveType);
+                            WebClient.Instance.AddHeatEvent(isWaveType ? (byte)12 : (byte)7, 0, (ulong)toAddArgs.HeatNumber, utcStartTime, utcEndTime, description, isWaveType);
 
                         }
                         else
                         {
-                            WebClient.Instance.AddHeatEvent(isWaveType ? (byte)12 : (byte)7, (short)0, 0, utcStartTime, utcEndTime, description, isWaveType);
+                            WebClient.Instance.AddHeatEvent(isWaveType ? (byte)12 : (byte)7, 0, 0, utcStartTime, utcEndTime, description, isWaveType);
                         }
                     }
                     // True is returned even when the server is not connected at this point, in
@@ -240,7 +240,7 @@ namespace SelviVex.Hmi.Dialogs
                     // The record type is chosen from the wave checkbox, which MouseDown sets from
                     // the panel that was clicked.
                     List<Compounds.LogPackage> availableLogs = _availableWaveLogs;
-                    if (!(chbIsWaveType as CheckBox).Checked)
+                    if (!chbIsWaveType.Checked)
                     {
                         availableLogs = _availableHeatLogs;
                     }
@@ -282,7 +282,7 @@ namespace SelviVex.Hmi.Dialogs
                             // The start sent is the one the operator picked from
                             // txtEventStartTime.Tag, not the probe-adjusted utcEventStartTime;
                             // only the end time comes from the duration.
-                            WebClient.Instance.AddHeatEvent((this.chbIsWaveType as CheckBox).Checked ? (byte)12 : (byte)7, (short)0, 0, Convert.ToDateTime(txtEventStartTime.Tag), utcEventEndTime, this.dplyEventDescription.Value, (this.chbIsWaveType as CheckBox).Checked);
+                            WebClient.Instance.AddHeatEvent(chbIsWaveType.Checked ? (byte)12 : (byte)7, 0, 0, Convert.ToDateTime(txtEventStartTime.Tag), utcEventEndTime, this.dplyEventDescription.Value, chbIsWaveType.Checked);
 
                             // Resetting the duration and both x labels clears the red selection
                             // drawn by the Paint handler.
@@ -429,8 +429,8 @@ namespace SelviVex.Hmi.Dialogs
                     int width = pnlAvailableHeatLogs.Width;
                     // Example: a 600 px panel showing 10:00 to 10:10 puts a package starting at
                     // 10:05 at x = 300.
-                    float x = (float)((startLog.Ticks - ticksStart) * width) / (float)(ticksEnd - ticksStart);
-                    float endX = (float)((endLog.Ticks - ticksStart) * width) / (float)(ticksEnd - ticksStart);
+                    float x = (startLog.Ticks - ticksStart) * width / (float)(ticksEnd - ticksStart);
+                    float endX = (endLog.Ticks - ticksStart) * width / (float)(ticksEnd - ticksStart);
                     List<float> aPackageCoords = new List<float>();
                     aPackageCoords.Add(x);
                     aPackageCoords.Add(0);
@@ -485,8 +485,8 @@ namespace SelviVex.Hmi.Dialogs
                     // The heat panel's width and height are used for the wave bars as well, so
                     // both panels are expected to be the same size.
                     int width = pnlAvailableHeatLogs.Width;
-                    float x = (float)((startLog.Ticks - ticksStart) * width) / (float)(ticksEnd - ticksStart);
-                    float endX = (float)((endLog.Ticks - ticksStart) * width) / (float)(ticksEnd - ticksStart);
+                    float x = (startLog.Ticks - ticksStart) * width / (float)(ticksEnd - ticksStart);
+                    float endX = (endLog.Ticks - ticksStart) * width / (float)(ticksEnd - ticksStart);
                     List<float> aPackageCoords = new List<float>();
                     aPackageCoords.Add(x);
                     aPackageCoords.Add(0);
@@ -875,7 +875,7 @@ namespace SelviVex.Hmi.Dialogs
         }
         private void pnlAvailableLogs_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if ((chbZoomMode as CheckBox).Checked)
+            if (chbZoomMode.Checked)
             {
                 // A double-click zooms to a fixed 30 seconds starting at the last press or drag
                 // start, kept in lblZoomStartTime.Tag; that Tag is set by MouseDown and MouseMove.
@@ -912,7 +912,7 @@ namespace SelviVex.Hmi.Dialogs
             txtEventStartTime.Tag = utcEventStartTime;
             lblZoomStartTime.Tag = utcEventStartTime;
             lblZoomEndTime.Tag = utcEventStartTime;
-            (this.chbIsWaveType as CheckBox).Checked = (sender as Panel).Tag.ToString() == "w";
+            chbIsWaveType.Checked = (sender as Panel).Tag.ToString() == "w";
             pnlAvailableHeatLogs.Invalidate();
             pnlAvailableWaveLogs.Invalidate();
         }
@@ -994,7 +994,7 @@ namespace SelviVex.Hmi.Dialogs
 
         private void pnlAvailableLogs_MouseUp(object sender, MouseEventArgs e)
         {
-            if ((chbZoomMode as CheckBox).Checked)
+            if (chbZoomMode.Checked)
             {
                 // The tags are swapped so that start comes first; MouseDown sets both to the
                 // pressed point, so a plain click without a drag zooms from that point.
@@ -1034,7 +1034,7 @@ namespace SelviVex.Hmi.Dialogs
                     e.Graphics.FillRectangle(Brushes.Navy, log[0], log[1], log[2] < 1f ? 1f : log[2], log[3]);
                 }
                 // The red selection is drawn only on the panel of the chosen record type.
-                if ((aPanel.Tag.ToString() == "h" && !(chbIsWaveType as CheckBox).Checked) || (aPanel.Tag.ToString() == "w" && (chbIsWaveType as CheckBox).Checked))
+                if ((aPanel.Tag.ToString() == "h" && !chbIsWaveType.Checked) || (aPanel.Tag.ToString() == "w" && chbIsWaveType.Checked))
                 {
                     try
                     {

@@ -260,7 +260,7 @@ namespace SelviVex.Hmi.Dialogs
             // 
             this.AcceptButton = this.customButton3;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.CancelButton = this.btnCancel;
             resources.ApplyResources(this, "$this");
             this.ControlBox = false;

@@ -188,7 +188,7 @@ namespace SelviVex.Hmi.Dialogs
                     RogoExp =
                         new ExpressionEditor(
                             dplyExpression.Value,
-                            (IVarsManager)(VarsManager)_seriesSource);
+                            (VarsManager)_seriesSource);
 
                     if (RogoExp.ShowDialog() == DialogResult.OK)
                     {

@@ -500,7 +500,7 @@ namespace SelviVex.Hmi.Dialogs
     {
       // The heat number digit count is cast to int, and the displayed value is converted to Int64
       // before formatting.
-      dplyHeatIdFormated.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, Convert.ToInt64(dplyHeatId.Value));
+      dplyHeatIdFormated.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, ModelManager.Instance.HeatNumberDigits, Convert.ToInt64(dplyHeatId.Value));
     }
 
     #region SetDplyText

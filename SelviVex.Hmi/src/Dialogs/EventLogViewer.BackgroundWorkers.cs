@@ -233,7 +233,7 @@ namespace SelviVex.Hmi.Dialogs
             if (isValid)
             {
                 btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix,
-                                                                                      (int)ModelManager.Instance.HeatNumberDigits,
+                                                                                      ModelManager.Instance.HeatNumberDigits,
                                                                                       TwoSecondHeatSheetModel.Instance.HeatNumber);
 
                 dplyHeatInfoHeatId.Value = TwoSecondHeatSheetModel.Instance.HeatNumber;
@@ -558,7 +558,7 @@ namespace SelviVex.Hmi.Dialogs
                     if (isValid)
                     {
                         btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix,
-                                                                                              (int)ModelManager.Instance.HeatNumberDigits,
+                                                                                              ModelManager.Instance.HeatNumberDigits,
                                                                                               TwoSecondHeatSheetModel.Instance.HeatNumber);
                         
                         dplyHeatInfoHeatId.Value = TwoSecondHeatSheetModel.Instance.HeatNumber;

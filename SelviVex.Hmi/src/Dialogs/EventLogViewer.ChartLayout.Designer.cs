@@ -394,7 +394,7 @@ namespace SelviVex.Hmi.Dialogs
 			this.dplyTimeFinished.Format = "hh:mm:ss.ff tt";
 			resources.ApplyResources(this.dplyTimeFinished, "dplyTimeFinished");
 			this.dplyTimeFinished.Name = "dplyTimeFinished";
-			this.dplyTimeFinished.Value = new System.DateTime(((long)(0)));
+			this.dplyTimeFinished.Value = new System.DateTime(0);
 			// 
 			// label1
 			// 
@@ -423,7 +423,7 @@ namespace SelviVex.Hmi.Dialogs
 			this.dplyTimeStamp.Format = "hh:mm:ss.ff tt";
 			resources.ApplyResources(this.dplyTimeStamp, "dplyTimeStamp");
 			this.dplyTimeStamp.Name = "dplyTimeStamp";
-			this.dplyTimeStamp.Value = new System.DateTime(((long)(0)));
+			this.dplyTimeStamp.Value = new System.DateTime(0);
 			// 
 			// dplyEventType
 			// 

@@ -193,7 +193,7 @@ namespace SelviVex.Hmi.Dialogs
                     // This is the ceiling of span / group length. For example, a 25 s span with 10
                     // s groups gives 3 groups. A single timestamp or a zero span gives 0 groups,
                     // so the result is empty.
-                    long groups = (long)(diff / _ticksInGroup) + (diff % _ticksInGroup > 0 ? 1 : 0);
+                    long groups = diff / _ticksInGroup + (diff % _ticksInGroup > 0 ? 1 : 0);
 
                     int currSerieIndex = 0;
                     for (int i = 0; i < groups; ++i)
@@ -481,7 +481,7 @@ namespace SelviVex.Hmi.Dialogs
                                 // info stays as it was.
                                 if (TwoSecondHeatSheetHelper.Instance.MoveToSpecificHeat(kbr.LongValue))
                                 {
-                                    this.btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
+                                    this.btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
                                     this.dplyHeatInfoHeatId.Value = TwoSecondHeatSheetModel.Instance.HeatNumber;
                                     this.dplyHeatInfoHeatTime.Value = TwoSecondHeatSheetModel.Instance.HeatTime.ToString("0.00");
                                     this.dplyHeatInfoTimeStarted.Value = TimeClient.Instance.ToLocalTime(TwoSecondHeatSheetModel.Instance.HeatStartTime);
@@ -547,7 +547,7 @@ namespace SelviVex.Hmi.Dialogs
                         if (TwoSecondHeatSheetHelper.Instance.MoveToSpecificHeat(this.dplyHeatInfoHeatId.LongValue))
                         {
 
-                            this.btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
+                            this.btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
                             this.dplyHeatInfoHeatId.Value = TwoSecondHeatSheetModel.Instance.HeatNumber;
                             this.dplyHeatInfoHeatTime.Value = TwoSecondHeatSheetModel.Instance.HeatTime.ToString("0.00");
                             this.dplyHeatInfoTimeStarted.Value = TimeClient.Instance.ToLocalTime(TwoSecondHeatSheetModel.Instance.HeatStartTime);

@@ -77,7 +77,7 @@ namespace SelviVex.Hmi.Dialogs
           _timeInScreenEnd    = _info.StartTime;
       }
 
-      dplyEventHeatId.Value = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, _info.HeatId);
+      dplyEventHeatId.Value = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, ModelManager.Instance.HeatNumberDigits, _info.HeatId);
       dplyEventHeat.Value   = _info.HeatId;
 
       // Description is trimmed before the empty check, so a description of only spaces falls back

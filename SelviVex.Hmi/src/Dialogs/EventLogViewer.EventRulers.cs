@@ -55,7 +55,7 @@ namespace SelviVex.Hmi.Dialogs
 
             if (_mode == ChartType.Trend)
             {
-                var scale = ((Axis)(graphEvent.GraphPane.XAxis)).Scale;
+                var scale = graphEvent.GraphPane.XAxis.Scale;
                 foreach (EventInfo info in _inScreenSelectedEvents)
                 {
                     Color outsideRulerColor = Color.Transparent;
@@ -121,7 +121,7 @@ namespace SelviVex.Hmi.Dialogs
                         rul.TooltipTitle = toolTipText;
                         rul.Tag = info;
 
-                        RulerList rul_ = ((Axis)(graphEvent.GraphPane.XAxis)).Scale.Rulers;
+                        RulerList rul_ = graphEvent.GraphPane.XAxis.Scale.Rulers;
 
                         if (_threePhaseView)
                         {
@@ -129,22 +129,22 @@ namespace SelviVex.Hmi.Dialogs
                             {
                                 case RegulatorPhase.Phase1:
                                     {
-                                        rul_ = ((Axis)graphEvent.MasterPane[0].XAxis).Scale.Rulers;
+                                        rul_ = graphEvent.MasterPane[0].XAxis.Scale.Rulers;
                                         break;
                                     }
                                 case RegulatorPhase.Phase2:
                                     {
-                                        rul_ = ((Axis)graphEvent.MasterPane[1].XAxis).Scale.Rulers;
+                                        rul_ = graphEvent.MasterPane[1].XAxis.Scale.Rulers;
                                         break;
                                     }
                                 case RegulatorPhase.Phase3:
                                     {
-                                        rul_ = ((Axis)graphEvent.MasterPane[2].XAxis).Scale.Rulers;
+                                        rul_ = graphEvent.MasterPane[2].XAxis.Scale.Rulers;
                                         break;
                                     }
                                 case RegulatorPhase.Undefined:
                                     {
-                                        rul_ = ((Axis)graphEvent.MasterPane[0].XAxis).Scale.Rulers;
+                                        rul_ = graphEvent.MasterPane[0].XAxis.Scale.Rulers;
                                         break;
                                     }
                                 default:
@@ -293,7 +293,7 @@ namespace SelviVex.Hmi.Dialogs
                 {
                     idx = timeEventsIndexs[item];
                     rulerValue = monoDataSerie[idx];
-                    ruler = new Ruler(rulerValue, ((Axis)(graphEvent.GraphPane.XAxis)).Scale, SymbolType.Triangle, Color.Transparent, item.LightColor, 14, 1, 1, false, true);
+                    ruler = new Ruler(rulerValue, graphEvent.GraphPane.XAxis.Scale, SymbolType.Triangle, Color.Transparent, item.LightColor, 14, 1, 1, false, true);
                     ruler.RulerType = RulerTypes.EventRuler;
 
                     //Mount tooltip text
@@ -342,7 +342,7 @@ namespace SelviVex.Hmi.Dialogs
                     ruler.Tag = item;
                     rulers.Add(ruler);
 
-                    ((Axis)(graphEvent.GraphPane.XAxis)).Scale.Rulers.Add(ruler);
+                    graphEvent.GraphPane.XAxis.Scale.Rulers.Add(ruler);
                 }
                 //Tells the control to update the view
                 graphEvent.UpdateView();
@@ -584,7 +584,7 @@ namespace SelviVex.Hmi.Dialogs
 
                     _timeSpanIni = _timeSpanEnd = _timeStampRequest = _timeInScreenStart = _timeInScreenEnd = _info.StartTime;
 
-                    dplyEventHeatId.Value = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, _info.HeatId);
+                    dplyEventHeatId.Value = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, ModelManager.Instance.HeatNumberDigits, _info.HeatId);
                     dplyEventHeat.Value = _info.HeatId;
                     if (!String.IsNullOrEmpty(_info.Description.Trim()))
                     {

@@ -75,7 +75,7 @@ namespace SelviVex.Hmi.Dialogs
               // info fields read from it directly.
               if (TwoSecondHeatSheetHelper.Instance.PreviousHeatSheet(true))
               {
-                btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
+                btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
                 dplyHeatInfoHeatId.Value = TwoSecondHeatSheetModel.Instance.HeatNumber;
                 dplyHeatInfoHeatTime.Value = TwoSecondHeatSheetModel.Instance.HeatTime.ToString("0.00");
                 dplyHeatInfoTimeStarted.Value = TimeClient.Instance.ToLocalTime(TwoSecondHeatSheetModel.Instance.HeatStartTime);
@@ -109,7 +109,7 @@ namespace SelviVex.Hmi.Dialogs
               workingStateControl1.Show();
               if (TwoSecondHeatSheetHelper.Instance.NextHeatSheet(true))
               {
-                btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
+                btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
                 dplyHeatInfoHeatId.Value = TwoSecondHeatSheetModel.Instance.HeatNumber;
                 dplyHeatInfoHeatTime.Value = TwoSecondHeatSheetModel.Instance.HeatTime.ToString("0.00");
                 dplyHeatInfoTimeStarted.Value = TimeClient.Instance.ToLocalTime(TwoSecondHeatSheetModel.Instance.HeatStartTime);

@@ -741,7 +741,7 @@ namespace SelviVex.Hmi.Dialogs
             }
 
             BinaryWriter writer = new BinaryWriter(file);
-            writer.Write((uint)MAGIC_NUMBER);
+            writer.Write(MAGIC_NUMBER);
             writer.Write((uint)0);
 
             TimeSpan ts = _timeSpanIni - IsoTime;
@@ -788,7 +788,7 @@ namespace SelviVex.Hmi.Dialogs
                 writer.Write((short)0); // Source
             }
 
-            writer.Write((int)0);
+            writer.Write(0);
         }
 
         /// <summary>
@@ -818,7 +818,7 @@ namespace SelviVex.Hmi.Dialogs
                 writer.Write((short)0); // Source
             }
 
-            writer.Write((int)0);
+            writer.Write(0);
             writer.Close();
         }
 

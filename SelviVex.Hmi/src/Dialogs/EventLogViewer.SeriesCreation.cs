@@ -327,7 +327,7 @@ namespace SelviVex.Hmi.Dialogs
                                 }
                                 else
                                 {
-                                    addValue = (double)readData / divisor;
+                                    addValue = readData / divisor;
                                 }
 
                                 serie.Add(addValue);
@@ -495,7 +495,7 @@ namespace SelviVex.Hmi.Dialogs
                             }
                             else
                             {
-                                addValue = (double)readData / divisor;
+                                addValue = readData / divisor;
                             }
 
                             serie.Add(addValue);
@@ -647,7 +647,7 @@ namespace SelviVex.Hmi.Dialogs
                                     }
                                     else
                                     {
-                                        addValue = (double)readData / divisor;
+                                        addValue = readData / divisor;
                                     }
 
                                     if (!values.ContainsKey(trendName))
@@ -700,7 +700,7 @@ namespace SelviVex.Hmi.Dialogs
                 {
                     Binary binary = pack["RawData"] as Binary;
 
-                    long rawDataLength = ((Array)binary.Memory).LongLength;
+                    long rawDataLength = binary.Memory.LongLength;
                     double increment = (Double)pack.Properties["Increment"];
                     // The increment is in milliseconds and a tick is 100 ns, so the factor is
                     // 10000. Example: 0.5 ms gives 5000 ticks. Any fraction of a tick is
@@ -770,7 +770,7 @@ namespace SelviVex.Hmi.Dialogs
                                 Binary binary = pack["RawData"] as Binary;
                                 if (binary != null)
                                 {
-                                    long rawDataLength = ((Array)binary.Memory).LongLength;
+                                    long rawDataLength = binary.Memory.LongLength;
                                     double increment = (double)pack.Properties["Increment"];
                                     long incrementInTicks = (long)(increment * 10000);
                                     DateTime startTime = (DateTime)pack.Properties["StartTime"];

@@ -50,7 +50,7 @@ namespace SelviVex.Hmi.Dialogs
             _timeSpanIni = _timeSpanEnd = _timeStampRequest = _timeInScreenStart = _timeInScreenEnd = _info.StartTime;
 
             dplyEventHeatId.Value = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix,
-                                                                       (int)ModelManager.Instance.HeatNumberDigits,
+                                                                       ModelManager.Instance.HeatNumberDigits,
                                                                        info.HeatId);
             dplyEventHeat.Value = info.HeatId;
             // Description is trimmed before it is tested, so a description of only spaces falls
@@ -176,7 +176,7 @@ namespace SelviVex.Hmi.Dialogs
             _timeSpanIni = _timeSpanEnd = _timeStampRequest = _timeInScreenStart = _timeInScreenEnd = _info.StartTime;
 
             dplyEventHeatId.Value = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix,
-                                                                       (int)ModelManager.Instance.HeatNumberDigits,
+                                                                       ModelManager.Instance.HeatNumberDigits,
                                                                        info.HeatId);
             dplyEventHeat.Value = info.HeatId;
             dplyEventType.Value = !string.IsNullOrEmpty(info.Description.Trim()) ? info.Description : info.TypeName;

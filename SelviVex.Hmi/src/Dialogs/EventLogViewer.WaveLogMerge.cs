@@ -109,7 +109,7 @@ namespace SelviVex.Hmi.Dialogs
 				// Number of main samples that share one WaveLog128 sample. With the pre-version-4
 				// defaults, 512 / 64 = 8, so each WaveLog128 record is repeated beside 8
 				// consecutive main records.
-				var smp128 = (float) blockSamples / (float) blockSamples128;
+				var smp128 = blockSamples / (float) blockSamples128;
 				var smp128cont = (int) smp128;
 				var smp128Int = 0;
 				var count128 = 1;

@@ -258,7 +258,7 @@ namespace SelviVex.Hmi.Dialogs
                 try
                 {
 
-                    btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(SelviVex.Hmi.Client.ModelManager.Instance.HeatNumberPrefix, (int)SelviVex.Hmi.Client.ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
+                    btnHeatInfoHeatId.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(SelviVex.Hmi.Client.ModelManager.Instance.HeatNumberPrefix, ModelManager.Instance.HeatNumberDigits, TwoSecondHeatSheetModel.Instance.HeatNumber);
                     dplyHeatInfoHeatId.Value = TwoSecondHeatSheetModel.Instance.HeatNumber;
                     dplyHeatInfoHeatTime.Value = TwoSecondHeatSheetModel.Instance.HeatTime.ToString("0.00");
                     dplyHeatInfoTimeStarted.Value = SelviVex.Hmi.Client.TimeClient.Instance.ToLocalTime(TwoSecondHeatSheetModel.Instance.HeatStartTime);

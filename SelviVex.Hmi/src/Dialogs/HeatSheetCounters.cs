@@ -659,11 +659,11 @@ namespace SelviVex.Hmi.Dialogs
                 // The editor opens only for a display whose Tag is a key already in the
                 // dictionary. UpdateValues creates those keys, so this needs at least one load
                 // first.
-                if (!string.IsNullOrEmpty(Convert.ToString(((Control)display).Tag)) && _alarmLimits != null && _alarmLimits.ContainsKey(((Control)display).Tag.ToString()))
+                if (!string.IsNullOrEmpty(Convert.ToString(display.Tag)) && _alarmLimits != null && _alarmLimits.ContainsKey(display.Tag.ToString()))
                 {
                     // The editor receives the whole dictionary as XML and returns a new
                     // dictionary. null means the edit was cancelled.
-                    Dictionary<string, HeatSheetAlarmLimit> result = HeatSheetAlarmLimitEditor.Request(((Control)display).Tag.ToString(), ResolveAlarmName(((Control)display).Tag.ToString()), HeatSheetAlarmLimitEditor.GetHeatSheetAlarmLimitsXML(_alarmLimits));
+                    Dictionary<string, HeatSheetAlarmLimit> result = HeatSheetAlarmLimitEditor.Request(display.Tag.ToString(), ResolveAlarmName(display.Tag.ToString()), HeatSheetAlarmLimitEditor.GetHeatSheetAlarmLimitsXML(_alarmLimits));
 
                     if (result != null)
                     {

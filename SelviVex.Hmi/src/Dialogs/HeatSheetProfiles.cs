@@ -440,7 +440,7 @@ namespace SelviVex.Hmi.Dialogs
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.LoadXml(heatSheetHeaders);
-                XPathNavigator nav = (XPathNavigator)doc.CreateNavigator();
+                XPathNavigator nav = doc.CreateNavigator();
                 nav = nav.SelectSingleNode("/HeatSheetRequestResult");
                 XPathNavigator heatSheet = nav.SelectSingleNode("HeatSheet[1]");
                 HeatSheetHeader header = new HeatSheetHeader();
@@ -732,14 +732,14 @@ namespace SelviVex.Hmi.Dialogs
             resources.ApplyResources(dplyEndTime, "dplyEndTime");
             dplyEndTime.FontSize = 9.75F;
             dplyEndTime.Name = "dplyEndTime";
-            dplyEndTime.Value = new System.DateTime(((long)(0)));
+            dplyEndTime.Value = new System.DateTime(0);
             // 
             // dplyTimeStamp
             // 
             resources.ApplyResources(dplyTimeStamp, "dplyTimeStamp");
             dplyTimeStamp.FontSize = 9.75F;
             dplyTimeStamp.Name = "dplyTimeStamp";
-            dplyTimeStamp.Value = new System.DateTime(((long)(0)));
+            dplyTimeStamp.Value = new System.DateTime(0);
             // 
             // label1
             // 
@@ -989,7 +989,7 @@ namespace SelviVex.Hmi.Dialogs
             // 
             resources.ApplyResources(this, "$this");
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             CancelButton = btnClose;
             ControlBox = false;
             Controls.Add(gpbProfiles);

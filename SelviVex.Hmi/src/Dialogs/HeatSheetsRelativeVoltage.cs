@@ -280,7 +280,7 @@ namespace SelviVex.Hmi.Dialogs
                         continue;
                     }
 
-                    series["HeatId"].Add((double)id);
+                    series["HeatId"].Add(id);
                     series["HeatStartTime"].Add(XDate.DateTimeToXLDate(srcStart));
                     series["HeatEndTime"].Add(XDate.DateTimeToXLDate(srcEnd));
                     series["FurnaceTap"].Add(ftap);
@@ -320,9 +320,9 @@ namespace SelviVex.Hmi.Dialogs
 
 
                     // Percentagens
-                    ZgtEpsilonPct = (double)ZgtEpsilonCount / (double)n * 100.0; // Percentage of samples far away from Hotspot
-                    ZltEpsilonPct = (double)ZltEpsilonCount / (double)n * 100.0; // Percentage of samples beyond Hotspot
-                    ZzeroEpsilonPct = (double)ZzeroEpsilonCount / (double)n * 100.0; // Percentage of samples on top of Hotspot
+                    ZgtEpsilonPct = ZgtEpsilonCount / (double)n * 100.0; // Percentage of samples far away from Hotspot
+                    ZltEpsilonPct = ZltEpsilonCount / (double)n * 100.0; // Percentage of samples beyond Hotspot
+                    ZzeroEpsilonPct = ZzeroEpsilonCount / (double)n * 100.0; // Percentage of samples on top of Hotspot
                     CPVAvg = CPVSum / n;
 
                     // ISaturation and ControlledPriV are filled in the same loop iteration, so
@@ -389,9 +389,9 @@ namespace SelviVex.Hmi.Dialogs
                     summary.Add("MVAEquivalent", MVAEquivalent);
 
                     summary.Add("ZEpsilon", ZEpsilon);
-                    summary.Add("ZgtEpsilonCount", (double)ZgtEpsilonCount);
-                    summary.Add("ZltEpsilonCount", (double)ZltEpsilonCount);
-                    summary.Add("ZzeroEpsilonCount", (double)ZzeroEpsilonCount);
+                    summary.Add("ZgtEpsilonCount", ZgtEpsilonCount);
+                    summary.Add("ZltEpsilonCount", ZltEpsilonCount);
+                    summary.Add("ZzeroEpsilonCount", ZzeroEpsilonCount);
                     summary.Add("ZgtEpsilonPct", ZgtEpsilonPct);
                     summary.Add("ZltEpsilonPct", ZltEpsilonPct);
                     summary.Add("ZzeroEpsilonPct", ZzeroEpsilonPct);
@@ -710,9 +710,9 @@ namespace SelviVex.Hmi.Dialogs
                 reactorTapStringList.Sort();
                 substationTapStringList.Sort();
 
-                cmbFurnaceTap.Items.AddRange(furnaceTapStringList.ConvertAll<Object>((String str) => { return str as Object; }).ToArray());
-                cmbReactorTap.Items.AddRange(reactorTapStringList.ConvertAll<Object>((String str) => { return str as Object; }).ToArray());
-                cmbSubstationTap.Items.AddRange(substationTapStringList.ConvertAll<Object>((String str) => { return str as Object; }).ToArray());
+                cmbFurnaceTap.Items.AddRange(furnaceTapStringList.ConvertAll<Object>((String str) => { return str; }).ToArray());
+                cmbReactorTap.Items.AddRange(reactorTapStringList.ConvertAll<Object>((String str) => { return str; }).ToArray());
+                cmbSubstationTap.Items.AddRange(substationTapStringList.ConvertAll<Object>((String str) => { return str; }).ToArray());
 
                 // Tap values were rounded to integers for display, and FilteredBy compares the
                 // parsed item with the raw double value. A fractional tap therefore never matches

@@ -456,9 +456,9 @@ namespace SelviVex.Hmi.Dialogs
                 {
                     this.lblDoesntMatch.SendToBack();
 
-                    gtEpsilonPct = ((double)gtEpsilonCount / (double)vcount) * 100.0;
-                    ltEpsilonPct = ((double)ltEpsilonCount / (double)vcount) * 100.0;
-                    zeroEpsilonPct = ((double)zeroEpsilonCount / (double)vcount) * 100.0;
+                    gtEpsilonPct = (gtEpsilonCount / (double)vcount) * 100.0;
+                    ltEpsilonPct = (ltEpsilonCount / (double)vcount) * 100.0;
+                    zeroEpsilonPct = (zeroEpsilonCount / (double)vcount) * 100.0;
                     cPVAvg = cPVSum / vcount;
 
                     double[] isatArr = series[ISaturation_SerieName].Items;
@@ -556,7 +556,7 @@ namespace SelviVex.Hmi.Dialogs
         /// </summary>
         public void UpdateView()
         {
-            MethodInvoker action = (MethodInvoker)(() =>
+            MethodInvoker action = () =>
                 {
                     this.lblDoesntMatch.SendToBack();
                     this.lblDoesntMatch.Visible = false;
@@ -632,7 +632,7 @@ namespace SelviVex.Hmi.Dialogs
                         this.ShowHideProggressBar(false);
                     }
                 }
-            );
+            ;
 
             if (this.InvokeRequired)
             {
@@ -649,12 +649,12 @@ namespace SelviVex.Hmi.Dialogs
         /// </summary>
         private void ShowHideProggressBar(bool show)
         {
-            MethodInvoker action = (MethodInvoker)(() =>
+            MethodInvoker action = () =>
             {
                 lblCurrentStatus.Visible = show;
                 progressBar.Visible = show;
             }
-            );
+            ;
 
             if (this.InvokeRequired)
             {
@@ -672,7 +672,7 @@ namespace SelviVex.Hmi.Dialogs
         /// </summary>
         private void UpdateInfoLabel()
         {
-            MethodInvoker action = (MethodInvoker)(() =>
+            MethodInvoker action = () =>
              {
                  string info = string.Empty;
 
@@ -694,7 +694,7 @@ namespace SelviVex.Hmi.Dialogs
                      lblInfo.Text = info;
                  }
              }
-            );
+            ;
 
             if (this.InvokeRequired)
             {
@@ -878,7 +878,7 @@ namespace SelviVex.Hmi.Dialogs
         {
             // Handlers are detached while the combos are cleared and refilled. Otherwise each
             // index change would trigger a full UpdateView.
-            MethodInvoker Completed = (MethodInvoker)(() =>
+            MethodInvoker Completed = () =>
             {
                 this.cmbFurnaceTap.SelectedIndexChanged -= this.cmbTap_SelectedIndexChanged;
                 this.cmbReactorTap.SelectedIndexChanged -= this.cmbTap_SelectedIndexChanged;
@@ -981,7 +981,7 @@ namespace SelviVex.Hmi.Dialogs
                 this.cmbReactorTap.SelectedIndexChanged += this.cmbTap_SelectedIndexChanged;
                 this.cmbSubstationTap.SelectedIndexChanged += this.cmbTap_SelectedIndexChanged;
             }
-            );
+            ;
             if (this.InvokeRequired)
             {
                 base.BeginInvoke(Completed);

@@ -99,7 +99,7 @@ namespace SelviVex.Hmi.Dialogs
             // 
             // lblCountdown
             // 
-            this.lblCountdown.Font = new System.Drawing.Font("Tahoma", 72F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountdown.Font = new System.Drawing.Font("Tahoma", 72F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblCountdown.ForeColor = System.Drawing.Color.Black;
             this.lblCountdown.Location = new System.Drawing.Point(912, 475);
             this.lblCountdown.Name = "lblCountdown";

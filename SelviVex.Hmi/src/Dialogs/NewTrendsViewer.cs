@@ -96,7 +96,7 @@ namespace SelviVex.Hmi.Dialogs
             // NewTrendsViewer
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-            this.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(236)), ((System.Byte)(236)), ((System.Byte)(236)));
+            this.BackColor = System.Drawing.Color.FromArgb(236, 236, 236);
             this.CancelButton = this.btnClose;
             resources.ApplyResources(this, "$this");
             this.ControlBox = false;

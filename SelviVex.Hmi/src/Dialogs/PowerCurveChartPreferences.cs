@@ -434,7 +434,7 @@ namespace SelviVex.Hmi.Dialogs
         private void cmbY2Axis_SelectedIndexChanged(object sender, EventArgs e)
         {
             string paramName = (string)cmbY2Axis.SelectedItem;
-            if (paramName != (string)Resources.None)
+            if (paramName != Resources.None)
             {
                 VarConfig varConfig = null;
                 if (_axisAlias.ContainsKey(paramName))
@@ -1013,7 +1013,7 @@ namespace SelviVex.Hmi.Dialogs
             this.Y2Line});
             this.dgCurves.Name = "dgCurves";
             this.dgCurves.RowHeadersVisible = false;
-            this.dgCurves.RowTemplate.DefaultCellStyle.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.dgCurves.RowTemplate.DefaultCellStyle.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.dgCurves.RowTemplate.DefaultCellStyle.ForeColor = SystemColors.ControlText;
             this.dgCurves.CellMouseClick += new DataGridViewCellMouseEventHandler(this.dgCurves_CellMouseClick);
             this.dgCurves.CellMouseLeave += new DataGridViewCellEventHandler(this.dgCurves_CellMouseLeave);
@@ -1057,7 +1057,7 @@ namespace SelviVex.Hmi.Dialogs
             this.isY2});
             this.dgSamples.Name = "dgSamples";
             this.dgSamples.RowHeadersVisible = false;
-            this.dgSamples.RowTemplate.DefaultCellStyle.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.dgSamples.RowTemplate.DefaultCellStyle.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.dgSamples.RowTemplate.DefaultCellStyle.ForeColor = SystemColors.ControlText;
             this.dgSamples.CellMouseClick += new DataGridViewCellMouseEventHandler(this.dgSamples_CellMouseClick);
             this.dgSamples.CellMouseLeave += new DataGridViewCellEventHandler(this.dgSamples_CellMouseLeave);
@@ -1114,7 +1114,7 @@ namespace SelviVex.Hmi.Dialogs
             // 
             this.AcceptButton = this.btnOK;
             this.AutoScaleMode = AutoScaleMode.Inherit;
-            this.BackColor = Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.BackColor = Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.CancelButton = this.btnOK;
             resources.ApplyResources(this, "$this");
             this.ControlBox = false;

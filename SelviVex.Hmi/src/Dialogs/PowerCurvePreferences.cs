@@ -281,7 +281,7 @@ namespace SelviVex.Hmi.Dialogs
             customGroupBox1.Controls.Add(bvlIMax);
             customGroupBox1.Controls.Add(ckbUserCursor);
             customGroupBox1.Controls.Add(ckbIMax);
-            customGroupBox1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            customGroupBox1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             customGroupBox1.Location = new System.Drawing.Point(2, 4);
             customGroupBox1.Name = "customGroupBox1";
             customGroupBox1.Size = new System.Drawing.Size(263, 157);
@@ -453,7 +453,7 @@ namespace SelviVex.Hmi.Dialogs
             customGroupBox2.Controls.Add(label6);
             customGroupBox2.Controls.Add(label4);
             customGroupBox2.Controls.Add(label2);
-            customGroupBox2.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            customGroupBox2.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             customGroupBox2.Location = new System.Drawing.Point(2, 167);
             customGroupBox2.Name = "customGroupBox2";
             customGroupBox2.Size = new System.Drawing.Size(263, 222);
@@ -599,7 +599,7 @@ namespace SelviVex.Hmi.Dialogs
             // 
             AcceptButton = btnOK;
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-            BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             CancelButton = btnOK;
             ClientSize = new System.Drawing.Size(269, 439);
             ControlBox = false;

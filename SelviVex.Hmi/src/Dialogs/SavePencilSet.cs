@@ -659,7 +659,7 @@ namespace SelviVex.Hmi.Dialogs {
       this.AcceptButton = this.btnOK;
       resources.ApplyResources (this, "$this");
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-      this.BackColor = System.Drawing.Color.FromArgb (((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+      this.BackColor = System.Drawing.Color.FromArgb (((byte)(236)), ((byte)(236)), ((byte)(236)));
       this.CancelButton = this.btnCancel;
       // With no control box, the dialog can only be closed through OK, Cancel or Esc.
       this.ControlBox = false;

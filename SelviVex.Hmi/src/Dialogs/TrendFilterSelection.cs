@@ -73,7 +73,7 @@ namespace SelviVex.Hmi.Dialogs
             // 
             // TrendFilterSelection
             // 
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             resources.ApplyResources(this, "$this");
             this.ControlBox = false;
             this.Controls.Add(this.pnlContent);

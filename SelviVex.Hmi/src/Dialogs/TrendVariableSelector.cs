@@ -886,7 +886,7 @@ namespace SelviVex.Hmi.Dialogs
 
             ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)this.ckbElectrodePositionPresent);
             ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)this.ckbElectrodeSpeedPresent);
-            ModelManager.Instance.Subscribe((SelviVex.Widgets.Data.IDataDisplay)this.dataHolderDrivesBased);
+            ModelManager.Instance.Subscribe(dataHolderDrivesBased);
             LoadUserPreferences();
             // The cancel caption is captured here, before edit mode renames it to Restore.
             // btnCancel_Click compares against it to tell whether edit mode is active.

@@ -558,7 +558,7 @@ namespace SelviVex.Hmi.Dialogs {
          this.ckbShowNew.BackColor2 = System.Drawing.Color.Empty;
          this.ckbShowNew.Checked = true;
          this.ckbShowNew.CheckState = System.Windows.Forms.CheckState.Checked;
-         this.ckbShowNew.Font2 = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+         this.ckbShowNew.Font2 = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
          this.ckbShowNew.Name = "ckbShowNew";
          this.toolTip.SetToolTip(this.ckbShowNew, resources.GetString("ckbShowNew.ToolTip"));
          this.ckbShowNew.UseVisualStyleBackColor = true;
@@ -570,7 +570,7 @@ namespace SelviVex.Hmi.Dialogs {
          this.ckbShowMetadata.BackColor2 = System.Drawing.Color.Empty;
          this.ckbShowMetadata.Checked = true;
          this.ckbShowMetadata.CheckState = System.Windows.Forms.CheckState.Checked;
-         this.ckbShowMetadata.Font2 = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+         this.ckbShowMetadata.Font2 = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
          this.ckbShowMetadata.Name = "ckbShowMetadata";
          this.toolTip.SetToolTip(this.ckbShowMetadata, resources.GetString("ckbShowMetadata.ToolTip"));
          this.ckbShowMetadata.UseVisualStyleBackColor = true;
@@ -668,7 +668,7 @@ namespace SelviVex.Hmi.Dialogs {
          this.AcceptButton = this.btnLoad;
          resources.ApplyResources(this, "$this");
          this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-         this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+         this.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
          this.CancelButton = this.btnClose;
          this.ControlBox = false;
          this.Controls.Add(this.btnCompare);

@@ -36,7 +36,7 @@ namespace SelviVex.Hmi.Screens
             // Called once here so the tabs show the current phase labels before any change event
             // fires.
             ScreenManager_PhaseLabelsChanged(ScreenManager.Instance, EventArgs.Empty);
-            ((Control)btnGpcSetpointFilterHz).Text = lblGpcSetpointFilterHz.Text + " Hz";
+            btnGpcSetpointFilterHz.Text = lblGpcSetpointFilterHz.Text + " Hz";
         }
 
         void ScreenManager_PhaseLabelsChanged(object sender, EventArgs e)

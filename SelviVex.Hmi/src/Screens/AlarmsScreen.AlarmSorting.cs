@@ -481,7 +481,7 @@ namespace SelviVex.Hmi.Screens
                     {
                     }
 
-                    switch ((Priority)priority)
+                    switch (priority)
                     {
                         case Priority.Fatal:
                             lsvItem.ForeColor = Color.Red;

@@ -1375,7 +1375,7 @@ namespace SelviVex.Hmi.Screens
             // toolBarNetSettings
             // 
             resources.ApplyResources(this.toolBarNetSettings, "toolBarNetSettings");
-            this.toolBarNetSettings.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.toolBarNetSettings.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.toolBarNetSettings.Name = "toolBarNetSettings";
             this.toolBarNetSettings.PerformSaveButtonAction = false;
             this.toolBarNetSettings.Title = "";
@@ -1673,7 +1673,7 @@ namespace SelviVex.Hmi.Screens
             // toolBarProtocols
             // 
             resources.ApplyResources(this.toolBarProtocols, "toolBarProtocols");
-            this.toolBarProtocols.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.toolBarProtocols.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.toolBarProtocols.Name = "toolBarProtocols";
             this.toolBarProtocols.Title = "";
             this.toolBarProtocols.ImportButtonPressed += new System.EventHandler(this.toolBarProtocols_ImportButtonPressed);
@@ -2006,7 +2006,7 @@ namespace SelviVex.Hmi.Screens
             // toolBarProfibus
             // 
             resources.ApplyResources(this.toolBarProfibus, "toolBarProfibus");
-            this.toolBarProfibus.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.toolBarProfibus.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.toolBarProfibus.Name = "toolBarProfibus";
             this.toolBarProfibus.Title = "";
             this.toolBarProfibus.ImportButtonPressed += new System.EventHandler(this.toolBarProfibus_ImportButtonPressed);
@@ -2745,7 +2745,7 @@ namespace SelviVex.Hmi.Screens
             // toolBarVme
             // 
             resources.ApplyResources(this.toolBarVme, "toolBarVme");
-            this.toolBarVme.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.toolBarVme.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.toolBarVme.Name = "toolBarVme";
             this.toolBarVme.Title = "";
             this.toolBarVme.ImportButtonPressed += new System.EventHandler(this.toolBarVme_ImportButtonPressed);
@@ -3001,7 +3001,7 @@ namespace SelviVex.Hmi.Screens
             // toolBarIOMap
             // 
             resources.ApplyResources(this.toolBarIOMap, "toolBarIOMap");
-            this.toolBarIOMap.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.toolBarIOMap.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.toolBarIOMap.Name = "toolBarIOMap";
             this.toolBarIOMap.Title = "";
             this.toolBarIOMap.ImportButtonPressed += new System.EventHandler(this.toolBarIOMap_ImportButtonPressed);

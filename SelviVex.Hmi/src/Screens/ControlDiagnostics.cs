@@ -1514,7 +1514,7 @@ namespace SelviVex.Hmi.Screens
             // toolBarDiagnosticAreas
             // 
             resources.ApplyResources(this.toolBarDiagnosticAreas, "toolBarDiagnosticAreas");
-            this.toolBarDiagnosticAreas.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.toolBarDiagnosticAreas.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.toolBarDiagnosticAreas.Name = "toolBarDiagnosticAreas";
             this.toolBarDiagnosticAreas.Title = "";
             this.toolBarDiagnosticAreas.ResetRequested += new System.EventHandler(this.CancelChanges);

@@ -2600,7 +2600,7 @@ namespace SelviVex.Hmi.Screens
             // toolBar1
             // 
             resources.ApplyResources(this.toolBar1, "toolBar1");
-            this.toolBar1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.toolBar1.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.toolBar1.Name = "toolBar1";
             this.toolBar1.PerformSaveButtonAction = false;
             this.toolBar1.Title = "";
@@ -2612,13 +2612,13 @@ namespace SelviVex.Hmi.Screens
             // 
             this.dataHolderSubstChanger.DataSourcePath = "GeneralSettings.Facility.SubstationTapChanger";
             this.dataHolderSubstChanger.Tag = null;
-            this.dataHolderSubstChanger.Value = ((object)(0));
+            this.dataHolderSubstChanger.Value = 0;
             // 
             // dataHolderReactorChanger
             // 
             this.dataHolderReactorChanger.DataSourcePath = "GeneralSettings.Facility.ReactorTapChanger";
             this.dataHolderReactorChanger.Tag = null;
-            this.dataHolderReactorChanger.Value = ((object)(0));
+            this.dataHolderReactorChanger.Value = 0;
             this.dataHolderReactorChanger.ValueChanged += new System.EventHandler(this.dataHolderReactorChanger_ValueChanged);
             // 
             // dataHolderFceCtr1
@@ -2679,7 +2679,7 @@ namespace SelviVex.Hmi.Screens
             // 
             this.dataHolderFurnaceChanger.DataSourcePath = "GeneralSettings.Facility.FurnaceTapChanger";
             this.dataHolderFurnaceChanger.Tag = null;
-            this.dataHolderFurnaceChanger.Value = ((object)(0));
+            this.dataHolderFurnaceChanger.Value = 0;
             // 
             // dhPrimaryPTSourceSide
             // 
@@ -2697,7 +2697,7 @@ namespace SelviVex.Hmi.Screens
             // 
             this.dataHolderElectricalSystem.DataSourcePath = "Edit.ElectricalSystem";
             this.dataHolderElectricalSystem.Tag = null;
-            this.dataHolderElectricalSystem.Value = ((object)(0));
+            this.dataHolderElectricalSystem.Value = 0;
             this.dataHolderElectricalSystem.ValueChanged += new System.EventHandler(this.dataHolderElectricalSystem_ValueChanged);
             // 
             // ElectricalSystem

@@ -220,11 +220,11 @@ namespace SelviVex.Hmi.Screens
             // tabFRTest
             // 
             resources.ApplyResources(this.tabFRTest, "tabFRTest");
-            this.tabFRTest.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.tabFRTest.Appearance.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.tabFRTest.Appearance.Options.UseBackColor = true;
             this.tabFRTest.AppearancePage.Header.BackColor = System.Drawing.Color.LightGray;
             this.tabFRTest.AppearancePage.Header.BorderColor = System.Drawing.Color.Silver;
-            this.tabFRTest.AppearancePage.Header.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tabFRTest.AppearancePage.Header.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.tabFRTest.AppearancePage.Header.ForeColor = System.Drawing.Color.DimGray;
             this.tabFRTest.AppearancePage.Header.Options.UseBackColor = true;
             this.tabFRTest.AppearancePage.Header.Options.UseBorderColor = true;
@@ -233,7 +233,7 @@ namespace SelviVex.Hmi.Screens
             this.tabFRTest.AppearancePage.HeaderActive.BackColor = System.Drawing.Color.WhiteSmoke;
             this.tabFRTest.AppearancePage.HeaderActive.BackColor2 = System.Drawing.Color.Silver;
             this.tabFRTest.AppearancePage.HeaderActive.BorderColor = System.Drawing.Color.Black;
-            this.tabFRTest.AppearancePage.HeaderActive.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tabFRTest.AppearancePage.HeaderActive.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.tabFRTest.AppearancePage.HeaderActive.ForeColor = System.Drawing.Color.Black;
             this.tabFRTest.AppearancePage.HeaderActive.Options.UseBackColor = true;
             this.tabFRTest.AppearancePage.HeaderActive.Options.UseBorderColor = true;
@@ -595,7 +595,7 @@ namespace SelviVex.Hmi.Screens
             // tbFRTTest
             // 
             resources.ApplyResources(this.tbFRTTest, "tbFRTTest");
-            this.tbFRTTest.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.tbFRTTest.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.tbFRTTest.Name = "tbFRTTest";
             this.tbFRTTest.Title = "";
             this.toolTip.SetToolTip(this.tbFRTTest, resources.GetString("tbFRTTest.ToolTip"));

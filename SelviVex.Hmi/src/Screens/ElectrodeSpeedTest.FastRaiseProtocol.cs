@@ -741,7 +741,7 @@ namespace SelviVex.Hmi.Screens
 
                 // A curve shows only when both its phase and its mode are checked. Otherwise it is
                 // hidden.
-                if (showCurve && ((CheckBox)FRTModeCb).Checked)
+                if (showCurve && FRTModeCb.Checked)
                 {
                     graphFRTAnalysis.ShowCurve(curveName, colors[j, phase], fastRaiseTestYAxisNames[FRTModeCb.Tag as string]);
                 }

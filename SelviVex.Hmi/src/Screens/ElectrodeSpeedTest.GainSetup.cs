@@ -107,7 +107,7 @@ namespace SelviVex.Hmi.Screens
             string myShift = "ShiftPh" + PhaseNumber_0.ToString();
             string shiftType = "ShiftTypePh" + PhaseNumber_0.ToString();
             // Keypad entry is limited to integers 0..1000, starting from the current text.
-            KeypadResult rslt = Keypad.CaptureInteger((int)0, (int)1000, myControl.Text);
+            KeypadResult rslt = Keypad.CaptureInteger(0, 1000, myControl.Text);
             if (rslt.DialogResult == DialogResult.OK)
             {
                 // PerformClick runs rdbCustomShift_Click, which stores the old input value as

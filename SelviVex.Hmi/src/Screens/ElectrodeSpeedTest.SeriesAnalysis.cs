@@ -773,7 +773,7 @@ namespace SelviVex.Hmi.Screens
             
             xValue = (float)GetParameterValue(shaperProfile, "BP2_N", shaperType, stage, RegulatorPhase.Undefined);
             yValue = (float)GetParameterValue(shaperProfile, "BP2out_N", shaperType, stage, phase) * K_BP2out_N;
-            shaperSerie.Add(new PointF((float)_errorMinValue, yValue));
+            shaperSerie.Add(new PointF(_errorMinValue, yValue));
             shaperSerie.Add(new PointF(xValue, yValue));
 
             xValue = (float)GetParameterValue(shaperProfile, "BP1_N", shaperType, stage, RegulatorPhase.Undefined);
@@ -828,7 +828,7 @@ namespace SelviVex.Hmi.Screens
             float FR2_Pout = (float)GetParameterValue(shaperProfile, "FR2out_P", shaperType, stage, phase) * K_DBout_P;
             shaperSerie.Add(new PointF(FR2_P, FR2_Pout));
 
-            shaperSerie.Add(new PointF((float)_errorMaxValue, FR2_Pout));
+            shaperSerie.Add(new PointF(_errorMaxValue, FR2_Pout));
 
             return shaperSerie;
         }

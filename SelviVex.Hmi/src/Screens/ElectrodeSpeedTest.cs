@@ -408,7 +408,7 @@ namespace SelviVex.Hmi.Screens
 
             // Both the control tree and the component container are released, matching the
             // separate subscriptions made in the constructor and in BindData.
-            ModelManager.Instance.Unsubscribe ((Control)this);
+            ModelManager.Instance.Unsubscribe (this);
             ModelManager.Instance.Unsubscribe (components);
         }
         #endregion

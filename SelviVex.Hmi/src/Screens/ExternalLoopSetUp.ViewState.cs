@@ -97,7 +97,7 @@ namespace SelviVex.Hmi.Screens
       UpdateView();
 
       // Subscribed after UpdateView has run.
-      ModelManager.Instance.Subscribe((Control)gpbBalanceIntegral);
+      ModelManager.Instance.Subscribe(gpbBalanceIntegral);
     }
     #endregion
     #region Properties
@@ -153,7 +153,7 @@ namespace SelviVex.Hmi.Screens
     public void Unload()
     {
       ScreenManager.Instance.PhaseLabelsChanged -= ScreenManager_PhaseLabelsChanged;
-      ModelManager.Instance.Unsubscribe((Control)this);
+      ModelManager.Instance.Unsubscribe(this);
       ModelManager.Instance.Unsubscribe(components);
     }
     #endregion

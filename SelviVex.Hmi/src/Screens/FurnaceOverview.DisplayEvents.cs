@@ -88,7 +88,7 @@ namespace SelviVex.Hmi.Screens
             // BeginInvoke and does not block the caller.
             if (InvokeRequired)
             {
-                BeginInvoke((Delegate)UIFeedback);
+                BeginInvoke(UIFeedback);
             }
             else
             {

@@ -453,7 +453,7 @@ namespace SelviVex.Hmi.Screens {
                 heatId += dplyHeatID3.UShortValue;
                 // The prefix and minimum digits come from the model; their holders also call this
                 // handler, so the text is rebuilt when either setting changes.
-                string formatedHeatid = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, heatId);
+                string formatedHeatid = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, ModelManager.Instance.HeatNumberDigits, heatId);
                 // Kept so the heat number keypad opens with the currently displayed id.
                 _heatNumber = heatId;
                 btnHeatNumber.Text = formatedHeatid;
@@ -804,7 +804,7 @@ namespace SelviVex.Hmi.Screens {
         {
             // A shadow-mode change re-runs the control mode logic so the mode text is re-masked or
             // restored.
-            this.dplyControlMode_ValueChanged((object)this.dplyControlMode, e);
+            this.dplyControlMode_ValueChanged(dplyControlMode, e);
         }
 
         private void dataHolderEoHShell2_ValueChanged(object sender, EventArgs e) {

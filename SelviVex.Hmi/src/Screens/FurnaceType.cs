@@ -94,14 +94,14 @@ namespace SelviVex.Hmi.Screens
 			// construction from writing to the model or marking it modified.
 			if (ModelManager.Instance.Contains(dplyElectrodePositionUnits.DataSourcePath))
 			{
-				cmbElectrodePositionUnits.SelectedIndex = (int)ModelManager.Instance.GetShortValue(dplyElectrodePositionUnits.DataSourcePath);
+				cmbElectrodePositionUnits.SelectedIndex = ModelManager.Instance.GetShortValue(dplyElectrodePositionUnits.DataSourcePath);
 			}
 			cmbElectrodePositionUnits.SelectedIndexChanged += new EventHandler(cmbElectrodePositionUnits_SelectedIndexChanged);
 
             cmbElectrodeSpeedUnits.Items.AddRange(_speedUnits);
 			if (ModelManager.Instance.Contains(dplyElectrodePositionUnits.DataSourcePath))
 			{
-				cmbElectrodeSpeedUnits.SelectedIndex = (int)ModelManager.Instance.GetShortValue(dplyElectrodeSpeedUnits.DataSourcePath);
+				cmbElectrodeSpeedUnits.SelectedIndex = ModelManager.Instance.GetShortValue(dplyElectrodeSpeedUnits.DataSourcePath);
 			}
 			cmbElectrodeSpeedUnits.SelectedIndexChanged += new EventHandler(cmbElectrodeSpeedUnits_SelectedIndexChanged);
 

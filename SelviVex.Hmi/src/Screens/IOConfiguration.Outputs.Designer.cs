@@ -971,7 +971,7 @@ namespace SelviVex.Hmi.Screens
             // toolBarIOConfig
             // 
             resources.ApplyResources(this.toolBarIOConfig, "toolBarIOConfig");
-            this.toolBarIOConfig.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.toolBarIOConfig.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.toolBarIOConfig.Name = "toolBarIOConfig";
             this.toolBarIOConfig.PerformSaveButtonAction = false;
             this.toolBarIOConfig.Title = "";

@@ -333,7 +333,7 @@ namespace SelviVex.Hmi.Screens
             this.btnVmeShortIOAddress.MaxValue = "16777215";
             this.btnVmeShortIOAddress.Name = "btnVmeShortIOAddress";
             this.btnVmeShortIOAddress.NumericType = SelviVex.Widgets.Data.NumericType.Hexadecimal;
-            this.btnVmeShortIOAddress.Value = ((uint)(0u));
+            this.btnVmeShortIOAddress.Value = 0u;
             this.btnVmeShortIOAddress.ValueChangedUI += new System.EventHandler(this.DataInputVmeIO_ValueChangedUI);
             resources.ApplyResources(this.label24, "label24");
             this.label24.BackColor = System.Drawing.Color.Transparent;
@@ -344,7 +344,7 @@ namespace SelviVex.Hmi.Screens
             this.lblShortIOAddress.ForeColor = System.Drawing.Color.Black;
             this.lblShortIOAddress.Name = "lblShortIOAddress";
             resources.ApplyResources(this.toolBarVmeIO, "toolBarVmeIO");
-            this.toolBarVmeIO.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.toolBarVmeIO.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.toolBarVmeIO.Name = "toolBarVmeIO";
             this.toolBarVmeIO.PerformSaveButtonAction = false;
             this.toolBarVmeIO.Title = "";

@@ -393,7 +393,7 @@ namespace SelviVex.Hmi.Screens
             // tbFRTTest
             // 
             resources.ApplyResources(this.tbFRTTest, "tbFRTTest");
-            this.tbFRTTest.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.tbFRTTest.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.tbFRTTest.Name = "tbFRTTest";
             this.tbFRTTest.Title = "";
             this.tbFRTTest.ImportButtonPressed += new System.EventHandler(this.tbFRTTest_ImportButtonPressed);

@@ -506,8 +506,8 @@ namespace SelviVex.Hmi.Screens
 
             try
             {
-                ((Control)_workingCtrl).Show();
-                ((Control)_workingCtrl).BringToFront();
+                _workingCtrl.Show();
+                _workingCtrl.BringToFront();
 
                 if (!testIsValid)
                 {
@@ -667,7 +667,7 @@ namespace SelviVex.Hmi.Screens
             }
             finally
             {
-                ((Control)_workingCtrl).Hide();
+                _workingCtrl.Hide();
                 this.Invalidate(true);
             }
         }

@@ -449,7 +449,7 @@ namespace SelviVex.Hmi.Screens
             // tbGainTest
             // 
             resources.ApplyResources(this.tbGainTest, "tbGainTest");
-            this.tbGainTest.BackColor = Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.tbGainTest.BackColor = Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.tbGainTest.Name = "tbGainTest";
             this.tbGainTest.Title = "";
             this.tbGainTest.ImportButtonPressed += new System.EventHandler(this.tbGainTest_ImportButtonPressed);

@@ -370,29 +370,29 @@ namespace SelviVex.Hmi.Screens
             // this. Convert.ToInt16 throws on a null or non-numeric value.
             if (Convert.ToInt16(dhGainTestModelVersion.Value) <= 3)
             {
-                ((Control)this.btnGTSpeedDuration).Visible = true;
+                btnGTSpeedDuration.Visible = true;
                 this.lblGTSpeedDuration.Visible = true;
-                ((Control)this.btnGTSpeedDurationMs).Visible = false;
+                btnGTSpeedDurationMs.Visible = false;
                 this.lblGTSpeedDurationMs.Visible = false;
                 this.lblEstimatedTestTime.Visible = false;
                 this.lblEstimatedTestTimeUnits.Visible = false;
-                ((Control)this.dplyGTEstimatedTestTime).Visible = false;
+                dplyGTEstimatedTestTime.Visible = false;
                 this.lblGTMaxSteadyTime.Visible = false;
                 this.lblGTMaxSteadyTimeUnits.Visible = false;
-                ((Control)this.dplyGTMaxSteadyTime).Visible = false;
+                dplyGTMaxSteadyTime.Visible = false;
             }
             else
             {
-                ((Control)this.btnGTSpeedDuration).Visible = false;
+                btnGTSpeedDuration.Visible = false;
                 this.lblGTSpeedDuration.Visible = false;
-                ((Control)this.btnGTSpeedDurationMs).Visible = true;
+                btnGTSpeedDurationMs.Visible = true;
                 this.lblGTSpeedDurationMs.Visible = true;
                 this.lblEstimatedTestTime.Visible = true;
                 this.lblEstimatedTestTimeUnits.Visible = true;
-                ((Control)this.dplyGTEstimatedTestTime).Visible = true;
+                dplyGTEstimatedTestTime.Visible = true;
                 this.lblGTMaxSteadyTime.Visible = true;
                 this.lblGTMaxSteadyTimeUnits.Visible = true;
-                ((Control)this.dplyGTMaxSteadyTime).Visible = true;
+                dplyGTMaxSteadyTime.Visible = true;
             }
         }
         public void LockControlsGTInvoke(bool value)
@@ -482,7 +482,7 @@ namespace SelviVex.Hmi.Screens
                     string[] split = (cmd.Properties["Command"] as string).Split(new char[] { ' ' }, 3);
                     for (int i = 0; i < split.Length; i++)
                     {
-                        ((Control)analysis[i]).Enabled = analysis[i].Checked = split[1].Contains((i + 1).ToString());
+                        analysis[i].Enabled = analysis[i].Checked = split[1].Contains((i + 1).ToString());
                     }
                     this.btnGTTrimT1.Visible = analysis[0].Enabled;
 

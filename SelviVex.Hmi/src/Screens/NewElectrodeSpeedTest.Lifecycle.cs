@@ -259,7 +259,7 @@ namespace SelviVex.Hmi.Screens
             // Detaches the shared ScreenManager event so this screen stops receiving label updates
             // after it is unloaded.
             ScreenManager.Instance.PhaseLabelsChanged -= ScreenManager_PhaseLabelsChanged;
-            ModelManager.Instance.Unsubscribe((Control)this);
+            ModelManager.Instance.Unsubscribe(this);
             ModelManager.Instance.Unsubscribe(components);
         }
         #endregion

@@ -44,7 +44,7 @@ namespace SelviVex.Hmi.Screens
 					// x-1 and x-2. For example, F = 10, 4, 2 gives 6/(10-8+2) = 1.5, so newX =
 					// 0.5.
 					double DELTAs = (Fxx - Fx_1) / (Fxx - 2 * Fx_1 + Fx_2);
-					double curX = (double)(x);
+					double curX = x;
 					double newX = curX - DELTAs;
 					int currentX_i = System.Convert.ToInt32(curX);
 					// Convert.ToInt32 rounds half to even, so 0.5 becomes 0 and 2.5 becomes 2. A
@@ -141,7 +141,7 @@ namespace SelviVex.Hmi.Screens
 					// This is the same backward-difference Newton step. A flat cost gives a zero
 					// denominator, and Convert then throws into the scan fallback.
 					double DELTAs = (Fxx - Fx_1) / (Fxx - 2 * Fx_1 + Fx_2);
-                    double curX = (double)shifted_x2;
+                    double curX = shifted_x2;
                     double newX = curX - DELTAs;
                     int currentX_i = System.Convert.ToInt32(curX);
                     int newX_i = System.Convert.ToInt32(newX);

@@ -154,7 +154,7 @@ namespace SelviVex.Hmi.Screens
             {
                 Util.AddSeriesToGraph(graph, new string[] { varName });
                 graph.ShowCurve(varName, ckb.ForeColor, axisName);
-                graph.AddAutoHighlightControl((Control)ckb, varName);
+                graph.AddAutoHighlightControl(ckb, varName);
             }
             else
             {
@@ -169,7 +169,7 @@ namespace SelviVex.Hmi.Screens
             {
                 Util.AddSeriesToGraph(graph, new string[] { varName });
                 graph.ShowCurve(varName, ckb.ForeColor, axisName, props);
-                graph.AddAutoHighlightControl((Control)ckb, varName);
+                graph.AddAutoHighlightControl(ckb, varName);
             }
             else
             {

@@ -327,7 +327,7 @@ namespace SelviVex.Hmi.Screens
             // tbValveTest
             // 
             resources.ApplyResources(this.tbValveTest, "tbValveTest");
-            this.tbValveTest.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.tbValveTest.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.tbValveTest.BasePath = "Edit.ValveTest";
             this.tbValveTest.Name = "tbValveTest";
             this.tbValveTest.Title = "";
@@ -1043,7 +1043,7 @@ namespace SelviVex.Hmi.Screens
             this.pnlVTPermissives.InvertPosition = false;
             resources.ApplyResources(this.pnlVTPermissives, "pnlVTPermissives");
             this.pnlVTPermissives.Name = "pnlVTPermissives";
-            this.pnlVTPermissives.ParamMaxPos = ((double)(0));
+            this.pnlVTPermissives.ParamMaxPos = 0;
         }
     }
 }

@@ -665,12 +665,12 @@ namespace SelviVex.Hmi.Screens
             this.dplyEndTime.FontSize = 9.75F;
             resources.ApplyResources(this.dplyEndTime, "dplyEndTime");
             this.dplyEndTime.Name = "dplyEndTime";
-            this.dplyEndTime.Value = new System.DateTime(((long)(0)));
+            this.dplyEndTime.Value = new System.DateTime(0);
             this.dplyTimeStamp.DataSourcePath = "Edit.HeatSheet.General.TimeStamp";
             this.dplyTimeStamp.FontSize = 9.75F;
             resources.ApplyResources(this.dplyTimeStamp, "dplyTimeStamp");
             this.dplyTimeStamp.Name = "dplyTimeStamp";
-            this.dplyTimeStamp.Value = new System.DateTime(((long)(0)));
+            this.dplyTimeStamp.Value = new System.DateTime(0);
             resources.ApplyResources(this.dplyControlMode, "dplyControlMode");
             this.dplyControlMode.Name = "dplyControlMode";
             resources.ApplyResources(this.lblControlMode, "lblControlMode");

@@ -454,7 +454,7 @@ namespace SelviVex.Hmi.Screens
             if (nd != null)
             {
                 // The display is zeroed with a boxed Int32, not a double.
-                nd.Value = (Int32)0;
+                nd.Value = 0;
             }
         }
 

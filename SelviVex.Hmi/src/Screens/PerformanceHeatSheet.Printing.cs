@@ -32,7 +32,7 @@ namespace SelviVex.Hmi.Screens {
 					using (SaveFileDialog fileDialog = new SaveFileDialog()) {
 						// HeatID is converted with Convert.ToInt64, so a missing or non-numeric
 						// property throws here and is logged by the catch below.
-						string heatNumber = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, Convert.ToInt64(_currentHeatComposite.Properties["HeatID"]));
+						string heatNumber = Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, ModelManager.Instance.HeatNumberDigits, Convert.ToInt64(_currentHeatComposite.Properties["HeatID"]));
 						fileDialog.FileName = string.Format("Heat {0}.pdf", heatNumber);
 						fileDialog.DefaultExt = "*.pdf";
 						if (fileDialog.ShowDialog() == DialogResult.OK) {

@@ -470,7 +470,7 @@ namespace SelviVex.Hmi.Screens
 				Serie heatNumbers = _heatSheetLogs.HeatNumberSerie;
 				double heatNumber = heatNumbers[index];
 				this.graphControl.Cursor = this.Cursor = Cursors.Hand;
-				SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, (int)ModelManager.Instance.HeatNumberDigits, (long)heatNumber);
+				SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(ModelManager.Instance.HeatNumberPrefix, ModelManager.Instance.HeatNumberDigits, (long)heatNumber);
 			}
 			else
 			{

@@ -436,7 +436,7 @@ namespace SelviVex.Hmi.Screens
 			this.dataGridViewSpecialVariables.MultiSelect = false;
 			this.dataGridViewSpecialVariables.Name = "dataGridViewSpecialVariables";
 			this.dataGridViewSpecialVariables.RowHeadersVisible = false;
-			this.dataGridViewSpecialVariables.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.dataGridViewSpecialVariables.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.dataGridViewSpecialVariables.RowTemplate.DefaultCellStyle.ForeColor = System.Drawing.Color.Black;
 			this.dataGridViewSpecialVariables.RowTemplate.Height = 30;
 			this.dataGridViewSpecialVariables.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;

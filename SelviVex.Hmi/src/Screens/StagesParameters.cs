@@ -223,7 +223,7 @@ namespace SelviVex.Hmi.Screens
             // toolBar1
             // 
             resources.ApplyResources(this.toolBar1, "toolBar1");
-            this.toolBar1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(236)))), ((int)(((byte)(236)))));
+            this.toolBar1.BackColor = System.Drawing.Color.FromArgb(((byte)(236)), ((byte)(236)), ((byte)(236)));
             this.toolBar1.Name = "toolBar1";
             this.toolBar1.Title = "";
             this.toolBar1.ImportButtonPressed += new System.EventHandler(this.toolBar1_ImportButtonPressed);

@@ -369,7 +369,7 @@ namespace SelviVex.Hmi.Screens
 
         public void Unload()
         {
-            ModelManager.Instance.Unsubscribe((Control)this);
+            ModelManager.Instance.Unsubscribe(this);
             ModelManager.Instance.Unsubscribe(components);
         }
 

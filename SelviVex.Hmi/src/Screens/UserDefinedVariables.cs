@@ -29,7 +29,7 @@ namespace SelviVex.Hmi.Compounds
             dgvVariables.RowHeadersVisible = false;
             foreach (string column in Columns)
             {
-                DataGridViewColumn c = column == "Enable" ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                DataGridViewColumn c = column == "Enable" ? new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 c.Name = column;
                 c.HeaderText = column;
                 c.ReadOnly = column == "Name";

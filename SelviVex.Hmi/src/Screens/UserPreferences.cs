@@ -152,11 +152,11 @@ namespace SelviVex.Hmi.Screens
 							sw.WriteLine(UserSettings.Default.InputsVisualStyle);
 							sw.WriteLine(UserSettings.Default.OutputsVisualStyle);
 							sw.WriteLine(UserSettings.Default.GroupBoxVisualStyle);
-							sw.WriteLine((int)UserSettings.Default.UpdateTrendsFreq);
+							sw.WriteLine(UserSettings.Default.UpdateTrendsFreq);
 							sw.WriteLine(UserSettings.Default.ChartVisualStyle);
 							sw.WriteLine(UserSettings.Default.Trace);
 							sw.WriteLine(UserSettings.Default.FilterAlpha);
-							sw.WriteLine((int)UserSettings.Default.TrendsHistorySpan);
+							sw.WriteLine(UserSettings.Default.TrendsHistorySpan);
 						}
 					}
 					finally
