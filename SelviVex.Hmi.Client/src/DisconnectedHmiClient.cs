@@ -176,7 +176,7 @@ namespace SelviVex.Hmi.Client
                 case HmiRequestType.Logon:
                     {
                         message.Name = "LogonResult";
-                        message.Properties.Add("Successful", (bool)true);
+                        message.Properties.Add("Successful", true);
                         message.Properties.Add("User", (string)args[0]);
                         message.Properties.Add("Role", (string)args[1]);
                     }
@@ -184,7 +184,7 @@ namespace SelviVex.Hmi.Client
                 case HmiRequestType.PowerProgramsLogon:
                 {
                     message.Name = "PowerProgramsLogonResult";
-                    message.Properties.Add("Successful", (bool) true);
+                    message.Properties.Add("Successful", true);
                     break;
                 }
                 case HmiRequestType.UpdateModel:

@@ -263,7 +263,7 @@ namespace SelviVex.Hmi.Client
                             rdrawData.Add((byte)word);
                             rdrawData.Add((byte)(word >> 8));
                         }
-                        currAddress += (ushort)NumRegistersToRead;
+                        currAddress += NumRegistersToRead;
                     }
 
                     foreach (ushort word in _modbusMaster.ReadHoldingRegisters((ushort)(currAddress - 1), (ushort)(_lastAddress - currAddress)))

@@ -715,7 +715,7 @@ namespace SelviVex.Hmi.Client
                                                             // value gates history logging for the fields that
                                                             // follow and for the next cycle.
                                                             if (varName.Equals("RegStatus.FurnaceZeroCurrent"))
-                                                                isFurnaceZeroCurrentBit = (bool)value;
+                                                                isFurnaceZeroCurrentBit = value;
 
                                                             ++localOffset;
                                                         }

@@ -271,21 +271,21 @@ namespace SelviVex.Hmi.Client {
 
     private void input_PreviewInputValueUI(IDataInput sender, PreviewInputValueUIEventArgs e) {
       try {
-        object oldValue = GetValue(((IDataDisplay)sender).DataSourcePath);
+        object oldValue = GetValue(sender.DataSourcePath);
         // Advanced-control edits notify observers when written, and all other edits are written
         // silently.
-        if(((IDataDisplay)sender).DataSourcePath.StartsWith("Edit.AdvancedControl.")) {
+        if(sender.DataSourcePath.StartsWith("Edit.AdvancedControl.")) {
           //This had to be done because after restarting Main, the variables under Control/Algorithm didn't change in the Operation tree
-          SetValue(((IDataDisplay)sender).DataSourcePath, e.Value, true);
+          SetValue(sender.DataSourcePath, e.Value, true);
         }
         else {
-          SetValue(((IDataDisplay)sender).DataSourcePath, e.Value, false);
+          SetValue(sender.DataSourcePath, e.Value, false);
         }
-        object newValue = GetValue(((IDataDisplay)sender).DataSourcePath);
-        if(_subjects.ContainsKey(((IDataDisplay)sender).DataSourcePath)) {
+        object newValue = GetValue(sender.DataSourcePath);
+        if(_subjects.ContainsKey(sender.DataSourcePath)) {
           // This compares boxed references, so it is true even when the value is unchanged. In
           // practice the widget is always flagged as changed.
-          _subjects[((IDataDisplay)sender).DataSourcePath].NotifyHasChange(newValue!=oldValue);
+          _subjects[sender.DataSourcePath].NotifyHasChange(newValue!=oldValue);
         }
       }
       catch(PathNotFoundException ex) {
@@ -1010,10 +1010,10 @@ namespace SelviVex.Hmi.Client {
     public void CopyModel(string sourcePath, string targetPath) {
       FrameBase sourceValue = GetValue(sourcePath) as FrameBase;
       string[] targetPathElements = targetPath.Split('.');
-      FrameBase cloned = (FrameBase)sourceValue.Copy();
+      FrameBase cloned = sourceValue.Copy();
       // The copy is renamed to the last target segment so that ReplaceModel puts it under the
       // target parent.
-      cloned.Properties["Name"] = (string)targetPathElements[targetPathElements.Length - 1];
+      cloned.Properties["Name"] = targetPathElements[targetPathElements.Length - 1];
       ReplaceModel(targetPath, cloned);
     }
 
@@ -1373,7 +1373,7 @@ namespace SelviVex.Hmi.Client {
           fileStream.Read(buffer, 0, buffer.Length);
           // Each file must deserialize to a Composite. Anything else throws InvalidCastException,
           // and the temporary directory is then not deleted because the cleanup below is skipped.
-          Composite targetValue = (Composite)MessageHandler.Unserialize(buffer);
+          Composite targetValue = MessageHandler.Unserialize(buffer);
 
 
           targetList.Add(file.Key, targetValue);

@@ -437,9 +437,9 @@ namespace SelviVex.Hmi.Client
                + Math.Floor(30.6001 * (month + 1))
                + day + b - 1524.5;
 
-            jDate += (double)hour / HoursPerDay;
-            jDate += (double)minute / MinutesPerDay;
-            jDate += (double)second / SecondsPerDay;
+            jDate += hour / HoursPerDay;
+            jDate += minute / MinutesPerDay;
+            jDate += second / SecondsPerDay;
             jDate += ms / MillisecondsPerDay;
 
             return jDate;

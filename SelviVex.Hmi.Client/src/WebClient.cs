@@ -2325,7 +2325,7 @@ namespace SelviVex.Hmi.Client
 		public String[] ValidatePackageExists(String[] packagesToValidate)
 		{
 			String[] result = null;
-			string key = WebClientCache.CreateKey("ValidatePackageExists", (object[])packagesToValidate);
+			string key = WebClientCache.CreateKey("ValidatePackageExists", packagesToValidate);
 			Object value = WebClientCache.Instance.Get(key);
 
 
@@ -2863,7 +2863,7 @@ namespace SelviVex.Hmi.Client
 		/// </summary>
 		public bool WavePackageExists(DateTime utcTimestamp)
 		{
-			string key = WebClientCache.CreateKey("WavePackageExists", (object)utcTimestamp);
+			string key = WebClientCache.CreateKey("WavePackageExists", utcTimestamp);
 			object value = WebClientCache.Instance.Get(key);
 
 			if (value == null)
