@@ -151,7 +151,7 @@ namespace SelviVex.LogPackage
             // same empty info without parsing the XML again.
             if (_cachedVariables.ContainsKey(name))
             {
-                return (VariableInfo)_cachedVariables[name];
+                return _cachedVariables[name];
             }
 
             StringReader sr = new StringReader(XmlDefinition);
