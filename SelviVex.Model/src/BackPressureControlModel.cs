@@ -31,12 +31,12 @@ namespace SelviVex.Model
 				model.Properties.Add("TimeStamp", new DateTime());
 				// Gains are explicit doubles; the limits and setpoints below are ints, so their
 				// stored types differ.
-				model.Properties.Add("KpPhase1", (double)0.045);
-				model.Properties.Add("KpPhase2", (double)0.045);
-				model.Properties.Add("KpPhase3", (double)0.045);
-				model.Properties.Add("KiPhase1", (double)0.01);
-				model.Properties.Add("KiPhase2", (double)0.01);
-				model.Properties.Add("KiPhase3", (double)0.01);
+				model.Properties.Add("KpPhase1", 0.045);
+				model.Properties.Add("KpPhase2", 0.045);
+				model.Properties.Add("KpPhase3", 0.045);
+				model.Properties.Add("KiPhase1", 0.01);
+				model.Properties.Add("KiPhase2", 0.01);
+				model.Properties.Add("KiPhase3", 0.01);
 				// Per phase, output stays between Min 0 and Max 60.
 				model.Properties.Add("MaxPhase1", 60);
 				model.Properties.Add("MaxPhase2", 60);

@@ -527,8 +527,8 @@ namespace SelviVex.Model
 			ChemicalModelCollection.Add("Lime", typeof(double), 0);
 			ChemicalModelCollection.Add("DolomiticLime", typeof(double), 0);
 			// The explicit (int) cast states the boxed default type. It matches typeof(int).
-			ChemicalModelCollection.Add("SteelGrade", typeof(int), (int)0);
-			ChemicalModelCollection.Add("ScrapMix", typeof(int), (int)0);
+			ChemicalModelCollection.Add("SteelGrade", typeof(int), 0);
+			ChemicalModelCollection.Add("ScrapMix", typeof(int), 0);
 
 			// Lance gas and the two totals are added after the grade fields, so they appear last
 			// in the generated layout.

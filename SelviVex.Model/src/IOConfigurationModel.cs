@@ -245,10 +245,10 @@ namespace SelviVex.Model
         {
             Composite model = new Composite("Outputs");
             model.Properties.Add("GroupedSpareValves", true);
-            model.Properties.Add("PhaseInSpare", (int)0);
-            model.Properties.Add("PhaseInSpareProportional", (int)0);
-            model.Properties.Add("PhaseInSpareBlocking", (int)0);
-            model.Properties.Add("PhaseInSpareFastRaise", (int)0);
+            model.Properties.Add("PhaseInSpare", 0);
+            model.Properties.Add("PhaseInSpareProportional", 0);
+            model.Properties.Add("PhaseInSpareBlocking", 0);
+            model.Properties.Add("PhaseInSpareFastRaise", 0);
             model.Properties.Add("VoltsScalingUp", 10d);
             model.Properties.Add("VoltsScalingDn", -10d);
 
@@ -615,7 +615,7 @@ namespace SelviVex.Model
             chnLine["Encoding"] = EncondingType.X1;
             chnLine["Multiplier"] = 1;
             chnLine["Offset"] = 0;
-            chnLine["Invert"] = (Boolean)false;
+            chnLine["Invert"] = false;
             return chnLine;
         }
 

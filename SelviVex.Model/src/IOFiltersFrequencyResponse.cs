@@ -36,12 +36,12 @@ namespace SelviVex.Model
             Composite _model = new Composite(name);
 
             _model.Properties.Add("Target", "");
-            _model.Properties.Add("F1Type", (int)0);
-            _model.Properties.Add("F1Order", (int)0);
+            _model.Properties.Add("F1Type", 0);
+            _model.Properties.Add("F1Order", 0);
             _model.Properties.Add("F1Cutoff", (double)0);
             _model.Properties.Add("F1Bandwidth", (double)0);
-            _model.Properties.Add("F2Type", (int)0);
-            _model.Properties.Add("F2Order", (int)0);
+            _model.Properties.Add("F2Type", 0);
+            _model.Properties.Add("F2Order", 0);
             _model.Properties.Add("F2Cutoff", (double)0);
             _model.Properties.Add("F2Bandwidth", (double)0);
 

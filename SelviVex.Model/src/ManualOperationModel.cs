@@ -89,9 +89,9 @@ namespace SelviVex.Model
 		{
 			Collection c = new Collection(var);
 			
-			c.Add("SpeedPhase1",typeof(Double),(double)defaultValue);
-			c.Add("SpeedPhase2",typeof(Double),(double)defaultValue);
-			c.Add("SpeedPhase3",typeof(Double),(double)defaultValue);
+			c.Add("SpeedPhase1",typeof(Double), defaultValue);
+			c.Add("SpeedPhase2",typeof(Double), defaultValue);
+			c.Add("SpeedPhase3",typeof(Double), defaultValue);
 			// Ramps default to 1000 for every phase regardless of direction.
 			c.Add("RampPhase1",typeof(Double),1000.0);
 			c.Add("RampPhase2",typeof(Double),1000.0);
@@ -103,12 +103,12 @@ namespace SelviVex.Model
 		{
 			Collection c = new Collection(var);
 			
-			c.Add("RaisePhase1",typeof(Double),(double)defaultValue);
-			c.Add("RaisePhase2",typeof(Double),(double)defaultValue);
-			c.Add("RaisePhase3",typeof(Double),(double)defaultValue);
-			c.Add("LowerPhase1",typeof(Double),(double)defaultValue);
-			c.Add("LowerPhase2",typeof(Double),(double)defaultValue);
-			c.Add("LowerPhase3",typeof(Double),(double)defaultValue);
+			c.Add("RaisePhase1",typeof(Double), defaultValue);
+			c.Add("RaisePhase2",typeof(Double), defaultValue);
+			c.Add("RaisePhase3",typeof(Double), defaultValue);
+			c.Add("LowerPhase1",typeof(Double), defaultValue);
+			c.Add("LowerPhase2",typeof(Double), defaultValue);
+			c.Add("LowerPhase3",typeof(Double), defaultValue);
 
 			return c;
 		}
@@ -116,9 +116,9 @@ namespace SelviVex.Model
 		{
 			Collection c = new Collection(name);
 			
-			c.Add("Phase1",typeof(Double),(double)defaultValue);
-			c.Add("Phase2",typeof(Double),(double)defaultValue);
-			c.Add("Phase3",typeof(Double),(double)defaultValue);
+			c.Add("Phase1",typeof(Double), defaultValue);
+			c.Add("Phase2",typeof(Double), defaultValue);
+			c.Add("Phase3",typeof(Double), defaultValue);
 
 			return c;
 		}

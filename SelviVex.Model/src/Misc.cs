@@ -155,8 +155,8 @@ namespace SelviVex.Model
 				Composite error = new Composite("ErrorHistogram");
 
 				// -1 in Sequence and Count marks a histogram that holds no data yet.
-				error.Properties.Add("Sequence", (Int32) (-1));
-				error.Properties.Add("Count", (Int32) (-1));
+				error.Properties.Add("Sequence", -1);
+				error.Properties.Add("Count", -1);
 
 				error.Add("Phase1", GetErrorPhaseModel("Phase1"));
 				error.Add("Phase2", GetErrorPhaseModel("Phase2"));
@@ -250,8 +250,8 @@ namespace SelviVex.Model
 			{
 				Composite errorModel = new Composite("AccumErrorHistogram");
 
-				errorModel.Properties.Add("ModelVersion", (Int32) 1);
-				errorModel.Properties.Add("Sequence", (Int32) (-1));
+				errorModel.Properties.Add("ModelVersion", 1);
+				errorModel.Properties.Add("Sequence", -1);
 
 				int i, j;
 				string[] steps = { "BoreIn", "MeltDown", "Refine" };
@@ -259,7 +259,7 @@ namespace SelviVex.Model
 				//Heat Model
 				Composite heatModel = new Composite("Heat");
 				// -1 marks an empty histogram, as in ErrorHistogramModel.
-				heatModel.Properties.Add("Count", (Int32) (-1));
+				heatModel.Properties.Add("Count", -1);
 				
 
 				heatModel.Add("Phase1", GetErrorPhaseModel("Phase1"));
@@ -273,7 +273,7 @@ namespace SelviVex.Model
 				for(i=1;i<=12;i++)
 				{
 					Composite chargeModel = new Composite("Charge"+i);
-					chargeModel.Properties.Add("Count", (Int32) (-1));
+					chargeModel.Properties.Add("Count", -1);
 
 					chargeModel.Add("Phase1", GetErrorPhaseModel("Phase1"));
 					chargeModel.Add("Phase2", GetErrorPhaseModel("Phase2"));
@@ -285,7 +285,7 @@ namespace SelviVex.Model
 					for(j=0;j<steps.Length;j++)
 					{
 						Composite step4 = new Composite(steps[j]);
-						step4.Properties.Add("Count", (Int32) (-1));
+						step4.Properties.Add("Count", -1);
 
 						step4.Add("Phase1", GetErrorPhaseModel("Phase1"));
 						step4.Add("Phase2", GetErrorPhaseModel("Phase2"));
@@ -308,7 +308,7 @@ namespace SelviVex.Model
 
 				//custom steps model
 				Composite custom = new Composite("Custom");
-				custom.Properties.Add("Count", (Int32) (-1));
+				custom.Properties.Add("Count", -1);
 
 				custom.Add("Phase1", GetErrorPhaseModel("Phase1"));
 				custom.Add("Phase2", GetErrorPhaseModel("Phase2"));
@@ -353,7 +353,7 @@ namespace SelviVex.Model
 			// Bins are numbered from 1, so the name of a bin's zero-based index is off by one.
 			for(int i=1;i<=40;i++)
 			{
-				model.Add("Bin"+i,typeof(Int32),(Int32)(0));
+				model.Add("Bin"+i,typeof(Int32), 0);
 			}
 
 			return model;
@@ -421,7 +421,7 @@ namespace SelviVex.Model
                 Composite mantenance = new Composite("SystemMantenance");
 
 				Collection modbus = new Collection("Modbus");
-				modbus.Add("ScanRate", (int) 0);
+				modbus.Add("ScanRate", 0);
 				mantenance.Add(modbus.Name, modbus);
 
                 return mantenance;
@@ -465,7 +465,7 @@ namespace SelviVex.Model
 			
 			for(int i=1;i<=12;i++)
 			{
-				model.Add("Charge"+i,typeof(Double),(Double)0.0);
+				model.Add("Charge"+i,typeof(Double), 0.0);
 			}
 
 			return model;

@@ -242,9 +242,9 @@ namespace SelviVex.Model
 				{
 					dictionary.Add(item.Properties["Name"] as string, item);
 				}
-				foreach (string key in (model as FrameBase).Properties.Keys)
+				foreach (string key in model.Properties.Keys)
 				{
-					dictionary.Add(key, (model as FrameBase).Properties[key]);
+					dictionary.Add(key, model.Properties[key]);
 				}
 				return dictionary;
 			}
@@ -260,9 +260,9 @@ namespace SelviVex.Model
 				{
 					dictionary.Add(key, model[key]);
 				}
-				foreach (string key2 in (model as FrameBase).Properties.Keys)
+				foreach (string key2 in model.Properties.Keys)
 				{
-					dictionary.Add(key2, (model as FrameBase).Properties[key2]);
+					dictionary.Add(key2, model.Properties[key2]);
 				}
 				return dictionary;
 			}
@@ -322,9 +322,9 @@ namespace SelviVex.Model
 						}
 					}
 				}
-				foreach (string key in (model as FrameBase).Properties.Keys)
+				foreach (string key in model.Properties.Keys)
 				{
-					dictionary.Add(key, (model as FrameBase).Properties[key]);
+					dictionary.Add(key, model.Properties[key]);
 				}
 				return dictionary;
 			}

@@ -18,7 +18,7 @@ namespace SelviVex.Model
 				Composite rootModel = new Composite("NCC");
 
                 // The bound is inclusive, giving 11 profiles keyed "Profile0" to "Profile10".
-                for (int i = 0; i <= (int)10; i++)
+                for (int i = 0; i <= 10; i++)
                 {
 					Composite model = GetProfileModel(i);
 					rootModel.Add(model.Name, model);

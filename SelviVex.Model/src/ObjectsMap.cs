@@ -26,7 +26,7 @@ namespace SelviVex.Model
 				case "ushort":
 					return (ushort)0;
 				case "int":
-					return (int)0;
+					return 0;
 				case "uint":
 					return (uint)0;
 				case "float":
@@ -168,7 +168,7 @@ namespace SelviVex.Model
 						if (!rootCol.ContainsKey(levels[1]))
 						{
 							Collection newCol = new Collection(levels[1]);
-							rootCol.Add(newCol.Name, (object)newCol);
+							rootCol.Add(newCol.Name, newCol);
 						}
 						Collection col = rootCol[levels[1]] as Collection;
 						if (col.ContainsKey(levels[2])) col.Remove(levels[2]);

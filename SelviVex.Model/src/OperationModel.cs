@@ -66,8 +66,8 @@ namespace SelviVex.Model
 			// ActualCharge and LastCharge are stored as frame properties rather than items. GetAll
 			// therefore lists them as "Charges.ActualCharge" and "Charges.LastCharge".
 			Collection collection = new Collection("Charges");
-			(collection as FrameBase).Properties.Add("ActualCharge", (short)1);
-			(collection as FrameBase).Properties.Add("LastCharge", (short)1);
+			collection.Properties.Add("ActualCharge", (short)1);
+			collection.Properties.Add("LastCharge", (short)1);
 			// Creates twelve weights, ChargeWeight1 through ChargeWeight12, numbered from 1.
 			for (int i = 1; i <= 12; i++)
 			{
