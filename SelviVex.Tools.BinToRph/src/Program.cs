@@ -430,7 +430,7 @@ namespace SelviVex.Tools.BinToRph {
       }
 
       // padding
-      writer.Write((int)0x00000000);
+      writer.Write(0x00000000);
 
       writer.Close();
 
