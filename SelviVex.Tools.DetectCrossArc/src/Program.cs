@@ -568,7 +568,7 @@ namespace SelviVex.Tools.DetectCrossArc
             d = (d - (long)d) * msInSecond;
             msec = d;
 
-            DateTime dtTemp = new DateTime((int)Year, (int)Month, (int)Day, (int)Hour, (int)Minute, (int)Second, (int)msec);
+            DateTime dtTemp = new DateTime(Year, Month, Day, Hour, Minute, Second, (int)msec);
 
             return dtTemp;
         }       
