@@ -201,9 +201,9 @@ namespace SelviVex.Widgets
 			// 
 			// progressBar
 			// 
-			this.progressBar.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.progressBar.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
 				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
+				| System.Windows.Forms.AnchorStyles.Right);
 			this.progressBar.Location = new System.Drawing.Point(0, 0);
 			this.progressBar.Margin = new System.Windows.Forms.Padding(0);
 			this.progressBar.Name = "progressBar";
@@ -216,9 +216,9 @@ namespace SelviVex.Widgets
 			// 
 			// button
 			// 
-			this.button.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.button.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
 				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
+				| System.Windows.Forms.AnchorStyles.Right);
 			// The inner button holds the colours the control's ForeColor/BackColor hand on: unset, they
 			// would be asked of the parent, which asks the button again.
 			this.button.BackColor = System.Drawing.Color.Gray;

@@ -84,7 +84,7 @@ namespace SelviVex.Widgets
 
             InitializeComponent();
 
-            this.Font = new Font("Tahoma", 10, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new Font("Tahoma", 10, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.Size = new System.Drawing.Size(100, 30);
             // Fixed-height owner draw is needed for the DrawItem handler to be called at all.
             this.DrawMode = DrawMode.OwnerDrawFixed;

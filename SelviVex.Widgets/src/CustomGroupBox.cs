@@ -55,7 +55,7 @@ namespace SelviVex.Widgets
         {
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
             InitializeComponent();
-            Font = new Font("Tahoma", 12, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            Font = new Font("Tahoma", 12, FontStyle.Bold, GraphicsUnit.Point, 0);
             ForeColor = System.Drawing.Color.White;
             BackColor = System.Drawing.Color.White;
 

@@ -32,7 +32,7 @@ namespace SelviVex.Widgets
 
 			// These defaults must match the DefaultValue attributes on the properties, or the
 			// designer writes them into every form that uses the label.
-			Font = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(0)));
+			Font = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
 			ForeColor = Color.Black;
 			BackColor = Color.White;
 			// This goes through the BorderStyle property below, so the base label gets None and

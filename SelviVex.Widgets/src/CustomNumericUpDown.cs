@@ -253,7 +253,7 @@ namespace SelviVex.Widgets
             // 
             // btnUp
             // 
-            this.btnUp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnUp.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnUp.Direction = SelviVex.Widgets.ArrowButtonDirection.Up;
             this.btnUp.Location = new System.Drawing.Point(39, 0);
             this.btnUp.Name = "btnUp";
@@ -266,7 +266,7 @@ namespace SelviVex.Widgets
             // 
             // btnDown
             // 
-            this.btnDown.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDown.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnDown.Direction = SelviVex.Widgets.ArrowButtonDirection.Down;
             this.btnDown.Location = new System.Drawing.Point(39, 26);
             this.btnDown.Name = "btnDown";
@@ -279,9 +279,9 @@ namespace SelviVex.Widgets
             // 
             // numericInput
             // 
-            this.numericInput.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.numericInput.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.numericInput.Location = new System.Drawing.Point(0, 0);
             this.numericInput.Name = "numericInput";
             this.numericInput.Size = new System.Drawing.Size(40, 50);

@@ -834,7 +834,7 @@ namespace SelviVex.Widgets
             // btnAll
             //
             this.btnAll.AllowDrop = true;
-            this.btnAll.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAll.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnAll.Location = new System.Drawing.Point(3, 3);
             this.btnAll.Margin = new Padding(5);
             this.btnAll.Name = "btnAll";
@@ -849,7 +849,7 @@ namespace SelviVex.Widgets
             // btnNone
             //
             this.btnNone.AllowDrop = true;
-            this.btnNone.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnNone.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnNone.Location = new System.Drawing.Point(75, 3);
             this.btnNone.Margin = new Padding(5);
             this.btnNone.Name = "btnNone";
@@ -866,7 +866,7 @@ namespace SelviVex.Widgets
             this.btnMultiple.ButtonType = ButtonType.Toggle;
             this.btnMultiple.Visible = false;
             this.btnMultiple.Enabled = false;
-            this.btnMultiple.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnMultiple.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnMultiple.Location = new System.Drawing.Point(75, 3);
             this.btnMultiple.Margin = new Padding(5);
             this.btnMultiple.Name = "btnMultiple";
@@ -881,7 +881,7 @@ namespace SelviVex.Widgets
             this.btnCopyToAll.ButtonType = ButtonType.Normal;
             this.btnCopyToAll.Visible = false;
             this.btnCopyToAll.Enabled = false;
-            this.btnCopyToAll.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCopyToAll.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnCopyToAll.Location = new System.Drawing.Point(3, 3);
             this.btnCopyToAll.Margin = new Padding(5);
             this.btnCopyToAll.Name = "btnCopyToAll";

@@ -183,35 +183,35 @@ namespace SelviVex.Widgets
             // 
             this.lblControllerVersion.BackColor = System.Drawing.Color.Transparent;
             resources.ApplyResources(this.lblControllerVersion, "lblControllerVersion");
-            this.lblControllerVersion.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(70)), ((System.Byte)(70)), ((System.Byte)(70)));
+            this.lblControllerVersion.ForeColor = System.Drawing.Color.FromArgb(70, 70, 70);
             this.lblControllerVersion.Name = "lblControllerVersion";
             // 
             // lblHmiVersion
             // 
             this.lblHmiVersion.BackColor = System.Drawing.Color.Transparent;
             resources.ApplyResources(this.lblHmiVersion, "lblHmiVersion");
-            this.lblHmiVersion.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(70)), ((System.Byte)(70)), ((System.Byte)(70)));
+            this.lblHmiVersion.ForeColor = System.Drawing.Color.FromArgb(70, 70, 70);
             this.lblHmiVersion.Name = "lblHmiVersion";
             // 
             // lblCompanyLicensed
             // 
             this.lblCompanyLicensed.BackColor = System.Drawing.Color.Transparent;
             resources.ApplyResources(this.lblCompanyLicensed, "lblCompanyLicensed");
-            this.lblCompanyLicensed.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(70)), ((System.Byte)(70)), ((System.Byte)(70)));
+            this.lblCompanyLicensed.ForeColor = System.Drawing.Color.FromArgb(70, 70, 70);
             this.lblCompanyLicensed.Name = "lblCompanyLicensed";
             // 
             // lblLiensedTo
             // 
             this.lblLiensedTo.BackColor = System.Drawing.Color.Transparent;
             resources.ApplyResources(this.lblLiensedTo, "lblLiensedTo");
-            this.lblLiensedTo.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(70)), ((System.Byte)(70)), ((System.Byte)(70)));
+            this.lblLiensedTo.ForeColor = System.Drawing.Color.FromArgb(70, 70, 70);
             this.lblLiensedTo.Name = "lblLiensedTo";
             // 
             // lblAmi
             // 
             this.lblAmi.BackColor = System.Drawing.Color.Transparent;
             resources.ApplyResources(this.lblAmi, "lblAmi");
-            this.lblAmi.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(70)), ((System.Byte)(70)), ((System.Byte)(70)));
+            this.lblAmi.ForeColor = System.Drawing.Color.FromArgb(70, 70, 70);
             this.lblAmi.Name = "lblAmi";
             // 
             // progressBar1
@@ -252,7 +252,7 @@ namespace SelviVex.Widgets
             // 
             this.label7.BackColor = System.Drawing.Color.Transparent;
             resources.ApplyResources(this.label7, "label7");
-            this.label7.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(70)), ((System.Byte)(70)), ((System.Byte)(70)));
+            this.label7.ForeColor = System.Drawing.Color.FromArgb(70, 70, 70);
             this.label7.Name = "label7";
             // 
             // Splash

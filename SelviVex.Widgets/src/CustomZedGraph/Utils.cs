@@ -41,8 +41,8 @@ namespace SelviVex.Widgets.CustomZedGraph
             double x_binFactor, y_binFactor;
             int x_bin_idx = 0, y_bin_idx = 0;
 
-            x_binFactor = (double) nBins / (x_max - x_min);
-            y_binFactor = (double) nBins / (y_max - y_min);
+            x_binFactor = nBins / (x_max - x_min);
+            y_binFactor = nBins / (y_max - y_min);
 
             for(int i = 0; i < ppl.Count; i++) {
                 PointPair item = ppl[i];
@@ -201,7 +201,7 @@ namespace SelviVex.Widgets.CustomZedGraph
             //set the kernel size for easy use in the code
             int g = gauss.Length;
             //set the kernel center for easy use in the code
-            int z = (int) (g / 2);
+            int z = g / 2;
             //kz_idx is used to make sure the for-loop wraps around nicely 
             int kz_idx;
             //create new matrix that gets filled after the convolving process is done

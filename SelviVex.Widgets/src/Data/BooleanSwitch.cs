@@ -36,7 +36,7 @@ namespace SelviVex.Widgets.Data
 			// flickering.
 			this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
 			// Default values
-			this.Font = new Font("Tahoma", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			this.Font = new Font("Tahoma", 14.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.Size = new System.Drawing.Size(80, 30);
 			this.Cursor = Cursors.Hand;
 		}
@@ -51,7 +51,7 @@ namespace SelviVex.Widgets.Data
 			{
 				// The font family is always reset to Tahoma; only the size or the style is taken
 				// from the value.
-				this.Font = new Font("Tahoma", value, this.Font.Style, GraphicsUnit.Point, ((byte)(0)));
+				this.Font = new Font("Tahoma", value, this.Font.Style, GraphicsUnit.Point, 0);
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace SelviVex.Widgets.Data
 			get { return this.Font.Style; }
 			set
 			{
-				this.Font = new Font("Tahoma", this.Font.Size, value, GraphicsUnit.Point, ((byte)(0)));
+				this.Font = new Font("Tahoma", this.Font.Size, value, GraphicsUnit.Point, 0);
 			}
 		}
 
@@ -232,7 +232,7 @@ namespace SelviVex.Widgets.Data
 				r.Y = Convert.ToInt32(5 * _scaleFactor.Height);
 				r.Height = Convert.ToInt32(12 * _scaleFactor.Height);
 				r.Width = Convert.ToInt32(12 * _scaleFactor.Width);
-				ControlPaint.DrawBorder3D(e.Graphics, r, (Border3DStyle)((_value) ? Border3DStyle.Raised : Border3DStyle.Sunken));
+				ControlPaint.DrawBorder3D(e.Graphics, r, (_value) ? Border3DStyle.Raised : Border3DStyle.Sunken);
 				r.X = Convert.ToInt32(6 * _scaleFactor.Width);
 				r.Y = Convert.ToInt32(6 * _scaleFactor.Height);
 				r.Height = Convert.ToInt32(10 * _scaleFactor.Height);

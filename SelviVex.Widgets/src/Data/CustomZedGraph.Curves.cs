@@ -196,7 +196,7 @@ namespace SelviVex.Widgets.Data
 
                         // Unlike the min/max overloads, this takes its colour range from the
                         // curve's own value axis scale, not from pane.ZColorAxis.
-                        this.SetCurveZAttrs(myCurve, axis.Scale.Min, axis.Scale.Max, Color.FromArgb((int)red, (int)green, (int)blue), color);
+                        this.SetCurveZAttrs(myCurve, axis.Scale.Min, axis.Scale.Max, Color.FromArgb(red, green, blue), color);
                     }
                 }
                 // The name is tracked before the curve joins the pane, so a concurrent add with
@@ -316,7 +316,7 @@ namespace SelviVex.Widgets.Data
                         byte green = (byte)~(this._zedGraph.BackColor.G);
                         byte blue = (byte)~(this._zedGraph.BackColor.B);
 
-                        this.SetCurveZAttrs(myCurve, axis.Scale.Min, axis.Scale.Max, Color.FromArgb((int)red, (int)green, (int)blue), color);
+                        this.SetCurveZAttrs(myCurve, axis.Scale.Min, axis.Scale.Max, Color.FromArgb(red, green, blue), color);
                     }
                 }
 

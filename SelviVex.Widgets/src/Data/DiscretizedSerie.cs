@@ -44,7 +44,7 @@ namespace SelviVex.Widgets.Data
             _maxValue = maxValue;
             // There are 40 bins fixed across [min, max]; equal min and max give an infinite
             // factor.
-            _binsPerValueUnit = (Double)_numberOfBins / (_maxValue - _minValue);
+            _binsPerValueUnit = _numberOfBins / (_maxValue - _minValue);
             if (addSerie != null)
             {
                 this.Add(addSerie);

@@ -643,7 +643,7 @@ namespace SelviVex.Widgets.Data
                   if (alpha > 0)
                   {
                      if (value is double)
-                        _value = (double)((double)value * alpha + DoubleValue * (1 - alpha));
+                        _value = (double)value * alpha + DoubleValue * (1 - alpha);
 
                      else if (value is float)
                         _value = (float)((float)value * alpha + SingleValue * (1 - alpha));

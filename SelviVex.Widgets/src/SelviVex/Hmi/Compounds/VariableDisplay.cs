@@ -230,7 +230,7 @@ namespace SelviVex.Hmi.Compounds {
       this.AutoScaleMode = AutoScaleMode.Inherit;
       this.BackColor = Color.White;
       this.Controls.Add(this.tableLayoutPanel);
-      this.Font = new Font("Tahoma", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+      this.Font = new Font("Tahoma", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
       this.Name = "VariableDisplay";
       this.Size = new Size(180, 31);
       this.tableLayoutPanel.ResumeLayout(false);
