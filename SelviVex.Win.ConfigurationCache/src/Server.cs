@@ -510,7 +510,7 @@ namespace SelviVex.Win.ConfigurationCache
         {
             // The message name is the enum member name, so renaming a member changes what is sent
             // to the service.
-            string textType = Enum.GetName(typeof(HmiRequestType), (HmiRequestType)requestType);
+            string textType = Enum.GetName(typeof(HmiRequestType), requestType);
             Composite message = new Composite(textType);
             
             switch (requestType)        //requestType
