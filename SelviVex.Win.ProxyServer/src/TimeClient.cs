@@ -301,9 +301,9 @@ namespace SelviVex.Win.ProxyServer
                 Math.Floor(365.25 * (year + 4716)) +
                 Math.Floor(30.6001 * (month + 1)) +
                 day + b - 1524.5 +
-                (double)hour / HoursPerDay +
-                (double)minute / MinutesPerDay +
-                (double)second / SecondsPerDay +
+                hour / HoursPerDay +
+                minute / MinutesPerDay +
+                second / SecondsPerDay +
                 (double)millisecond / MillisecondsPerDay;
 
             #endregion
