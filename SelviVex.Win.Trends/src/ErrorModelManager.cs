@@ -869,11 +869,11 @@ namespace SelviVex.Win.Trends {
 				// For the phases, a - b*c equals (S2 - S^2/n)/(n-1), the sample variance. For
 				// example, with S=6, S2=14 and n=3, the result is (14-12)/2 = 1 and the deviation
 				// is 1.
-				double a = (double)_heatSum2[phaseIdx] / ((phaseIdx != 3) ? _heatCount - 1 : _heatExternalErrorSamples - 1);
-				double b = (double)_heatSum[phaseIdx] / ((phaseIdx != 3) ? _heatCount : _heatExternalErrorSamples);
-				double c = (double)_heatSum[phaseIdx] / ((phaseIdx != 3) ? _heatCount - 1 : _heatExternalErrorSamples - 1);
+				double a = _heatSum2[phaseIdx] / ((phaseIdx != 3) ? _heatCount - 1 : _heatExternalErrorSamples - 1);
+				double b = _heatSum[phaseIdx] / ((phaseIdx != 3) ? _heatCount : _heatExternalErrorSamples);
+				double c = _heatSum[phaseIdx] / ((phaseIdx != 3) ? _heatCount - 1 : _heatExternalErrorSamples - 1);
 				// The external error uses the population form, S2/n - (S/n)^2.
-				heatModel["SDevError"] = (phaseIdx != 3) ? Math.Sqrt(a - (b * c)) : Math.Sqrt(((double)_heatSum2[phaseIdx] / _heatExternalErrorSamples) - Math.Pow(((double)_heatSum[phaseIdx] / _heatExternalErrorSamples), 2));
+				heatModel["SDevError"] = (phaseIdx != 3) ? Math.Sqrt(a - (b * c)) : Math.Sqrt((_heatSum2[phaseIdx] / _heatExternalErrorSamples) - Math.Pow((_heatSum[phaseIdx] / _heatExternalErrorSamples), 2));
 				try {
 					// The phase crossings are an average per update using integer division, for
 					// example 7 crossings over 2 updates gives 3. The external crossings are the
@@ -892,12 +892,12 @@ namespace SelviVex.Win.Trends {
 					//  Charge<N>.Phase1.SquareError
 					//  Charge<N>.Phase1.SDevError
 					var chargeModel = (charge[phaseId] as Collection);
-					chargeModel["MeanError"] = (double)(_chargeSum[phaseIdx, chargeIdx]) / ((phaseIdx != 3) ? _chargeCount[chargeIdx] : _chargeExternalErrorSamples[chargeIdx]);
-					chargeModel["SquareError"] = (double)(_chargeSum2[phaseIdx, chargeIdx]) / ((phaseIdx != 3) ? _chargeCount[chargeIdx] : _chargeExternalErrorSamples[chargeIdx]);
-					a = (double)_chargeSum2[phaseIdx, chargeIdx] / (((phaseIdx != 3) ? _chargeCount[chargeIdx] : _chargeExternalErrorSamples[chargeIdx]) - 1);
-					b = (double)_chargeSum[phaseIdx, chargeIdx] / ((phaseIdx != 3) ? _chargeCount[chargeIdx] : _chargeExternalErrorSamples[chargeIdx]);
-					c = (double)_chargeSum[phaseIdx, chargeIdx] / (((phaseIdx != 3) ? _chargeCount[chargeIdx] : _chargeExternalErrorSamples[chargeIdx]) - 1);
-					chargeModel["SDevError"] = (phaseIdx != 3) ? Math.Sqrt(a - (b * c)) : Math.Sqrt(((double)_chargeSum2[phaseIdx, chargeIdx] / _chargeExternalErrorSamples[chargeIdx]) - Math.Pow(((double)_chargeSum[phaseIdx, chargeIdx] / _chargeExternalErrorSamples[chargeIdx]), 2));
+					chargeModel["MeanError"] = _chargeSum[phaseIdx, chargeIdx] / ((phaseIdx != 3) ? _chargeCount[chargeIdx] : _chargeExternalErrorSamples[chargeIdx]);
+					chargeModel["SquareError"] = _chargeSum2[phaseIdx, chargeIdx] / ((phaseIdx != 3) ? _chargeCount[chargeIdx] : _chargeExternalErrorSamples[chargeIdx]);
+					a = _chargeSum2[phaseIdx, chargeIdx] / (((phaseIdx != 3) ? _chargeCount[chargeIdx] : _chargeExternalErrorSamples[chargeIdx]) - 1);
+					b = _chargeSum[phaseIdx, chargeIdx] / ((phaseIdx != 3) ? _chargeCount[chargeIdx] : _chargeExternalErrorSamples[chargeIdx]);
+					c = _chargeSum[phaseIdx, chargeIdx] / (((phaseIdx != 3) ? _chargeCount[chargeIdx] : _chargeExternalErrorSamples[chargeIdx]) - 1);
+					chargeModel["SDevError"] = (phaseIdx != 3) ? Math.Sqrt(a - (b * c)) : Math.Sqrt((_chargeSum2[phaseIdx, chargeIdx] / _chargeExternalErrorSamples[chargeIdx]) - Math.Pow((_chargeSum[phaseIdx, chargeIdx] / _chargeExternalErrorSamples[chargeIdx]), 2));
 					
 					try {
 						//  Charge<N>.Phase1.ZeroCross
