@@ -222,7 +222,7 @@ namespace Regulator
         {
             int address;
             lock (_store)
-                return _registers.TryGetValue(path, out address) ? (short?)(short)_store.HoldingRegisters[address] : null;
+                return _registers.TryGetValue(path, out address) ? (short)_store.HoldingRegisters[address] : null;
         }
 
         public void Dispose()

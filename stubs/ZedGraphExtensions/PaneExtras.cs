@@ -130,7 +130,7 @@ namespace ZedGraph
             foreach (CurveItem c in pane.CurveList)
             {
                 if (!c.IsVisible || c.IsY2Axis != y2) continue;
-                Axis own = y2 ? (Axis)pane.Y2AxisList[Math.Min(c.YAxisIndex, pane.Y2AxisList.Count - 1)] : pane.YAxisList[Math.Min(c.YAxisIndex, pane.YAxisList.Count - 1)];
+                Axis own = y2 ? pane.Y2AxisList[Math.Min(c.YAxisIndex, pane.Y2AxisList.Count - 1)] : pane.YAxisList[Math.Min(c.YAxisIndex, pane.YAxisList.Count - 1)];
                 if (own != a) continue;
                 float x = y2 ? chart.Right - size - 2 : chart.Left + 2;
                 using (var b = new SolidBrush(c.Color)) g.FillRectangle(b, x, chart.Top + 2 + n * (size + 2), size, size);

@@ -217,7 +217,7 @@ namespace Syncfusion.Grouping
                 case "Sum":
                     return values.Sum(v => Convert.ToDouble(v));
                 case "Average":
-                    return values.Count == 0 ? (object)null : values.Average(v => Convert.ToDouble(v));
+                    return values.Count == 0 ? null : values.Average(v => Convert.ToDouble(v));
                 default:
                     return null;
             }
