@@ -27,7 +27,7 @@ namespace SelviVex.Tests
                 d.Value = model[d.DataSourcePath];
                 var input = d as IDataInput;
                 if (input != null)
-                    input.PreviewInputValueUI += (s, e) => model[((IDataDisplay)s).DataSourcePath] = e.Value;
+                    input.PreviewInputValueUI += (s, e) => model[s.DataSourcePath] = e.Value;
                 return;
             }
             foreach (Control child in c.Controls) Bind(child, model);
