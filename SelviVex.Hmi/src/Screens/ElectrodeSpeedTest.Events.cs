@@ -420,14 +420,14 @@ public partial class ElectrodeSpeedTest : BaseScreen, IView
   {
     if (valveTestAnalysis_1.ContainsKey("DataPackages"))
     {
-      // Holding Shift while clicking exports all series instead of only the default set.
-      bool showAllSeries = (ModifierKeys == Keys.Shift);
+      // Holding Shift while clicking asks whether to open the exported file.
+      bool askForOpen = (ModifierKeys == Keys.Shift);
 
       var data = valveTestAnalysis_1["DataPackages"] as Composite;
       var series = GetAllSeries(ref data);
       string testName = valveTestAnalysis_1.Properties["TestName"] as String;
       testName = testName.Replace(" ", "").Replace(":", "").Replace(".", "").Replace("-", "");
-      SelviVex.Hmi.Util.ExportTrends(series, showAllSeries);
+      SelviVex.Hmi.Util.ExportTrends(series, askForOpen);
     }
   }
   private void btnVTAnalysisUnzoomAll_Click(object sender, EventArgs e)

@@ -494,8 +494,8 @@ namespace SelviVex.Hmi.Screens
       {
          if (fastRaiseTestAnalysis_1.ContainsKey("DataPackages") == true)
          {
-            // Holding Shift while pressing export selects compressed output.
-            bool Compress = (Control.ModifierKeys == Keys.Shift);
+            // Holding Shift while pressing export asks whether to open the exported file.
+            bool askForOpen = (Control.ModifierKeys == Keys.Shift);
             Composite seriesPackages = fastRaiseTestAnalysis_1["DataPackages"] as Composite;
             IDictionary<string, double[]> series = GetAllSeries(ref seriesPackages);
             String fileName = fastRaiseTestAnalysis_1.Properties["TestName"] as string;
@@ -503,7 +503,7 @@ namespace SelviVex.Hmi.Screens
             // 10:15:00" becomes file-name friendly. A TestName missing from the analysis makes
             // this throw.
             fileName = fileName.Replace(" ", "").Replace(":", "").Replace(".", "").Replace("-", "");
-            Util.ExportTrends(fileName, series, Compress);
+            Util.ExportTrends(fileName, series, askForOpen);
          }
       }
 

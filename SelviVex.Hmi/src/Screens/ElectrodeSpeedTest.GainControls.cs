@@ -33,9 +33,9 @@ namespace SelviVex.Hmi.Screens
         {
             if (gainTestAnalysis_1.ContainsKey("DataPackages"))
             {
-                // Holding Shift while pressing export passes swap = true to the trend export, so
-                // one button gives two export layouts.
-                var swap = (Control.ModifierKeys == Keys.Shift);
+                // Holding Shift while pressing export passes askForOpen = true to the trend export,
+                // which then offers to open the exported file.
+                var askForOpen = (Control.ModifierKeys == Keys.Shift);
 
                 var usedTestPackages = gainTestAnalysis_1["DataPackages"] as Composite;
                 // The packages are passed by ref, so GetAllSeries may replace the reference held
@@ -46,7 +46,7 @@ namespace SelviVex.Hmi.Screens
                 // Spaces, colons, dots and hyphens are removed so the test name can serve as an
                 // export name. For example "Gain 12:30.5-A" becomes "Gain12305A".
                 name = name.Replace(" ", "").Replace(":", "").Replace(".", "").Replace("-","");
-                Util.ExportTrends(name, allSeries, swap);
+                Util.ExportTrends(name, allSeries, askForOpen);
             }
         }
 

@@ -257,8 +257,8 @@ namespace SelviVex.Hmi.Screens
         {
             if (speedTestAnalysis_1.ContainsKey("DataPackages"))
             {
-                // Holding Shift while clicking export passes showChecked as true to the export.
-                bool showChecked = ModifierKeys == Keys.Shift;
+                // Holding Shift while clicking export passes askForOpen as true to the export.
+                bool askForOpen = ModifierKeys == Keys.Shift;
                 var data = speedTestAnalysis_1["DataPackages"] as Composite;
                 IDictionary<string, double[]> series = GetAllSeries(ref data);
                 string testName = speedTestAnalysis_1.Properties["TestName"] as string;
@@ -267,7 +267,7 @@ namespace SelviVex.Hmi.Screens
                 // "Testfrom12201410".
                 testName = testName.Replace(" ", "").Replace(":", "").Replace(".", "").Replace("-", "");
 
-                Util.ExportTrends(testName, series, showChecked);
+                Util.ExportTrends(testName, series, askForOpen);
             }
         }
 

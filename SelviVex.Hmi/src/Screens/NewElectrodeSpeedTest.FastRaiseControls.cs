@@ -905,8 +905,8 @@ namespace SelviVex.Hmi.Screens
         {
             if (fastRaiseTestAnalysis_1.ContainsKey("DataPackages"))
             {
-                // Holding Shift exports every series instead of the default selection.
-                bool exportAllSeries = (ModifierKeys == Keys.Shift);
+                // Holding Shift asks whether to open the exported file.
+                bool askForOpen = (ModifierKeys == Keys.Shift);
                 Composite dataPackages = fastRaiseTestAnalysis_1["DataPackages"] as Composite;
                 IDictionary<string, double[]> seriesToExport = GetAllSeries(ref dataPackages);
                 string time = fastRaiseTestAnalysis_1.Properties["TestName"] as string;
@@ -914,7 +914,7 @@ namespace SelviVex.Hmi.Screens
                 // removed, so "Test 12:30.5-1" becomes "Test123051"; a null name throws here.
                 time = time.Replace(" ", "").Replace(":", "").Replace(".", "").Replace("-", "");
 
-                SelviVex.Hmi.Util.ExportTrends(time, seriesToExport, exportAllSeries);
+                SelviVex.Hmi.Util.ExportTrends(time, seriesToExport, askForOpen);
             }
         }
 

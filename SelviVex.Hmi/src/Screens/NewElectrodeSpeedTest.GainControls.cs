@@ -46,9 +46,9 @@ namespace SelviVex.Hmi.Screens
         {
             if (gainTestAnalysis_1.ContainsKey("DataPackages"))
             {
-                // Holding Shift while clicking exports for joining. The flag is passed straight to
-                // Util.ExportTrends.
-                bool forJoin = Control.ModifierKeys == Keys.Shift;
+                // Holding Shift while clicking asks whether to open the exported file. The flag is
+                // passed straight to Util.ExportTrends.
+                bool askForOpen = Control.ModifierKeys == Keys.Shift;
 
                 var packs = gainTestAnalysis_1["DataPackages"] as Composite;
 
@@ -60,7 +60,7 @@ namespace SelviVex.Hmi.Screens
                 // "Test12305A".
                 testName = testName.Replace(" ", "").Replace(":", "").Replace(".", "").Replace("-", "");
 
-                Util.ExportTrends(testName, series, forJoin);
+                Util.ExportTrends(testName, series, askForOpen);
             }
         }
 

@@ -220,15 +220,15 @@ namespace SelviVex.Hmi.Screens
         {
             if (speedTestAnalysis_1.ContainsKey("DataPackages"))
             {
-                // Holding Shift while pressing export asks for the maximum-resolution export.
-                bool bMaxRes = Control.ModifierKeys == Keys.Shift;
+                // Holding Shift while pressing export asks whether to open the exported file.
+                bool askForOpen = Control.ModifierKeys == Keys.Shift;
                 Composite pkgs = speedTestAnalysis_1["DataPackages"] as Composite;
                 IDictionary<string, double[]> all_series = GetAllSeries(ref pkgs);
                 string testName = speedTestAnalysis_1.Properties["TestName"] as string;
                 // Spaces, colons, dots and hyphens are removed to build the export name, so "A b:
                 // 1.2-3" becomes "Ab123".
                 testName = testName.Replace(" ", "").Replace(":", "").Replace(".", "").Replace("-", "");
-                Util.ExportTrends(testName, all_series, bMaxRes);
+                Util.ExportTrends(testName, all_series, askForOpen);
             }
         }
 

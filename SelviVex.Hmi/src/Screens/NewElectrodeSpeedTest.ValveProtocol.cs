@@ -670,8 +670,8 @@ namespace SelviVex.Hmi.Screens
             {
                 return;
             }
-            // Holding Shift while clicking passes the sample flag to the export.
-            var sample = Control.ModifierKeys == Keys.Shift;
+            // Holding Shift while clicking passes the ask-for-open flag to the export.
+            var askForOpen = Control.ModifierKeys == Keys.Shift;
 
             var package = this.valveTestAnalysis_1["DataPackages"] as Composite;
 
@@ -680,7 +680,7 @@ namespace SelviVex.Hmi.Screens
 
             var fileName = this.valveTestAnalysis_1.Properties["TestName"] as string;
             fileName = fileName.Replace(" ", "").Replace(":", "").Replace(".", "").Replace("-", "");
-            SelviVex.Hmi.Util.ExportTrends(seriesDictionary, sample);
+            SelviVex.Hmi.Util.ExportTrends(seriesDictionary, askForOpen);
         }
 
         private void btnVTAnalysisUnzoomAll_Click(object sender, EventArgs e)
