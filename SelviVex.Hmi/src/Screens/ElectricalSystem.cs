@@ -526,8 +526,8 @@ namespace SelviVex.Hmi.Screens
 			// indices count+1 through numTaps. When shrinking, items are deleted from the highest
 			// index down. For example, a count of 5 reduced to 3 deletes 5, then 4, so
 			// lower-numbered taps keep their data.
-			String anode = this.toolBar1.BasePath + ".Furnace.@Count";
-			int intValue = ModelManager.Instance.GetIntValue(anode);
+			String countPath = this.toolBar1.BasePath + ".Furnace.@Count";
+			int intValue = ModelManager.Instance.GetIntValue(countPath);
 			if (intValue < numTaps)
 			{
 				for (int index = intValue + 1; index <= numTaps; index++)
@@ -561,8 +561,8 @@ namespace SelviVex.Hmi.Screens
 			int numTaps = this.btnReactorTaps.IntValue;
 
 			// Same add/delete scheme as the furnace taps, applied to the reactor items.
-			String anode = this.toolBar1.BasePath + ".Reactor.@Count";
-			int intValue = ModelManager.Instance.GetIntValue(anode);
+			String countPath = this.toolBar1.BasePath + ".Reactor.@Count";
+			int intValue = ModelManager.Instance.GetIntValue(countPath);
 			if (intValue < numTaps)
 			{
 				for (int index = intValue + 1; index <= numTaps; index++)
@@ -594,8 +594,8 @@ namespace SelviVex.Hmi.Screens
 
 			// Same scheme for the substation taps. Substation taps are not part of the pairing
 			// grid, so the combination panel is left untouched.
-			String anode = this.toolBar1.BasePath + ".Substation.@Count";
-			int intValue = ModelManager.Instance.GetIntValue(anode);
+			String countPath = this.toolBar1.BasePath + ".Substation.@Count";
+			int intValue = ModelManager.Instance.GetIntValue(countPath);
 			if (intValue < numTaps)
 			{
 				for (int index = intValue + 1; index <= numTaps; index++)
@@ -640,8 +640,8 @@ namespace SelviVex.Hmi.Screens
 			int numTaps = ModelManager.GetNumberOfTaps("Reactor", true);
 			foreach (Control tap in this.fpnlReactorTaps.Controls)
 			{
-				ReactorTap method = tap as ReactorTap;
-				if ((method != null) && (method.TapNumber <= numTaps))
+				ReactorTap reactorTap = tap as ReactorTap;
+				if ((reactorTap != null) && (reactorTap.TapNumber <= numTaps))
 				{
 					ModelManager.Instance.Subscribe(tap);
 					tap.Show();
@@ -668,8 +668,8 @@ namespace SelviVex.Hmi.Screens
 			int numTaps = ModelManager.GetNumberOfTaps("Substation", true);
 			foreach (Control tap in this.fpnlSubstationTaps.Controls)
 			{
-				SubstationTap method = tap as SubstationTap;
-				if ((method != null) && (method.TapNumber <= numTaps))
+				SubstationTap substationTap = tap as SubstationTap;
+				if ((substationTap != null) && (substationTap.TapNumber <= numTaps))
 				{
 					ModelManager.Instance.Subscribe(tap);
 					tap.Show();
@@ -693,8 +693,8 @@ namespace SelviVex.Hmi.Screens
 			int numTaps = ModelManager.GetNumberOfTaps("Furnace", true);
 			foreach (Control tap in this.fpnlFurnaceTaps.Controls)
 			{
-				FurnaceTap method = tap as FurnaceTap;
-				if ((method != null) && (method.TapNumber <= numTaps))
+				FurnaceTap furnaceTap = tap as FurnaceTap;
+				if ((furnaceTap != null) && (furnaceTap.TapNumber <= numTaps))
 				{
 					ModelManager.Instance.Subscribe(tap);
 					tap.Show();

@@ -337,8 +337,8 @@ namespace SelviVex.Hmi.Screens
 
                     // HeatStage is stored 1-based and the combo index is 0-based, so stage 1 maps
                     // to index 0.
-                    var regulator = (int)shaperProfilePreferences.Properties["HeatStage"];
-                    cmbGTStageT1.SelectedIndex = regulator - 1;
+                    var stage = (int)shaperProfilePreferences.Properties["HeatStage"];
+                    cmbGTStageT1.SelectedIndex = stage - 1;
 
                     UpdateGTRegulatorResponseGraph(false);
                     
@@ -371,8 +371,8 @@ namespace SelviVex.Hmi.Screens
 
                     btnGTShaperT2.Text = Convert.ToString(shaperProfile.Properties["Number"]);
 
-                    var regulator = (int)shaperProfilePreferences.Properties["HeatStage"];
-                    cmbGTStageT2.SelectedIndex = regulator - 1;
+                    var stage = (int)shaperProfilePreferences.Properties["HeatStage"];
+                    cmbGTStageT2.SelectedIndex = stage - 1;
 
                     UpdateGTRegulatorResponseGraph(false);
                     
@@ -406,16 +406,16 @@ namespace SelviVex.Hmi.Screens
                     shaperProfilePreferences.Add("ShaperProfile", shaperProfile);
                 }
 
-                var regulator = (int)shaperProfilePreferences.Properties["HeatStage"];
+                var stage = (int)shaperProfilePreferences.Properties["HeatStage"];
                 if (graph == 1)
                 {
                     btnGTShaperT1.Text = Convert.ToString(shaperProfile.Properties["Number"]);
-                    cmbGTStageT1.SelectedIndex = regulator - 1;
+                    cmbGTStageT1.SelectedIndex = stage - 1;
                 }
                 else if (graph == 2)
                 {
                     btnGTShaperT2.Text = Convert.ToString(shaperProfile.Properties["Number"]);
-                    cmbGTStageT2.SelectedIndex = regulator - 1;
+                    cmbGTStageT2.SelectedIndex = stage - 1;
                 }
 
                 UpdateGTRegulatorResponseGraph(false);

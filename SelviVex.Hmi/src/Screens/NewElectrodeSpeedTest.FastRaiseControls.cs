@@ -643,7 +643,7 @@ namespace SelviVex.Hmi.Screens
 
                         // Assumes the analysis already holds a "PencilsConfig" binary; if it does
                         // not, the assignment below throws and the catch resets set 1.
-                        Binary fortyFourTest1Setup = fastRaiseTestAnalysis_1["PencilsConfig"] as Binary;
+                        Binary pencilsBinary = fastRaiseTestAnalysis_1["PencilsConfig"] as Binary;
 
                         // The three pencil configurations are written back to back with no
                         // separator; disposing the writer flushes it before the bytes are read,
@@ -657,7 +657,7 @@ namespace SelviVex.Hmi.Screens
                             }
                         }
 
-                        fortyFourTest1Setup.Memory = mem.ToArray();
+                        pencilsBinary.Memory = mem.ToArray();
 
                         // The analysis is only queued when the client is connected; otherwise set
                         // 1 is prepared but nothing is run and no message is shown.
@@ -909,12 +909,12 @@ namespace SelviVex.Hmi.Screens
                 bool askForOpen = (ModifierKeys == Keys.Shift);
                 Composite dataPackages = fastRaiseTestAnalysis_1["DataPackages"] as Composite;
                 IDictionary<string, double[]> seriesToExport = GetAllSeries(ref dataPackages);
-                string time = fastRaiseTestAnalysis_1.Properties["TestName"] as string;
+                string testName = fastRaiseTestAnalysis_1.Properties["TestName"] as string;
                 // The test name becomes the export file stem with spaces, colons, dots and dashes
                 // removed, so "Test 12:30.5-1" becomes "Test123051"; a null name throws here.
-                time = time.Replace(" ", "").Replace(":", "").Replace(".", "").Replace("-", "");
+                testName = testName.Replace(" ", "").Replace(":", "").Replace(".", "").Replace("-", "");
 
-                SelviVex.Hmi.Util.ExportTrends(time, seriesToExport, askForOpen);
+                SelviVex.Hmi.Util.ExportTrends(testName, seriesToExport, askForOpen);
             }
         }
 

@@ -358,8 +358,8 @@ namespace SelviVex.Hmi.Screens
         private int GetActiveShaperProfile()
         {
             string profileCollection = "RegulatorProfiles";
-            int shape = ModelManager.Instance.GetIntValue(profileCollection + ".ActiveProfile");
-            return ModelManager.Instance.GetIntValue(profileCollection + ".Profile.[Number=" + shape + "].Shaper");
+            int activeProfile = ModelManager.Instance.GetIntValue(profileCollection + ".ActiveProfile");
+            return ModelManager.Instance.GetIntValue(profileCollection + ".Profile.[Number=" + activeProfile + "].Shaper");
         }
 
         private void dhGainTestModelVersion_ValueChanged(object sender, EventArgs e)

@@ -825,13 +825,13 @@ namespace SelviVex.Hmi.Screens
             {
                 // The group key is made of its level and its category text, so the same category
                 // at different levels is tracked separately.
-                KeyValuePair<int, string> news = new KeyValuePair<int, string>(e.Group.GroupLevel, e.Group.Category.ToString());
+                KeyValuePair<int, string> groupKey = new KeyValuePair<int, string>(e.Group.GroupLevel, e.Group.Category.ToString());
 
                 // Collapse removes the key and expand adds it only when absent, so each list holds
                 // no duplicates. This lets the expanded groups be restored later.
-                if (lstGroupExpanded.Contains(news))
+                if (lstGroupExpanded.Contains(groupKey))
                 {
-                    lstGroupExpanded.Remove(news);
+                    lstGroupExpanded.Remove(groupKey);
                 }
             }
             
@@ -857,11 +857,11 @@ namespace SelviVex.Hmi.Screens
 
             if (e.Group.Category != null)
             {
-                KeyValuePair<int, string> news = new KeyValuePair<int, string>(e.Group.GroupLevel, e.Group.Category.ToString());
+                KeyValuePair<int, string> groupKey = new KeyValuePair<int, string>(e.Group.GroupLevel, e.Group.Category.ToString());
 
-                if (!lstGroupExpanded.Contains(news))
+                if (!lstGroupExpanded.Contains(groupKey))
                 {
-                    lstGroupExpanded.Add(news);
+                    lstGroupExpanded.Add(groupKey);
                 }
             }
             

@@ -183,16 +183,16 @@ namespace SelviVex.Hmi.Screens
 
                 String[] options = new string[] { "Kp", "Ki", "Max", "Min" };
 
-                string biddingPhase;
+                string sourcePhase;
 
                 // The drag-enter check lets only the three phase labels start an accepted drop, so
                 // anything that is not phase 1 or 2 is taken as phase 3.
                 if (_draggingCtrl == lblPhase1)
-                    biddingPhase = "1";
+                    sourcePhase = "1";
                 else if (_draggingCtrl == lblPhase2)
-                    biddingPhase = "2";
+                    sourcePhase = "2";
                 else
-                    biddingPhase = "3";
+                    sourcePhase = "3";
 
                 string destinationPhase;
 
@@ -209,7 +209,7 @@ namespace SelviVex.Hmi.Screens
                     // "Edit.BackPressureControl.KpPhase3". Only Kp, Ki, Max and Min are copied;
                     // the setpoints and the furnace-setpoint option stay as they were on the
                     // target phase.
-                    SelviVex.Hmi.Client.ModelManager.Instance.CopyValue(toolBar1.BasePath + "." + option + "Phase" + biddingPhase, toolBar1.BasePath + "." + option + "Phase" + destinationPhase);
+                    SelviVex.Hmi.Client.ModelManager.Instance.CopyValue(toolBar1.BasePath + "." + option + "Phase" + sourcePhase, toolBar1.BasePath + "." + option + "Phase" + destinationPhase);
                 }
 
                 
