@@ -830,7 +830,7 @@ namespace SelviVex.Hmi.Screens
         private void grid_RowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Only rows 0 and 1 are cursors; the difference row cannot arm a cursor.
-            if (e.RowIndex < 2)
+            if (e.RowIndex < MaxCursors)
             {
                 var charts = new[] { balanceChartMW, balanceChartV, balanceChartZ, balanceChartRWI, balanceChartRWIeu, balanceChartHist };
 

@@ -290,22 +290,22 @@ namespace SelviVex.Hmi.Screens
             // phase. Only the checked radio button writes a value.
             if (this.rdbAllPhases.Checked)
             {
-                Client.ModelManager.Instance.SetValue(this.dplyDependentPhase.DataSourcePath, 0);
+                Client.ModelManager.Instance.SetValue(this.dplyDependentPhase.DataSourcePath, (int)RegulatorPhase.Undefined);
             }
 
             if (this.rdbPhase1.Checked)
             {
-                Client.ModelManager.Instance.SetValue(this.dplyDependentPhase.DataSourcePath, 1);
+                Client.ModelManager.Instance.SetValue(this.dplyDependentPhase.DataSourcePath, (int)RegulatorPhase.Phase1);
             }
 
             if (this.rdbPhase2.Checked)
             {
-                Client.ModelManager.Instance.SetValue(this.dplyDependentPhase.DataSourcePath, 2);
+                Client.ModelManager.Instance.SetValue(this.dplyDependentPhase.DataSourcePath, (int)RegulatorPhase.Phase2);
             }
 
             if (this.rdbPhase3.Checked)
             {
-                Client.ModelManager.Instance.SetValue(this.dplyDependentPhase.DataSourcePath, 3);
+                Client.ModelManager.Instance.SetValue(this.dplyDependentPhase.DataSourcePath, (int)RegulatorPhase.Phase3);
             }
 
             // Any change to the dependent phase marks the profile as modified.

@@ -434,8 +434,8 @@ namespace SelviVex.Hmi.Screens
             NumericDisplay _dplyVal = sender as NumericDisplay;
             // Tag values of the sequence radios match these stored values: "0" for negative and
             // "1" for positive.
-            rdbPhSequenceNegative.Checked = (_dplyVal.IntValue == 0);
-            rdbPhSequencePositive.Checked = (_dplyVal.IntValue == 1);
+            rdbPhSequenceNegative.Checked = (_dplyVal.IntValue == (int)PhaseSequence.ACB);
+            rdbPhSequencePositive.Checked = (_dplyVal.IntValue == (int)PhaseSequence.ABC);
         }
 
         private void rdbPhSequence_CheckedChanged(object sender, EventArgs e)
@@ -482,13 +482,13 @@ namespace SelviVex.Hmi.Screens
             {
                 this.rdbPhSequenceNegative.Checked = true;
                 this.rdbPhSequencePositive.Checked = false;
-                ModelManager.Instance.SetValue("Edit.FurnaceType.PhaseSequence", 0);
+                ModelManager.Instance.SetValue("Edit.FurnaceType.PhaseSequence", (int)PhaseSequence.ACB);
             }
             else
             {
                 this.rdbPhSequenceNegative.Checked = false;
                 this.rdbPhSequencePositive.Checked = true;
-                ModelManager.Instance.SetValue("Edit.FurnaceType.PhaseSequence", 1);
+                ModelManager.Instance.SetValue("Edit.FurnaceType.PhaseSequence", (int)PhaseSequence.ABC);
             }
             Active = true;
             toolBar1.ModelModified();
@@ -525,13 +525,13 @@ namespace SelviVex.Hmi.Screens
             {
                 this.rdbPhSequenceNegative.Checked = true;
                 this.rdbPhSequencePositive.Checked = false;
-                ModelManager.Instance.SetValue("Edit.FurnaceType.PhaseSequence", 0);
+                ModelManager.Instance.SetValue("Edit.FurnaceType.PhaseSequence", (int)PhaseSequence.ACB);
             }
             else
             {
                 this.rdbPhSequenceNegative.Checked = false;
                 this.rdbPhSequencePositive.Checked = true;
-                ModelManager.Instance.SetValue("Edit.FurnaceType.PhaseSequence", 1);
+                ModelManager.Instance.SetValue("Edit.FurnaceType.PhaseSequence", (int)PhaseSequence.ABC);
             }
 
             Active = true;

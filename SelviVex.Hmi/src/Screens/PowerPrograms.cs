@@ -540,7 +540,7 @@ namespace SelviVex.Hmi.Screens
                 {
                     // The actual-program group is enabled only in control mode 1. Unparsable
                     // values leave it unchanged.
-                    gpbActualProgram.Enabled = (mode == 1);
+                    gpbActualProgram.Enabled = (mode == (int)ControlMode.PowerProgram);
                 }
             };
 
