@@ -466,8 +466,7 @@ namespace SelviVex.Hmi.Screens
                 throw new InvalidOperationException("The Web Server does not support Phase Balance features");
             }
 
-            var result = WebClient.Instance.GetBalanceTapCombinations();
-            e.Result = result;
+            e.Result = WebClient.Instance.GetBalanceTapCombinations();
         }
         #endregion
 

@@ -361,8 +361,7 @@ namespace SelviVex.Hmi.Screens
 
             if (WebClient.Instance.Connected)
             {
-                ICollection<string[]> results = WebClient.Instance.GetModifications(version.Version, this.btnAllRevisions.Checked);
-                e.Result = results;
+                e.Result = WebClient.Instance.GetModifications(version.Version, this.btnAllRevisions.Checked);
             }
         }
 

@@ -90,8 +90,7 @@ namespace SelviVex.Hmi.Screens
                     }
                     else if (e.Result != null && e.Result is Composite)
                     {
-                        Composite comp = e.Result as Composite;
-                        _errorHist = comp;
+                        _errorHist = e.Result as Composite;
                         // The histogram button becomes visible only after a Composite result
                         // arrives. A null result leaves _errorHist and the button unchanged.
                         btnErrorHistogram.Visible = _errorHist == null ? false : true;
@@ -136,8 +135,7 @@ namespace SelviVex.Hmi.Screens
                 // ArgumentException.
                 throw new ArgumentException();
             }
-            Composite errorHist = LoadHeatErrorHist(heatId, heatEndTime);
-            e.Result = errorHist;
+            e.Result = LoadHeatErrorHist(heatId, heatEndTime);
         }
 
         private Composite LoadHeatErrorHist(long heatId, DateTime utcHeatEndTime)

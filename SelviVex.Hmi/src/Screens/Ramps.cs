@@ -1078,8 +1078,7 @@ namespace SelviVex.Hmi.Screens
         {
             get
             {
-                TimeSpan ts = DateTime.Now.Subtract(_activeStamp);
-                return ts;
+                return DateTime.Now.Subtract(_activeStamp);
             }
         }
 
