@@ -42,7 +42,7 @@ namespace SelviVex.Hmi.Screens
         {
             if (sender.GetType().Equals(typeof(NumericDisplay)))
             {
-                // UC-03 - Access Administration: Open the window only if the user is logged in with the correct profile.
+                // Open the window only if the user is logged in with the correct profile.
                 if (HmiClient.Instance.UserRole != UserRoleStr.Administrator)
                 {
                     return; // Nothing to do!
