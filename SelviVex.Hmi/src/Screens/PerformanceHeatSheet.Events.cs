@@ -860,16 +860,14 @@ namespace SelviVex.Hmi.Screens
                             }
                             if (exists)
                             {
-                                isV2 = System.Convert.ToBoolean(tokens[1]);
-                                containsV2 = System.Convert.ToBoolean(tokens[2]);
-                                // Tag tokens are read as name, then tokens[1] into isV2 and
-                                // tokens[2] into containsV2, but they are passed to
-                                // EvaluateHeatSheetAlarm in the order (containsV2, isV2) of its
-                                // signature, so tokens[1] lands in the containsV2 slot and
-                                // tokens[2] selects the V2 value. Keep the Tag layout and this
-                                // call order in step; changing either alone changes which value
-                                // gets coloured.
-                                displayColor = EvaluateHeatSheetAlarm(varName, di.DoubleValue, isV2, containsV2);
+                                containsV2 = System.Convert.ToBoolean(tokens[1]);
+                                isV2 = System.Convert.ToBoolean(tokens[2]);
+                                // Tag tokens are read as name, then tokens[1] into containsV2 and
+                                // tokens[2] into isV2, the order (containsV2, isV2) of the
+                                // EvaluateHeatSheetAlarm signature, so tokens[2] selects the V2
+                                // value. Keep the Tag layout and this call order in step; changing
+                                // either alone changes which value gets coloured.
+                                displayColor = EvaluateHeatSheetAlarm(varName, di.DoubleValue, containsV2, isV2);
                             }
                         }
 

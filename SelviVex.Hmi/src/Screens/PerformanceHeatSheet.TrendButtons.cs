@@ -317,9 +317,9 @@ namespace SelviVex.Hmi.Screens
 						if (tagProperties.Length > 2)
 						{
 							string chemicalAbbr = tagProperties[0];
-							bool spAccum = System.Convert.ToBoolean(tagProperties[1]);
-							bool showUnits = System.Convert.ToBoolean(tagProperties[2]);
-							EvaluateHeatSheetAlarm(chemicalAbbr, dply.DoubleValue, spAccum, showUnits);
+							bool containsV2 = System.Convert.ToBoolean(tagProperties[1]);
+							bool isV2 = System.Convert.ToBoolean(tagProperties[2]);
+							EvaluateHeatSheetAlarm(chemicalAbbr, dply.DoubleValue, containsV2, isV2);
 						}
 					}
 				}
