@@ -582,7 +582,7 @@ namespace SelviVex.Hmi.Screens
                     else
                     {
                         this.frtForceReplace = false;
-                        bool[] pencilsData = new bool[]
+                        bool[] phases = new bool[]
                         {
                             ckbFastRaiseTestForPh1.Checked,
                             ckbFastRaiseTestForPh2.Checked,
@@ -614,7 +614,7 @@ namespace SelviVex.Hmi.Screens
                         }
 
                         // The command uses the currently checked phases and test id 0.
-                        fastRaiseTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, pencilsData, ValveTestType.FASTRAISE, 0));
+                        fastRaiseTestAnalysis_1.Add("ValveTestCommand", ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, phases, ValveTestType.FASTRAISE, 0));
 
                         Composite testConfig = ModelManager.Instance.GetValue("FastRaiseTest") as Composite;
                         if (testConfig == null)

@@ -207,8 +207,8 @@ namespace SelviVex.Hmi.Screens
             {
                 bool graphProcess = false;
                 bool phaseRunning = false;
-                string pencils = string.Empty;
-                var successes = new[] { ledGTIdSucceededPh1.Value || ledGTIdSucceededPh2.Value || ledGTIdSucceededPh3.Value,
+                string testPhases = string.Empty;
+                var outcomes = new[] { ledGTIdSucceededPh1.Value || ledGTIdSucceededPh2.Value || ledGTIdSucceededPh3.Value,
                                         ledGTIdFailedPh1.Value || ledGTIdFailedPh2.Value || ledGTIdFailedPh3.Value,
                                         ledGTIdAbortedPh1.Value || ledGTIdAbortedPh2.Value || ledGTIdAbortedPh3.Value };
                 var ended = new[] { ledGTIdSucceededPh1.Value || ledGTIdFailedPh1.Value || ledGTIdAbortedPh1.Value,
@@ -222,7 +222,7 @@ namespace SelviVex.Hmi.Screens
                         // The first checked phase is prefixed with a space and later ones with a
                         // comma. If phase 1 is unchecked, the first listed phase still gets a
                         // comma.
-                        pencils += (i != 0 ? ", " : " ") + checkBoxes[i].Text;
+                        testPhases += (i != 0 ? ", " : " ") + checkBoxes[i].Text;
                         // The results are processed only when every checked phase has ended; a
                         // checked phase that is still running keeps graphProcess false.
                         if (ended[i] && !phaseRunning)
@@ -237,11 +237,11 @@ namespace SelviVex.Hmi.Screens
                 // When several outcome groups are set, the later checks win: Aborted overrides
                 // Failed, and Failed overrides Succeeded. With none set, the enum default is kept.
                 var status = default(SelviVex.Model.ElectrodeTestFinishedStatus);
-                if (successes[0])
+                if (outcomes[0])
                     status = SelviVex.Model.ElectrodeTestFinishedStatus.Succeeded;
-                if (successes[1])
+                if (outcomes[1])
                     status = SelviVex.Model.ElectrodeTestFinishedStatus.Failed;
-                if (successes[2])
+                if (outcomes[2])
                     status = SelviVex.Model.ElectrodeTestFinishedStatus.Aborted;
 
                 var testResult = GetTestStatusString(status);
@@ -449,9 +449,9 @@ namespace SelviVex.Hmi.Screens
                 btnGTMaxTime.Highlight = true;
                 return;
             }
-            var usedPencils = new[] { ckbGainTestForPh1.Checked, ckbGainTestForPh2.Checked, ckbGainTestForPh3.Checked };
+            var phases = new[] { ckbGainTestForPh1.Checked, ckbGainTestForPh2.Checked, ckbGainTestForPh3.Checked };
 
-            if (!(usedPencils[0] || usedPencils[1] || usedPencils[2]))
+            if (!(phases[0] || phases[1] || phases[2]))
             {
                 ConfirmDialog.Ask(ConfirmationType.OkCancel, Resources.NotValidParameters);
                 return;
@@ -478,7 +478,7 @@ namespace SelviVex.Hmi.Screens
                     if (gainTestRunning.ContainsKey("ValveTestCommand"))
                         gainTestRunning.Remove(gainTestRunning["ValveTestCommand"]);
                     gainTestRunning.Add("ValveTestCommand",
-                                        ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, usedPencils,
+                                        ValveTestCommand.BuildValveTestCommand(ValveTestCommandVerb.Test, phases,
                                                                                SelviVex.Model.ValveTestType.
                                                                                    GAIN, (ushort)gainTestId));
                     gainTestRunning.Properties["TestType"] = System.Enum.GetName(typeof(SelviVex.Model.ValveTestType), SelviVex.Model.ValveTestType.GAIN);
