@@ -37,7 +37,7 @@ namespace SelviVex.Hmi.Screens
             StringDisplay[] lblFRTTimeSSPhases = new StringDisplay[] { lblFRTTimeSST2Ph1, lblFRTTimeSST2Ph2, lblFRTTimeSST2Ph3 };
             // The cast throws if "IsValid" is absent or not a bool; it runs before the try block,
             // so that exception is not logged here and reaches the caller.
-            bool dprops = (bool)fastRaiseTestAnalysis_2.Properties["IsValid"];
+            bool isValid = (bool)fastRaiseTestAnalysis_2.Properties["IsValid"];
 
             try
             {
@@ -47,7 +47,7 @@ namespace SelviVex.Hmi.Screens
                 // An invalid analysis resets every phase display to zero, disables the phase
                 // checkboxes and empties the settings list and the graph, so nothing from a
                 // previous load remains on screen.
-                if (!dprops)
+                if (!isValid)
                 {
                     lblFRTAnalysisLogDataT2Name.Text = lblFRTNameT2.Text = lblFRTAnalysisLogDataT2Fake.Text;
 

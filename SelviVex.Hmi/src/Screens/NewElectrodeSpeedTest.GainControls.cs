@@ -28,16 +28,16 @@ namespace SelviVex.Hmi.Screens
 
         private void btnGTAnalisisScaling_Click(object sender, EventArgs e)
         {
-            var penPositionConfig = new PencilConfig("ElectrodeSpeed");
-            var penMotorConfig = new PencilConfig("ElectrodePosition");
+            var penSpeedConfig = new PencilConfig("ElectrodeSpeed");
+            var penPositionConfig = new PencilConfig("ElectrodePosition");
             var penRegulatorConfig = new PencilConfig("RegulatorOut");
 
             // A pen config is passed only for visible variables, so scaling acts on the axes
             // currently shown. The pen names are paired with the checkboxes as written: the speed
             // checkbox gets the "ElectrodeSpeed" pen.
             Util.RequestScaling(ChartType.Trend, graphGainTestAnalysis,
-                ckbGTElectSpeed.Checked ? penPositionConfig : null,
-                ckbGTElectPos.Checked ? penMotorConfig : null,
+                ckbGTElectSpeed.Checked ? penSpeedConfig : null,
+                ckbGTElectPos.Checked ? penPositionConfig : null,
                 ckbGTRegOut.Checked ? penRegulatorConfig : null,
                 null, gainTestSamplingFreq);
         }

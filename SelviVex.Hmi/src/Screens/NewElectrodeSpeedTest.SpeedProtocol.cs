@@ -417,9 +417,9 @@ namespace SelviVex.Hmi.Screens
                 // package. Otherwise the test is passed on unchanged.
                 Composite testTrimmed = TrimPackages(test, true);
 
-                Composite power = test["DataPackages"] as Composite;
-                power.Clear();
-                power.Add(testTrimmed.Name, testTrimmed);
+                Composite dataPackages = test["DataPackages"] as Composite;
+                dataPackages.Clear();
+                dataPackages.Add(testTrimmed.Name, testTrimmed);
             }
             e.Result = test;
         }
