@@ -422,12 +422,12 @@ namespace SelviVex.Hmi.Screens
             Composite test = e.Result as Composite;
             if (test == null)
                 return;
-            string uri = test.Properties["TestName"] as string;
+            string testName = test.Properties["TestName"] as string;
             if (WebClient.Instance.Connected)
             {
                 try
                 {
-                    WebClient.Instance.SaveTestAnalysis(uri, test);
+                    WebClient.Instance.SaveTestAnalysis(testName, test);
                 }
                 catch (Exception ex)
                 {

@@ -564,10 +564,10 @@ namespace SelviVex.Hmi.Screens {
         }
 
         private void dhChargeWeightOutOfRange_ValueChanged(object sender, EventArgs e) {
-            DataHolder typeDest = sender as DataHolder;
+            DataHolder dh = sender as DataHolder;
             // The alarm value is cast straight to bool and drives the icon, colour and highlight
             // together.
-            bool chargeWeightAlarm = (bool)typeDest.Value;
+            bool chargeWeightAlarm = (bool)dh.Value;
 
             this.pictureBox1.Visible = chargeWeightAlarm;
             this.btnLadleWeight.Color = chargeWeightAlarm ? Color.Red : Color.Yellow;

@@ -373,10 +373,10 @@ namespace SelviVex.Hmi.Screens
                 {
                     // Runs even after a failed start, because StartTime is set as the first step
                     // of the try block.
-                    var end = (DateTime) valveTestRunning.Properties["StartTime"];
+                    var testStartDateTime = (DateTime) valveTestRunning.Properties["StartTime"];
                     Logger.Instance.Publish(Priority.Notice, TimeClient.Instance.DateTimeUtcNow,
                                             "HMI.ElectrodeSpeeedTest.ValveTestStart",
-                                            "Test started at : " + end.ToLocalTime().ToLongTimeString(), true, false);
+                                            "Test started at : " + testStartDateTime.ToLocalTime().ToLongTimeString(), true, false);
                 }
                 this.btnVTMaxTime.Highlight = false;
             }

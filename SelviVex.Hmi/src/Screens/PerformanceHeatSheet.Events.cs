@@ -352,11 +352,11 @@ namespace SelviVex.Hmi.Screens
 
         void alarmLimitsSaveWorker_SaveAlarmLimits(object sender, DoWorkEventArgs e)
         {
-            string xmlTerminalData = e.Argument.ToString();
+            string xmlDefinition = e.Argument.ToString();
             // When disconnected the save silently does nothing and completes without an error.
             if (WebClient.Instance.Connected)
             {
-                WebClient.Instance.SaveHeatSheetsAlarmsConfiguration(xmlTerminalData);
+                WebClient.Instance.SaveHeatSheetsAlarmsConfiguration(xmlDefinition);
             }
         }
 
