@@ -29,7 +29,7 @@ namespace SelviVex.Hmi
         /// <summary>Size the main screen was designed for; ScaleFactor is the screen's size over it.</summary>
         private static readonly Size DesignSize = new Size(1280, 1024);
 
-        /// <summary>Button tags whose screen class has another name (jobs.md, "Screens").</summary>
+        /// <summary>Button tags whose screen class has another name.</summary>
         private static readonly Dictionary<string, string> TagClasses = new Dictionary<string, string>
         {
             { "Alarms", "AlarmsScreen" },
