@@ -700,10 +700,10 @@ namespace SelviVex.Hmi.Compounds
 
         private void btnExportAllData_Click(object sender, EventArgs e)
         {
-            // Holding Shift while clicking changes what is exported through the withCurveOnly
-            // flag.
-            bool withCurveOnly = ModifierKeys == Keys.Shift;
-            Util.ExportTrends(SerieCollection.Instance.GetAllSeriesItems(), withCurveOnly);
+            // Holding Shift while clicking asks whether to open the exported file, through the
+            // askForOpen flag.
+            bool askForOpen = ModifierKeys == Keys.Shift;
+            Util.ExportTrends(SerieCollection.Instance.GetAllSeriesItems(), askForOpen);
         }
 
         private void dplyP1Ph1_ValueChanged(object sender, System.EventArgs e)

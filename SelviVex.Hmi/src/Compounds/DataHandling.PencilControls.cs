@@ -510,8 +510,8 @@ namespace SelviVex.Hmi.Compounds {
     /// <param name="sender"></param>
     /// <param name="e"></param>
     private void btnExport_Click(object sender, EventArgs e) {
-      // if shift key is pressed, it doesn't ask.
-      bool dontAsk = (Control.ModifierKeys == Keys.Shift);
+      // if shift key is pressed, it asks whether to open the exported file.
+      bool askForOpen = (Control.ModifierKeys == Keys.Shift);
       IDictionary<String, double[]> series = graphCustomTrendings.GetSeriesItems();
       // The shared timestamp series is added only when some series exist and none is already named
       // "Timestamps". This avoids a duplicate-key exception from Add, and an export of timestamps
@@ -519,7 +519,7 @@ namespace SelviVex.Hmi.Compounds {
       if (series.Count > 0 && !series.ContainsKey("Timestamps")) {
         series.Add("Timestamps", SerieCollection.Instance["Timestamps"].Items);
       }
-      Util.ExportTrends(series, dontAsk);
+      Util.ExportTrends(series, askForOpen);
     }
     #endregion
     #endregion

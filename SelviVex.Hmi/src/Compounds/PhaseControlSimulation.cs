@@ -527,10 +527,10 @@ namespace SelviVex.Hmi.Compounds
 
         private void btnExport_Click(object sender, EventArgs e)
         {
-            // Holding Shift exports the values without the graph curve.
-            bool noGraphCurve = ModifierKeys == Keys.Shift;
+            // Holding Shift asks whether to open the exported file.
+            bool askForOpen = ModifierKeys == Keys.Shift;
 
-            Util.ExportValues(graphSimulation.GetSeriesItems(), noGraphCurve);
+            Util.ExportValues(graphSimulation.GetSeriesItems(), askForOpen);
         }
 
         private void btnZoomH_Click(object sender, EventArgs e)

@@ -611,9 +611,9 @@ namespace SelviVex.Hmi.Compounds
 
         private void btnExportAllData_Click(object sender, EventArgs e)
         {
-            // Holding Shift while clicking exports the phases as separate data.
-            bool splitPhasics = ModifierKeys == Keys.Shift;
-            Util.ExportTrends(Client.SerieCollection.RTInstance.GetAllSeriesItems(), splitPhasics);
+            // Holding Shift while clicking asks whether to open the exported file.
+            bool askForOpen = ModifierKeys == Keys.Shift;
+            Util.ExportTrends(Client.SerieCollection.RTInstance.GetAllSeriesItems(), askForOpen);
         }
 
         private void dplyP1Ph1_ValueChanged(object sender, EventArgs e)

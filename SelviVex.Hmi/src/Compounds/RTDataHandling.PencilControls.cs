@@ -573,8 +573,8 @@ namespace SelviVex.Hmi.Compounds
 
         private void btnExport_Click(object sender, EventArgs e)
         {
-            // Shift at click time asks the export to keep the series separated.
-            bool keepSeparated = (ModifierKeys == Keys.Shift);
+            // Shift at click time makes the export ask whether to open the file.
+            bool askForOpen = (ModifierKeys == Keys.Shift);
 
             IDictionary<string, double[]> items = graphCustomTrendings.GetSeriesItems();
 
@@ -585,7 +585,7 @@ namespace SelviVex.Hmi.Compounds
                 items.Add("Timestamps", SerieCollection.RTInstance["Timestamps"].Items);
             }
 
-            Util.ExportTrends(items, keepSeparated);
+            Util.ExportTrends(items, askForOpen);
         }
     }
 }

@@ -802,8 +802,8 @@ namespace SelviVex.Hmi.Dialogs
 
         private void btnExport_Click(object sender, EventArgs e)
         {
-            // Holding Shift while clicking asks for a file location.
-            bool showSaveFileDlg = (Control.ModifierKeys == Keys.Shift);
+            // Holding Shift while clicking asks whether to open the exported file.
+            bool askForOpen = (Control.ModifierKeys == Keys.Shift);
 
             IDictionary<String, double[]> dtSeries = new Dictionary<String, double[]>();
             dtSeries = _series.GetAllSeriesItems();
@@ -815,7 +815,7 @@ namespace SelviVex.Hmi.Dialogs
             dtSeries.Remove("HeatStartTime");
             dtSeries.Remove("HeatEndTime");
 
-            Util.ExportTrends(dtSeries, showSaveFileDlg);
+            Util.ExportTrends(dtSeries, askForOpen);
         }
 
 

@@ -1082,8 +1082,8 @@ namespace SelviVex.Hmi.Dialogs
 
         private void btnExport_Click(object sender, EventArgs e)
         {
-            // Holding Shift copies the data to the clipboard instead of exporting it.
-            bool isCopyToClipboard = (Control.ModifierKeys == Keys.Shift);
+            // Holding Shift asks whether to open the exported file.
+            bool askForOpen = (Control.ModifierKeys == Keys.Shift);
 
             IDictionary<string, double[]> items = new Dictionary<string, double[]>();
             items = this._series.GetAllSeriesItems();
@@ -1094,7 +1094,7 @@ namespace SelviVex.Hmi.Dialogs
             items.Add("Timestamps", items[HeatEndTime_SerieName]);
             items.Remove(HeatStartTime_SerieName);
             items.Remove(HeatEndTime_SerieName);
-            Util.ExportTrends(items, isCopyToClipboard);
+            Util.ExportTrends(items, askForOpen);
         }
 
         /// <summary>

@@ -1326,8 +1326,8 @@ namespace SelviVex.Hmi.Dialogs
             IDictionary<string, double[]> descritizedSeries = new Dictionary<string, double[]>();
             try
             {
-                // Holding Shift while clicking exports as CSV.
-                bool exportToCsvEnabled = (Control.ModifierKeys == Keys.Shift);
+                // Holding Shift while clicking asks whether to open the exported file.
+                bool askForOpen = (Control.ModifierKeys == Keys.Shift);
 
                 serie = graphFT.GetSeriesItems();
 
@@ -1341,7 +1341,7 @@ namespace SelviVex.Hmi.Dialogs
                         .Replace(" ", "").Replace(":", "")
                         .Replace(".", "").Replace("-", "");
 
-                Util.ExportValues(fileName, descritizedSeries, exportToCsvEnabled);
+                Util.ExportValues(fileName, descritizedSeries, askForOpen);
             }
             catch
             {
@@ -1417,7 +1417,7 @@ namespace SelviVex.Hmi.Dialogs
 
         private void btnExportHist_Click(object sender, EventArgs e)
         {
-            var exportToCsvEnabled = (ModifierKeys == Keys.Shift);
+            var askForOpen = (ModifierKeys == Keys.Shift);
 
             IDictionary<string, double[]> exportedDate = new Dictionary<string, double[]>();
 
@@ -1445,7 +1445,7 @@ namespace SelviVex.Hmi.Dialogs
                 exportedDate.Add(currentCurve.Label.Text, bins.ToArray());
             }
 
-            Util.ExportValues(graphHist.Title, exportedDate, exportToCsvEnabled);
+            Util.ExportValues(graphHist.Title, exportedDate, askForOpen);
         }
 
         #endregion

@@ -552,13 +552,13 @@ namespace SelviVex.Hmi.Dialogs
 
     private void btnExport_Click(object sender, EventArgs e)
     {
-      var shifted = ModifierKeys == Keys.Shift;
+      var askForOpen = ModifierKeys == Keys.Shift;
       var series = graphTrends.GetSeriesItems();
       // Timestamps are appended so that exported rows carry their time; an empty graph exports
-      // nothing extra. Holding Shift selects the alternate export mode.
+      // nothing extra. Holding Shift asks whether to open the exported file.
       if (series.Count > 0 && !series.ContainsKey("Timestamps"))
         series.Add("Timestamps", SerieCollection.Instance["Timestamps"].Items);
-      Util.ExportTrends(series, shifted);
+      Util.ExportTrends(series, askForOpen);
     }
 
     private void btnScaling_Click(object sender, EventArgs e)

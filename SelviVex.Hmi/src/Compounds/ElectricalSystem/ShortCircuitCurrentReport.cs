@@ -347,11 +347,11 @@ namespace SelviVex.Hmi.Compounds.ElectricalSystem
 
         private void btnExportAsync_ActionCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Holding Shift when the export finishes is passed as the forceExport flag to
+            // Holding Shift when the export finishes is passed as the askForOpen flag to
             // Util.ExportValues.
-            bool forceExport = ModifierKeys == Keys.Shift;
+            bool askForOpen = ModifierKeys == Keys.Shift;
             Dictionary<string, double[]> vars = e.Result as Dictionary<string, double[]>;
-            Util.ExportValues("ShortCircuitCurrent_" + TimeClient.Instance.DateTimeNow.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture), vars, forceExport);
+            Util.ExportValues("ShortCircuitCurrent_" + TimeClient.Instance.DateTimeNow.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture), vars, askForOpen);
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
