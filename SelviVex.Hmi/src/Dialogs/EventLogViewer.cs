@@ -116,22 +116,22 @@ namespace SelviVex.Hmi.Dialogs
         {
             switch (_info.TypeId)
             {
-                case 0: _varsAutoLower[pencilIndex] = value;
+                case EventTypes.AutomaticLowering: _varsAutoLower[pencilIndex] = value;
                     break;
-                case 1: _varsCaveIn[pencilIndex] = value;
+                case EventTypes.CaveIn: _varsCaveIn[pencilIndex] = value;
                     break;
-                case 2: _varsNcc[pencilIndex] = value;
+                case EventTypes.NCC: _varsNcc[pencilIndex] = value;
                     break;
                 // Types 12, 21, 27, 30 and 31 share one array, so changing a default for one of
                 // them changes it for all five.
-                case 12: case 21: case 27: case 30: case 31: _varsWaveLog[pencilIndex] = value;
+                case EventTypes.Wave: case EventTypes.LoadWaveform: case EventTypes.WavePlus6: case EventTypes.WavePlus18: case EventTypes.RdCurrentTransformerWaveform: _varsWaveLog[pencilIndex] = value;
                     break;
-                case 13: _varsTransientILog[pencilIndex] = value;
+                case EventTypes.TransientILog: _varsTransientILog[pencilIndex] = value;
                     break;
                 // Types 14, 15 and 35 share the transient V array in the same way.
-                case 14: case 15: case 35: _varsTransientVLog[pencilIndex] = value;
+                case EventTypes.TransientVLog: case EventTypes.TransientDeltaDelta: case EventTypes.TransientDeltaHV: _varsTransientVLog[pencilIndex] = value;
                     break;
-                case 37: _varsTransientRogowskiLog[pencilIndex] = value;
+                case EventTypes.TransientRogowskyLog: _varsTransientRogowskiLog[pencilIndex] = value;
                     break;
                 // Any type id not listed, including new ones, falls back to _varsDefault.
                 default: _varsDefault[pencilIndex] = value;
