@@ -279,10 +279,9 @@ namespace SelviVex.Hmi.Dialogs
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
       // ToString throws if Tag is null.
-      var average = ckbPencil1A.Tag.ToString();
       // Average curves are named after the pen's Tag with " [Avg]" appended, for example "U"
       // becomes "U [Avg]".
-      var tag = average + " [Avg]";
+      var tag = ckbPencil1A.Tag.ToString() + " [Avg]";
       graphEvent.HighlightCurveItem(tag, true);
       graphEvent.HighlightYAxisTitle(graphEvent.YAxisName, true);
       graphEvent.UpdateView();
@@ -292,8 +291,7 @@ namespace SelviVex.Hmi.Dialogs
     {
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
-      var average = ckbPencil2A.Tag.ToString();
-      var tag = average + " [Avg]";
+      var tag = ckbPencil2A.Tag.ToString() + " [Avg]";
       graphEvent.HighlightCurveItem(tag, true);
       graphEvent.HighlightYAxisTitle(graphEvent.YAxis2Name, true);
       graphEvent.UpdateView();
@@ -303,8 +301,7 @@ namespace SelviVex.Hmi.Dialogs
     {
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
-      var average = ckbPencil3A.Tag.ToString();
-      var tag = average + " [Avg]";
+      var tag = ckbPencil3A.Tag.ToString() + " [Avg]";
       graphEvent.HighlightCurveItem(tag, true);
       graphEvent.HighlightYAxisTitle(graphEvent.Y2AxisName, true);
       graphEvent.UpdateView();
@@ -314,8 +311,7 @@ namespace SelviVex.Hmi.Dialogs
     {
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
-      var average = ckbPencil4A.Tag.ToString();
-      var tag = average + " [Avg]";
+      var tag = ckbPencil4A.Tag.ToString() + " [Avg]";
       graphEvent.HighlightCurveItem(tag, true);
       graphEvent.HighlightYAxisTitle(graphEvent.Y2Axis2Name, true);
       graphEvent.UpdateView();
@@ -325,8 +321,7 @@ namespace SelviVex.Hmi.Dialogs
     {
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
-      var average = ckbPencil1A.Tag.ToString();
-      var tag = average + " [Avg]";
+      var tag = ckbPencil1A.Tag.ToString() + " [Avg]";
       graphEvent.HighlightCurveItem(tag, false);
       graphEvent.HighlightYAxisTitle(graphEvent.YAxisName, false);
       graphEvent.UpdateView();
@@ -336,8 +331,7 @@ namespace SelviVex.Hmi.Dialogs
     {
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
-      var average = ckbPencil2A.Tag.ToString();
-      var tag = average + " [Avg]";
+      var tag = ckbPencil2A.Tag.ToString() + " [Avg]";
       graphEvent.HighlightCurveItem(tag, false);
       graphEvent.HighlightYAxisTitle(graphEvent.YAxis2Name, false);
       graphEvent.UpdateView();
@@ -347,8 +341,7 @@ namespace SelviVex.Hmi.Dialogs
     {
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
-      var average = ckbPencil3A.Tag.ToString();
-      var tag = average + " [Avg]";
+      var tag = ckbPencil3A.Tag.ToString() + " [Avg]";
       graphEvent.HighlightCurveItem(tag, false);
       graphEvent.HighlightYAxisTitle(graphEvent.Y2AxisName, false);
       graphEvent.UpdateView();
@@ -358,8 +351,7 @@ namespace SelviVex.Hmi.Dialogs
     {
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
-      var average = ckbPencil4A.Tag.ToString();
-      var tag = average + " [Avg]";
+      var tag = ckbPencil4A.Tag.ToString() + " [Avg]";
       graphEvent.HighlightCurveItem(tag, false);
       graphEvent.HighlightYAxisTitle(graphEvent.Y2Axis2Name, false);
       graphEvent.UpdateView();
@@ -369,9 +361,8 @@ namespace SelviVex.Hmi.Dialogs
     {
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
-      var average = ckbPencil1S.Tag.ToString();
       // The sum curve is looked up by the plain Tag name, with no suffix.
-      var tag = average;
+      var tag = ckbPencil1S.Tag.ToString();
       graphEvent.HighlightCurveItem(tag, true);
       graphEvent.HighlightYAxisTitle(graphEvent.YAxisName, true);
       graphEvent.UpdateView();
@@ -381,8 +372,7 @@ namespace SelviVex.Hmi.Dialogs
     {
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
-      var average = ckbPencil2S.Tag.ToString();
-      var tag = average;
+      var tag = ckbPencil2S.Tag.ToString();
       graphEvent.HighlightCurveItem(tag, true);
       graphEvent.HighlightYAxisTitle(graphEvent.YAxis2Name, true);
       graphEvent.UpdateView();
@@ -392,8 +382,7 @@ namespace SelviVex.Hmi.Dialogs
     {
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
-      var average = ckbPencil3S.Tag.ToString();
-      var tag = average;
+      var tag = ckbPencil3S.Tag.ToString();
       graphEvent.HighlightCurveItem(tag, true);
       graphEvent.HighlightYAxisTitle(graphEvent.Y2AxisName, true);
       graphEvent.UpdateView();
@@ -403,8 +392,7 @@ namespace SelviVex.Hmi.Dialogs
     {
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
-      var average = ckbPencil4S.Tag.ToString();
-      var tag = average;
+      var tag = ckbPencil4S.Tag.ToString();
       graphEvent.HighlightCurveItem(tag, true);
       graphEvent.HighlightYAxisTitle(graphEvent.Y2Axis2Name, true);
       graphEvent.UpdateView();
@@ -414,8 +402,7 @@ namespace SelviVex.Hmi.Dialogs
     {
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
-      var average = ckbPencil1S.Tag.ToString();
-      var tag = average;
+      var tag = ckbPencil1S.Tag.ToString();
       graphEvent.HighlightCurveItem(tag, false);
       graphEvent.HighlightYAxisTitle(graphEvent.YAxisName, false);
       graphEvent.UpdateView();
@@ -425,8 +412,7 @@ namespace SelviVex.Hmi.Dialogs
     {
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
-      var average = ckbPencil2S.Tag.ToString();
-      var tag = average;
+      var tag = ckbPencil2S.Tag.ToString();
       graphEvent.HighlightCurveItem(tag, false);
       graphEvent.HighlightYAxisTitle(graphEvent.YAxis2Name, false);
       graphEvent.UpdateView();
@@ -436,8 +422,7 @@ namespace SelviVex.Hmi.Dialogs
     {
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
-      var average = ckbPencil3S.Tag.ToString();
-      var tag = average;
+      var tag = ckbPencil3S.Tag.ToString();
       graphEvent.HighlightCurveItem(tag, false);
       graphEvent.HighlightYAxisTitle(graphEvent.Y2AxisName, false);
       graphEvent.UpdateView();
@@ -447,8 +432,7 @@ namespace SelviVex.Hmi.Dialogs
     {
       if (_isWaveLog && !chbOverrideHighlight.Checked) return;
 
-      var average = ckbPencil4S.Tag.ToString();
-      var tag = average;
+      var tag = ckbPencil4S.Tag.ToString();
       graphEvent.HighlightCurveItem(tag, false);
       graphEvent.HighlightYAxisTitle(graphEvent.Y2Axis2Name, false);
       graphEvent.UpdateView();
