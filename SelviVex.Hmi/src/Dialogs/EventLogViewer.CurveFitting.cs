@@ -117,10 +117,10 @@ namespace SelviVex.Hmi.Dialogs
 		{
 			// The four formula controls of each panel are added back in their fixed order, so
 			// making one visible does not change its position.
-			FitCurveFormula label = fitCurveFormula1;
-			FitCurveFormula value1 = fitCurveFormula2;
-			FitCurveFormula value2 = fitCurveFormula3;
-			FitCurveFormula button1 = fitCurveFormula4;
+			FitCurveFormula formula1 = fitCurveFormula1;
+			FitCurveFormula formula2 = fitCurveFormula2;
+			FitCurveFormula formula3 = fitCurveFormula3;
+			FitCurveFormula formula4 = fitCurveFormula4;
 			FlowLayoutPanel panel = flpFitFormula1;
 			bool found = false;
 
@@ -130,28 +130,28 @@ namespace SelviVex.Hmi.Dialogs
 			}
 			else if (flpFitFormula2.Contains(fcf))
 			{
-				label = fitCurveFormula5;
-				value1 = fitCurveFormula6;
-				value2 = fitCurveFormula7;
-				button1 = fitCurveFormula8;
+				formula1 = fitCurveFormula5;
+				formula2 = fitCurveFormula6;
+				formula3 = fitCurveFormula7;
+				formula4 = fitCurveFormula8;
 				panel = flpFitFormula2;
 				found = true;
 			}
 			else if (flpFitFormula3.Contains(fcf))
 			{
-				label = fitCurveFormula9;
-				value1 = fitCurveFormula10;
-				value2 = fitCurveFormula11;
-				button1 = fitCurveFormula12;
+				formula1 = fitCurveFormula9;
+				formula2 = fitCurveFormula10;
+				formula3 = fitCurveFormula11;
+				formula4 = fitCurveFormula12;
 				panel = flpFitFormula3;
 				found = true;
 			}
 			else if (flpFitFormula4.Contains(fcf))
 			{
-				label = fitCurveFormula13;
-				value1 = fitCurveFormula14;
-				value2 = fitCurveFormula15;
-				button1 = fitCurveFormula16;
+				formula1 = fitCurveFormula13;
+				formula2 = fitCurveFormula14;
+				formula3 = fitCurveFormula15;
+				formula4 = fitCurveFormula16;
 				panel = flpFitFormula4;
 				found = true;
 			}
@@ -159,10 +159,10 @@ namespace SelviVex.Hmi.Dialogs
 			if (found)
 			{
 				panel.Controls.Clear();
-				panel.Controls.Add(label);
-				panel.Controls.Add(value1);
-				panel.Controls.Add(value2);
-				panel.Controls.Add(button1);
+				panel.Controls.Add(formula1);
+				panel.Controls.Add(formula2);
+				panel.Controls.Add(formula3);
+				panel.Controls.Add(formula4);
 			}
 		}
 		private Control RetrieveCheckBox(int pencilId, string phase)

@@ -199,16 +199,16 @@ namespace SelviVex.Hmi.Dialogs
                             // Compose serie
                             Table data = response[key] as Table;
                             // XSerie values go to the horizontal list and YSerie values to the
-                            // vertical one. The serie names do not follow that order.
-                            Serie y_speed = new Serie(voutSerieName, data.Count + 1);
-                            Serie x_err = new Serie(speedSerieName, data.Count + 1);
+                            // vertical one.
+                            Serie voutSerie = new Serie(voutSerieName, data.Count + 1);
+                            Serie speedSerie = new Serie(speedSerieName, data.Count + 1);
                             for (int i = 0; i < data.Count; i++)
                             {
                                 DataLine dl = data[i];
-                                y_speed.Add((double)dl["XSerie"]);
-                                x_err.Add((double)dl["YSerie"]);
+                                voutSerie.Add((double)dl["XSerie"]);
+                                speedSerie.Add((double)dl["YSerie"]);
                             }
-                            CustomPointPairList plist = new CustomPointPairList(y_speed, x_err);
+                            CustomPointPairList plist = new CustomPointPairList(voutSerie, speedSerie);
                             graphGTValveResp.AddCurve(serieName, plist, ckb.ForeColor, graphGTValveResp.YAxisName);
                         }
                         iPane++;
