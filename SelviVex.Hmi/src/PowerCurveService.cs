@@ -195,11 +195,11 @@ namespace SelviVex.Hmi
 				double substation_Vll_hv = GetDoubleValue(electricalSystem + ".Substation.[Number=" + substationTap + "].HV_VLL");
 				double furnace_Vll_lv = GetDoubleValue(electricalSystem + ".Furnace.[Number=" + furnaceTap + "].LV_VLL");
 				double furnace_Vll_hv = GetDoubleValue(electricalSystem + ".Furnace.[Number=" + furnaceTap + "].HV_VLL");
-				double substation_I_lv = GetDoubleValue(electricalSystem + ".Furnace.[Number=" + furnaceTap + "].LV_AL");
-				double substation_I_hv = GetDoubleValue(electricalSystem + ".Furnace.[Number=" + furnaceTap + "].HV_AL");
+				double furnace_I_lv = GetDoubleValue(electricalSystem + ".Furnace.[Number=" + furnaceTap + "].LV_AL");
+				double furnace_I_hv = GetDoubleValue(electricalSystem + ".Furnace.[Number=" + furnaceTap + "].HV_AL");
 				double reactor_I = GetDoubleValue(electricalSystem + ".Reactor.[Number=" + reactorTap + "].I");
-				double furnace_I_lv = GetDoubleValue(electricalSystem + ".Substation.[Number=" + substationTap + "].LV_AL");
-				double furnace_I_hv = GetDoubleValue(electricalSystem + ".Substation.[Number=" + substationTap + "].HV_AL");
+				double substation_I_lv = GetDoubleValue(electricalSystem + ".Substation.[Number=" + substationTap + "].LV_AL");
+				double substation_I_hv = GetDoubleValue(electricalSystem + ".Substation.[Number=" + substationTap + "].HV_AL");
 				double incoming_MVA = GetDoubleValue(electricalSystem + ".ShortCircuit.IncomingPointMVA");
 				incoming_MVA = incoming_MVA * MVAtoVA;
 				// A zero here is only logged and the calculation goes on. The resulting infinities
@@ -382,11 +382,11 @@ namespace SelviVex.Hmi
 				values.Add("Vnominal_sub_lv", substation_Vll_lv);
 				values.Add("Vnominal_fce_hv", furnace_Vll_hv);
 				values.Add("Vnominal_fce_lv", furnace_Vll_lv);
-				values.Add("Inominal_fce_lv", substation_I_lv);
-				values.Add("Inominal_fce_hv", substation_I_hv);
+				values.Add("Inominal_fce_lv", furnace_I_lv);
+				values.Add("Inominal_fce_hv", furnace_I_hv);
 				values.Add("Inominal_reactor", reactor_I);
-				values.Add("Inominal_sub_lv", furnace_I_lv);
-				values.Add("Inominal_sub_hv", furnace_I_hv);
+				values.Add("Inominal_sub_lv", substation_I_lv);
+				values.Add("Inominal_sub_hv", substation_I_hv);
 				values.Add("MVAsc_incoming", incoming_MVA);
 				values.Add("MVA_sub", substation_MVA);
 				values.Add("MVA_sub_overload", substation_MVA_overload);

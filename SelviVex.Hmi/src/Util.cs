@@ -543,14 +543,14 @@ namespace SelviVex.Hmi
         {
             // The external loop divisor takes precedence; the internal one is used only when the
             // external mode is unknown and gives 1.
-            int extMode = Util.ExtModeDivisor(mode);
+            int extDivisor = Util.ExtModeDivisor(mode);
             
-            if (extMode == 1)
+            if (extDivisor == 1)
             {
                 return Util.IntModeDivisor(mode);
             }
 
-            return extMode;
+            return extDivisor;
         }
 
         /// <summary>
