@@ -387,22 +387,21 @@ namespace SelviVex.Hmi.Compounds {
             cmbChartType.SelectedItem = result.ChartMode;
           }
 
-          // The boolean names run in reverse to the pencils: p4selected describes pencils[0]. A
-          // pencil passes its scaling only when it has additional data and a variable other than
-          // "None". Otherwise null goes to SetScaling in its place.
-          bool p4selected = !(pencils[0].IsAdditionalDataEmpty) && pencils[0].Variable != "None";
-          bool p3selected = !(pencils[1].IsAdditionalDataEmpty) && pencils[1].Variable != "None";
-          bool p2selected = !(pencils[2].IsAdditionalDataEmpty) && pencils[2].Variable != "None";
+          // A pencil passes its scaling only when it has additional data and a variable other
+          // than "None". Otherwise null goes to SetScaling in its place.
+          bool p1selected = !(pencils[0].IsAdditionalDataEmpty) && pencils[0].Variable != "None";
+          bool p2selected = !(pencils[1].IsAdditionalDataEmpty) && pencils[1].Variable != "None";
+          bool p3selected = !(pencils[2].IsAdditionalDataEmpty) && pencils[2].Variable != "None";
           // In colour-map mode pencil 4 was forced to "None" above, so its stored scaling is never
           // applied.
-          bool p1selected = !(pencils[3].IsAdditionalDataEmpty) && pencils[3].Variable != "None"
+          bool p4selected = !(pencils[3].IsAdditionalDataEmpty) && pencils[3].Variable != "None"
               && result.ChartMode != ChartType.XYColor;
 
           SetScaling(//
-            p4selected ? pencils[0] : null,//
-            p3selected ? pencils[1] : null,//
-            p2selected ? pencils[2] : null,//
-            p1selected ? pencils[3] : null);
+            p1selected ? pencils[0] : null,//
+            p2selected ? pencils[1] : null,//
+            p3selected ? pencils[2] : null,//
+            p4selected ? pencils[3] : null);
 
           this.ResetShownCurves(pencils[0], pencils[1], pencils[2], pencils[3]);
 

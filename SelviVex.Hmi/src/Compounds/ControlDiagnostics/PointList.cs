@@ -225,8 +225,8 @@ namespace SelviVex.Hmi.Compounds.ControlDiagnostics
             flowPanel1.SuspendLayout();
 
             Table table = (Table)ModelManager.Instance.GetValue(_sBasePath);
-            int firstIndex = 0;
-            _iLastIndex = firstIndex;
+            int pointIndex = 0;
+            _iLastIndex = pointIndex;
 
             //Atualiza a lista de pontos
 
@@ -238,13 +238,13 @@ namespace SelviVex.Hmi.Compounds.ControlDiagnostics
                 {
                     if (Convert.ToInt32(table[i]["PointIdx"]) != -1 && Convert.ToInt32(table[i]["PointIdx"]) != 0)
                     {
-                        _pointList[firstIndex].Label = (firstIndex + 1).ToString();
-                        _pointList[firstIndex].X = (double)table[i]["StabilityFactor"];
-                        _pointList[firstIndex].Y = (double)table[i]["INeutral"];
-                        _pointList[firstIndex].Visible = true;
+                        _pointList[pointIndex].Label = (pointIndex + 1).ToString();
+                        _pointList[pointIndex].X = (double)table[i]["StabilityFactor"];
+                        _pointList[pointIndex].Y = (double)table[i]["INeutral"];
+                        _pointList[pointIndex].Visible = true;
 
-                        firstIndex++;
-                        _iLastIndex = firstIndex;
+                        pointIndex++;
+                        _iLastIndex = pointIndex;
                     }
                 }
             }
@@ -256,13 +256,13 @@ namespace SelviVex.Hmi.Compounds.ControlDiagnostics
                     // there) and limited to rows of the selected furnace tap.
                     if (Convert.ToInt32(table[i]["PointIdx"]) != -1 && Convert.ToInt32(table[i]["PointIdx"]) != 0 && Convert.ToInt32(table[i]["FurnaceTap"]) == _iSelectedTap)
                     {
-                        _pointList[firstIndex].Label = (firstIndex + 1).ToString();
-                        _pointList[firstIndex].X = (double)table[i]["StabilityFactor"];
-                        _pointList[firstIndex].Y = (double)table[i]["VNeutral"];
-                        _pointList[firstIndex].Visible = true;
+                        _pointList[pointIndex].Label = (pointIndex + 1).ToString();
+                        _pointList[pointIndex].X = (double)table[i]["StabilityFactor"];
+                        _pointList[pointIndex].Y = (double)table[i]["VNeutral"];
+                        _pointList[pointIndex].Visible = true;
 
-                        firstIndex++;
-                        _iLastIndex = firstIndex;
+                        pointIndex++;
+                        _iLastIndex = pointIndex;
                     }
                 }
             }
