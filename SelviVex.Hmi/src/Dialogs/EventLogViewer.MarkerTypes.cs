@@ -239,9 +239,9 @@ namespace SelviVex.Hmi.Dialogs
 
             // The panel tag has the form "pencil|marker|size", for example "2|c|7"; index 2 is the
             // symbol size passed to the selector.
-            string[] architecture = pnlMarkerType.Tag.ToString().Split('|');
-            int pencil = int.Parse(architecture[0]);
-            string marker = architecture[1];
+            string[] tagParts = pnlMarkerType.Tag.ToString().Split('|');
+            int pencil = int.Parse(tagParts[0]);
+            string marker = tagParts[1];
 
             MarkerSelect frm = new MarkerSelect(marker, Convert.ToSingle(pnlMarkerType.Tag.ToString().Split('|')[2]))
             {

@@ -481,9 +481,9 @@ namespace SelviVex.Hmi.Dialogs
          // A null pack leaves the chart as it is.
          if (pack != null)
          {
-            var samplingFreq = (double)pack.Properties["Increment"];
+            var increment = (double)pack.Properties["Increment"];
             // Same rate formula as in UpdatePackVersion1, e.g. an increment of 40 gives 25.
-            var fr = 1000.0 / samplingFreq;
+            var fr = 1000.0 / increment;
 
             UpdatePack_ui(fr); 
          }
@@ -492,13 +492,13 @@ namespace SelviVex.Hmi.Dialogs
       private void UpdatePackVersion1(Composite pack, bool updateUI)
       {
          DateTime startTime = (DateTime)pack.Properties["StartTime"];
-         double samplingFreq = (double)pack.Properties["Increment"];
+         double increment = (double)pack.Properties["Increment"];
          double duration = (double)pack.Properties["Duration"];
          string definition = (string)pack.Properties["Definition"];
          int version = (int)pack.Properties["Version"];
 
          // The rate is 1000 divided by the increment, so an increment of 20 gives 50.
-         var fr = 1000.0 / samplingFreq;
+         var fr = 1000.0 / increment;
 
          _timeSpanIni = startTime;
          _timeSpanEnd = startTime.AddSeconds(duration);

@@ -304,8 +304,8 @@ namespace SelviVex.Hmi.Dialogs
                     series.Add(fitting.CurveName, 18000);
 
                     fitting.GetCurveFit();
-                    double[] Ikeries = series["ControlledPriV"].Items;
-                    foreach (double x in Ikeries)
+                    double[] CPVseries = series["ControlledPriV"].Items;
+                    foreach (double x in CPVseries)
                     {
                         double ptX = x;
                         double ptY = fitting.GetY(ptX);
