@@ -305,25 +305,25 @@ namespace SelviVex.Hmi.Models {
 				// The base is rated MVA raised by the overload percentage. For example, 80 MVA
 				// with 25 % gives 80 × 1.25 = 100. If either model entry is missing or a read
 				// fails, the base stays 100.
-				double mw = 100;
+				double ratedMva = 100;
 				try {
 					if (ModelManager.Instance.Contains("ElectricalSystem.Furnace.RatedMVA") &&
 						ModelManager.Instance.Contains("ElectricalSystem.Furnace.RatedOverloadPct")) {
-						mw = ModelManager.Instance.GetDoubleValue("ElectricalSystem.Furnace.RatedMVA");
-						mw *= (1 + ModelManager.Instance.GetDoubleValue("ElectricalSystem.Furnace.RatedOverloadPct") / 100d);
+						ratedMva = ModelManager.Instance.GetDoubleValue("ElectricalSystem.Furnace.RatedMVA");
+						ratedMva *= (1 + ModelManager.Instance.GetDoubleValue("ElectricalSystem.Furnace.RatedOverloadPct") / 100d);
 					}
 				}
 				catch { }
 				// Both axes default to twice the base, for example 200. If the configured
 				// MVARTotal or MWTotal limit is larger, that limit is used instead. If either
 				// variable lookup fails, both keep twice the base.
-				double maxMvar = 2 * mw;
-				double maxMw = 2 * mw;
+				double maxMvar = 2 * ratedMva;
+				double maxMw = 2 * ratedMva;
 				try {
 					VarConfig mVar = VarsManager.Instance["MVARTotal"];
 					VarConfig MWtotal = VarsManager.Instance["MWTotal"];
-					maxMvar = Math.Max(2 * mw, mVar.MaxLimit);
-					maxMw = Math.Max(2 * mw, MWtotal.MaxLimit);
+					maxMvar = Math.Max(2 * ratedMva, mVar.MaxLimit);
+					maxMw = Math.Max(2 * ratedMva, MWtotal.MaxLimit);
 				}
 				catch { }
 
