@@ -46,8 +46,7 @@ public class NtpClient
 
         proc = new Process();
 
-        ProcessStartInfo procStartInfo = new ProcessStartInfo("cmd");
-        proc.StartInfo = procStartInfo;
+        proc.StartInfo = new ProcessStartInfo("cmd");
         proc.StartInfo.FileName = "w32tm";
         proc.StartInfo.UseShellExecute = false;
         proc.StartInfo.RedirectStandardOutput = true;

@@ -463,8 +463,7 @@ namespace SelviVex.Hmi
             /// </summary>
             public TapsPreferencesModel(int furnaceTap, int reactorTap, int substationTap)
             {
-                string taps = furnaceTap + "," + reactorTap + "," + substationTap;
-                _taps = taps;
+                _taps = furnaceTap + "," + reactorTap + "," + substationTap;
                 yPref = new PencilConfig();
                 var foo = yPref.AdditionalData;
                 y2Pref = new PencilConfig();
@@ -481,8 +480,7 @@ namespace SelviVex.Hmi
             }
             public TapsPreferencesModel(int furnaceTap, int reactorTap, int substationTap, bool enable)
             {
-                string taps = furnaceTap + "," + reactorTap + "," + substationTap;
-                _taps = taps;
+                _taps = furnaceTap + "," + reactorTap + "," + substationTap;
                 _enable = enable;
                 yPref = new PencilConfig();
                 var foo = yPref.AdditionalData;

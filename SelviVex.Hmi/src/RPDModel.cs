@@ -135,8 +135,7 @@ namespace SelviVex.Hmi
                         {
                             // Samples are stored as 32-bit floats and widened to double to match
                             // the column type.
-                            double val = Convert.ToDouble(reader.ReadSingle());
-                            dr[i] = val;
+                            dr[i] = Convert.ToDouble(reader.ReadSingle());
                         }
                         _dataSet.Tables[MainTableName].Rows.Add(dr);
                         // After 102 rows (index 101), the rows so far are copied to the buffer

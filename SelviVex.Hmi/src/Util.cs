@@ -184,9 +184,7 @@ namespace SelviVex.Hmi
             string id = message.Replace(' ', '_');
             // ResourceManager.GetString returns null when the key is missing, and that null is
             // passed back to the caller.
-            string translation = rmImages.GetString(id);
-
-            return translation;
+            return rmImages.GetString(id);
         }
 
         /// <summary>
@@ -199,9 +197,7 @@ namespace SelviVex.Hmi
         {
             // Same key rule as above; a null message throws before the lookup.
             string id = message.Replace(' ', '_');
-            string translation = rm.GetString(id);
-
-            return translation;
+            return rm.GetString(id);
         }
 
         /// <summary>

@@ -67,9 +67,7 @@ namespace SelviVex.Hmi
             // Only Test commands carry a test name, so the other verbs decode with an empty name.
             if (fields.Length >= 4)
                 test = fields[3];
-            ValveTestCommand valveTestCommand = new ValveTestCommand(varb, phases, test, id);
-
-            return valveTestCommand;
+            return new ValveTestCommand(varb, phases, test, id);
         }
 
         /// <summary>
@@ -135,8 +133,7 @@ namespace SelviVex.Hmi
             Composite data = ElectrodeSpeedTestModel.ValveTestCommand;
             // The test field is the enum member name, such as "GainTest".
             ValveTestCommand valveTest = new ValveTestCommand(verb, phases, Enum.GetName(typeof(ValveTestType), type), id);
-            string command = valveTest.Encode();
-            data.Properties["Command"] = command;
+            data.Properties["Command"] = valveTest.Encode();
 
             return data;
         }

@@ -206,8 +206,7 @@ namespace SelviVex.Hmi
                 }
                 // Format is not stored in the XML, so every parsed config gets "0.00" whatever
                 // format it was saved with.
-                ExpressionVarConfig config = new ExpressionVarConfig(name, max, min, span, "0.00", exp);
-                return config;
+                return new ExpressionVarConfig(name, max, min, span, "0.00", exp);
             }
             return null;
         }

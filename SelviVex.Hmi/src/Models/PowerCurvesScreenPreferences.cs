@@ -378,8 +378,7 @@ namespace SelviVex.Hmi.Models
         /// </summary>
         public string[] GetTapNames()
         {
-            string[] names = OnScreen.Split('|');
-            return names;
+            return OnScreen.Split('|');
         }
         #endregion
 
