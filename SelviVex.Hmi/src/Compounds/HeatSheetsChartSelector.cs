@@ -411,15 +411,13 @@ namespace SelviVex.Hmi.Compounds
                             // TruncateToday drops the time of day. DateToCustomerDate then maps
                             // that date to the start of the plant's day.
                             DateTime dtToday = TruncateToday(nowToday);
-                            DateTime dtDCToday = Util.DateToCustomerDate(dtToday);
-                            _fromDate = dtDCToday;
+                            _fromDate = Util.DateToCustomerDate(dtToday);
                             _toDate = nowToday;
                             break;
                         case "Yesterday":
                             DateTime nowYesterday = TruncateToday(TimeClient.Instance.DateTimeNow);
                             DateTime dtDCYesterday = Util.DateToCustomerDate(nowYesterday);
-                            DateTime yesterday = dtDCYesterday.AddDays(-1);
-                            _fromDate = yesterday;
+                            _fromDate = dtDCYesterday.AddDays(-1);
                             _toDate = dtDCYesterday;
                             break;
                         case "WTD":
@@ -431,8 +429,7 @@ namespace SelviVex.Hmi.Compounds
                             // Sunday (0) and a Monday start, the result is 6. Adding 7 before the
                             // modulo keeps the result in 0..6.
                             int DayDifferenceW = (((int) actW.DayOfWeek - (int) ModelManager.Instance.CustomerWeekStartDay) + 7) % 7;
-                            DateTime dtWTD = dtDCActual.AddDays(-DayDifferenceW);
-                            _fromDate = dtWTD;
+                            _fromDate = dtDCActual.AddDays(-DayDifferenceW);
                             _toDate = actW;
                             break;
                         case "MTD":
@@ -440,15 +437,13 @@ namespace SelviVex.Hmi.Compounds
                             // The first day of the current month, before it is shifted to the
                             // plant's day start.
                             DateTime dtMTD = new DateTime(nowMTD.Year, nowMTD.Month, 1);
-                            DateTime dtDCMTD = Util.DateToCustomerDate(dtMTD);
-                            _fromDate = dtDCMTD;
+                            _fromDate = Util.DateToCustomerDate(dtMTD);
                             _toDate = nowMTD;
                             break;
                         case "YTD":
                             DateTime nowYTD = TimeClient.Instance.DateTimeNow;
                             DateTime dtYTD = new DateTime(nowYTD.Year, 1, 1);
-                            DateTime dtDCYTD = Util.DateToCustomerDate(dtYTD);
-                            _fromDate = dtDCYTD;
+                            _fromDate = Util.DateToCustomerDate(dtYTD);
                             _toDate = nowYTD;
                             break;
                         // Last week is the seven days that end where the current week starts.
@@ -458,8 +453,7 @@ namespace SelviVex.Hmi.Compounds
                             DateTime dtDCActualLW = Util.DateToCustomerDate(DTActualDayLW);
                             int DayDifferenceLW = (((int) actLW.DayOfWeek - (int) ModelManager.Instance.CustomerWeekStartDay) + 7) % 7;
                             DateTime dtLW = dtDCActualLW.AddDays(-DayDifferenceLW);
-                            DateTime dtLastWeek = dtLW.AddDays(-7);
-                            _fromDate = dtLastWeek;
+                            _fromDate = dtLW.AddDays(-7);
                             _toDate = dtLW;
                             break;
                         case "LM":
@@ -478,8 +472,7 @@ namespace SelviVex.Hmi.Compounds
                                 monthLM = 12;
                             }
 
-                            DateTime dtLastMonth = Util.DateToCustomerDate(new DateTime(yearLM, monthLM, 1));
-                            _fromDate = dtLastMonth;
+                            _fromDate = Util.DateToCustomerDate(new DateTime(yearLM, monthLM, 1));
                             _toDate = dtDCLM;
                             break;
                         case "LY":
@@ -488,8 +481,7 @@ namespace SelviVex.Hmi.Compounds
                             DateTime dtDCLY = Util.DateToCustomerDate(dtLY);
                             // The range runs from the start of last year to the start of this
                             // year.
-                            DateTime dtLastYear = dtDCLY.AddYears(-1);
-                            _fromDate = dtLastYear;
+                            _fromDate = dtDCLY.AddYears(-1);
                             _toDate = dtDCLY;
                             break;
                             
@@ -497,20 +489,17 @@ namespace SelviVex.Hmi.Compounds
                         // aligned to day boundaries.
                         case "24H":
                             var now24H = TimeClient.Instance.DateTimeNow;
-                            var last24H = now24H.AddHours(-24);
-                            _fromDate = last24H;
+                            _fromDate = now24H.AddHours(-24);
                             _toDate = now24H;
                             break;
                         case "7D":
                             var now7D = TimeClient.Instance.DateTimeNow;
-                            var last7D = now7D.AddDays(-7);
-                            _fromDate = last7D;
+                            _fromDate = now7D.AddDays(-7);
                             _toDate = now7D;
                             break;
                         case "30D":
                             var now30D = TimeClient.Instance.DateTimeNow;
-                            var last30D = now30D.AddDays(-30);
-                            _fromDate = last30D;
+                            _fromDate = now30D.AddDays(-30);
                             _toDate = now30D;
                             break;
 

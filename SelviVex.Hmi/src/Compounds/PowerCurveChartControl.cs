@@ -1280,9 +1280,7 @@ namespace SelviVex.Hmi.Compounds {
 
                                     // Matches curves named "[a,b,c] ..." from AddSeries; the
                                     // alternation also accepts "a,b]" without a leading bracket.
-                                    bool res = Regex.IsMatch(item.Label.Text, @"^\[(\d*,\d*,\d*)|(\d*,\d*)\]");
-
-                                    return res;
+                                    return Regex.IsMatch(item.Label.Text, @"^\[(\d*,\d*,\d*)|(\d*,\d*)\]");
                                 };
                                 List<CurveItem> tapsCurveList = gPane.CurveList.FindAll(predicate);
                                 CurveList list = new CurveList();

@@ -108,8 +108,7 @@ namespace SelviVex.Hmi.Compounds
 
             // The samples grid is bound before UpdateSamplesDataGrid runs, because that method,
             // AddSample and FindActualSample all read dgSamples.DataSource as the current DataSet.
-            var actualDataSet = _chartPreferences.GetSamplesDataSet();
-            dgSamples.DataSource = actualDataSet;
+            dgSamples.DataSource = _chartPreferences.GetSamplesDataSet();
             dgSamples.DataMember = "Samples";
             
             cmbXAxis.SelectedIndexChanged += cmbXAxis_SelectedIndexChanged;

@@ -816,9 +816,7 @@ namespace SelviVex.Hmi.Compounds.PowerCurves
 
             // The table is new and empty. The rows built here are only carriers for tap values,
             // and UpdateTapCombinationGrid copies them into a fresh table.
-            DataRow[] TapsCombination = GetTapCombinationRows(table, tapsCombination.FurnaceTap, tapsCombination.ReactorTap, tapsCombination.SubstationTap);
-
-            e.Result = TapsCombination;
+            e.Result = GetTapCombinationRows(table, tapsCombination.FurnaceTap, tapsCombination.ReactorTap, tapsCombination.SubstationTap);
         }
 
 
