@@ -226,8 +226,7 @@ namespace SelviVex.Hmi.Dialogs
             // The pool thread has its own culture, so the UI culture is set to make resource
             // strings such as NTimes use the user's language. CurrentCulture is not changed, so
             // time text follows the thread default.
-            CultureInfo culture = CultureInfo.CreateSpecificCulture(UserSettings.Default.Language);   
-            Thread.CurrentThread.CurrentUICulture = culture;
+            Thread.CurrentThread.CurrentUICulture = CultureInfo.CreateSpecificCulture(UserSettings.Default.Language);
 
             Table messageTable = Logger.Instance.GetMessages();
             int count = messageTable.Count;

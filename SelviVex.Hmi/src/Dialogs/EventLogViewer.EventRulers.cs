@@ -451,8 +451,7 @@ namespace SelviVex.Hmi.Dialogs
                 if (pane.Rect.Contains(pane.MousePt))
                 {
                     Scale scale = null;
-                    Scale s = graphEvent.MasterPane.FindScale(mousePt);
-                    scale = s;
+                    scale = graphEvent.MasterPane.FindScale(mousePt);
                     int i;
                     if (scale != null)
                     {

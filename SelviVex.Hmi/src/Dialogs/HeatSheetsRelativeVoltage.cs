@@ -307,9 +307,7 @@ namespace SelviVex.Hmi.Dialogs
                     double[] CPVseries = series["ControlledPriV"].Items;
                     foreach (double x in CPVseries)
                     {
-                        double ptX = x;
-                        double ptY = fitting.GetY(ptX);
-                        series[fitting.CurveName].Add(ptY);
+                        series[fitting.CurveName].Add(fitting.GetY(x));
                     }
                 }
                 /* End */

@@ -125,8 +125,7 @@ namespace SelviVex.Hmi.Dialogs
 
             // The samples grid must be bound before the handlers are attached, because each
             // handler calls UpdateSamplesDataGrid, which reads dgSamples.DataSource.
-            DataSet samplesDs = _chartPreferences.GetSamplesDataSet();
-            dgSamples.DataSource = samplesDs;
+            dgSamples.DataSource = _chartPreferences.GetSamplesDataSet();
             dgSamples.DataMember = "Samples";
 
             cmbXAxis.SelectedIndexChanged += new EventHandler(cmbXAxis_SelectedIndexChanged);

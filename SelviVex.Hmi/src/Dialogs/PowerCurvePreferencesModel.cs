@@ -892,8 +892,7 @@ namespace SelviVex.Hmi.Dialogs
             {
                 // The same "furnace,reactor,substation" key format as in
                 // ChartPreferencesModel.Default.
-                string t = furnaceTap + "," + reactorTap + "," + substationTap;
-                _taps = t;
+                _taps = furnaceTap + "," + reactorTap + "," + substationTap;
                 yPref = new PencilConfig();
                 var ad = yPref.AdditionalData;
                 y2Pref = new PencilConfig();
@@ -912,8 +911,7 @@ namespace SelviVex.Hmi.Dialogs
 
             public TapsPreferencesModel(int furnaceTap, int reactorTap, int substationTap, bool enable)
             {
-                string t = furnaceTap + "," + reactorTap + "," + substationTap;
-                _taps = t;
+                _taps = furnaceTap + "," + reactorTap + "," + substationTap;
                 _enable = enable;
                 yPref = new PencilConfig();
                 var ad = yPref.AdditionalData;

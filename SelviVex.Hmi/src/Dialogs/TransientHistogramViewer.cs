@@ -292,8 +292,7 @@ namespace SelviVex.Hmi.Dialogs
         /// </summary>
         private void rdbValue_CheckedChanged(object sender, EventArgs e)
         {
-            string onSelected = ((CustomRadioButton)sender).Tag.ToString();
-            _builder.ColumnWithValues = onSelected;
+            _builder.ColumnWithValues = ((CustomRadioButton)sender).Tag.ToString();
             UpdateView();
         }
 
