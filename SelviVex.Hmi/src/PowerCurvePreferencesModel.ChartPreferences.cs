@@ -453,9 +453,9 @@ namespace SelviVex.Hmi
 
                 // The values are discarded, so these reads exist only for whatever the
                 // AdditionalData getter does.
-                var foo = yPref.AdditionalData;
+                var yAdditionalData = yPref.AdditionalData;
                 y2Pref = new PencilConfig();
-                var bar = y2Pref.AdditionalData;
+                var y2AdditionalData = y2Pref.AdditionalData;
             }
             /// <summary>
             /// Builds the key "furnace,reactor,substation", for example 5,3,2 gives "5,3,2"; this
@@ -465,27 +465,27 @@ namespace SelviVex.Hmi
             {
                 _taps = furnaceTap + "," + reactorTap + "," + substationTap;
                 yPref = new PencilConfig();
-                var foo = yPref.AdditionalData;
+                var yAdditionalData = yPref.AdditionalData;
                 y2Pref = new PencilConfig();
-                var bar = y2Pref.AdditionalData;
+                var y2AdditionalData = y2Pref.AdditionalData;
             }
             public TapsPreferencesModel(string taps, bool enable)
             {
                 _taps = taps;
                 _enable = enable;
                 yPref = new PencilConfig();
-                var foo = yPref.AdditionalData;
+                var yAdditionalData = yPref.AdditionalData;
                 y2Pref = new PencilConfig();
-                var bar = y2Pref.AdditionalData;
+                var y2AdditionalData = y2Pref.AdditionalData;
             }
             public TapsPreferencesModel(int furnaceTap, int reactorTap, int substationTap, bool enable)
             {
                 _taps = furnaceTap + "," + reactorTap + "," + substationTap;
                 _enable = enable;
                 yPref = new PencilConfig();
-                var foo = yPref.AdditionalData;
+                var yAdditionalData = yPref.AdditionalData;
                 y2Pref = new PencilConfig();
-                var bar = y2Pref.AdditionalData;
+                var y2AdditionalData = y2Pref.AdditionalData;
             }
             public string Taps { get { return _taps; } set { _taps = value; } }
             public PencilConfig YPref { get { return yPref; } set { yPref = value; } }
