@@ -17,7 +17,7 @@ namespace SelviVex.Hmi.Compounds {
     using SelviVex.Widgets;
     using SelviVex.Widgets.Data;
     using AxisType = SelviVex.Widgets.Data.AxisType;
-    using Wow = SelviVex.Hmi.PowerCurvePreferencesModel;
+    using PowerCurvePreferencesModel = SelviVex.Hmi.PowerCurvePreferencesModel;
     using NCalc;
 
 
@@ -28,7 +28,7 @@ namespace SelviVex.Hmi.Compounds {
         #region IView Members
 
         private void btnRestore_Click(object sender, EventArgs e) {
-            Wow pref = Wow.Load();
+            PowerCurvePreferencesModel pref = PowerCurvePreferencesModel.Load();
             // A null load keeps the current preferences untouched.
             if (pref == null) {
                 MessagePopup.Show(Messages.PreferencesNotRestored);
@@ -84,12 +84,12 @@ namespace SelviVex.Hmi.Compounds {
         private void btnChartPreferences_Click(object sender, EventArgs e) {
             CustomButton source = sender as CustomButton;
             int chart = Convert.ToInt32(source.Tag);
-            Wow.ChartPreferencesModel pref;
+            PowerCurvePreferencesModel.ChartPreferencesModel pref;
             // Charts without enabled preferences start from the default model.
             if (_preferences.ChartPreferencesExistAndEnable(chart))
                 pref = _preferences[chart];
             else
-                pref = Wow.ChartPreferencesModel.Default;
+                pref = PowerCurvePreferencesModel.ChartPreferencesModel.Default;
             string xName = pref.XAxis.Id, yName = pref.YAxis.Id, y2Name =
                 pref.Y2Axis != null && pref.Y2Axis.Enable ? pref.Y2Axis.Id : null;
             bool isAutoscroll = true;
@@ -236,7 +236,7 @@ namespace SelviVex.Hmi.Compounds {
                             bool result = int.TryParse(str, out id);
                             if (result && i == id) {
                                 CustomZedGraph zGraph = _graphsMap[i].Controls[0] as CustomZedGraph;
-                                Wow.ChartPreferencesModel pref = _preferences[i];
+                                PowerCurvePreferencesModel.ChartPreferencesModel pref = _preferences[i];
                                 if (pref.Enable) {
                                     this.DrawActualSP(zGraph, _actualTaps);
                                 }
@@ -410,8 +410,8 @@ namespace SelviVex.Hmi.Compounds {
         }
         Panel CreateGraphPanel(int chartId) {
             Panel panel = new Panel();
-            Wow.ChartPreferencesModel pref = _preferences[chartId];
-            Wow.AxisPreferencesModel xAxis = pref.XAxis, yAxis = pref.YAxis, y2Axis = pref.Y2Axis;
+            PowerCurvePreferencesModel.ChartPreferencesModel pref = _preferences[chartId];
+            PowerCurvePreferencesModel.AxisPreferencesModel xAxis = pref.XAxis, yAxis = pref.YAxis, y2Axis = pref.Y2Axis;
             panel.Tag = chartId;
             CustomZedGraph graph = new CustomZedGraph();
             this.InitGraph(graph);
