@@ -28,7 +28,7 @@ namespace SelviVex.Hmi
 		int _ticksCount = 0;
 		bool _blinkAlarmButton = false;
 		Color _blinkColor;
-		Priority _lastPriority = 0;
+		Priority _lastPriority = Priority.None;
 		/// <summary>
 		/// Running DRI plus pig iron totals, indexed by [shell 0..1, charge 1..12 minus 1].
 		/// </summary>
@@ -714,10 +714,10 @@ namespace SelviVex.Hmi
 			}
 			else
 			{
-				// A zero _lastPriority means nothing is blinking. Otherwise only a priority with
+				// A _lastPriority of None means nothing is blinking. Otherwise only a priority with
 				// an equal or lower enum value is accepted. An equal priority only restarts the
 				// hour countdown and keeps the current colors.
-				if ((_lastPriority == 0) || (p <= _lastPriority))	// enable blinking if a new, more severe priority is carried -> see enum Priority
+				if ((_lastPriority == Priority.None) || (p <= _lastPriority))	// enable blinking if a new, more severe priority is carried -> see enum Priority
 				{
 					_ticksCount = 0;
 					// Colors and the timer change only when the priority differs, so repeated
@@ -752,9 +752,9 @@ namespace SelviVex.Hmi
 		public void StopBlinkAlarmButton()
 		{
 			this.tmrBlinkAlarmBtn.Enabled = false;
-			// Zero marks "no active priority", so the next message of any priority starts blinking
+			// None marks "no active priority", so the next message of any priority starts blinking
 			// again.
-			this._lastPriority = 0;
+			this._lastPriority = Priority.None;
 			// Restores the normal navigation button look by copying it from the overview button.
 			this.btnAlarms.BackColor = this.btnOperationOverview.BackColor;
 			this.btnAlarms.BackColor2 = this.btnOperationOverview.BackColor2;
