@@ -348,7 +348,7 @@ namespace SelviVex.Hmi.Compounds {
     /// <param name="e"></param>
     private void btnLoadPencilSet_Click(object sender, EventArgs e) {
       if (WebClient.Instance.Connected) {
-        LoadPencilSetResult result = LoadPencilSet.SelectSet(1);
+        LoadPencilSetResult result = LoadPencilSet.SelectSet(LoadPencilSet.DataHandlingTarget);
         if (result.DialogResult == DialogResult.OK) {
           this.graphCustomTrendings.UnzoomAll();
           PencilConfig[] pencils = result.Pencils;
@@ -467,7 +467,7 @@ namespace SelviVex.Hmi.Compounds {
         }
         // The zoom is already restored by this point, so the save dialog opens with the user's
         // zoomed view unchanged.
-        SavePencilSet.Ask(_mode, 1, pencil1, pencil2, pencil3, pencil4);
+        SavePencilSet.Ask(_mode, LoadPencilSet.DataHandlingTarget, pencil1, pencil2, pencil3, pencil4);
       }
       else {
         MessagePopup.Show(Messages.WebServerNotAvailable);

@@ -416,7 +416,7 @@ namespace SelviVex.Hmi.Compounds
         {
             if (WebClient.Instance.Connected)
             {
-                var result = LoadPencilSet.SelectSet(1);
+                var result = LoadPencilSet.SelectSet(LoadPencilSet.DataHandlingTarget);
                 if (result.DialogResult == DialogResult.OK)
                 {
                     // Zoom is reset before the new pens and scaling are applied, so no stale zoom
@@ -528,7 +528,7 @@ namespace SelviVex.Hmi.Compounds
                     graphCustomTrendings.LastZoomState = previousState;
                 }
 
-                SavePencilSet.Ask(_mode, 1, confPencil1, confPencil2, confPencil3, confPencil4);
+                SavePencilSet.Ask(_mode, LoadPencilSet.DataHandlingTarget, confPencil1, confPencil2, confPencil3, confPencil4);
             }
             else
             {

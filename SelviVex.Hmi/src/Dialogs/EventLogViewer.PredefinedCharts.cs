@@ -234,7 +234,7 @@ namespace SelviVex.Hmi.Dialogs
                               
             			// The editor starts from the factory set for this button, so an unsaved
             			// button opens with its built-in variables.
-            			LoadPencilSetResult result = LoadPencilSet.SelectSet(3, defaultSet);
+            			LoadPencilSetResult result = LoadPencilSet.SelectSet(LoadPencilSet.HeatSheetTarget, defaultSet);
 						if(result.DialogResult == System.Windows.Forms.DialogResult.OK)
 						{
 							_scalePencil1 = result.Pencils[0];

@@ -342,9 +342,7 @@ namespace SelviVex.Hmi.Dialogs
             {
               string strDefaultPencilSet = SelviVex.Hmi.Client.WebClient.Instance.GetDefaultPencilSetForEvent(this._info.TypeId);
 
-              int systemFrequency = 2;
-
-              this._defaultPencilSetResult = LoadPencilSet.SelectSet(systemFrequency, strDefaultPencilSet);
+              this._defaultPencilSetResult = LoadPencilSet.SelectSet(LoadPencilSet.EventLogTarget, strDefaultPencilSet);
               }
             }
           }
