@@ -323,14 +323,14 @@ namespace SelviVex.Hmi.Dialogs
 		{
 			if (WebClient.Instance.Connected)
 			{
-				// Phase count limit by model: 3 for Furnace, 5 for Enduro and EZMelt, 2 otherwise.
-				int maxPhaseNumber = 2;
+				// Pencil-set target by model: 3 for Furnace, 5 for Enduro and EZMelt, 2 otherwise.
+				int target = 2;
 				if (_chartModelType == ChartModelType.Furnace)
-					maxPhaseNumber = 3;
+					target = 3;
 				else if (_chartModelType == ChartModelType.Enduro || _chartModelType == ChartModelType.EZMelt)
-					maxPhaseNumber = 5;
+					target = 5;
 
-                LoadPencilSetResult loadResult = LoadPencilSet.SelectSet(maxPhaseNumber);
+                LoadPencilSetResult loadResult = LoadPencilSet.SelectSet(target);
 				if (loadResult.DialogResult == DialogResult.OK)
 				{
 					UpdatePencilSet(loadResult);
@@ -578,17 +578,17 @@ namespace SelviVex.Hmi.Dialogs
 				if (VarP3 != "None") p3Scale = _scalePencil3.Clone();
 				if (VarP4 != "None") p4Scale = _scalePencil4.Clone();
 
-				int maxPhaseNumber = 2;
+				int target = 2;
 				if (_chartModelType == ChartModelType.Furnace)
-					maxPhaseNumber = 3;
+					target = 3;
 				else if (_chartModelType == ChartModelType.Enduro || _chartModelType == ChartModelType.EZMelt)
-					maxPhaseNumber = 5;
+					target = 5;
 				
 				// Historic and Streaming sets are also tied to _info.TypeId.
 				if (_chartModelType == ChartModelType.Historic || _chartModelType == ChartModelType.Streaming)
-					SavePencilSet.Ask(_mode, maxPhaseNumber, p1Scale, p2Scale, p3Scale, p4Scale, _info.TypeId);
+					SavePencilSet.Ask(_mode, target, p1Scale, p2Scale, p3Scale, p4Scale, _info.TypeId);
 				else
-					SavePencilSet.Ask(_mode, maxPhaseNumber, p1Scale, p2Scale, p3Scale, p4Scale);
+					SavePencilSet.Ask(_mode, target, p1Scale, p2Scale, p3Scale, p4Scale);
 			}
 			else
 			{
