@@ -1309,7 +1309,7 @@ namespace SelviVex.Hmi
 			variables["ReactorFceSec_FceLV_Isc3ph"].Value = ik_sc_lv;
 			// This is the RMS asymmetric factor √(1 + 2e^(−πR/X)), which at pure reactance tends
 			// to √3.
-			double ik_sc_asym = ik_sc_lv * Math.Sqrt(1 + 2 * Math.Exp(-3.141592653589793 * Rreactor_fce_sec / Xreactor_fce_sec));
+			double ik_sc_asym = ik_sc_lv * Math.Sqrt(1 + 2 * Math.Exp(-Math.PI * Rreactor_fce_sec / Xreactor_fce_sec));
 			variables["ReactorFceSec_FceLV_Isc3phAsym"].Value = ik_sc_asym;
 			variables["ReactorFceSec_FceLV_Isc3phAsymPct"].Value = (100 * ik_sc_asym / (baseVars["Inominal_fce_lv"] * (1 + baseVars["RatedOverloadPct_fce"] / 100)));
 			variables["ReactorFceSec_FceLV_Isc3phPct"].Value = (100 * ik_sc_lv / (baseVars["Inominal_fce_lv"] * (1 + baseVars["RatedOverloadPct_fce"] / 100)));
@@ -1328,7 +1328,7 @@ namespace SelviVex.Hmi
 			variables["ReactorFceSec_FceLV_Isc2phPeak"].Value = ik_sc_lv_peak * SQRT3 / 2;
 			// This is the time for the DC offset to decay to 1 %: t = (X/R)/(2πf)·ln(100). It is
 			// returned in ms.
-			double coef = Xreactor_fce_sec / Rreactor_fce_sec * Math.Log(0.01) / (-2 * 3.141592653589793 * frequency);
+			double coef = Xreactor_fce_sec / Rreactor_fce_sec * Math.Log(0.01) / (-2 * Math.PI * frequency);
 			variables["ReactorFceSec_Time_DC_1Pct"].Value = 1000 * coef;
 			#endregion
 
