@@ -1398,10 +1398,10 @@ namespace SelviVex.Hmi.Compounds {
                     _endTime = ei.EndTime;
                     _selectedHeats.Insert(0, ei.HeatId.ToString(CultureInfo.InvariantCulture));
 
-                    EventInfoType twod = new EventInfoType();
-                    twod.EventId = ei.TypeId;
-                    twod.EventName = ei.TypeName;
-                    _selectedTypeOfEvents.Add(twod);
+                    EventInfoType eventType = new EventInfoType();
+                    eventType.EventId = ei.TypeId;
+                    eventType.EventName = ei.TypeName;
+                    _selectedTypeOfEvents.Add(eventType);
                 }
                 else
                 {

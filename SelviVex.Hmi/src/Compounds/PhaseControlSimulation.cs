@@ -246,10 +246,10 @@ namespace SelviVex.Hmi.Compounds
             }
             else if (c.GetType().Equals(typeof(CheckBoxDisplay)))
             {
-                CheckBoxDisplay nmr = c as CheckBoxDisplay;
-                nmr.BackColor = Color.Red;
-                nmr.BackColor2 = Color.Red;
-                nmr.ForeColor = Color.White;
+                CheckBoxDisplay checkBox = c as CheckBoxDisplay;
+                checkBox.BackColor = Color.Red;
+                checkBox.BackColor2 = Color.Red;
+                checkBox.ForeColor = Color.White;
             }
             else if (c.GetType().Equals(typeof(CustomGroupBox)))
             {
@@ -287,10 +287,10 @@ namespace SelviVex.Hmi.Compounds
                 }
                 else if (c.GetType().Equals(typeof(CheckBoxDisplay)))
                 {
-                    CheckBoxDisplay nmr = c as CheckBoxDisplay;
-                    nmr.BackColor = _defaultControlColor[c][0];
-                    nmr.BackColor2 = _defaultControlColor[c][2];
-                    nmr.ForeColor = _defaultControlColor[c][1];
+                    CheckBoxDisplay checkBox = c as CheckBoxDisplay;
+                    checkBox.BackColor = _defaultControlColor[c][0];
+                    checkBox.BackColor2 = _defaultControlColor[c][2];
+                    checkBox.ForeColor = _defaultControlColor[c][1];
                 }
                 else if (c.GetType().Equals(typeof(CustomGroupBox)))
                 {

@@ -334,7 +334,7 @@ namespace SelviVex.Hmi.Compounds
 
             // All three Tag fields are read here, so a Tag with fewer than three '|' parts throws.
             // The size is parsed with the current culture.
-            int fpnlPnlPencil = Convert.ToInt32(parentPanel.Tag.ToString().Split('|')[0]);
+            int pencil = Convert.ToInt32(parentPanel.Tag.ToString().Split('|')[0]);
             string symbol = parentPanel.Tag.ToString().Split('|')[1];
             float size = float.Parse(parentPanel.Tag.ToString().Split('|')[2]);
 
@@ -346,16 +346,16 @@ namespace SelviVex.Hmi.Compounds
                 size = form.SerieProperties.SymbolSize;
                 switch (form.SelectedSymbol)
                 {                    
-                    case SymbolType.Diamond: parentPanel.Tag = string.Format("{0}|{1}|{2}", fpnlPnlPencil, "d", size); break;
-                    case SymbolType.Circle: parentPanel.Tag = string.Format("{0}|{1}|{2}", fpnlPnlPencil, "c", size); break;
-                    case SymbolType.Triangle: parentPanel.Tag = string.Format("{0}|{1}|{2}", fpnlPnlPencil, "t", size); break;
-                    case SymbolType.Square: parentPanel.Tag = string.Format("{0}|{1}|{2}", fpnlPnlPencil, "s", size); break;
-                    case SymbolType.XCross: parentPanel.Tag = string.Format("{0}|{1}|{2}", fpnlPnlPencil, "x", size); break;
-                    case SymbolType.VDash: parentPanel.Tag = string.Format("{0}|{1}|{2}", fpnlPnlPencil, "vd", size); break;
-                    case SymbolType.HDash: parentPanel.Tag = string.Format("{0}|{1}|{2}", fpnlPnlPencil, "hd", size); break;
-                    case SymbolType.Star: parentPanel.Tag = string.Format("{0}|{1}|{2}", fpnlPnlPencil, "st", size); break;
-                    case SymbolType.TriangleDown: parentPanel.Tag = string.Format("{0}|{1}|{2}", fpnlPnlPencil, "it", size); break;
-                    case SymbolType.Plus: parentPanel.Tag = string.Format("{0}|{1}|{2}", fpnlPnlPencil, "p", size); break;
+                    case SymbolType.Diamond: parentPanel.Tag = string.Format("{0}|{1}|{2}", pencil, "d", size); break;
+                    case SymbolType.Circle: parentPanel.Tag = string.Format("{0}|{1}|{2}", pencil, "c", size); break;
+                    case SymbolType.Triangle: parentPanel.Tag = string.Format("{0}|{1}|{2}", pencil, "t", size); break;
+                    case SymbolType.Square: parentPanel.Tag = string.Format("{0}|{1}|{2}", pencil, "s", size); break;
+                    case SymbolType.XCross: parentPanel.Tag = string.Format("{0}|{1}|{2}", pencil, "x", size); break;
+                    case SymbolType.VDash: parentPanel.Tag = string.Format("{0}|{1}|{2}", pencil, "vd", size); break;
+                    case SymbolType.HDash: parentPanel.Tag = string.Format("{0}|{1}|{2}", pencil, "hd", size); break;
+                    case SymbolType.Star: parentPanel.Tag = string.Format("{0}|{1}|{2}", pencil, "st", size); break;
+                    case SymbolType.TriangleDown: parentPanel.Tag = string.Format("{0}|{1}|{2}", pencil, "it", size); break;
+                    case SymbolType.Plus: parentPanel.Tag = string.Format("{0}|{1}|{2}", pencil, "p", size); break;
                 }
 
                 parentPanel.Invalidate();
@@ -363,7 +363,7 @@ namespace SelviVex.Hmi.Compounds
 
             // Only the pencil named in the Tag is refreshed, and this happens even when the dialog
             // is cancelled.
-            switch (fpnlPnlPencil)
+            switch (pencil)
             { 
                 case 1:
                     foreach (Control ctrl in fpnlPencil1.Controls)
