@@ -273,9 +273,7 @@ namespace SelviVex.LogPackage
             // TotalSamples.
             DateTime timestamp = Timestamps[from];
 
-            LogPackage package = new LogPackage(Version, timestamp, Increment, timeSpanSecs, Definition, rawData, RegModeAlias, ExtMultAlias, IntMultAlias);
-
-            return package;
+            return new LogPackage(Version, timestamp, Increment, timeSpanSecs, Definition, rawData, RegModeAlias, ExtMultAlias, IntMultAlias);
         }
 
         public override object Clone()
@@ -292,9 +290,7 @@ namespace SelviVex.LogPackage
 
             // Here the crop starts at a given time, but the new package keeps the original
             // StartTime.
-            LogPackage package = new LogPackage(Version, StartTime, Increment, timeSpanSecs, Definition, rawData, RegModeAlias, ExtMultAlias, IntMultAlias);
-
-            return package;
+            return new LogPackage(Version, StartTime, Increment, timeSpanSecs, Definition, rawData, RegModeAlias, ExtMultAlias, IntMultAlias);
         }
 
         public override ITimePackage GetPackage(DateTime from, DateTime to, TimePeekOption optFrom, TimePeekOption optTo)
@@ -304,9 +300,7 @@ namespace SelviVex.LogPackage
 
             Double timeSpanSecs = Increment / 1000.0 * totalSamples;
 
-            LogPackage package = new LogPackage(Version, StartTime, Increment, timeSpanSecs, Definition, rawData, RegModeAlias, ExtMultAlias, IntMultAlias);
-
-            return package;
+            return new LogPackage(Version, StartTime, Increment, timeSpanSecs, Definition, rawData, RegModeAlias, ExtMultAlias, IntMultAlias);
         }
 
         public override Composite ToModel()

@@ -92,9 +92,7 @@ namespace SelviVex.LogPackage
             // seconds.
             Double ts = _incrementMillisecs / 1000.0 * basePack.TotalSamples;
 
-            IPackage pack = new LogPackage(basePack, _utcStartTime, _incrementMillisecs, ts, _regModeAlias, _extMultAlias, _intMultAlias);
-
-            return pack;
+            return new LogPackage(basePack, _utcStartTime, _incrementMillisecs, ts, _regModeAlias, _extMultAlias, _intMultAlias);
         }
     }
 }

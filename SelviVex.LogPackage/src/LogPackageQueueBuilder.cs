@@ -65,9 +65,7 @@ namespace SelviVex.LogPackage
 
             // The second base.ToPackage() finds an empty queue, so it reproduces the same buffer
             // contents and sample count as basePack.
-            IPackage pack = new LogPackage(base.ToPackage(), _utcStartTime, _incrementMillisecs, ts, _regModeAlias, _extMultAlias, _intMultAlias);
-
-            return pack;
+            return new LogPackage(base.ToPackage(), _utcStartTime, _incrementMillisecs, ts, _regModeAlias, _extMultAlias, _intMultAlias);
         }
     }
 }
