@@ -125,8 +125,7 @@ namespace SelviVex.Data
 		/// </summary>
 		public IPackage<Composite> GetPackage()
 		{
-			LogPackage package = new LogPackage(File.ReadAllBytes(this._packsFilePaths[this._index]));
-			return package;
+			return new LogPackage(File.ReadAllBytes(this._packsFilePaths[this._index]));
 		}
 	}
 

@@ -952,13 +952,11 @@ namespace SelviVex.Data.DataAccess
 				lstFields.Add(fields[i, 0]);
 			}
 
-			FrameBase frame = model;
-			Dictionary<String, Object> lstValues = GetFieldValues(frame, lstFields);
+			Dictionary<String, Object> lstValues = GetFieldValues(model, lstFields);
 
 			foreach (FrameBase extraReport in (Composite)model[7])
 			{
-				FrameBase er = extraReport;
-				Dictionary<String, Object> inserterFieldValues = GetFieldValues(er, lstFields);
+				Dictionary<String, Object> inserterFieldValues = GetFieldValues(extraReport, lstFields);
 				// The Id and SubKey read from the frame are overwritten: the report's own HeatID
 				// and Name win over any values flattened from its children.
 				inserterFieldValues["Id"] = Convert.ToInt64(extraReport.Properties["HeatID"]);

@@ -295,8 +295,7 @@ namespace SelviVex.Data.DataAccess
                             " FROM `OvercurrentStandard` " +
                             " GROUP BY Standard ";
 
-                Table messages = this.QueryOvercurrent(query, null);
-                return messages;
+                return this.QueryOvercurrent(query, null);
             } catch (DataAccessException)
             {
                 return null;
@@ -319,8 +318,7 @@ namespace SelviVex.Data.DataAccess
                 Dictionary<string, object> parms = new Dictionary<string, object>();
                 parms.Add("Standard", standard);
 
-                Table messages = this.QueryOvercurrent(query, parms);
-                return messages;
+                return this.QueryOvercurrent(query, parms);
             } catch (DataAccessException)
             {
                 return null;
@@ -344,8 +342,7 @@ namespace SelviVex.Data.DataAccess
                 parms.Add("Standard", standard);
                 parms.Add("Shape", shape);
 
-                Table messages = this.QueryOvercurrent(query, parms);
-                return messages;
+                return this.QueryOvercurrent(query, parms);
             }
             catch (DataAccessException)
             {

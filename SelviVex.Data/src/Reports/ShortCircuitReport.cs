@@ -93,8 +93,7 @@ namespace SelviVex.Data.Reports
 					PdfLightTableLayoutResult result = t.Draw(page, 10, y, clientW);
 					// Draw may flow onto later pages; continue from the page it ended on.
 					page = result.Page;
-					RectangleF bounds = result.Bounds;
-					y = bounds.Bottom + rowOffset;
+					y = result.Bounds.Bottom + rowOffset;
 				}
 				catch (PdfLightTableException)
 				{

@@ -51,9 +51,7 @@ namespace SelviVex.Data.Services
         /// </summary>
         protected virtual Dictionary<string, List<double>> GetSourceImpedanceFilteredSeries(Composite electricalSystemModel, long heatId, DateTime utcHeatStartTime, DateTime utcHeatEndTime)
         {
-            Dictionary<string, List<double>> processedSeries = new Dictionary<string, List<double>>();
-
-            return processedSeries;
+            return new Dictionary<string, List<double>>();
         }
 
         /// <summary>
@@ -83,8 +81,7 @@ namespace SelviVex.Data.Services
                 {
                     if (!variables.ContainsKey(variableName))
                     {
-                        var values = packageVars[variableName];
-                        variables.Add(variableName, values);
+                        variables.Add(variableName, packageVars[variableName]);
                     }
                     else if (variables[variableName] == null || variables[variableName].Length <= 0)
                     {

@@ -95,8 +95,7 @@ namespace SelviVex.LogPackage
 			string[] items = values.Split(new char[] { '$' }, 5);   // $ no es un caracter utlizable en ningun idioma
 			// ToString writes description before user, so items[3] is description and items[4] is
 			// user, swapped to match the constructor's order.
-			VersionInfo versionInfo = new VersionInfo(items[0], items[1], DateTime.ParseExact(items[2], "yyyyMMddTHHmmssZ", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind), items[4],items[3]);
-			return versionInfo;
+			return new VersionInfo(items[0], items[1], DateTime.ParseExact(items[2], "yyyyMMddTHHmmssZ", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind), items[4],items[3]);
 		}
 
 		public override string ToString()
