@@ -34,7 +34,7 @@ namespace SelviVex.Data.Entities.Charting
 			{
 				// The count starts at 18000 and is lowered to the shortest base series, so with no
 				// series it stays 18000 and with series of 500 and 700 samples it is 500.
-				int size = 18000;
+				int size = Serie.ConstMaxSerieSize;
 				foreach (ISerie serie in _series)
 				{
 					size = Math.Min(serie.BaseSerie.Count, size);
