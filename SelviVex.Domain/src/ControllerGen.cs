@@ -202,16 +202,13 @@ namespace SelviVex.Domain
 		private double AIJ( long RX, long CX )
 		{
 			double AUX1 = 1;
-			double AIJ1;
 			for( long QX=1; QX <= (RX + CX); QX++)
 			{
 				// Flips the sign RX + CX times, so the result is +1 when RX + CX is even and -1
 				// when odd.
 				AUX1 = -AUX1;
 			}
-			AIJ1 = AUX1;
-			
-			return AIJ1;
+			return AUX1;
 		}
 
 		// CALCULO DETERMINANTE - VERSAO RECURSIVA
@@ -229,8 +226,7 @@ namespace SelviVex.Domain
 			}
 			if(NI == 2)
 			{
-				double DETS2 = MTXIN[0,0]*MTXIN[1,1] - MTXIN[0,1]*MTXIN[1,0];
-				return DETS2;
+				return MTXIN[0,0]*MTXIN[1,1] - MTXIN[0,1]*MTXIN[1,0];
 			}
 			double DETS1 = 0;
 			for(long KX=1; KX <= NI; KX++)
