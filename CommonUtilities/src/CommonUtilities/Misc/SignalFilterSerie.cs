@@ -133,8 +133,7 @@ namespace CommonUtilities.Misc
 
             // Example: freqFilter 1 and samplingFreq 2π give 1 - e^-1 ≈ 0.632. A higher cut-off
             // relative to sampling moves alpha toward 1, which means less smoothing.
-            double alpha = (1 - Math.Exp(-2 * Math.PI * freqFilter / samplingFreq));
-            return alpha;
+            return (1 - Math.Exp(-2 * Math.PI * freqFilter / samplingFreq));
         }
 
         private void _baseSerie_ItemsListChanged(object sender, SerieEventArgs e)

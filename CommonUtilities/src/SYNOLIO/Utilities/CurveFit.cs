@@ -207,9 +207,7 @@ namespace SYNOLIO.Utilities
         /// <returns>Success state of the operation</returns>
         public static bool LeastSquares(double[] x, double[] y, ref double a, ref double b, ref double r2)
         {
-            bool success = true;
-
-            return success;
+            return true;
         }
 
         /// <summary>

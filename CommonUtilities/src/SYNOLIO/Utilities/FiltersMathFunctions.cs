@@ -34,9 +34,8 @@ namespace SYNOLIO.Utilities
             else {
                 // Example: 1 Hz at 100 Hz sampling gives 1 - e^(-0.0628), about 0.061. Alpha stays
                 // between 0 and 1 while the filter frequency is positive.
-                double alpha = 1 - Math.Exp(
+                return 1 - Math.Exp(
                     -2 * Math.PI * freqFilter / samplingFreq);
-                return alpha;
             }
         }
 
