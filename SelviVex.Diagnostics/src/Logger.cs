@@ -140,8 +140,7 @@ namespace SelviVex.Diagnostics
         {
             get
             {
-                Uri u = new Uri(_webService.Url);
-                return u.Host;
+                return new Uri(_webService.Url).Host;
             }
             set
             {

@@ -61,8 +61,7 @@ namespace SelviVex.Diagnostics {
         public static string Translate(string message) {
             ResourceManager m_rm = new ResourceManager("SelviVex.Diagnostics.Messages", Assembly.GetExecutingAssembly());
             string dummyKeyId = message.Replace(' ', '_');
-            string translatedText = m_rm.GetString(dummyKeyId);
-            return translatedText;
+            return m_rm.GetString(dummyKeyId);
         }
 
         public static void PublishDiagnostic(Priority priority, string message) {
