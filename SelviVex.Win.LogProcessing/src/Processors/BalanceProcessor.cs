@@ -102,30 +102,30 @@ namespace SelviVex.Win.LogProcessing.Processors
                         double ratedMVA = 0d;
                         double reposePct = 0d;
                         int taps = 0;
-                        bool Vnfailure = false;
+                        bool ratingRead = false;
                         try
                         {
                             taps = (int)KernelMessageUtils.GetValue(e, "Furnace.NumberOfTaps");
                             ratedMVA = (double)KernelMessageUtils.GetValue(e, "Furnace.RatedMVA");
                             reposePct = (double)KernelMessageUtils.GetValue(e, "Furnace.RatedOverloadPct");
-                            Vnfailure = true;
+                            ratingRead = true;
                         }
                         catch (PathNotFoundException) { }
                         catch (InvalidPathException) { }
-                        // Vnfailure is set only when all three values were read. If any read
+                        // ratingRead is set only when all three values were read. If any read
                         // failed, or the rated MVA is not positive, the rating becomes the largest
                         // MVA among Furnace rows numbered 1 to taps. When the tap count itself
                         // could not be read, taps stays 0, no row qualifies, the rating stays 0
                         // and the default limit remains.
-                        if (!Vnfailure || ratedMVA <= 0d)
+                        if (!ratingRead || ratedMVA <= 0d)
                         {
                             double totalMVA = 0d;
                             Table t = (Table)e["Furnace"];
-                            foreach (DataLine foo in t)
+                            foreach (DataLine furnaceTap in t)
                             {
-                                int n = (int)foo["Number"];
+                                int n = (int)furnaceTap["Number"];
                                 if (n > 0 && n <= taps)
-                                    totalMVA = Math.Max(totalMVA, (double)foo["MVA"]);
+                                    totalMVA = Math.Max(totalMVA, (double)furnaceTap["MVA"]);
                             }
                             ratedMVA = totalMVA;
                         }

@@ -227,17 +227,17 @@ namespace SelviVex.Win.LogProcessing.Processors
                 DateTime lastFrom = DateTime.MinValue;
                 Table heats = this._heatSheets.GetHeatsTable(columns, from, DateTime.UtcNow);
                 if (heats != null && heats.Count > 0)
-                    foreach (DataLine foo in heats)
+                    foreach (DataLine heat in heats)
                         try
                         {
                             string message = string.Empty;
-                            if (this.PreFilterPass(foo, out message))
+                            if (this.PreFilterPass(heat, out message))
                             {
-                                this.ProcessHeat(foo);
+                                this.ProcessHeat(heat);
                                 // lastId and lastFrom track only heats that passed the filter and
                                 // were processed; they feed the summary diagnostic.
-                                lastId = foo["Id"].ToString();
-                                lastFrom = Convert.ToDateTime(foo["StartTime"]);
+                                lastId = heat["Id"].ToString();
+                                lastFrom = Convert.ToDateTime(heat["StartTime"]);
                             }
                             else
                             {
@@ -273,7 +273,7 @@ namespace SelviVex.Win.LogProcessing.Processors
                             LogProcessing.PublishDiagnostic(
                                 SelviVex.Diagnostics.Priority.High,
                                 this.Method.ToString() + " Could not process heat report.",
-                                "Id=" + (Convert.ToString(foo["Id"]) + ". " + e.Message + ". " + e.StackTrace),
+                                "Id=" + (Convert.ToString(heat["Id"]) + ". " + e.Message + ". " + e.StackTrace),
                                 false, 1
                             );
                         }
