@@ -13,7 +13,7 @@ namespace SelviVex.Win.ConnMgr
             get { return _instance; }
         }
 
-        private ConnectionManager() : base("Connection Manager", 10002)
+        private ConnectionManager() : base("Connection Manager", HMI_PORT)
         {
         }
 
