@@ -155,7 +155,7 @@ namespace SelviVex.Win.ProxyServer
                         // are passed to it, so the target port and the deny/allow ranges play no
                         // part. Its key holds no ports, so two 503 lines with the same addresses
                         // count as a duplicate.
-                        if (port_from == 503)
+                        if (port_from == ModbusPortListener.HmiModbusPort)
                         {
                             string name = string.Format("Listen From {0} To {1}", ip_from, ip_to);
                             if (listeners.ContainsKey(name))
