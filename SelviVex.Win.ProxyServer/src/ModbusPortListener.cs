@@ -347,11 +347,11 @@ namespace SelviVex.Win.ProxyServer
                 // added to give the exclusive end: for example, "41400" with 32 children gives
                 // 1432.
                 xPath = String.Format("{0}[string-length(@startAddress)>0][not(@startAddress <= preceding-sibling::{0}/@startAddress) and not(@startAddress <= following-sibling::{0}/@startAddress)]", "object");
-                XPathNavigator theDate = navigatorReader.SelectSingleNode(xPath);
+                XPathNavigator lastObject = navigatorReader.SelectSingleNode(xPath);
 
-                addr = theDate.GetAttribute("startAddress", String.Empty);
+                addr = lastObject.GetAttribute("startAddress", String.Empty);
                 HoldingLastAddress = UInt16.Parse(addr.Substring(addr.IndexOfAny(param) == 0 ? 1 : 0), CultureInfo.InvariantCulture);
-                HoldingLastAddress += (ushort)theDate.SelectChildren(XPathNodeType.Element).Count;
+                HoldingLastAddress += (ushort)lastObject.SelectChildren(XPathNodeType.Element).Count;
                 return true;
 
             }
