@@ -70,9 +70,7 @@ namespace SelviVex.Win.ProxyServer
 
                     // Add global offset and master time zone offset
                     DateTime clientNow = utcNow.Add(this._utcOffset);
-                    DateTime clientNowLocal = new DateTime(clientNow.Add(this._serverTimeZone).Ticks, DateTimeKind.Local);
-
-                    return clientNowLocal;
+                    return new DateTime(clientNow.Add(this._serverTimeZone).Ticks, DateTimeKind.Local);
                 }
                 else
                 {
