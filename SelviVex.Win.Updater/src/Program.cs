@@ -74,7 +74,7 @@ namespace SelviVex.Win.Updater
             /* ### Variable Initialization and Definition ### */
             bool upgradeOk = false, isUpdaterOneAssigned = false, startupFailed = false;
 
-            int limitRetries = 60, timeOut = 10004, retVal = noError;
+            int limitRetries = 60, updaterPort = 10004, retVal = noError;
             bool ps_retVal = false;
 
             string upgradeBaseDir = System.IO.Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory);
@@ -119,11 +119,11 @@ namespace SelviVex.Win.Updater
             {
                 //No connection opened
                 stopUpdaterConnection();
-                Helper.WriteLog($"Connection failed through port {timeOut}");
+                Helper.WriteLog($"Connection failed through port {updaterPort}");
                 // could not remotely start Upgrade. Check if WS firewall has been manually turned off. 
                 // If off, check if filewallrule to allow this .NET app to operate has been created.
                 if (upgradeObj != null)
-                    upgradeObj.Execute("UpgradeMessage", new object[] { $"DAPX3 Windows server: Connection failed through port {timeOut}" });
+                    upgradeObj.Execute("UpgradeMessage", new object[] { $"DAPX3 Windows server: Connection failed through port {updaterPort}" });
                 if (upgradeObj != null)
                     upgradeObj.Execute("UpgradeMessage", new object[] { "Ensure HMI compatibility and check Webserver firewall settings" });
             }
