@@ -74,7 +74,7 @@ namespace SelviVex.Win.Updater
             /* ### Variable Initialization and Definition ### */
             bool upgradeOk = false, isUpdaterOneAssigned = false, startupFailed = false;
 
-            int limitRetries = 60, updaterPort = 10004, retVal = noError;
+            int limitRetries = 60, updaterPort = UpdaterConnectionManager.UpdaterPort, retVal = noError;
             bool ps_retVal = false;
 
             string upgradeBaseDir = System.IO.Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory);
