@@ -552,8 +552,7 @@ namespace SelviVex.Win.Updater
                 fsOutStream.Close();
                 zipStream.Close();
 
-                int retVal = runBatch(batchPath, upgradeID, exitOnFailure);
-                return retVal;
+                return runBatch(batchPath, upgradeID, exitOnFailure);
             }
 
             return fileNotFound;
