@@ -172,7 +172,7 @@ namespace SelviVex.Tools.BinToRph {
       double increment = (double)pack.Properties["Increment"];
       // Increment is in milliseconds; 10000 ticks make one millisecond, so 0.5 gives 5000 ticks.
       // Any fraction of a tick is truncated.
-      long ticksIncrement = (long)(increment * 10000);
+      long ticksIncrement = (long)(increment * TimeSpan.TicksPerMillisecond);
       string definition = (string)pack.Properties["Definition"];
 
       StringReader sr = new StringReader(definition);
