@@ -347,8 +347,7 @@ namespace SelviVex.Tools.BinToRph {
       relday = (relday - (long)relday) * msL;
       ms = (int)relday;
 
-      DateTime JDConverted = new DateTime(year, month, date, hour, min, sec, ms);
-      return JDConverted;
+      return new DateTime(year, month, date, hour, min, sec, ms);
     }
 
     /// <summary>

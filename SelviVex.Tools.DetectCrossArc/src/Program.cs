@@ -568,9 +568,7 @@ namespace SelviVex.Tools.DetectCrossArc
             d = (d - (long)d) * msInSecond;
             msec = d;
 
-            DateTime dtTemp = new DateTime(Year, Month, Day, Hour, Minute, Second, (int)msec);
-
-            return dtTemp;
+            return new DateTime(Year, Month, Day, Hour, Minute, Second, (int)msec);
         }       
     
     

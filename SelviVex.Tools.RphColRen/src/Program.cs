@@ -192,8 +192,7 @@ namespace SelviVex.Tools.RphColRen
                                     writer.Write(glSts);
                                     foreach (MemoryStream ms in goalsStats)
                                     {
-                                        byte[] rawd = ms.ToArray();
-                                        writer.Write(rawd);
+                                        writer.Write(ms.ToArray());
                                     }
                                     writer.Write(unknownPtr);
                                 }
