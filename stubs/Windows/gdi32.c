@@ -1,7 +1,7 @@
 /* Stand-in for the gdi32 functions that ZedGraph (the served package) calls to draw its drag-zoom box
    (ReversibleFrame) and to copy a chart to the clipboard. Mono maps gdi32 to libgdiplus, which lacks them, so a
    drag-zoom ended the HMI. Here they draw nothing and answer as Windows does on success; the zoom itself goes on.
-   018's build compiles this file next to SelviVex.exe and maps ZedGraph's gdi32 to it (ZedGraph.dll.config). */
+   SelviVex's build compiles this file next to SelviVex.exe and maps ZedGraph's gdi32 to it (ZedGraph.dll.config). */
 #include <stdint.h>
 
 void *CreatePen(int style, int width, int color) { return (void *)1; }
