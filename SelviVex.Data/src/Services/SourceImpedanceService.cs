@@ -196,7 +196,7 @@ namespace SelviVex.Data.Services
                             // for furnace tap 0.
                             if (zeroCurrent == 0 && furnTap != 0)
                             {
-                                double regulationMode;
+                                double meanSmartFactor;
                                 double currentImbalance;
                                 double regOutputCurrent;
 
@@ -214,7 +214,7 @@ namespace SelviVex.Data.Services
                                 referenceCodeALVL = referenceCodeALVL / 1000;
 
                                 // Calculations previous to filter
-                                regulationMode = (SM1 + SM2 + SM3) / 3;
+                                meanSmartFactor = (SM1 + SM2 + SM3) / 3;
 
                                 // CurrentImbalance
 
@@ -236,7 +236,7 @@ namespace SelviVex.Data.Services
                                 currentImbalance = (300 * (max - min) / (addedCurrents));
 
                                 bool currentImbalanceFilter = (currentImbalance < 20) ? true : false;
-                                bool regulationModeFilter = (regulationMode < 60) ? true : false;
+                                bool smartFactorFilter = (meanSmartFactor < 60) ? true : false;
 
                                 regOutputCurrent = addedCurrents / 3;
                                 // The mean current must lie between the tap's LV_AL (scaled by
@@ -246,7 +246,7 @@ namespace SelviVex.Data.Services
 
                                 if ((zeroCurrent == 0 && zeroPhase1 == false && zeroPhase2 == false && zeroPhase3 == false)
                                     && currentImbalanceFilter
-                                    && (regulationModeFilter)
+                                    && (smartFactorFilter)
                                     && (regOutCurrentFilter))
                                 {
                                     foreach (string variable in Variables)
