@@ -506,7 +506,7 @@ namespace SelviVex.Hmi.Screens
 				if (WebClient.Instance.Connected)
 				{
 					PencilSet defaultSet = GetDefaultPencilSet(chartIndex);
-					LoadPencilSetResult result = LoadPencilSet.SelectSet(3, defaultSet);
+					LoadPencilSetResult result = LoadPencilSet.SelectSet(LoadPencilSet.HeatSheetTarget, defaultSet);
 					if (result.DialogResult == DialogResult.OK)
 					{
 						// The dialog result is read as exactly four pencils, at positions 0 to 3.
