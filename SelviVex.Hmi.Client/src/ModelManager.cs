@@ -729,7 +729,7 @@ namespace SelviVex.Hmi.Client {
               VNDiagDataDl = (DataLine)this.GetValue(paramPath);
               VNDiagDataTb.Remove(VNDiagDataDl);
 
-              // Here we have to visualise vacant line (see HMSW-344)
+              // Here we have to visualise vacant line
               try {
                 // Each removal also deletes one placeholder row at tap -1 and point -1. If no such
                 // row is left, the loop aborts with InvalidModelException.
