@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using ZedCalc = NCalc;
+using NCalc;
 using System.Linq;
 using SelviVex.Widgets.Data;
 
@@ -52,11 +52,11 @@ namespace SelviVex.Hmi.Client
         #endregion
 
         #region Public Propertyes
-        private Dictionary<string, ZedCalc.Expression> _expressions = new Dictionary<string, ZedCalc.Expression>();        
+        private Dictionary<string, Expression> _expressions = new Dictionary<string, Expression>();        
         /// <summary>
         /// Code that enumerates or changes this dictionary directly must lock ExpressionSyncObj.
         /// </summary>
-        public Dictionary<string, ZedCalc.Expression> Expresions
+        public Dictionary<string, Expression> Expresions
         { get { return _expressions; } }
 
         private object _expressionSyncObj = new object();
@@ -104,7 +104,7 @@ namespace SelviVex.Hmi.Client
         {
             if (!_expressions.ContainsKey(name))
             {
-                ZedCalc.Expression expr = new ZedCalc.Expression(strExpresion, ZedCalc.EvaluateOptions.None);
+                Expression expr = new Expression(strExpresion, EvaluateOptions.None);
 
                 //regex se usar para parsear las variables
                 Regex regex = new Regex(@"(?<=\[)(\S.*?)(?=\])");
