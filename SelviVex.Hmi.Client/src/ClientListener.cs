@@ -52,7 +52,7 @@ namespace SelviVex.Hmi.Client
 		public void Start()
 		{
 			// Matches ScanRate: the socket is checked every 100 ms.
-			_tmrTcpCycle.Interval = 100;
+			_tmrTcpCycle.Interval = ScanRate;
 			_tmrTcpCycle.Enabled = true;
             // Keep-alive tick every 2500 ms; PingElapsed is raised on a timer pool thread.
             _tmrPing.Interval = SignalRate;
