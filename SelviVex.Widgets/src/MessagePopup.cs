@@ -20,7 +20,7 @@ namespace SelviVex.Widgets
             _icon = icon;
 
             // Makes 35 pixels of room on the left for the icon drawn at x = 15.
-            if (_icon != 0)
+            if (_icon != MessagePopupIcon.None)
             {
                 this.lblMessage.Padding = new Padding(35, 0, 0, 0);
             }
