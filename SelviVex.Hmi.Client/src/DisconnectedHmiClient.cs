@@ -204,9 +204,9 @@ namespace SelviVex.Hmi.Client
                             // The backup is deleted once read, so a second request gets the error
                             // message until a configuration is loaded again.
                             File.Delete(HmiClient.DefaultTmpDir + DefaultOffLineBackupFileName);
-                            MemoryStream malCl = ModelManager.UpdateVersionStream(HmiClient.DefaultTmpDir, ms);
+                            MemoryStream versionStream = ModelManager.UpdateVersionStream(HmiClient.DefaultTmpDir, ms);
                             message.Name = "ActualVersion";
-                            message.Add("Version", new Binary { Memory = malCl.ToArray() });
+                            message.Add("Version", new Binary { Memory = versionStream.ToArray() });
                         }
                         else
                         {

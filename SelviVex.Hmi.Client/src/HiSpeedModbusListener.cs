@@ -359,9 +359,9 @@ namespace SelviVex.Hmi.Client
                         Disconnect();
                         Connect();
                     }
-                    int sleepingTime = (int)cycleTimer.ElapsedMilliseconds;
-                    int remainingSleepingTime = (SCAN_RATE) - sleepingTime - 1;
-                    Console.WriteLine(sleepingTime);
+                    int elapsed = (int)cycleTimer.ElapsedMilliseconds;
+                    int remainingSleepingTime = (SCAN_RATE) - elapsed - 1;
+                    Console.WriteLine(elapsed);
                     remainingSleepingTime = (remainingSleepingTime < 0) ? 1 : remainingSleepingTime;
                     Thread.Sleep(remainingSleepingTime);
 

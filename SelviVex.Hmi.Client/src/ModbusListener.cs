@@ -445,14 +445,14 @@ namespace SelviVex.Hmi.Client
                             {
                                 int startAddress = 0;
 
-                                XPathNodeIterator countXXX = _navigator.Select(_allObjects);
+                                XPathNodeIterator objects = _navigator.Select(_allObjects);
                                 //Loops to read all of the objects
-                                while (countXXX.MoveNext())
+                                while (objects.MoveNext())
                                 {
-                                    string sStart = countXXX.Current.GetAttribute("startAddress", string.Empty);
+                                    string sStart = objects.Current.GetAttribute("startAddress", string.Empty);
                                     if (int.TryParse(sStart.Substring(sStart.IndexOfAny(param) == 0 ? 1 : 0), out startAddress))
                                     {
-                                        XPathNodeIterator it = countXXX.Current.SelectChildren(XPathNodeType.Element);
+                                        XPathNodeIterator it = objects.Current.SelectChildren(XPathNodeType.Element);
 
                                         while (it.MoveNext())
                                         {
@@ -831,7 +831,7 @@ namespace SelviVex.Hmi.Client
                         Expression expr = _expressionSeries[exprSerieName];
                         string[] paramNames = new string[expr.Parameters.Keys.Count];
                         expr.Parameters.Keys.CopyTo(paramNames, 0);
-                        bool allValuesAvailable = false;
+                        bool anyValueMissing = false;
 
                         //We retrieve the parameter values from the raw read values for proper data calculation
                         foreach (string paramName in paramNames)
@@ -842,7 +842,7 @@ namespace SelviVex.Hmi.Client
                             // readValues.
                             if (!readValues.ContainsKey(paramName))
                             {
-                                allValuesAvailable = true;
+                                anyValueMissing = true;
                                 break;
                             }
                             // Parameters on the shared Expression object are overwritten in place
@@ -852,7 +852,7 @@ namespace SelviVex.Hmi.Client
 
                         //If all values were available, we update the expression serie data and the expression as a
                         //modbus variable
-                        if (!allValuesAvailable)
+                        if (!anyValueMissing)
                         {
                             double calculatedValue = (double)(expr.Evaluate());
                             // NaN and infinity, for example from a division by zero, are stored as

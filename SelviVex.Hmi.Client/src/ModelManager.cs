@@ -707,7 +707,7 @@ namespace SelviVex.Hmi.Client {
           else {
             // Here we are going to remove all the points of the tap, given in target
             string invTapCombArgument = target as string;
-            int invTapCombTap = Convert.ToInt32(invTapCombArgument);
+            int VNFurTap = Convert.ToInt32(invTapCombArgument);
             int RowNb = this.GetIntValue(path + ".@Count");  //Number of rows in the table
 
             // We build the list of the visualised lines we have to delete (tap changing)
@@ -719,7 +719,7 @@ namespace SelviVex.Hmi.Client {
               DataLine rowLine = (DataLine)this.GetValue(path + ".[" + count + "]");
               int tapValue = (int)rowLine["FurnaceTap"];
               int pointValue = (int)rowLine["PointIdx"];
-              if (tapValue == invTapCombTap) {
+              if (tapValue == VNFurTap) {
                 string param = path + ".[FurnaceTap=" + tapValue + "&PointIdx=" + pointValue + "]";
                 RemovedLineNbs.Add(param);
               }
@@ -963,14 +963,14 @@ namespace SelviVex.Hmi.Client {
           // Every occurrence of ".name" is stripped, not only the trailing one.
           path = path.Replace("." + name, "");
         }
-        Composite model2 = this.GetValue(path) as Composite;
-        lock (model2.SyncRoot) {
-          if (model2.ContainsKey(name)) {
-            model2.Remove(model2[name]);
-            model2.Add(name, model);
+        Composite parent = this.GetValue(path) as Composite;
+        lock (parent.SyncRoot) {
+          if (parent.ContainsKey(name)) {
+            parent.Remove(parent[name]);
+            parent.Add(name, model);
           }
           else {
-            model2.Add(name, model);
+            parent.Add(name, model);
           }
         }
 

@@ -130,7 +130,7 @@ namespace SelviVex.Hmi.Client
         /// Number of jobs in progress. It goes up on the caller's thread and down in the completion
         /// callback on a pool thread.
         /// </summary>
-        private volatile UInt16 _mutex = 0;
+        private volatile UInt16 _jobsInProgress = 0;
         private IHmiClient _hmiClient;
         private WebClient _webClient;
         private ModelManager _modelManager;
@@ -186,7 +186,7 @@ namespace SelviVex.Hmi.Client
 
         public bool IsBusy
         {
-            get { return _mutex > 0; }
+            get { return _jobsInProgress > 0; }
         }
 
         public bool VersionActionIgnored
@@ -223,11 +223,11 @@ namespace SelviVex.Hmi.Client
             // would wrap the UInt16 to 65535 and IsBusy would stay true.
             if (type == ConfigurationOperationState.OperationStarts)
             {
-                _mutex++;
+                _jobsInProgress++;
             }
             else
             {
-                _mutex--;
+                _jobsInProgress--;
             }
 
             // Copied to a local so an unsubscribe between the null check and the call cannot leave
