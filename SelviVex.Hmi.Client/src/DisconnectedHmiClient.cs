@@ -30,7 +30,7 @@ namespace SelviVex.Hmi.Client
         {
             get
             {
-                var model = new OffLineStartupModel
+                return new OffLineStartupModel
                 {
                     UseModbus = false,
                     ModbusIP = HmiClient.RegulatorHost,
@@ -42,7 +42,6 @@ namespace SelviVex.Hmi.Client
                     UserRole = "Administrator",
                     ConfigurationPath = string.Empty
                 };
-                return model;
             }
         }
 

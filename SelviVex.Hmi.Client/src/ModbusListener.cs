@@ -82,8 +82,7 @@ namespace SelviVex.Hmi.Client
                 lock (_rawSyncObj)
                 {
                     // Returns a copy so callers can enumerate it while the reader keeps writing.
-                    Dictionary<int, ushort> values = new Dictionary<int, ushort>(_values);
-                    return values;
+                    return new Dictionary<int, ushort>(_values);
                 }
             }
         }

@@ -706,8 +706,7 @@ namespace SelviVex.Hmi.Client {
           }
           else {
             // Here we are going to remove all the points of the tap, given in target
-            string invTapCombArgument = target as string;
-            int VNFurTap = Convert.ToInt32(invTapCombArgument);
+            int VNFurTap = Convert.ToInt32(target as string);
             int RowNb = this.GetIntValue(path + ".@Count");  //Number of rows in the table
 
             // We build the list of the visualised lines we have to delete (tap changing)
@@ -720,8 +719,7 @@ namespace SelviVex.Hmi.Client {
               int tapValue = (int)rowLine["FurnaceTap"];
               int pointValue = (int)rowLine["PointIdx"];
               if (tapValue == VNFurTap) {
-                string param = path + ".[FurnaceTap=" + tapValue + "&PointIdx=" + pointValue + "]";
-                RemovedLineNbs.Add(param);
+                RemovedLineNbs.Add(path + ".[FurnaceTap=" + tapValue + "&PointIdx=" + pointValue + "]");
               }
             }
             // We remove all the points according to the list previously built
@@ -860,8 +858,7 @@ namespace SelviVex.Hmi.Client {
 
     // Do the select operation (wait callback)
     private void DoSelect(object arg) {
-      string modelPath = arg as string;
-      this.Select(modelPath);
+      this.Select(arg as string);
     }
 
     // Reset the selected paths
@@ -912,8 +909,7 @@ namespace SelviVex.Hmi.Client {
 
     // Save a model to the file
     public void SaveModel(string path) {
-      FrameBase target = GetValue(path) as FrameBase;
-      SaveModel(path, target);
+      SaveModel(path, GetValue(path) as FrameBase);
     }
 
     // Save a model to the file
@@ -1074,19 +1070,16 @@ namespace SelviVex.Hmi.Client {
     }
 
     public static int GetNumberOfTaps(string device) {
-      string path = GetNumberOfTapsPath(device, false);
-      return Instance.GetIntValue(path);
+      return Instance.GetIntValue(GetNumberOfTapsPath(device, false));
     }
 
     public static int GetNumberOfTaps(string device, bool isEdition) {
-      string path = GetNumberOfTapsPath(device, isEdition);
-      return Instance.GetIntValue(path);
+      return Instance.GetIntValue(GetNumberOfTapsPath(device, isEdition));
     }
 
     public string GetOperationShellPath() {
       string operShell = "Operation";
-      int trackingShell = GetIntValue("TrackingShell");
-      switch ((TrackingShell)trackingShell) {
+      switch ((TrackingShell)GetIntValue("TrackingShell")) {
         case TrackingShell.Auto:
           // With no tracked shell, the branch follows the physical shell number.
           operShell = GetBoolValue("PhysicalFrame.ShellNumber") ? "OperationShell2" : "Operation";
@@ -1137,11 +1130,9 @@ namespace SelviVex.Hmi.Client {
       paths[1] = "UserDefinedVariables.Variables.[Name=" + name.Replace(".", "{dot}") + "1].DisplayName";
       paths[2] = "UserDefinedVariables.Variables.[Name=UserDefinedVars{dot}" + name.Replace(".", "{dot}") + "].DisplayName";
       paths[3] = "UserDefinedVariables.Variables.[Name=UserDefinedVars{dot}" + name.Replace(".", "{dot}") + "1].DisplayName";
-      string displayName;
       foreach(string path in paths) {
         if(Instance.Contains(path)) {
-          displayName = Instance.GetStringValue(path);
-          return displayName;
+          return Instance.GetStringValue(path);
         }
       }
 
@@ -1187,8 +1178,7 @@ namespace SelviVex.Hmi.Client {
       // here.
       foreach(KeyValuePair<string, Composite> kvp in targetsDictionary) {
         string path = kvp.Key;
-        Composite targetValue = kvp.Value;
-        ReplaceModel(path, targetValue);
+        ReplaceModel(path, kvp.Value);
         if(Contains("Edit." + path)) {
           CopyModel(path, "Edit." + path);
         }
@@ -1373,10 +1363,7 @@ namespace SelviVex.Hmi.Client {
           fileStream.Read(buffer, 0, buffer.Length);
           // Each file must deserialize to a Composite. Anything else throws InvalidCastException,
           // and the temporary directory is then not deleted because the cleanup below is skipped.
-          Composite targetValue = MessageHandler.Unserialize(buffer);
-
-
-          targetList.Add(file.Key, targetValue);
+          targetList.Add(file.Key, MessageHandler.Unserialize(buffer));
         }
         finally {
           if(fileStream != null)

@@ -204,8 +204,7 @@ namespace SelviVex.Hmi.Client
 
                         // Gives the loop 1 s to see _running cleared; a pass sleeps 250 ms, but a
                         // blocking Connect can take longer.
-                        bool result = _readerThread.Join(1000);
-                        if (!result)
+                        if (!_readerThread.Join(1000))
                         {
                             _readerThread.Abort();
                         }

@@ -69,8 +69,7 @@ namespace SelviVex.Hmi.Client
             {
                 if (_dateTimeSynchronized)
                 {
-                    DateTime utcNow = DateTime.UtcNow;
-                    DateTime adjustedNow = utcNow.Add(_utcOffset);
+                    DateTime adjustedNow = DateTime.UtcNow.Add(_utcOffset);
                     // The zone offset is added after the UTC correction, and the result is marked
                     // Local without consulting the Windows time zone.
                     return new DateTime(adjustedNow.Add(_serverTimeZone).Ticks, DateTimeKind.Local);
@@ -200,9 +199,7 @@ namespace SelviVex.Hmi.Client
             if (!TCPConnectionActive())
                 return DateTime.MinValue;
 
-            bool success = SendProtocolCommand(_tcpClient, ProtocolRequestTime, false);
-
-            if (success)
+            if (SendProtocolCommand(_tcpClient, ProtocolRequestTime, false))
                 return _controllerTime;
             else
                 return DateTime.MinValue;

@@ -599,8 +599,7 @@ namespace SelviVex.Hmi.Client
 		/// <returns>Expected composite object or null</returns>
 		public Composite LoadHeatSheet(DateTime utcStartTime, bool useUDF, bool nextHeat)
 		{
-			int tracking = ModelManager.Instance.GetIntValue("TrackingShell");
-			return this.LoadHeatSheet(utcStartTime, useUDF, nextHeat, (TrackingShell)tracking);
+			return this.LoadHeatSheet(utcStartTime, useUDF, nextHeat, (TrackingShell)ModelManager.Instance.GetIntValue("TrackingShell"));
 		}
 
 		/// <summary>
@@ -1222,8 +1221,7 @@ namespace SelviVex.Hmi.Client
 		public string QueryHeatSheet(DateTime utcFrom, DateTime utcTo, String[] fieldsToRetrieve)
 		{
 			// "Main" is the subkey used by every overload that takes none.
-			int tracking = ModelManager.Instance.GetIntValue("TrackingShell");
-			return this.QueryHeatSheet(utcFrom, utcTo, fieldsToRetrieve, "Main", (TrackingShell)tracking);
+			return this.QueryHeatSheet(utcFrom, utcTo, fieldsToRetrieve, "Main", (TrackingShell)ModelManager.Instance.GetIntValue("TrackingShell"));
 		}
 		public string QueryHeatSheet(DateTime utcFrom, DateTime utcTo, String[] fieldsToRetrieve, TrackingShell trackingShell)
 		{
@@ -1231,8 +1229,7 @@ namespace SelviVex.Hmi.Client
 		}
 		public string QueryHeatSheet(DateTime utcFrom, DateTime utcTo, String[] fieldsToRetrieve, string subKey)
 		{
-			int tracking = ModelManager.Instance.GetIntValue("TrackingShell");
-			return this.QueryHeatSheet(utcFrom, utcTo, fieldsToRetrieve, subKey, (TrackingShell)tracking);
+			return this.QueryHeatSheet(utcFrom, utcTo, fieldsToRetrieve, subKey, (TrackingShell)ModelManager.Instance.GetIntValue("TrackingShell"));
 		}
 		public string QueryHeatSheet(DateTime utcFrom, DateTime utcTo, String[] fieldsToRetrieve, string subKey, TrackingShell trackingShell)
 		{
@@ -1464,9 +1461,7 @@ namespace SelviVex.Hmi.Client
 		{
 			try
 			{
-				string[] versions = this._versionControl.GetVersionsList(utcFrom, utcTo, allVersions);
-
-				return versions;
+				return this._versionControl.GetVersionsList(utcFrom, utcTo, allVersions);
 			}
 			catch (System.Web.Services.Protocols.SoapException ex)
 				{
@@ -2435,11 +2430,7 @@ namespace SelviVex.Hmi.Client
 		public string GetHeatEventListV2(DateTime utcFrom, DateTime utcTo, List<string> eventTypesId)
 		{
 			string eventsIds = string.Join(",", eventTypesId.ToArray(), 0, eventTypesId.Count);
-			string ret = string.Empty;
-			
-			ret = this._heatEvents.GetFilteredListV2(utcFrom, utcTo, eventsIds);
-
-			return ret;
+			return this._heatEvents.GetFilteredListV2(utcFrom, utcTo, eventsIds);
 		}
 
 		public string GetHeatEventListV2(DateTime utcFrom, DateTime utcTo, List<string> eventTypesId, bool checkForPackage)
@@ -2964,8 +2955,7 @@ namespace SelviVex.Hmi.Client
 			byte[] data = this._heatLogs.GetSourceImpedanceTable((int)method, utcStart, utcEnd);
 			if (data != null && data.Length > 0)
 			{
-				MemoryStream str = new MemoryStream(data);
-				dt.Unserialize(str);
+				dt.Unserialize(new MemoryStream(data));
 			}
 
 			return dt;
@@ -2994,8 +2984,7 @@ namespace SelviVex.Hmi.Client
 			{
 				this.tries = 0;
 				this._readyToAdd = false;
-				string currentVersion = ModelManager.Instance.GetStringValue("Version");
-				this._modifHistory.AddAsync(currentVersion, modelName, userName, timestampUtc, model);
+				this._modifHistory.AddAsync(ModelManager.Instance.GetStringValue("Version"), modelName, userName, timestampUtc, model);
 			}
 			else
 			{
@@ -3032,8 +3021,7 @@ namespace SelviVex.Hmi.Client
 		/// <returns>Collection of string arrays containing ModelName, UserName, Date Time, Version, Revision number and Active in that order, or null.</returns>
 		public ICollection<string[]> GetModifications(bool all)
 		{
-			string version = ModelManager.Instance.GetStringValue("Version");
-			return GetModifications(version, all);
+			return GetModifications(ModelManager.Instance.GetStringValue("Version"), all);
 		}
 
 		/// <summary>
@@ -3060,8 +3048,7 @@ namespace SelviVex.Hmi.Client
 
 		public List<string[]> GetRevisionsDiff(params string[] modelPaths)
 		{
-			string version = ModelManager.Instance.GetStringValue("Version");
-			return GetRevisionsDiff(version, modelPaths);
+			return GetRevisionsDiff(ModelManager.Instance.GetStringValue("Version"), modelPaths);
 		}
 
 		public List<string[]> GetRevisionsDiff(string version, params string[] modelPaths)
@@ -3089,8 +3076,7 @@ namespace SelviVex.Hmi.Client
 
 		public List<string[]> GetRevisionDiff(string modelName, byte[] model)
 		{
-			string version = ModelManager.Instance.GetStringValue("Version");
-			return GetRevisionDiff(version, modelName, model);
+			return GetRevisionDiff(ModelManager.Instance.GetStringValue("Version"), modelName, model);
 		}
 
 		public List<string[]> GetRevisionDiff(string version, string modelName, byte[] model)
@@ -3108,8 +3094,7 @@ namespace SelviVex.Hmi.Client
 
 		public void RevertToRevision(string modelPath, int revision)
 		{
-			string version = ModelManager.Instance.GetStringValue("Version");
-			RevertToRevision(version, modelPath, revision);
+			RevertToRevision(ModelManager.Instance.GetStringValue("Version"), modelPath, revision);
 		}
 
 		/// <summary>
@@ -3862,8 +3847,7 @@ namespace SelviVex.Hmi.Client
             byte[] data = this._overcurrent.GetStandards();
             if (data != null && data.Length > 0)
             {
-                MemoryStream str = new MemoryStream(data);
-                shapes.Unserialize(str);
+                shapes.Unserialize(new MemoryStream(data));
                 foreach (DataLine dl in shapes)
                 {
                     standards.Add(dl["Standard"].ToString());
@@ -3894,8 +3878,7 @@ namespace SelviVex.Hmi.Client
             if (data != null && data.Length > 0)
             {
                 dt = new Table();
-                MemoryStream str = new MemoryStream(data);
-                dt.Unserialize(str);
+                dt.Unserialize(new MemoryStream(data));
             }
 
             return dt;
@@ -3909,8 +3892,7 @@ namespace SelviVex.Hmi.Client
             if (data != null && data.Length > 0)
             {
                 dt = new Table();
-                MemoryStream str = new MemoryStream(data);
-                dt.Unserialize(str);
+                dt.Unserialize(new MemoryStream(data));
             }
 
             return dt;
@@ -3963,8 +3945,7 @@ namespace SelviVex.Hmi.Client
             if (data != null && data.Length > 0)
             {
                 Table dt = new Table();
-                MemoryStream str = new MemoryStream(data);
-                dt.Unserialize(str);
+                dt.Unserialize(new MemoryStream(data));
                 return dt;
             }
 
@@ -4052,8 +4033,7 @@ namespace SelviVex.Hmi.Client
             if (data != null && data.Length > 0)
             {
                 Table dt = new Table();
-                MemoryStream str = new MemoryStream(data);
-                dt.Unserialize(str);
+                dt.Unserialize(new MemoryStream(data));
                 return dt;
             }
 
@@ -4099,8 +4079,7 @@ namespace SelviVex.Hmi.Client
         /// </summary>
         public bool ValidateScriptExecution()
         {
-            bool built = this._hmiSettings.ValidateScriptExecution();
-            return built;
+            return this._hmiSettings.ValidateScriptExecution();
         }
 
         public byte[] GetCloudConfiguration()
