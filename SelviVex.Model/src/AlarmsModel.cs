@@ -363,8 +363,7 @@ namespace SelviVex.Model
 		public static void GenerateCode(string outputDir, bool genStruct, bool genHeader, bool genClass, bool genDateTime) {
 			// Code is generated from the default tree, so the generated layout follows the
 			// defaults above.
-			Composite model = LimitsModel;			
-			ModelCodeGenerator.GenerateCode(model, outputDir, genStruct, genHeader, genClass, genDateTime);
+			ModelCodeGenerator.GenerateCode(LimitsModel, outputDir, genStruct, genHeader, genClass, genDateTime);
 		}
 	}
 }

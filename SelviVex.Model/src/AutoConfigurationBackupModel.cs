@@ -79,8 +79,7 @@ namespace SelviVex.Model
 		/// <param name="genDateTime">Generate date time methods</param>
 		[CodeGenMethod("Auto Config. Backup")]
 		public static void GenerateCode(string outputDir, bool genStruct, bool genHeader, bool genClass, bool genDateTime) {
-			Composite model = Model;
-			ModelCodeGenerator.GenerateCode(model, outputDir, genStruct, genHeader, genClass, genDateTime);
+			ModelCodeGenerator.GenerateCode(Model, outputDir, genStruct, genHeader, genClass, genDateTime);
 		}		
 	}
 }

@@ -602,9 +602,8 @@ namespace SelviVex.Model
             bool genClass,
             bool genDateTime)
         {
-            Composite model = Model;
             ModelCodeGenerator.GenerateCode(
-                model,
+                Model,
                 outputDir,
                 genStruct,
                 genHeader,

@@ -309,8 +309,7 @@ namespace SelviVex.Model
 							{
 								// Failures such as a missing key column are rethrown with the
 								// PK_COLUMN value prepended.
-								Exception innerException = ex;
-								throw new Exception(text3 + ": " + ex.Message, innerException);
+								throw new Exception(text3 + ": " + ex.Message, ex);
 							}
 						}
 						// A row whose key was already seen is skipped. The index only advances for

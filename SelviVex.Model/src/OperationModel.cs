@@ -26,11 +26,10 @@ namespace SelviVex.Model
 				// The cast to long sets the property's stored type, which Assert compares by exact
 				// type.
 				composite.Properties.Add("HeatID", (long)0);
-				Composite composite2 = composite;
-				composite2.Add("AutoMode", OperationModel.GetAutoModeModel());
-				composite2.Add("ManualMode", OperationModel.GetManualModeModel());
-				composite2.Add("Charges", OperationModel.GetChargesModel());
-				return composite2;
+				composite.Add("AutoMode", OperationModel.GetAutoModeModel());
+				composite.Add("ManualMode", OperationModel.GetManualModeModel());
+				composite.Add("Charges", OperationModel.GetChargesModel());
+				return composite;
 			}
 		}
 
