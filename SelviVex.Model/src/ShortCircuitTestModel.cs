@@ -79,14 +79,14 @@ namespace SelviVex.Model
         /// </summary>
         private static Composite Parse(XmlTextReader xmlText, Composite modelBase)
         {
-            Composite parsedModelStages = new Composite();
+            Composite parsedModel = new Composite();
 
             // Whitespace nodes are dropped before reading, so indentation in the file does not
             // appear as content.
             xmlText.WhitespaceHandling = WhitespaceHandling.None;
             try
             {
-                parsedModelStages.UnserializeFromXml(xmlText);
+                parsedModel.UnserializeFromXml(xmlText);
             }
             catch (Exception e)
             {
@@ -97,11 +97,11 @@ namespace SelviVex.Model
 
             // The name check runs first, so a file for another model fails with a clear message
             // before the structure comparison.
-            if (parsedModelStages.Name != modelBase.Name)
+            if (parsedModel.Name != modelBase.Name)
                 throw new InvalidModelException("Invalid model name");
-            ModelUtil.Assert(parsedModelStages, modelBase);
+            ModelUtil.Assert(parsedModel, modelBase);
 
-            return parsedModelStages;
+            return parsedModel;
         }
     }
 }
