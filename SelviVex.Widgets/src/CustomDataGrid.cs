@@ -78,10 +78,9 @@ namespace SelviVex.Widgets
  
                 // Reads a non-public field of DataGrid through reflection. This fails at run time
                 // if the field does not exist.
-                int firstVisibleRow = (int) typ.InvokeMember("firstVisibleRow", 
+                return (int) typ.InvokeMember("firstVisibleRow", 
                                                             System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField,
                                                             null, this, null);
-                return firstVisibleRow;                
             }
         } // access the "private" firstVisibleRow
 

@@ -240,9 +240,7 @@ namespace SelviVex.Widgets
 
       items.CopyTo(array, 0);
 
-      MultiSelectorResult r = new MultiSelectorResult(result, array);
-
-      return r;
+      return new MultiSelectorResult(result, array);
     }
 
 

@@ -37,11 +37,10 @@ namespace SelviVex.Widgets
     /// </summary>
     public RowSetItem Copy()
     {
-      RowSetItem r = new RowSetItem(this.Tag, this.Text, this.Color)
+      return new RowSetItem(this.Tag, this.Text, this.Color)
       {
         IsSelected = this.IsSelected
       };
-      return r;
     }
 
     /// <summary>

@@ -251,8 +251,7 @@ namespace SelviVex.Widgets.Data
 			StringFormat sf;
 			Color textColor;
 			
-			Rectangle r = ClientRectangle;
-			rectCheckBox = new Rectangle(r.X, ClientRectangle.Y, chbSize, chbSize);
+			rectCheckBox = new Rectangle(ClientRectangle.X, ClientRectangle.Y, chbSize, chbSize);
 
 			ControlPaint.DrawCheckBox(e.Graphics, rectCheckBox, (Checked ? ButtonState.Checked : ButtonState.Flat) | (Enabled ? ButtonState.Flat : ButtonState.Flat | ButtonState.Inactive));
 
@@ -260,8 +259,7 @@ namespace SelviVex.Widgets.Data
 			{
 				sf = new StringFormat();
 				sf.LineAlignment = StringAlignment.Center;
-				Rectangle n = ClientRectangle;
-				rect = new Rectangle(n.X + chbSize + 5, ClientRectangle.Y, ClientRectangle.Width - chbSize - 5, ClientRectangle.Height);
+				rect = new Rectangle(ClientRectangle.X + chbSize + 5, ClientRectangle.Y, ClientRectangle.Width - chbSize - 5, ClientRectangle.Height);
 				textColor = Enabled ? base.ForeColor : Color.FromArgb(100, base.ForeColor);
 				e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(textColor), rect, sf);
 			}

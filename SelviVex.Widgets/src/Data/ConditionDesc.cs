@@ -231,8 +231,7 @@ namespace SelviVex.Widgets.Data
                     case 1:
                     case 2:
                     case 3:
-                        int i = Phase - 1;
-                        sn = VariablePaths[i];
+                        sn = VariablePaths[Phase - 1];
                         break;
                     case 0:
                         string b = VariablePaths[0];

@@ -36,8 +36,7 @@ namespace SelviVex.Widgets.Data
                     return -1;
 
                 _localCurves.Add(curveName);
-                Serie yserie_ = _seriesThis[ySerieName];
-                yserie = yserie_;
+                yserie = _seriesThis[ySerieName];
             }
 
             #endregion
@@ -265,8 +264,7 @@ namespace SelviVex.Widgets.Data
                         return -1;
                     else
                     {
-                        Serie theSerie = _seriesThis[serieName];
-                        listSerie.Add(theSerie);
+                        listSerie.Add(_seriesThis[serieName]);
                     }
                 }
                 yserie = new AveragedSerie(listSerie.ToArray());
@@ -286,8 +284,7 @@ namespace SelviVex.Widgets.Data
                 // HideCurve must be called with that name and not the full '$' string.
                 animationKeyName = series[0];
                 _localCurves.Add(animationKeyName);
-                Serie yserie_ = _seriesThis[series[1]];
-                yserie = yserie_;
+                yserie = _seriesThis[series[1]];
             }
             else
             {
@@ -295,8 +292,7 @@ namespace SelviVex.Widgets.Data
                     return -1;
 
                 _localCurves.Add(curveName);
-                Serie yserie_ = _seriesThis[curveName];
-                yserie = yserie_;
+                yserie = _seriesThis[curveName];
             }
 
             #endregion
@@ -318,8 +314,7 @@ namespace SelviVex.Widgets.Data
                     MessageBox.Show("_seriesThis do not contains " + series[0] + " (at PerformShowCurve) (X)", "DEBUG");
                     return -1;
                 }
-                Serie xserie_ = _seriesThis[series[0]];
-                xserie = xserie_;
+                xserie = _seriesThis[series[0]];
             }
             else
             {
@@ -377,8 +372,7 @@ namespace SelviVex.Widgets.Data
                     }
                     else
                     {
-                        Serie zserie_ = _seriesThis[series[2]];
-                        zserie = zserie_;
+                        zserie = _seriesThis[series[2]];
                     }
                 }
             }

@@ -225,8 +225,7 @@ namespace SelviVex.Widgets.Data
                 return Double.PositiveInfinity;
             }
             // alpha = 1 - exp(-2*pi*fc/fs). For 1 Hz at 100 Hz sampling this is about 0.0609.
-            Double alpha = 1.0 - Math.Exp(-2.0 * Math.PI * freqFilter / samplingFreq);
-            return alpha;
+            return 1.0 - Math.Exp(-2.0 * Math.PI * freqFilter / samplingFreq);
         }
         private Double Filter(Int32 index)
         {
