@@ -167,17 +167,17 @@ namespace SelviVex.Widgets
                 // If our text is higher then control set new smaller font size and try again
                 if (size.Height > rTxt.Height)
                 {
-                    bool localisationSucceed = true;
+                    bool textTooHigh = true;
                     // Text taller than its rectangle shrinks the font by 1pt per try, at most 17
                     // times and never below 1pt, stopping as soon as it fits. Assigning Font here
                     // changes the control's own Font, so the smaller size persists after this
                     // paint.
-                    for (int attempt = 0; localisationSucceed && attempt < 17; attempt++)
+                    for (int attempt = 0; textTooHigh && attempt < 17; attempt++)
                     {
                         float fontSize = Math.Max(1, Font.Size - 1);
                         this.Font = new Font(Font.FontFamily, fontSize, Font.Style);
                         size = e.Graphics.MeasureString(Text, Font, rTxt.Width, format);
-                        localisationSucceed = (size.Height > rTxt.Height);
+                        textTooHigh = (size.Height > rTxt.Height);
                     }
                 }
 

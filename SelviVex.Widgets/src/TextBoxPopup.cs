@@ -30,10 +30,10 @@ namespace SelviVex.Widgets
         /// <param name="caption">The caption.</param>
         public static void Show(string text, string caption)
         {
-            TextBoxPopup fmrT = new TextBoxPopup(caption, text);
-            fmrT.ShowDialog();
+            TextBoxPopup popup = new TextBoxPopup(caption, text);
+            popup.ShowDialog();
             // ShowDialog does not dispose the form when it closes, so it is disposed here.
-            fmrT.Dispose();
+            popup.Dispose();
         }
 
         private void btnCopyToClipboard_Click(object sender, EventArgs e)

@@ -240,8 +240,8 @@ namespace SelviVex.Widgets.Data
     {
       // Measures the gap between the zoom box's right edge and the chart's right edge. A gap of 5
       // px or less, with right auto-scroll on, marks the zoom as "near the end".
-      float zoomRect = _zedGraph.GraphPane.Chart.Rect.Right - zoomRectangle.Right;
-      if (zoomRect <= 5f && this._rightAutoScroll)
+      float rightGap = _zedGraph.GraphPane.Chart.Rect.Right - zoomRectangle.Right;
+      if (rightGap <= 5f && this._rightAutoScroll)
       {
         this._zoomedNearEnd = true;
         return;
