@@ -416,8 +416,7 @@ namespace SelviVex
                                                             HmiClient.Offline_UseModbus,
                                                             HmiClient.Offline_UseWebServer,
                                                             HmiClient.Offline_ConfigurationFile);
-            DialogResult result = offLineSplash.ShowDialog();
-            if (result == DialogResult.OK)
+            if (offLineSplash.ShowDialog() == DialogResult.OK)
             {
                 OffLineStartupModel model = new OffLineStartupModel();
 
@@ -442,8 +441,7 @@ namespace SelviVex
                 {
                     // SwitchMode replaces HmiClient.Instance with the disconnected client, which
                     // Main later checks through IsOffLineMode.
-                    DisconnectedHmiClient client = new DisconnectedHmiClient(model);
-                    HmiClient.SwitchMode(client);
+                    HmiClient.SwitchMode(new DisconnectedHmiClient(model));
                 }
                 catch
                 {
@@ -558,11 +556,10 @@ namespace SelviVex
                     // block disposes it; the finally then disposes u only if the reader was never
                     // built, so the stream is never disposed twice.
                     u = null; //here: will throw error if called at finally
-                    string line = r.ReadLine();
                     // Any failure (no preferences file, unreadable store, empty or unknown culture
                     // name) is swallowed and the current UI culture is kept, so startup never
                     // stops on a missing or broken preference.
-                    culture = CultureInfo.CreateSpecificCulture(line);
+                    culture = CultureInfo.CreateSpecificCulture(r.ReadLine());
                 }
             }
             catch
