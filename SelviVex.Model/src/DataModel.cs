@@ -236,8 +236,8 @@ namespace SelviVex.Model
                 Composite parentElement = hmiModel["Edit"] as Composite;
                 Composite child = HeatSheetModel.Model;
                 parentElement.Add(child.Name, child);
-                Collection DbStatusNumber = IOCombinedModel.StatSF;
-                hmiModel.Add(DbStatusNumber.Name, DbStatusNumber);                           
+                Collection childCollection = IOCombinedModel.StatSF;
+                hmiModel.Add(childCollection.Name, childCollection);                           
                 
                 child = CommunicationsModel.VmeStatusModel;
                 hmiModel.Add(child.Name, child);
@@ -256,8 +256,8 @@ namespace SelviVex.Model
                 hmiModel.Add(child.Name, child);
 
                 // Model for accumulated last heat charges
-                DbStatusNumber = Misc.LastHeatChargesMWH;
-                hmiModel.Add(DbStatusNumber.Name, DbStatusNumber);                 
+                childCollection = Misc.LastHeatChargesMWH;
+                hmiModel.Add(childCollection.Name, childCollection);                 
                 
                 // this keeps user preferences in a new framework
                 child = Misc.UserPreferences;
