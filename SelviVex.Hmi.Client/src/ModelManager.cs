@@ -1361,7 +1361,7 @@ namespace SelviVex.Hmi.Client {
           // code does not check that the whole file was returned.
           byte[] buffer = new byte[fileStream.Length];
           fileStream.Read(buffer, 0, buffer.Length);
-          // Each file must deserialize to a Composite. Anything else throws InvalidCastException,
+          // Each file must deserialize to a Composite. Anything else throws InvalidDataException,
           // and the temporary directory is then not deleted because the cleanup below is skipped.
           targetList.Add(file.Key, MessageHandler.Unserialize(buffer));
         }
