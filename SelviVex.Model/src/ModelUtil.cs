@@ -52,19 +52,19 @@ namespace SelviVex.Model
 			if (type == typeof(Composite))
 			{
 				Composite composite = model as Composite;
-				using (IEnumerator<FrameBase> enumerator2 = (baseModel as Composite).GetEnumerator())
+				using (IEnumerator<FrameBase> enumerator = (baseModel as Composite).GetEnumerator())
 				{
-					while (enumerator2.MoveNext())
+					while (enumerator.MoveNext())
 					{
-						FrameBase current2 = enumerator2.Current;
+						FrameBase baseChild = enumerator.Current;
 						// Children of a Composite are looked up by their "Name" property.
-						string key2 = (string)current2.Properties["Name"];
-						if (composite.ContainsKey(key2))
+						string childName = (string)baseChild.Properties["Name"];
+						if (composite.ContainsKey(childName))
 						{
-							ModelUtil.Assert(composite[key2], current2);
+							ModelUtil.Assert(composite[childName], baseChild);
 							continue;
 						}
-						throw new InvalidModelException("Frame '" + key2 + "' missing");
+						throw new InvalidModelException("Frame '" + childName + "' missing");
 					}
 					return;
 				}
@@ -72,21 +72,21 @@ namespace SelviVex.Model
 			if (type == typeof(Collection))
 			{
 				Collection collection = model as Collection;
-				Collection collection2 = baseModel as Collection;
+				Collection baseCollection = baseModel as Collection;
 				// The Columns counts are compared here, but the loop below walks Keys.
-				if (collection2.Columns.Count != collection.Columns.Count)
+				if (baseCollection.Columns.Count != collection.Columns.Count)
 				{
 					throw new InvalidModelException("Collection items count different than expected");
 				}
-				foreach (string key3 in collection2.Keys)
+				foreach (string fieldName in baseCollection.Keys)
 				{
-					if (!collection.ContainsKey(key3))
+					if (!collection.ContainsKey(fieldName))
 					{
-						throw new InvalidModelException("Collection Key '" + key3 + "' missing");
+						throw new InvalidModelException("Collection Key '" + fieldName + "' missing");
 					}
-					if (collection[key3].GetType() != collection2[key3].GetType())
+					if (collection[fieldName].GetType() != baseCollection[fieldName].GetType())
 					{
-						throw new InvalidModelException("Frame variable'" + key3 + "' type missmatch");
+						throw new InvalidModelException("Frame variable'" + fieldName + "' type missmatch");
 					}
 				}
 				return;
@@ -94,20 +94,20 @@ namespace SelviVex.Model
 			if (type == typeof(Table))
 			{
 				Table table = model as Table;
-				Table table2 = baseModel as Table;
-				if (table2.Columns.Count != table.Columns.Count)
+				Table baseTable = baseModel as Table;
+				if (baseTable.Columns.Count != table.Columns.Count)
 				{
-					throw new InvalidModelException("Table columns count different than expected");
+					throw new InvalidModelException("Table column count different than expected");
 				}
-				foreach (Column columns in table2.Columns)
+				foreach (Column column in baseTable.Columns)
 				{
-					if (!table.Columns.Contains(columns.Name))
+					if (!table.Columns.Contains(column.Name))
 					{
-						throw new InvalidModelException("Column '" + columns.Name + "' missing");
+						throw new InvalidModelException("Column '" + column.Name + "' missing");
 					}
-					if (table.Columns[columns.Name].Type != table2.Columns[columns.Name].Type)
+					if (table.Columns[column.Name].Type != baseTable.Columns[column.Name].Type)
 					{
-						throw new InvalidModelException("Frame variable'" + columns.Name + "' type missmatch");
+						throw new InvalidModelException("Frame variable'" + column.Name + "' type missmatch");
 					}
 				}
 			}
@@ -120,17 +120,17 @@ namespace SelviVex.Model
 		/// </summary>
 		public static FrameBase Copy(FrameBase targetModel, FrameBase sourceModel)
 		{
-			FrameBase frameBase = targetModel.Copy();
+			FrameBase result = targetModel.Copy();
 			// Paths are read from the unmodified target, while values are written into the copy.
-			Dictionary<string, object> all = ModelUtil.GetAll(null, ref targetModel);
-			foreach (KeyValuePair<string, object> item in all)
+			Dictionary<string, object> targetValues = ModelUtil.GetAll(null, ref targetModel);
+			foreach (KeyValuePair<string, object> entry in targetValues)
 			{
-				if (KernelMessageUtils.PathExist(sourceModel, item.Key))
+				if (KernelMessageUtils.PathExist(sourceModel, entry.Key))
 				{
-					KernelMessageUtils.SetValue(frameBase, item.Key, KernelMessageUtils.GetValue(sourceModel, item.Key));
+					KernelMessageUtils.SetValue(result, entry.Key, KernelMessageUtils.GetValue(sourceModel, entry.Key));
 				}
 			}
-			return frameBase;
+			return result;
 		}
 
 		/// <summary>
@@ -150,21 +150,21 @@ namespace SelviVex.Model
 			{
 				Composite composite = model as Composite;
 				Dictionary<string, object> children = ModelUtil.GetChildren(ref composite);
-				foreach (KeyValuePair<string, object> item in children)
+				foreach (KeyValuePair<string, object> child in children)
 				{
 					// Child frames are expanded recursively under their own path. Anything else is
 					// stored as a leaf.
-					string text = (!string.IsNullOrEmpty(basePath)) ? (basePath + "." + item.Key) : item.Key;
-					if (!(item.Value is FrameBase))
+					string path = (!string.IsNullOrEmpty(basePath)) ? (basePath + "." + child.Key) : child.Key;
+					if (!(child.Value is FrameBase))
 					{
-						dictionary.Add(text, item.Value);
+						dictionary.Add(path, child.Value);
 						continue;
 					}
-					FrameBase frameBase = item.Value as FrameBase;
-					Dictionary<string, object> all = ModelUtil.GetAll(text, ref frameBase);
-					foreach (KeyValuePair<string, object> item2 in all)
+					FrameBase childFrame = child.Value as FrameBase;
+					Dictionary<string, object> childValues = ModelUtil.GetAll(path, ref childFrame);
+					foreach (KeyValuePair<string, object> entry in childValues)
 					{
-						dictionary.Add(item2.Key, item2.Value);
+						dictionary.Add(entry.Key, entry.Value);
 					}
 				}
 				return dictionary;
@@ -172,20 +172,20 @@ namespace SelviVex.Model
 			if (type == typeof(Collection))
 			{
 				Collection collection = model as Collection;
-				Dictionary<string, object> children2 = ModelUtil.GetChildren(ref collection);
-				foreach (KeyValuePair<string, object> item3 in children2)
+				Dictionary<string, object> children = ModelUtil.GetChildren(ref collection);
+				foreach (KeyValuePair<string, object> child in children)
 				{
-					string text2 = (!string.IsNullOrEmpty(basePath)) ? (basePath + "." + item3.Key) : item3.Key;
-					if (!(item3.Value is FrameBase))
+					string path = (!string.IsNullOrEmpty(basePath)) ? (basePath + "." + child.Key) : child.Key;
+					if (!(child.Value is FrameBase))
 					{
-						dictionary.Add(text2, item3.Value);
+						dictionary.Add(path, child.Value);
 						continue;
 					}
-					FrameBase frameBase2 = item3.Value as FrameBase;
-					Dictionary<string, object> all2 = ModelUtil.GetAll(text2, ref frameBase2);
-					foreach (KeyValuePair<string, object> item4 in all2)
+					FrameBase childFrame = child.Value as FrameBase;
+					Dictionary<string, object> childValues = ModelUtil.GetAll(path, ref childFrame);
+					foreach (KeyValuePair<string, object> entry in childValues)
 					{
-						dictionary.Add(item4.Key, item4.Value);
+						dictionary.Add(entry.Key, entry.Value);
 					}
 				}
 				return dictionary;
@@ -193,35 +193,35 @@ namespace SelviVex.Model
 			if (type == typeof(Table))
 			{
 				Table table = model as Table;
-				Dictionary<string, object> children3 = ModelUtil.GetChildren(ref table);
-				foreach (KeyValuePair<string, object> item5 in children3)
+				Dictionary<string, object> children = ModelUtil.GetChildren(ref table);
+				foreach (KeyValuePair<string, object> child in children)
 				{
-					string text3 = (!string.IsNullOrEmpty(basePath)) ? (basePath + "." + item5.Key) : item5.Key;
-					if (item5.Value is FrameBase)
+					string path = (!string.IsNullOrEmpty(basePath)) ? (basePath + "." + child.Key) : child.Key;
+					if (child.Value is FrameBase)
 					{
-						FrameBase frameBase3 = item5.Value as FrameBase;
-						Dictionary<string, object> all3 = ModelUtil.GetAll(text3, ref frameBase3);
-						foreach (KeyValuePair<string, object> item6 in all3)
+						FrameBase childFrame = child.Value as FrameBase;
+						Dictionary<string, object> childValues = ModelUtil.GetAll(path, ref childFrame);
+						foreach (KeyValuePair<string, object> entry in childValues)
 						{
-							dictionary.Add(item6.Key, item6.Value);
+							dictionary.Add(entry.Key, entry.Value);
 						}
 						continue;
 					}
 					// A table row becomes one path per column, for example "Rows.[0].Temp".
-					if (item5.Value is DataLine)
+					if (child.Value is DataLine)
 					{
-						DataLine line = item5.Value as DataLine;
-						using (Dictionary<string, object>.Enumerator enumerator4 = ModelUtil.GetChildren(ref line).GetEnumerator())
+						DataLine line = child.Value as DataLine;
+						using (Dictionary<string, object>.Enumerator columns = ModelUtil.GetChildren(ref line).GetEnumerator())
 						{
-							while (enumerator4.MoveNext())
+							while (columns.MoveNext())
 							{
-								KeyValuePair<string, object> current5 = enumerator4.Current;
-								dictionary.Add(text3 + "." + current5.Key, current5.Value);
+								KeyValuePair<string, object> column = columns.Current;
+								dictionary.Add(path + "." + column.Key, column.Value);
 							}
 						}
 						continue;
 					}
-					dictionary.Add(text3, item5.Value);
+					dictionary.Add(path, child.Value);
 				}
 				return dictionary;
 			}
@@ -276,48 +276,48 @@ namespace SelviVex.Model
 		/// </summary>
 		public static Dictionary<string, object> GetChildren(ref Table model)
 		{
-			string text = "PK_COLUMN";
+			string keyProperty = "PK_COLUMN";
 			Dictionary<string, object> dictionary = new Dictionary<string, object>();
 			if (model != null)
 			{
-				int num = 0;
+				int index = 0;
 				using (IEnumerator<DataLine> enumerator = model.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{
 						DataLine current = enumerator.Current;
-						string text2 = "[" + num + "]";
-						if (model.Properties.ContainsKey(text))
+						string rowKey = "[" + index + "]";
+						if (model.Properties.ContainsKey(keyProperty))
 						{
-							string text3 = Convert.ToString(model.Properties[text]);
+							string keyColumns = Convert.ToString(model.Properties[keyProperty]);
 							try
 							{
-								if (text3.Contains(","))
+								if (keyColumns.Contains(","))
 								{
 									// Only the first two names of a comma-separated key are used.
-									string[] array = text3.Split(new char[1] { ',' });
-									string text4 = array[0];
-									string text5 = array[1];
-									text2 = string.Format(CultureInfo.InvariantCulture, "[{0}={1}&{2}={3}]", text4, current[text4], text5, current[text5]);
+									string[] columnNames = keyColumns.Split(new char[1] { ',' });
+									string firstColumn = columnNames[0];
+									string secondColumn = columnNames[1];
+									rowKey = string.Format(CultureInfo.InvariantCulture, "[{0}={1}&{2}={3}]", firstColumn, current[firstColumn], secondColumn, current[secondColumn]);
 								}
 								else
 								{
-									text2 = string.Format(CultureInfo.InvariantCulture, "[{0}={1}]", text3, current[text3]);
+									rowKey = string.Format(CultureInfo.InvariantCulture, "[{0}={1}]", keyColumns, current[keyColumns]);
 								}
 							}
 							catch (Exception ex)
 							{
 								// Failures such as a missing key column are rethrown with the
 								// PK_COLUMN value prepended.
-								throw new Exception(text3 + ": " + ex.Message, ex);
+								throw new Exception(keyColumns + ": " + ex.Message, ex);
 							}
 						}
 						// A row whose key was already seen is skipped. The index only advances for
 						// added rows, so a skipped row does not leave a gap in index-based keys.
-						if (!dictionary.ContainsKey(text2))
+						if (!dictionary.ContainsKey(rowKey))
 						{
-							dictionary.Add(text2, current);
-							num++;
+							dictionary.Add(rowKey, current);
+							index++;
 						}
 					}
 				}
