@@ -126,5 +126,20 @@ namespace SelviVex.Tests
             DataLine point = balance.GetBalance(1, 1, 1)[0];
             Assert.InRange(Convert.ToDouble(point["MW3"]), 90.0, 110.0);
         }
+
+        [Fact]
+        public void Trends_ExternalErrorSample_AfterStepsWithoutOne_CountsInTheCurrentStep()
+        {
+            var errors = (SelviVex.Win.Trends.ErrorModelManager)Activator.CreateInstance(typeof(SelviVex.Win.Trends.ErrorModelManager), true);
+            errors.CtrlMode = (int)SelviVex.Model.ControlMode.SmartArc;
+            // Three SmartArc steps; the first two see no external-loop error sample.
+            for (int step = 1; step <= 3; step++)
+            {
+                errors.SmartArcStep = step;
+                errors.Commit();
+            }
+            errors.SetValue("ExtLoopError", 2.0);
+            Assert.Equal(2.0, (double)KernelMessageUtils.GetValue(errors.Model, "Steps.[2].ExternalError.MeanError"));
+        }
     }
 }

@@ -405,7 +405,7 @@ namespace SelviVex.Win.Trends {
 				_stepsSum[3][lastStep] += meanError;
 				// The sample list may lag the step list, so it is extended to reach the current
 				// step before it is incremented.
-				if ( _stepsExternalErrorSamples.Count - 1 < lastStep ) {
+				while ( _stepsExternalErrorSamples.Count - 1 < lastStep ) {
 					_stepsExternalErrorSamples.Add(0L);
 				}
 				_stepsExternalErrorSamples[lastStep]++;
