@@ -386,6 +386,35 @@ namespace SelviVex.Tests
             foreach (string file in Directory.GetFiles(from))
                 File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
         }
+
+        [Fact]
+        public void UpgradeNotifier_WithAnEmptyUpdaterLog_SendsTheReportAndClearsTheMarkers()
+        {
+            // ConnMgr runs from <root>\Win\ConnMgr and looks in <root> for the markers and Win\Updater\Updater.log.
+            string root = Path.Combine(Path.GetTempPath(), "SelviVexServices" + Guid.NewGuid().ToString("N"));
+            CopyDir(AppDomain.CurrentDomain.BaseDirectory, Path.Combine(root, "Win", "ConnMgr"));
+            Directory.CreateDirectory(Path.Combine(root, "Win", "Updater"));
+            File.WriteAllText(Path.Combine(root, "Win", "Updater", "Updater.log"), "");
+            string started = Path.Combine(root, "UpgradeInProgress");
+            File.WriteAllText(started, "");
+            File.WriteAllText(Path.Combine(root, "UpgradeFinishedSuccess"), "");
+            AppDomain domain = AppDomain.CreateDomain("ConnMgr", null,
+                new AppDomainSetup { ApplicationBase = Path.Combine(root, "Win", "ConnMgr") + Path.DirectorySeparatorChar });
+            try
+            {
+                // The notifier looks first 15 s after its start.
+                domain.DoCallBack(() => UpgradeNotifier.Instance.Start());
+                for (int i = 0; i < 60 && File.Exists(started); i++)
+                    Thread.Sleep(500);
+                Assert.False(File.Exists(started));
+            }
+            finally
+            {
+                domain.DoCallBack(() => UpgradeNotifier.Instance.Stop());
+                AppDomain.Unload(domain);
+                Directory.Delete(root, true);
+            }
+        }
     }
 
     /// <summary>Starts and stops a service (its OnStart/OnStop) inside the AppDomain this object lives in.</summary>

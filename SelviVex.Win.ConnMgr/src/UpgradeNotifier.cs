@@ -123,6 +123,7 @@ namespace SelviVex.Win.ConnMgr
                             try
                             {
                                 upgradeLog = File.ReadAllText(updaterLogFile);
+                                break;
                             }
                             catch
                             {
