@@ -425,5 +425,17 @@ namespace SelviVex.Tests
             Assert.Equal(3, row.Length);
             Assert.Equal("1.5", row[2]);
         }
+
+        /// <summary>DataHandling applies the action at the chosen list position (SelectedIndex cast to ClickAction): every entry of its list is that action.</summary>
+        [Fact]
+        public void DataHandling_ClickActionListHoldsTheActionOfEachPosition()
+        {
+            using (var handling = new DataHandling())
+            {
+                ComboBox actions = Field<ComboBox>(handling, "cmbClickAction");
+                for (int i = 0; i < actions.Items.Count; i++)
+                    Assert.Equal((ZedGraph.ClickAction)i, actions.Items[i]);
+            }
+        }
     }
 }

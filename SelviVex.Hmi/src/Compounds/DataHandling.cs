@@ -268,7 +268,7 @@ namespace SelviVex.Hmi.Compounds
       // Se guardan los valores para el Click Action de los cursores del grafico.
       foreach (ClickAction ca in (ClickAction[])Enum.GetValues(typeof(ClickAction)))
       {
-        if (ca != ClickAction.ZoomIn && ca != ClickAction.ZoomIn)
+        if (ca != ClickAction.ZoomIn && ca != ClickAction.Point)
           this.cmbClickAction.Items.Add(ca);
       }
       // Index 1 is selected, not 0, and the same value is stored as the last click action so the
