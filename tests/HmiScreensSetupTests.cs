@@ -270,5 +270,33 @@ namespace SelviVex.Tests
                 Assert.Equal(ProfileStatus.Unsaved, (ProfileStatus)ModelManager.Instance.GetIntValue("Edit.CaveIn.Profile1.Status"));
             }
         }
+
+        /// <summary>Overcurrent (CaveInSetUp's transformers): after a kA change whose handling fails (the furnace tap is no number
+        /// while primary current is on), the next kA change is still shown as its Expected value.</summary>
+        [Fact]
+        public void Overcurrent_KAChangeAfterAFailedOneIsStillShown()
+        {
+            object tap = ModelManager.Instance.GetValue("TapStatus.FurnaceTapActual");
+            try
+            {
+                using (var overcurrent = new Overcurrent())
+                {
+                    var kA = Field<NumericDisplay>(overcurrent, "dplyI1KA");
+                    overcurrent.UsePrimaryCurrent = true;
+                    ModelManager.Instance.LoadPathInHMIModel("TapStatus.FurnaceTapActual", "none");
+                    kA.Value = 50.0;
+                    Application.DoEvents();
+                    overcurrent.UsePrimaryCurrent = false;
+                    kA.Value = 60.0;
+                    Application.DoEvents();
+
+                    Assert.Equal(60.0, Field<NumericDisplay>(overcurrent, "dplyI1KAExpected").DoubleValue);
+                }
+            }
+            finally
+            {
+                ModelManager.Instance.LoadPathInHMIModel("TapStatus.FurnaceTapActual", tap);
+            }
+        }
     }
 }

@@ -1204,12 +1204,14 @@ namespace SelviVex.Hmi.Compounds
                             UpdateZoneTimers();
                         }
                     }
-
-                    _updatingFromValueChanged = false;
                 }
                 catch (Exception ex)
                 {
                     Logger.Instance.Publish(Priority.Error, TimeClient.Instance.DateTimeUtcNow, ex);
+                }
+                finally
+                {
+                    _updatingFromValueChanged = false;
                 }
             }
         }
