@@ -365,8 +365,8 @@ namespace SelviVex.Hmi.Compounds
                 masterPanel.ColumnStyles[0].SizeType = SizeType.Percent;
                 masterPanel.ColumnStyles[0].Width = 50;
 
-                masterPanel.RowStyles[positions[Convert.ToInt32(SelectedOnScreen[0]) - 1][1]].SizeType = SizeType.Percent;
-                masterPanel.RowStyles[positions[Convert.ToInt32(SelectedOnScreen[0]) - 1][1]].Height = 100;
+                masterPanel.RowStyles[positions[Convert.ToInt32(SelectedOnScreen[0]) - 1][0]].SizeType = SizeType.Percent;
+                masterPanel.RowStyles[positions[Convert.ToInt32(SelectedOnScreen[0]) - 1][0]].Height = 100;
 
                 masterPanel.ColumnStyles[1].SizeType = SizeType.Percent;
                 masterPanel.ColumnStyles[1].Width = 50;
