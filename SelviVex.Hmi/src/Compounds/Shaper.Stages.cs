@@ -32,6 +32,7 @@ namespace SelviVex.Hmi.Compounds
         private void shaperGraph_AutoTune(ShaperGraph shaperGraph, Composite cachedTest)
         {
             string errorMessage = string.Empty;
+            bool failed = false;
             string[] selectedPhasesPathItems = new string[] { "Phase1", "Phase2", "Phase3" };
             string[] gainsName = { "FR2out_P", "BP2out_P", "BP1out_P", "DBout_P", "DBout_N", "BP1out_N", "BP2out_N" };
             string[] stages = { "BoreIn", "MeltDown", "Refine" };
@@ -120,6 +121,7 @@ namespace SelviVex.Hmi.Compounds
             {
                 Logger.Instance.Publish(Priority.Fatal, TimeClient.Instance.DateTimeUtcNow, "Shaper Gains", Hmi.Properties.Messages.AutoTuneError, eX);
                 MessagePopup.Show(Hmi.Properties.Messages.AutoTuneFail);
+                failed = true;
             }
             
            // Runs after success or failure so the graphs, validation and highlighting match
@@ -135,11 +137,12 @@ namespace SelviVex.Hmi.Compounds
            }
 
            // An empty message means no gain failed, which includes the case where nothing was
-           // converted at all. After a caught exception, the success text is still shown after the
-           // failure popup.
-           if(errorMessage == string.Empty)
+           // converted at all. After a caught exception, only the gains' warnings gathered before
+           // it follow the failure popup.
+           if(errorMessage == string.Empty && !failed)
                 errorMessage = Messages.ShaperGainsAutoTuneSucceed;
-           MessagePopup.Show(errorMessage);
+           if(errorMessage != string.Empty)
+                MessagePopup.Show(errorMessage);
         }
 
         /// <summary>
