@@ -146,8 +146,8 @@ namespace SelviVex.Hmi.Compounds
 		private Widgets.CustomLabel customLabel3;
 		private Widgets.CustomLabel customLabel4;
 		/// <summary>
-		/// numericInput11 and 16, 14 and 17, and 15 and 18 each bind to the same per-phase Rogowski
-		/// path, so the Rated mVolts and Rated KAmps rows show and change one value per phase.
+		/// The Rated KAmps row (numericInput16 to 18) binds Inputs.Rogowski.RatedKAmps1 to 3, the
+		/// values that the IOConfiguration screen shows as Rated KAmps.
 		/// </summary>
 		private Widgets.Data.NumericInput numericInput16;
 		private Widgets.Data.NumericInput numericInput17;
@@ -1586,7 +1586,7 @@ namespace SelviVex.Hmi.Compounds
 			// 
 			// numericInput16
 			// 
-			this.numericInput16.DataSourcePath = "Edit.IOConfiguration.Inputs.RogowskyCoilsSensitivity.Phase1";
+			this.numericInput16.DataSourcePath = "Edit.IOConfiguration.Inputs.Rogowski.RatedKAmps1";
 			this.numericInput16.Format = "0.0###";
 			this.numericInput16.Location = new System.Drawing.Point(210, 61);
 			this.numericInput16.MaxValue = "1000";
@@ -1596,7 +1596,7 @@ namespace SelviVex.Hmi.Compounds
 			// 
 			// numericInput17
 			// 
-			this.numericInput17.DataSourcePath = "Edit.IOConfiguration.Inputs.RogowskyCoilsSensitivity.Phase2";
+			this.numericInput17.DataSourcePath = "Edit.IOConfiguration.Inputs.Rogowski.RatedKAmps2";
 			this.numericInput17.Format = "0.0###";
 			this.numericInput17.Location = new System.Drawing.Point(289, 61);
 			this.numericInput17.MaxValue = "1000";
@@ -1606,7 +1606,7 @@ namespace SelviVex.Hmi.Compounds
 			// 
 			// numericInput18
 			// 
-			this.numericInput18.DataSourcePath = "Edit.IOConfiguration.Inputs.RogowskyCoilsSensitivity.Phase3";
+			this.numericInput18.DataSourcePath = "Edit.IOConfiguration.Inputs.Rogowski.RatedKAmps3";
 			this.numericInput18.Format = "0.0###";
 			this.numericInput18.Location = new System.Drawing.Point(366, 61);
 			this.numericInput18.MaxValue = "1000";
