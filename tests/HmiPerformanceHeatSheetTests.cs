@@ -398,5 +398,28 @@ namespace SelviVex.Tests
                 viewer.Close();
             });
         }
+
+        /// <summary>The vibration flag off, then on again: the vibration counters show again.</summary>
+        [Fact]
+        public void VibrationCountersShowAgainWhenTheVibrationFlagComesBack()
+        {
+            using (var form = new Form())
+            {
+                var screen = (PerformanceHeatSheet)Activator.CreateInstance(SelviVex.Hmi.ScreenManager.GetScreenType("RegulatorPerformance"));
+                form.Controls.Add(screen);
+                form.Show();
+                Field<TabControl>(screen, "tabControlHeatSheet").SelectedTab = Field<TabPage>(screen, "tabPageRegulation");
+                var holder = Field<DataHolder>(screen, "dataHolderVibration");
+                MethodInfo changed = typeof(PerformanceHeatSheet).GetMethod("dataHolderVibration_ValueChanged", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (bool on in new[] { false, true })
+                {
+                    holder.Value = on;
+                    changed.Invoke(screen, new object[] { holder, EventArgs.Empty });
+                }
+                Control count = Field<Control>(screen, "dplyVibrationCountPh1");
+                Assert.False(count.IsDisposed);
+                Assert.True(count.Visible);
+            }
+        }
     }
 }

@@ -201,23 +201,15 @@ namespace SelviVex.Hmi.Screens
                 }
                 else
                 {
-                    // In the hidden case the vibration controls are removed and disposed, not just
-                    // hidden, so a later true value cannot bring them back; setting Visible on
-                    // them afterwards would act on disposed controls.
-                    this.gpbCounters.Controls.Remove(this.label26);
-                    this.gpbCounters.Controls.Remove(this.dplyVibrationCountPh1);
-                    this.gpbCounters.Controls.Remove(this.dplyVibrationCountPh2);
-                    this.gpbCounters.Controls.Remove(this.dplyVibrationCountPh3);
-                    this.gpbCounters.Controls.Remove(this.dplyVibrationTimePh1);
-                    this.gpbCounters.Controls.Remove(this.dplyVibrationTimePh2);
-                    this.gpbCounters.Controls.Remove(this.dplyVibrationTimePh3);
-                    label26.Dispose();
-                    dplyVibrationCountPh1.Dispose();
-                    dplyVibrationCountPh2.Dispose();
-                    dplyVibrationCountPh3.Dispose();
-                    dplyVibrationTimePh1.Dispose();
-                    dplyVibrationTimePh2.Dispose();
-                    dplyVibrationTimePh3.Dispose();
+                    // In the hidden case the vibration controls are only hidden, not removed or
+                    // disposed, so a later true value brings them back.
+                    label26.Visible =
+                    dplyVibrationCountPh1.Visible =
+                    dplyVibrationCountPh2.Visible =
+                    dplyVibrationCountPh3.Visible =
+                    dplyVibrationTimePh1.Visible =
+                    dplyVibrationTimePh2.Visible =
+                    dplyVibrationTimePh3.Visible = false;
                 }
             });
 
