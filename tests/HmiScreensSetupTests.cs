@@ -298,5 +298,27 @@ namespace SelviVex.Tests
                 ModelManager.Instance.LoadPathInHMIModel("TapStatus.FurnaceTapActual", tap);
             }
         }
+
+        /// <summary>The vibration flag off, then on again: the vibration ramp's led shows again.</summary>
+        [Fact]
+        public void Ramps_VibrationLedShowsAgainWhenTheVibrationFlagComesBack()
+        {
+            using (var form = new Form())
+            using (var screen = new Ramps())
+            {
+                form.Controls.Add(screen);
+                form.Show();
+                var holder = Field<DataHolder>(screen, "dataHolderVibration");
+                MethodInfo changed = typeof(Ramps).GetMethod("dataHolderVibration_ValueChanged", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (bool on in new[] { false, true })
+                {
+                    holder.Value = on;
+                    changed.Invoke(screen, new object[] { holder, EventArgs.Empty });
+                }
+                Control led = Field<Control>(screen, "ledVibrationRampActive");
+                Assert.False(led.IsDisposed);
+                Assert.True(led.Visible);
+            }
+        }
     }
 }

@@ -1483,7 +1483,8 @@ namespace SelviVex.Hmi.Screens
                 bool value = (bool)dataHolderVibration.Value;
 
                 // The vibration indicator and its label are shown only when the value is true and
-                // the client is online. Otherwise both are removed from the group and disposed.
+                // the client is online. Otherwise both are hidden, so a later true value shows them
+                // again.
                 if (value == true && !HmiClient.Instance.IsOffLineMode)
                 {
                     customLabel2.Visible = value;
@@ -1491,11 +1492,8 @@ namespace SelviVex.Hmi.Screens
                 }
                 else
                 {
-                    gpbActiveRamps.Controls.Remove(customLabel2);
-                    customLabel2.Dispose();
-
-                    gpbActiveRamps.Controls.Remove(ledVibrationRampActive);
-                    ledVibrationRampActive.Dispose();
+                    customLabel2.Visible = false;
+                    ledVibrationRampActive.Visible = false;
                 }
 
 
