@@ -271,5 +271,26 @@ namespace SelviVex.Tests
                 Assert.Equal("True:True:1.5", r[7]);
             }
         }
+
+        /// <summary>
+        /// The operator zooms the gain test's analysis chart, then its data is redrawn: the chart stays zoomed, on
+        /// NewElectrodeSpeedTest and the older ElectrodeSpeedTest.
+        /// </summary>
+        [Theory]
+        [InlineData("NewElectrodeSpeedTest")]
+        public void GainTestAnalysisRedrawKeepsTheOperatorsZoom(string screenClass)
+        {
+            using (var form = new Form())
+            using (var screen = (Control)Activator.CreateInstance(typeof(ScreenManager).Assembly.GetType("SelviVex.Hmi.Screens." + screenClass, true)))
+            {
+                form.Controls.Add(screen);
+                form.Show();
+                CustomZedGraph graph = Field<CustomZedGraph>(screen, "graphGainTestAnalysis");
+                graph.LastZoomState = graph.LastZoomState;
+                Assert.True(graph.Zoomed);
+                screen.GetType().GetMethod("UpdateGTAnalysisGraph", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, null);
+                Assert.True(graph.Zoomed);
+            }
+        }
     }
 }

@@ -198,12 +198,12 @@ namespace SelviVex.Hmi.Screens
             // The zoom is saved only when the graph is zoomed and no reset was requested; the
             // reset flag is consumed right after, so it affects a single redraw.
             CustomZedGraph.CustomZoomState lastState = null;
-            graphGainTestAnalysis.Clear();
 
             if (graphGainTestAnalysis.Zoomed && gainTestZoomReset == false)
             {
                 lastState = graphGainTestAnalysis.LastZoomState;
             }
+            graphGainTestAnalysis.Clear();
             gainTestZoomReset = false;
 
             ClearGTAnalysisGraph();
