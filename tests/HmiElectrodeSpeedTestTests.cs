@@ -278,6 +278,7 @@ namespace SelviVex.Tests
         /// </summary>
         [Theory]
         [InlineData("NewElectrodeSpeedTest")]
+        [InlineData("ElectrodeSpeedTest")]
         public void GainTestAnalysisRedrawKeepsTheOperatorsZoom(string screenClass)
         {
             using (var form = new Form())

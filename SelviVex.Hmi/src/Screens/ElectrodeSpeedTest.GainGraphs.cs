@@ -70,15 +70,15 @@ DataInputGT_ValueChangedUI(sender, e);
         {
             // Zoom is captured before the graph is cleared and restored after all series are
             // rebuilt, so a data refresh keeps the operator's view. A pending zoom reset from
-            // gainTestZoomReset skips the capture, and the flag is consumed on line 96 either way.
+            // gainTestZoomReset skips the capture, and the flag is consumed below either way.
             CustomZedGraph.CustomZoomState currZoomState = null;
-            graphGainTestAnalysis.Clear();
 
             // Save last zoom if needed
             if (graphGainTestAnalysis.Zoomed && !gainTestZoomReset)
             {
                 currZoomState = graphGainTestAnalysis.LastZoomState;
             }
+            graphGainTestAnalysis.Clear();
 
             // The reset request applies to a single redraw only. It is cleared here so the next
             // update keeps the zoom again.
