@@ -164,5 +164,37 @@ namespace SelviVex.Tests
             l.Stop();
             return port;
         }
+
+        /// <summary>
+        /// Saved preferences that hold a tap data view ("[2,1,1]", taps outside the panel's 1/1/1) besides a chart: the
+        /// screen loads and the data view shows the taps' power curve.
+        /// </summary>
+        [Fact]
+        public void NewPowerCurves_LoadsSavedPreferencesWithATapDataView()
+        {
+            RateTransformers();
+            int port = WebServicesTestsPort();
+            using (global::WebServices.Store store = new global::WebServices.Store(DataTests.TempDir()))
+            using (global::WebServices.Program.Start(port, store))
+            {
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                WebClient.Instance.WebServerNotified += (s, e) => { };
+                Assert.True(WebClient.Instance.Connect());
+                var preferences = SelviVex.Hmi.Models.PowerCurvesScreenPreferences.Default;
+                preferences.OnScreen = "American|[2,1,1]";
+                Assert.True(WebClient.Instance.SaveUserPreference("NewPowerCurves", "PowerCurves.xml", preferences.ToXML().InnerXml, true));
+
+                using (var form = new Form { ClientSize = new Size(1280, 900) })
+                using (var screen = (SelviVex.Hmi.Screens.NewPowerCurves)Activator.CreateInstance(ScreenManager.GetScreenType("NewPowerCurves")))
+                {
+                    screen.Dock = DockStyle.Fill;
+                    form.Controls.Add(screen);
+                    form.Show();
+                    var pages = (Dictionary<string, TabPage>)Field(screen, "_dataViewPages");
+                    Assert.True(pages.ContainsKey("2,1,1"));
+                    Assert.True(((DataGridView)Field(pages["2,1,1"].Controls[0], "_grid")).Rows.Count > 0);
+                }
+            }
+        }
     }
 }

@@ -838,6 +838,12 @@ namespace SelviVex.Hmi.Screens
                         // Table Taps
                         string filter = string.Format("FurnaceTap={0} AND ReactorTap={1} AND SubstationTap={2}",
                                                       furnaceTap, reactorTap, substationTap);
+                        // No tap selection has been calculated yet while the screen loads, so the
+                        // saved taps start from the taps panel's selection.
+                        if (_selectedTaps == null)
+                        {
+                            _selectedTaps = powerCurvesTapsPanel.SelectedTaps;
+                        }
                         DataRow[] rows = _selectedTaps.Tables["TapsCombination"].Select(filter);
                         // Only tap combinations missing from the selection are added. They are
                         // added after the loop, so the table is not changed while it is being
@@ -866,7 +872,7 @@ namespace SelviVex.Hmi.Screens
                     // gets its InnerData before its data view opens.
                     if (CalculatePowerCurvesDataSet(_selectedTaps))
                     {
-                        AddDataView(taps, _selectedTaps);
+                        AddDataView(taps, newTap["InnerData"] as DataSet);
                     }
                 }
                 PnlAccordionlLayout(pnlChartTemplates);
