@@ -336,5 +336,116 @@ namespace SelviVex.Tests
                 }
             }
         }
+
+        /// <summary>A viewer's private method run as its Export button's worker runs it.</summary>
+        private static object Run(EventLogViewer viewer, string method, params object[] args)
+        {
+            return typeof(EventLogViewer).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(viewer, args);
+        }
+
+        /// <summary>The two-second log of a heat (three samples) with the three phases of I, as "Heat chart 2 s." loads it.</summary>
+        private static TwoSecondHeatSheetModel TwoSecondLogOfAHeat()
+        {
+            DateTime start = new DateTime(2026, 2, 3, 10, 0, 0, DateTimeKind.Utc);
+            Composite pack = new Composite("Pack");
+            pack.Properties.Add("Version", 2);
+            pack.Properties.Add("Definition", "<objects><object name='Log' logged='y' startAddress='100'>" +
+                "<field type='s' datatype='short' div='10'>IOFrame.Current1</field><field type='s' datatype='short' div='10'>IOFrame.Current2</field>" +
+                "<field type='s' datatype='short' div='10'>IOFrame.Current3</field><field type='s' datatype='ushort'>RegStatus.RegulationMode</field>" +
+                "<field type='s' datatype='ushort'>RegStatus.ExtMultiplier</field><field type='s' datatype='ushort'>RegStatus.IntMultiplier</field></object></objects>");
+            pack.Properties.Add("StartTime", start);
+            pack.Properties.Add("Increment", 2000.0);
+            ushort[] words = { 10, 11, 12, 0, 100, 10, 20, 21, 22, 0, 100, 10, 30, 31, 32, 0, 100, 10 };
+            pack.Add("RawData", new Binary { Memory = words.SelectMany(BitConverter.GetBytes).ToArray() });
+            TwoSecondHeatSheetModel model = TwoSecondHeatSheetModel.Instance;
+            model.ClearSeries();
+            model.LoadHeatLog(new List<Composite> { MessageHandler.Unserialize(MessageHandler.Serialize(pack)) });
+            model.HeatStartTime = start;
+            model.HeatEndTime = start.AddSeconds(10);
+            model.ProcessHeatLogs();
+            return model;
+        }
+
+        /// <summary>
+        /// Export of a heat's two-second log to a .csv: each phase of the three-phase variable I is one column with
+        /// its own values (each phase brought the variable's three phases, and the export threw on the repeated key).
+        /// </summary>
+        [Fact]
+        public void Export_TwoSecondLogWritesEachPhaseOnce()
+        {
+            UseCurrentVariable();
+            using (ClosePopups())
+            using (var viewer = new EventLogViewer(TwoSecondLogOfAHeat(), ChartModelType.TwoSecondHeatSheets, new[] { "I", "None", "None", "None" }))
+            {
+                viewer.Show();
+                string file = System.IO.Path.Combine(DataTests.TempDir(), "heat.csv");
+                Field<SaveFileDialog>(viewer, "saveFileDialog1").FileName = file;
+                Run(viewer, "HeatChart");
+                string[] lines = System.IO.File.ReadAllLines(file);
+                Assert.Equal(new[] { "IOFrame_Current1", "IOFrame_Current2", "IOFrame_Current3" }, lines[0].Split(',').Skip(2));
+                Assert.Equal(new[] { "2", "2.1", "2.2" }, lines[2].Split(',').Skip(2));
+            }
+        }
+
+        /// <summary>
+        /// Export of an event's two log packages with an expression variable: in a binary (.rph) file the header's count
+        /// of trends and each record's size take in the expression, whose name and values follow the fields'; there
+        /// and in a .csv the second package's records hold its own expression values, not the first package's.
+        /// </summary>
+        [Fact]
+        public void Export_EventLogHoldsTheExpressionSeriesOfEachPackage()
+        {
+            UseCurrentVariable();
+            string definition = "<objects><object name='Log' logged='y' startAddress='100'>" +
+                "<field type='s' datatype='short' div='10'>IOFrame.Current1</field>" +
+                "<field type='s' datatype='short' div='10'>IOFrame.Current2</field>" +
+                "<field type='s' datatype='short' div='10'>IOFrame.Current3</field></object></objects>";
+            short[] words = Enumerable.Range(0, 60).SelectMany(k => new[] { (short)(400 + k), (short)(500 + k), (short)(600 + k) }).ToArray();
+            string dir = DataTests.TempDir();
+            DateTime start = DataTests.Start.AddDays(54);
+            int port = FreePort();
+            using (global::WebServices.Store store = new global::WebServices.Store(dir))
+            using (global::WebServices.Program.Start(port, store))
+            {
+                store.StandardLogs.SavePackage(DataTests.LogPackage(start, 60, definition, words.SelectMany(BitConverter.GetBytes).ToArray()));
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
+                Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
+
+                var info = new EventInfo(904, RegulatorPhase.Phase2, HeatEventType.CaveIn, start.AddSeconds(10), start.AddSeconds(20), "cave-in", (int)HeatEventType.CaveIn, "CaveIn");
+                using (ClosePopups())
+                using (var viewer = new EventLogViewer(info, new List<EventInfo> { info }))
+                {
+                    viewer.Show();
+                    GraphPane pane = Field<CustomZedGraph>(viewer, "graphEvent").GraphPane;
+                    Wait(() => pane.CurveList.Any(c => c.Points.Count > 0));
+                    Field<SortedDictionary<string, SelviVex.Hmi.Dialogs.ExpressionVarConfig>>(viewer, "_ExpressionPackVarName").Add("Sum",
+                        new SelviVex.Hmi.Dialogs.ExpressionVarConfig("Sum", 100, 0, 10, "0.0", null, "[IOFrame.Current1] + [IOFrame.Current2]"));
+                    List<Composite> packs = Field<List<Composite>>(viewer, "_packs");
+                    Composite next = MessageHandler.Unserialize(MessageHandler.Serialize(packs[0]));
+                    next.Properties["StartTime"] = start.AddSeconds(60);
+                    ((Binary)next["RawData"]).Memory = words.Select(w => (short)(w + 300)).SelectMany(BitConverter.GetBytes).ToArray();
+                    packs.Add(next);
+                    string file = System.IO.Path.Combine(dir, "event.rph");
+                    Field<SaveFileDialog>(viewer, "saveFileDialog1").FileName = file;
+                    Run(viewer, "EventLogExport");
+                    Field<SaveFileDialog>(viewer, "saveFileDialog1").FileName = file + ".csv";
+                    Run(viewer, "EventLogExport");
+                    Assert.Equal("150", System.IO.File.ReadAllLines(file + ".csv")[61].Split(',').Last());
+
+                    using (var r = new System.IO.BinaryReader(System.IO.File.OpenRead(file)))
+                    {
+                        r.ReadBytes(20);
+                        r.ReadString();
+                        int trends = r.ReadUInt16();
+                        Assert.Equal(new[] { "IOFrame_Current1", "IOFrame_Current2", "IOFrame_Current3", "Sum" }, Enumerable.Range(0, trends).Select(k => r.ReadString()));
+                        Assert.Equal(120u, r.ReadUInt32());
+                        float[][] records = Enumerable.Range(0, 120).Select(k => Enumerable.Range(0, r.ReadUInt16()).Select(j => r.ReadSingle()).ToArray()).ToArray();
+                        Assert.Equal(new[] { 40f, 50f, 60f, 90f }, records[0]);
+                        Assert.Equal(new[] { 70f, 80f, 90f, 150f }, records[60]);
+                    }
+                }
+            }
+        }
     }
 }

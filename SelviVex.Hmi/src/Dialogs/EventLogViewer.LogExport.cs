@@ -22,7 +22,7 @@ namespace SelviVex.Hmi.Dialogs
     /// </summary>
     public partial class EventLogViewer : Form
     {
-        private void HeatChart()
+        private bool HeatChart()
         {
             int progressBarFase = 5;
             UpdateProgressBar(progressBarFase);
@@ -44,13 +44,13 @@ namespace SelviVex.Hmi.Dialogs
                     if (this.btnExport.InvokeRequired)
                         this.btnExport.Invoke((MethodInvoker)(()=>this.btnExport.Enabled = true));
 
-                    return;
+                    return false;
                 }
                 using (BinaryWriter writer = GetRphWriter())
                 {
                     if (writer == null)
                     {
-                        return;
+                        return false;
                     }
 
                     int numOfTrends = 0;
@@ -68,6 +68,9 @@ namespace SelviVex.Hmi.Dialogs
                         for (int i = 1; i < parts.Length; ++i)
                         {
                             string path = parts[i];
+                            // A path that is a pack variable of its own (another phase of the
+                            // variable) is taken under its own name, not once per phase.
+                            if (path != packVarName && _packVarNameToIndex.ContainsKey(path)) continue;
                             // The first loop only counts. Timestamp columns, and heat-number
                             // columns in campaign mode, are counted as numOfHeat and then taken
                             // off the total, so that numOfTrends matches the names written by the
@@ -110,6 +113,7 @@ namespace SelviVex.Hmi.Dialogs
                         string[] parts = _chartingModel.VarManager.GetVarNameAndPath(packVarName);
                         for (int i = 1; i < parts.Length; ++i)
                         {
+                            if (parts[i] != packVarName && _packVarNameToIndex.ContainsKey(parts[i])) continue;
                             string path = VarsManager.GetUserPathName(parts[i]);
                             if (path.ToLower().Contains("timestamp")) continue;
                             if (path.ToLower().Contains("heatnumber") && _chartModelType == ChartModelType.Campaign) continue;
@@ -154,6 +158,7 @@ namespace SelviVex.Hmi.Dialogs
                             for (int c = 1; c < parts.Length; ++c)
                             {
                                 string Name = parts[c];
+                                if (Name != packVarName && _packVarNameToIndex.ContainsKey(Name)) continue;
                                 if (Name.ToLower().Contains("timestamp")) continue;
                                 if (Name.ToLower().Contains("heatnumber") && _chartModelType == ChartModelType.Campaign) continue;
                                 values.Add(Convert.ToSingle((_chartingModel.GetSeriePoint(Name, i))));
@@ -191,7 +196,7 @@ namespace SelviVex.Hmi.Dialogs
                 {
                     if (writer == null)
                     {
-                        return;
+                        return false;
                     }
 
                     // A .xls name gets tab-separated text; any other name gets commas.
@@ -220,6 +225,7 @@ namespace SelviVex.Hmi.Dialogs
                         string[] parts = _chartingModel.VarManager.GetVarNameAndPath(packVarName);
                         for (int i = 1; i < parts.Length; ++i)
                         {
+                            if (parts[i] != packVarName && _packVarNameToIndex.ContainsKey(parts[i])) continue;
                             string path = VarsManager.GetUserPathName(parts[i]);
                             if (path.ToLower().Contains("timestamp")) continue;
                             if (path.ToLower().Contains("heatnumber") && _chartModelType == ChartModelType.Campaign) continue;
@@ -245,21 +251,17 @@ namespace SelviVex.Hmi.Dialogs
                         } while (varstart < varallcount);
                     }
 
-                    // Only a TwoSecondHeatSheetModel fills seriesValues. For other models, every
-                    // variable is skipped in the rows below, while its header column is still
-                    // written.
-                    if (_chartingModel is TwoSecondHeatSheetModel)
+                    // Every variable of the header takes its values from the chart model, so each
+                    // row has one value per header column.
+                    if (varstoplot.Count > 0)
                     {
-                        if (varstoplot.Count > 0)
+                        int varstart = 0;
+                        do
                         {
-                            int varstart = 0;
-                            do
-                            {
-                                SelviVex.Widgets.Data.Serie curSerie = _chartingModel.GetSerie(varstoplot[varstart]);
-                                seriesValues.Add(varstoplot[varstart], curSerie.Items);
-                                varstart++;
-                            } while (varstart < varstoplot.Count);
-                        }
+                            SelviVex.Widgets.Data.Serie curSerie = _chartingModel.GetSerie(varstoplot[varstart]);
+                            seriesValues.Add(varstoplot[varstart], curSerie.Items);
+                            varstart++;
+                        } while (varstart < varstoplot.Count);
                     }
 
                     progressBarFase += 5;
@@ -349,12 +351,13 @@ namespace SelviVex.Hmi.Dialogs
             // Each export builds large lists and strings, and this collection releases them once
             // the export is done.
             GC.Collect();
+            return true;
         }
 
         /// <summary>
         /// Event log export.
         /// </summary>
-        private void EventLogExport()
+        private bool EventLogExport()
         {
             int progressBarFase = 5;
             UpdateProgressBar(progressBarFase);
@@ -378,17 +381,18 @@ namespace SelviVex.Hmi.Dialogs
                     if (this.btnExport.InvokeRequired)
                         this.btnExport.Invoke((MethodInvoker)(() => this.btnExport.Enabled = true));
 
-                    return;
+                    return false;
                 }
 
                 using (BinaryWriter writer = GetRphWriter())
                 {
                     if (writer == null)
                     {
-                        return;
+                        return false;
                     }
 
                     int trendsCount = _packVarNameToIndex.Count;
+                    long trendsCountPosition = writer.BaseStream.Position;
                     writer.Write((ushort)trendsCount);
                     UpdateProgressBar(progressBarFase += 5);
                     Thread.Sleep(15);
@@ -414,8 +418,14 @@ namespace SelviVex.Hmi.Dialogs
                         if (seriesValues.ContainsKey(variableKey))
                         {
                             Util.WriteString(writer, variableKey);
+                            trendsCount++;
                         }
                     }
+                    // The count written before the names held the pack variables only; it is
+                    // written again with the expression series whose names follow them.
+                    writer.Seek((int)trendsCountPosition, SeekOrigin.Begin);
+                    writer.Write((ushort)trendsCount);
+                    writer.Seek(0, SeekOrigin.End);
                     UpdateProgressBar(progressBarFase += 5);
                     Thread.Sleep(15);
                     long totalLength = 0;
@@ -494,10 +504,9 @@ namespace SelviVex.Hmi.Dialogs
                                 {
                                     if (seriesValues.ContainsKey(variableKey))
                                     {
-                                        // count1 is the record index within the current pack and
-                                        // is reset for each pack, so the expression series are
-                                        // indexed per pack and not across all packs.
-                                        values.Add((float)seriesValues[variableKey][count1]);
+                                        // An expression series runs across all packs, so it is
+                                        // indexed by the record's place among all packs' records.
+                                        values.Add((float)seriesValues[variableKey][Fech.Count - 1]);
 
                                     }
                                 }
@@ -531,7 +540,7 @@ namespace SelviVex.Hmi.Dialogs
                 {
                     if (writer == null)
                     {
-                        return;
+                        return false;
                     }
                     char columnSeparator = saveFileDialog1.FileName.EndsWith(".xls", StringComparison.OrdinalIgnoreCase) ? '\t' : ',';
                     StringBuilder sb = new StringBuilder();
@@ -574,6 +583,8 @@ namespace SelviVex.Hmi.Dialogs
                     }
                     int progBarStep = (int)((totalLength * 5) / 80);
                     long progBarCount = 0;
+                    // Index of the record among all packs' records, as the expression series run.
+                    long row = 0;
                     foreach (var pack in _packs)
                     {
 
@@ -660,7 +671,7 @@ namespace SelviVex.Hmi.Dialogs
                                     {
                                         // Missing or non-finite values are not replaced here, so
                                         // an index past the end of the series throws.
-                                        line.Append(seriesValues[variableKey][count1].ToString(CultureInfo.InvariantCulture) + columnSeparator);
+                                        line.Append(seriesValues[variableKey][row].ToString(CultureInfo.InvariantCulture) + columnSeparator);
 
                                     }
 
@@ -672,6 +683,7 @@ namespace SelviVex.Hmi.Dialogs
                                 pos += nFields1;
                                 time1 = time1.AddTicks(incrementTicks1);
                                 count1++;
+                                row++;
                                 progBarCount += (pos / count1);
                                 if (progBarCount >= progBarStep)
                                 {
@@ -685,7 +697,7 @@ namespace SelviVex.Hmi.Dialogs
 
                 }
             }
-
+            return true;
         }
 
         /// <summary>
