@@ -447,5 +447,106 @@ namespace SelviVex.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// "Chart heats" (the heat sheets' model charted as HeatSheet) exported to a .csv: the file holds the charted
+        /// heat sheets' fields per heat (the export read the log package such a chart has not, and threw).
+        /// </summary>
+        [Fact]
+        public void Export_HeatTrendChartWritesTheHeatSheetFields()
+        {
+            string dir = DataTests.TempDir();
+            DateTime start = DataTests.Start.AddDays(41);
+            SelviVex.Data.DataAccess.IHeatSheetRepository heats = SelviVex.Data.DataAccess.RepositoryFactory.CreateHeatSheetRepository(SelviVex.Data.DataAccess.DataSourceType.SQLite,
+                new SelviVex.Data.DataAccess.DataAccessContext(System.IO.Path.Combine(dir, "HeatSheets")));
+            heats.SaveHeatSheet(DataTests.HeatSheet(811, start, 50));
+            heats.SaveHeatSheet(DataTests.HeatSheet(812, start.AddHours(1), 45));
+            int port = FreePort();
+            using (global::WebServices.Store store = new global::WebServices.Store(dir))
+            using (global::WebServices.Program.Start(port, store))
+            {
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
+                Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
+                var manager = new HeatSheetManager();
+                manager.AddHeatSheetsInterval(start.AddHours(-1), start.AddHours(3));
+                using (ClosePopups())
+                using (var viewer = new EventLogViewer(manager, ChartModelType.HeatSheet, new[] { "PowerOn", "TapToTap", "EnergyPerHeat" }))
+                {
+                    viewer.Show();
+                    string file = System.IO.Path.Combine(dir, "heats.csv");
+                    Field<SaveFileDialog>(viewer, "saveFileDialog1").FileName = file;
+                    Run(viewer, "ExportPackVersion1", false);
+                    string[][] rows = System.IO.File.ReadAllLines(file).Select(l => l.Split(',')).ToArray();
+                    Assert.All(rows, r => Assert.Equal(rows[0].Length, r.Length));
+                    int tapToTap = Array.IndexOf(rows[0], "TapToTap");
+                    Assert.Equal(new[] { "45", "50" }, rows.Skip(1).Select(r => r[tapToTap]).OrderBy(v => v));
+                }
+            }
+        }
+
+        /// <summary>
+        /// An export asked with Shift (to open the file after) offers the file only when it was written: not when the
+        /// file cannot be created (it offered a file that was never written).
+        /// </summary>
+        [Fact]
+        public void Export_OffersToOpenOnlyAWrittenFile()
+        {
+            UseCurrentVariable();
+            int offers = 0;
+            using (var offered = new Timer { Interval = 100 })
+            using (ClosePopups())
+            using (var viewer = new EventLogViewer(TwoSecondLogOfAHeat(), ChartModelType.TwoSecondHeatSheets, new[] { "I", "None", "None", "None" }))
+            {
+                offered.Tick += (s, e) => { foreach (Form f in Application.OpenForms.OfType<SelviVex.Widgets.OpenFilePopup>().ToArray()) { offers++; f.Close(); } };
+                offered.Start();
+                viewer.Show();
+                string dir = DataTests.TempDir();
+                Field<SaveFileDialog>(viewer, "saveFileDialog1").FileName = System.IO.Path.Combine(dir, "missing", "heat.csv");
+                Run(viewer, "ExportPackVersion1", true);
+                Assert.Equal(0, offers);
+                Field<SaveFileDialog>(viewer, "saveFileDialog1").FileName = System.IO.Path.Combine(dir, "heat.csv");
+                Run(viewer, "ExportPackVersion1", true);
+                Assert.Equal(1, offers);
+            }
+        }
+
+        /// <summary>The Export button of an event's log viewer (EventLogViewer(info, events)) writes the event's log package.</summary>
+        [Fact]
+        public void Export_EventLogViewerWritesItsLogPackage()
+        {
+            UseCurrentVariable();
+            string definition = "<objects><object name='Log' logged='y' startAddress='100'>" +
+                "<field type='s' datatype='short' div='10'>IOFrame.Current1</field>" +
+                "<field type='s' datatype='short' div='10'>IOFrame.Current2</field>" +
+                "<field type='s' datatype='short' div='10'>IOFrame.Current3</field></object></objects>";
+            short[] words = Enumerable.Range(0, 60).SelectMany(k => new[] { (short)(400 + k), (short)(500 + k), (short)(600 + k) }).ToArray();
+            string dir = DataTests.TempDir();
+            DateTime start = DataTests.Start.AddDays(55);
+            int port = FreePort();
+            using (global::WebServices.Store store = new global::WebServices.Store(dir))
+            using (global::WebServices.Program.Start(port, store))
+            {
+                store.StandardLogs.SavePackage(DataTests.LogPackage(start, 60, definition, words.SelectMany(BitConverter.GetBytes).ToArray()));
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
+                Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
+
+                var info = new EventInfo(905, RegulatorPhase.Phase2, HeatEventType.CaveIn, start.AddSeconds(10), start.AddSeconds(20), "cave-in", (int)HeatEventType.CaveIn, "CaveIn");
+                using (ClosePopups())
+                using (var viewer = new EventLogViewer(info, new List<EventInfo> { info }))
+                {
+                    viewer.Show();
+                    GraphPane pane = Field<CustomZedGraph>(viewer, "graphEvent").GraphPane;
+                    Wait(() => pane.CurveList.Any(c => c.Points.Count > 0));
+                    string file = System.IO.Path.Combine(dir, "event.csv");
+                    Field<SaveFileDialog>(viewer, "saveFileDialog1").FileName = file;
+                    Run(viewer, "ExportPackVersion1", false);
+                    string[] lines = System.IO.File.ReadAllLines(file);
+                    Assert.Equal(61, lines.Length);
+                    Assert.Equal(new[] { "40", "50", "60" }, lines[1].Split(',').Skip(2));
+                }
+            }
+        }
     }
 }

@@ -28,17 +28,21 @@ namespace SelviVex.Hmi.Dialogs
 			if (btnExport.InvokeRequired) btnExport.Invoke( (MethodInvoker)(() => { btnExport.Enabled = false; }));
 
 			// DONNÉES
+			// Each export returns false when it stopped without writing the whole file.
+			bool exported;
 			if(_chartModelType == Model.ChartModelType.EventsLog)
-				Trneds();
+				exported = Trneds();
 			else if (_chartModelType == Model.ChartModelType.FastChart || _chartModelType == Model.ChartModelType.Scope )
-				Export();
-			else if (_chartModelType == Model.ChartModelType.Rprt || _chartModelType == Model.ChartModelType.HeatSheet)
-				EventLogExport();
+				exported = Export();
+			// A chart of log packages (event and wave logs) exports its packages; a chart of a model
+			// (heat trends, a heat's two-second log, a time span) exports the model's series.
+			else if (_packageData != null)
+				exported = EventLogExport();
 			else
-				HeatChart();
+				exported = HeatChart();
 			// Asks (with the messagepopup) if the user
 			// wants to open the file he created.
-			if (askForOpen)
+			if (askForOpen && exported)
 			{
 				MethodInvoker showMessagePopup = delegate {
 					OpenFilePopup.Show(string.Format(System.Globalization.CultureInfo.InvariantCulture, Messages.ExportDone,
@@ -59,7 +63,7 @@ namespace SelviVex.Hmi.Dialogs
 			_exporting = false;
 		}
 
-		private void Trneds()
+		private bool Trneds()
 		{
 			int progress = 5;
 			UpdateProgressBar(progress);
@@ -88,7 +92,7 @@ namespace SelviVex.Hmi.Dialogs
 			// On error the method returns silently: no popup is shown and the export button is
 			// only re-enabled by the caller's closing step.
 			if (state.Error != null)
-				return;
+				return false;
 
 			Kernel.Message.Table table = state.Table;
 
@@ -99,7 +103,7 @@ namespace SelviVex.Hmi.Dialogs
 				if (btnExport.InvokeRequired)
 					btnExport.Invoke((MethodInvoker)(() => { btnExport.Enabled = true; }));
 
-				return;
+				return false;
 			}
 
 			// RPH format - not really used since datastream is only for RPX2  (neither RPD format is readable).
@@ -115,14 +119,14 @@ namespace SelviVex.Hmi.Dialogs
 					if (btnExport.InvokeRequired)
 						btnExport.Invoke((MethodInvoker)(() => { btnExport.Enabled = true; }));
 					
-					return;
+					return false;
 				}
 
 				#region write data.
 				using (System.IO.BinaryWriter bw = GetRphWriter())
 				{
 					if (bw == null)
-						return;
+						return false;
 
 					progress += 5;
 					UpdateProgressBar(progress);
@@ -227,7 +231,7 @@ namespace SelviVex.Hmi.Dialogs
 				using (System.IO.StreamWriter sw = GetCsvWriter())
 				{
 					if (sw == null)
-						return;
+						return false;
 
 					// Choice of separator
 					char separator = (saveFileDialog1.FileName.EndsWith(".xls", StringComparison.OrdinalIgnoreCase)) ? '\t' : ',';
@@ -343,9 +347,10 @@ namespace SelviVex.Hmi.Dialogs
 				}
 				#endregion
 			}
+			return true;
 		}
 
-		private void Export()
+		private bool Export()
 		{
 			// 5 = init
 			int progress = 5;
@@ -365,7 +370,7 @@ namespace SelviVex.Hmi.Dialogs
 					MessagePopup.Show(Messages.ItemsAreTooLarge);
 					if (btnExport.InvokeRequired)
 						btnExport.Invoke((MethodInvoker)(() => { btnExport.Enabled = true; }));
-					return;
+					return false;
 				}
 
 				// Data
@@ -375,7 +380,7 @@ namespace SelviVex.Hmi.Dialogs
 				using (System.IO.BinaryWriter bw = GetRphWriter())
 				{
 					if (bw == null)
-						return;
+						return false;
 
 					int count = 0;
 					int b = 0;
@@ -506,7 +511,7 @@ namespace SelviVex.Hmi.Dialogs
 				using (System.IO.StreamWriter sw = GetCsvWriter())
 				{
 					if (sw == null)
-						return;
+						return false;
 
 					// Choice of separator
 					char separator = (saveFileDialog1.FileName.EndsWith(".xls", StringComparison.OrdinalIgnoreCase)) ? '\t' : ',';
@@ -664,6 +669,7 @@ namespace SelviVex.Hmi.Dialogs
 				}
 				#endregion
 			}
+			return true;
 		}
 	}
 	
