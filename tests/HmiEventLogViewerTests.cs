@@ -548,5 +548,61 @@ namespace SelviVex.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// A detached timespan (as EventLogViewer_PlotsATimespanDetachedFromTheRtChart builds it) on the phase currents I,
+        /// the phase voltages V and the single power P, on pencils I, V, P and P.
+        /// </summary>
+        private static EventLogViewer TimespanViewerOnCurrentVoltagePower()
+        {
+            Composite vars = (Composite)ModelManager.Instance.GetValue("VarsConfig");
+            vars.Properties["XmlDefault"] = "<VarsConfig><var id='I' minLimit='0' maxLimit='100' span='10' format='0.0'>" +
+                "<path>IOFrame.Current1</path><path>IOFrame.Current2</path><path>IOFrame.Current3</path></var>" +
+                "<var id='V' minLimit='0' maxLimit='500' span='10' format='0.0'><path>IOFrame.Voltage1</path><path>IOFrame.Voltage2</path><path>IOFrame.Voltage3</path></var>" +
+                "<var id='P' minLimit='0' maxLimit='90' span='10' format='0.0'><path>IOFrame.Power</path></var></VarsConfig>";
+            VarsManager.Instance.ResetToSystemDefault();
+            DateTime t0 = new DateTime(2026, 2, 3, 10, 0, 0);
+            var data = new Dictionary<string, double[]> { { "Timestamps", Enumerable.Range(0, 5).Select(k => CustomZedGraph.DateTimeToCustomFormat(t0.AddMilliseconds(100 * k))).ToArray() } };
+            foreach (string path in new[] { "IOFrame.Current1", "IOFrame.Current2", "IOFrame.Current3", "IOFrame.Voltage1", "IOFrame.Voltage2", "IOFrame.Voltage3", "IOFrame.Power" })
+                data.Add(path, new[] { 10.0, 11, 12, 13, 14 });
+            Type modelType = typeof(EventLogViewer).Assembly.GetType("SelviVex.Hmi.Models.MemorySeriesModel", true);
+            var model = (IChartModel)Activator.CreateInstance(modelType, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new object[] { data, VarsManager.Instance }, null);
+            return new EventLogViewer(model, ChartModelType.CHART_TIMESPAN, new[] { "I", "V", "P", "P" });
+        }
+
+        /// <summary>
+        /// Annotations load from the bytes btnSaveAnnotations_Click writes (the pane's objects, binary formatted): the
+        /// user-drawn ones are drawn again. Bytes that also hold a type the annotations are not written with (a
+        /// System.Version as an object's tag) load nothing.
+        /// </summary>
+        [Fact]
+        public void EventLogViewer_LoadsSavedAnnotations_AndRefusesOtherTypes()
+        {
+            Func<GraphObjList, byte[]> save = list =>
+            {
+                var buffer = new System.IO.MemoryStream();
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(buffer, list);
+                return buffer.ToArray();
+            };
+            var load = typeof(EventLogViewer).GetMethod("LoadAnnotations", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            using (var viewer = TimespanViewerOnCurrentVoltagePower())
+            {
+                GraphObjList objects = Field<CustomZedGraph>(viewer, "graphEvent").GraphPane.GraphObjList;
+                load.Invoke(viewer, new object[] { save(new GraphObjList {
+                    new TextObj("note", 1, 2) { Tag = "USER_DRAWN_OBJECTS_TAG" },
+                    new ArrowObj(System.Drawing.Color.Red, 5, 1, 2, 3, 4) { Tag = "USER_DRAWN_OBJECTS_TAG" },
+                    new BoxObj(1, 2, 3, 4, System.Drawing.Color.Red, System.Drawing.Color.Blue) { Tag = "USER_DRAWN_OBJECTS_TAG" },
+                    new LineObj { Tag = "stick" } }) });
+                Assert.Equal("note", objects.OfType<TextObj>().Single().Text);
+                Assert.Single(objects.OfType<ArrowObj>());
+                Assert.Single(objects.OfType<BoxObj>());
+
+                objects.RemoveAll(o => "USER_DRAWN_OBJECTS_TAG".Equals(o.Tag));
+                load.Invoke(viewer, new object[] { save(new GraphObjList {
+                    new TextObj("other", 1, 2) { Tag = "USER_DRAWN_OBJECTS_TAG" },
+                    new LineObj { Tag = new Version(1, 2) } }) });
+                Assert.Empty(objects.OfType<TextObj>());
+            }
+        }
     }
 }

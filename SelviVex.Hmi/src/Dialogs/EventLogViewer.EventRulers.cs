@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Text;
 using System.Windows.Forms;
@@ -22,6 +23,7 @@ using SelviVex.Hmi;
 using Microsoft.Win32;
 using System.Xml;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace SelviVex.Hmi.Dialogs
@@ -720,6 +722,7 @@ namespace SelviVex.Hmi.Dialogs
             try
             {
                 BinaryFormatter binFormatter = new BinaryFormatter();
+                binFormatter.Binder = new AnnotationBinder();
                 MemoryStream memoryStream = new MemoryStream(buffer);
 
                 Object graphObjList = binFormatter.Deserialize(memoryStream);
@@ -779,6 +782,25 @@ namespace SelviVex.Hmi.Dialogs
                 utcGraphObjList = null;
             }
 
+        }
+
+        /// <summary>
+        /// Binds the annotation bytes only to the types btnSaveAnnotations_Click writes with the pane's graph objects:
+        /// ZedGraph's own types and the drawing values they hold. Any other type is refused.
+        /// </summary>
+        private sealed class AnnotationBinder : SerializationBinder
+        {
+            private static readonly Type[] DrawingTypes = { typeof(Color), typeof(SizeF), typeof(StringAlignment), typeof(DashStyle), typeof(WrapMode) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                string assembly = new System.Reflection.AssemblyName(assemblyName).Name;
+                Type type = assembly == typeof(GraphObj).Assembly.GetName().Name ? typeof(GraphObj).Assembly.GetType(typeName)
+                    : Array.Find(DrawingTypes, t => t.FullName == typeName && t.Assembly.GetName().Name == assembly);
+                if (type == null)
+                    throw new SerializationException("Annotations do not hold the type " + typeName);
+                return type;
+            }
         }
 
         /// <summary>
