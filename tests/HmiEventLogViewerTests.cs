@@ -604,5 +604,25 @@ namespace SelviVex.Tests
                 Assert.Empty(objects.OfType<TextObj>());
             }
         }
+
+        /// <summary>
+        /// Leaving the XYColor view for Trend puts back the pencil scales the chart had when XYColor was entered, not
+        /// the ones set while in XYColor.
+        /// </summary>
+        [Fact]
+        public void EventLogViewer_LeavingXYColorRestoresTheScalesItWasEnteredWith()
+        {
+            var perform = typeof(EventLogViewer).GetMethod("PerformSelectChartType", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            using (var viewer = TimespanViewerOnCurrentVoltagePower())
+            {
+                viewer.Show();
+                Field<PencilConfig>(viewer, "_scalePencil1").MaxValue = 50;
+                perform.Invoke(viewer, new object[] { ChartType.XYColor });
+                // As the scale selector sets it in XYColor.
+                Field<PencilConfig>(viewer, "_scalePencil1").MaxValue = 80;
+                perform.Invoke(viewer, new object[] { ChartType.Trend });
+                Assert.Equal(50, Field<PencilConfig>(viewer, "_scalePencil1").MaxValue);
+            }
+        }
     }
 }

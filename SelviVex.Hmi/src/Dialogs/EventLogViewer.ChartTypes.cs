@@ -34,10 +34,11 @@ namespace SelviVex.Hmi.Dialogs
             ClearAllRulers();
             graphEvent.ShowCreateEvent = false;
 
-            // Histogram scales are not kept here, so leaving a histogram leaves the temp copies
-            // unchanged. Those copies still hold the scales from the last non-histogram view,
-            // which the Histogram branches below rely on.
-            if (_mode != ChartType.Histogram)
+            // Histogram and XYColor scales are not kept here, so leaving either view leaves the
+            // temp copies unchanged. Those copies still hold the scales from the last view other
+            // than these two, which the Histogram branches below rely on and which Scatter and
+            // Trend put back on leaving XYColor.
+            if (_mode != ChartType.Histogram && _mode != ChartType.XYColor)
             {
                 _tempScalePencil1 = _scalePencil1.Clone();
                 _tempScalePencil2 = _scalePencil2.Clone();
