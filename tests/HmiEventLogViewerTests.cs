@@ -624,5 +624,26 @@ namespace SelviVex.Tests
                 Assert.Equal(50, Field<PencilConfig>(viewer, "_scalePencil1").MaxValue);
             }
         }
+
+        /// <summary>
+        /// In the XYColor view, a variable put on pencil 4 (which XYColor does not use and which has no radio buttons of
+        /// its own), single-valued or three-phase, leaves pencil 1's X-axis radio buttons as they were.
+        /// </summary>
+        [Fact]
+        public void EventLogViewer_XYColorPencil4VariableLeavesThePencil1XAxisRadios()
+        {
+            var perform = typeof(EventLogViewer).GetMethod("PerformSelectChartType", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var select = typeof(EventLogViewer).GetMethod("SelectVariable", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(string), typeof(short), typeof(bool) }, null);
+            using (var viewer = TimespanViewerOnCurrentVoltagePower())
+            {
+                viewer.Show();
+                perform.Invoke(viewer, new object[] { ChartType.XYColor });
+                RadioButton average = Field<SelviVex.Widgets.CustomRadioButton>(viewer, "rdbPencil1A"), phase1 = Field<SelviVex.Widgets.CustomRadioButton>(viewer, "rdbPencil1Ph1");
+                System.Drawing.Point at = average.Location;
+                select.Invoke(viewer, new object[] { "P", (short)4, true });
+                select.Invoke(viewer, new object[] { "V", (short)4, true });
+                Assert.Equal(new object[] { "IOFrame.Current", "Avg", at, "IOFrame.Current1" }, new object[] { average.Tag, average.Text, average.Location, phase1.Tag });
+            }
+        }
     }
 }

@@ -415,13 +415,16 @@ namespace SelviVex.Hmi.Dialogs
                         }
                         else if (_mode == ChartType.XYColor)
                         {
-                            rdbPencilA.Text = "Avg";
-                            rdbPencilA.Tag = curve1.TrimEnd('1', '2', '3');
-                            rdbPencilPh1.Tag = curve1;
-                            rdbPencilPh2.Tag = curve2;
-                            rdbPencilPh3.Tag = curve3;
-                            rdbPencilA.Location = new Point(11, 163);
-                            rdbPencilPh1.Visible = rdbPencilPh2.Visible = rdbPencilPh3.Visible = rdbPencilA.Visible = true;
+                            if (pencil < 4)
+                            {
+                                rdbPencilA.Text = "Avg";
+                                rdbPencilA.Tag = curve1.TrimEnd('1', '2', '3');
+                                rdbPencilPh1.Tag = curve1;
+                                rdbPencilPh2.Tag = curve2;
+                                rdbPencilPh3.Tag = curve3;
+                                rdbPencilA.Location = new Point(11, 163);
+                                rdbPencilPh1.Visible = rdbPencilPh2.Visible = rdbPencilPh3.Visible = rdbPencilA.Visible = true;
+                            }
                             ckbPencilPh1.Visible = ckbPencilPh2.Visible = ckbPencilPh3.Visible = false;
                             bvlPencilPh1.Visible = bvlPencilPh2.Visible = bvlPencilPh3.Visible = false;
                             bvlPencilA.Visible = ckbPencilA.Visible = false;
@@ -517,23 +520,10 @@ namespace SelviVex.Hmi.Dialogs
                         }
                         else if (_mode == ChartType.XYColor && pencil == 4)
                         {
-                            rdbPencilA.Tag = curve1;
-                            rdbPencilA.Text = axisName;
-                            rdbPencilA.Location = ckbPencilS.Location;
-                            rdbPencilA.Size = ckbPencilS.Size;
+                            // Pen 4 has no role in XYColor and no radio buttons of its own (the
+                            // radio locals are pen 1's), so only its own box is hidden.
                             bvlColor.Visible = false;
                             ckbPencilS.Visible = false;
-                            rdbPencilA.Visible = true;
-                            if (isDifferentVar)
-                            {
-                                if (show)
-                                {
-                                    // Unchecking first forces a CheckedChanged when the radio is
-                                    // already set, so the handler re-reads the new variable.
-                                    rdbPencilA.Checked = false;
-                                    rdbPencilA.Checked = true;
-                                }
-                            }
                         }
                         else
                         {
