@@ -645,5 +645,25 @@ namespace SelviVex.Tests
                 Assert.Equal(new object[] { "IOFrame.Current", "Avg", at, "IOFrame.Current1" }, new object[] { average.Tag, average.Text, average.Location, phase1.Tag });
             }
         }
+
+        /// <summary>
+        /// The viewer's public Select on pencil 4 in the XYColor view, single-valued or three-phase, leaves pencil 1's
+        /// X-axis radio buttons as they were (pencil 4 has none of its own).
+        /// </summary>
+        [Fact]
+        public void EventLogViewer_SelectOnPencil4InXYColorLeavesThePencil1XAxisRadios()
+        {
+            var perform = typeof(EventLogViewer).GetMethod("PerformSelectChartType", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            using (var viewer = TimespanViewerOnCurrentVoltagePower())
+            {
+                viewer.Show();
+                perform.Invoke(viewer, new object[] { ChartType.XYColor });
+                RadioButton average = Field<SelviVex.Widgets.CustomRadioButton>(viewer, "rdbPencil1A"), phase1 = Field<SelviVex.Widgets.CustomRadioButton>(viewer, "rdbPencil1Ph1");
+                System.Drawing.Point at = average.Location;
+                viewer.Select("P", false, "IOFrame.Power", string.Empty, string.Empty, "P", 4, true);
+                viewer.Select("V", true, "IOFrame.Voltage1", "IOFrame.Voltage2", "IOFrame.Voltage3", "V", 4, true);
+                Assert.Equal(new object[] { "IOFrame.Current", "Avg", at, "IOFrame.Current1" }, new object[] { average.Tag, average.Text, average.Location, phase1.Tag });
+            }
+        }
     }
 }

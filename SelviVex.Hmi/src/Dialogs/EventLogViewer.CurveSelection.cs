@@ -309,13 +309,16 @@ namespace SelviVex.Hmi.Dialogs
 					}
 					else if (this._mode == ChartType.XYColor)
 					{
-						chkV0.Text = "Avg";
-						chkV0.Tag = curve1.TrimEnd(new char[] { '1', '2', '3' });
-						chkPh1.Tag = curve1;
-						chkPh2.Tag = curve2;
-						chkPh3.Tag = curve3;
-						chkV0.Location = new Point(11, 163);
-						chkPh1.Visible = chkPh2.Visible = chkPh3.Visible = chkV0.Visible = true;
+						if (pencil < 4)
+						{
+							chkV0.Text = "Avg";
+							chkV0.Tag = curve1.TrimEnd(new char[] { '1', '2', '3' });
+							chkPh1.Tag = curve1;
+							chkPh2.Tag = curve2;
+							chkPh3.Tag = curve3;
+							chkV0.Location = new Point(11, 163);
+							chkPh1.Visible = chkPh2.Visible = chkPh3.Visible = chkV0.Visible = true;
+						}
 						ckbPencilPh1.Visible = ckbPencilPh2.Visible = ckbPencilPh3.Visible = false;
 						bvlPencilPh1.Visible = bvlPencilPh2.Visible = bvlPencilPh3.Visible = false;
 						bvlPencilA.Visible = ckbPencilA.Visible = false;
@@ -421,20 +424,10 @@ namespace SelviVex.Hmi.Dialogs
 					}
 					else if (this._mode == ChartType.XYColor && pencil == 4)
 					{
-						chkV0.Tag = curve1;
-						chkV0.Text = axisName;
-						chkV0.Location = ckbPencilS.Location;
-						chkV0.Size = ckbPencilS.Size;
+						// Pencil 4 has no role in XYColor and no radio buttons of its own (the
+						// radio-button locals are pencil 1's), so only its own box is hidden.
 						colorP.Visible = false;
 						ckbPencilS.Visible = false;
-						chkV0.Visible = true;
-						if (valueChanged && show)
-						{
-							// Unchecking first makes sure the checked-changed handlers run even if
-							// the radio button was already checked.
-							chkV0.Checked = false;
-							chkV0.Checked = true;
-						}
 					}
 					else
 					{
