@@ -159,5 +159,28 @@ namespace SelviVex.Tests
             OnForm<SaveProfileAs>(f => All(f).OfType<SelviVex.Widgets.CustomButton>().First(b => b.Name == "btnCancel").PerformClick());
             Assert.Equal(1, SaveProfileAs.RequestNumber(1, 4));
         }
+
+        /// <summary>
+        /// The trend variable selector's Pressures quick button is the basic variable "Pressures": the caller's
+        /// blacklist of that name hides it.
+        /// </summary>
+        [Fact]
+        public void CustomTrendVariableSelector_BlacklistedPressuresHidesItsButton()
+        {
+            // Only the regulator's variable configuration, here one variable (the phase currents), without the
+            // variables other tests added.
+            ((Kernel.Message.Composite)ModelManager.Instance.GetValue("VarsConfig")).Properties["XmlDefault"] = "<VarsConfig>" +
+                "<var id='I' minLimit='0' maxLimit='100' span='10' format='0.0'><path>IOFrame.Current1</path><path>IOFrame.Current2</path>" +
+                "<path>IOFrame.Current3</path></var></VarsConfig>";
+            typeof(VarsManager).GetMethod("Load", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(VarsManager.Instance, null);
+            using (var selector = new CustomTrendVariableSelector(VarsManager.Instance, new[] { "Pressures" }))
+            {
+                selector.Show();
+                Control pressures = All(selector).Single(c => c.Name == "btnPressures");
+                Assert.Contains((string)pressures.Tag, CustomTrendVariableSelector.BasicVariables);
+                Assert.False(pressures.Visible);
+                Assert.True(All(selector).Single(c => c.Name == "btnSF").Visible);
+            }
+        }
     }
 }

@@ -1393,7 +1393,7 @@ namespace SelviVex.Hmi.Dialogs
             this.btnPressures.AllowDrop = true;
             resources.ApplyResources(this.btnPressures, "btnPressures");
             this.btnPressures.Name = "btnPressures";
-            this.btnPressures.Tag = "Pressure";
+            this.btnPressures.Tag = "Pressures";
             this.btnPressures.VisualStyle = ButtonStyle.Normal;
             this.btnPressures.Click += new System.EventHandler(this.btnVariable_Click);
             // 
