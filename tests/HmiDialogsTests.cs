@@ -182,5 +182,28 @@ namespace SelviVex.Tests
                 Assert.True(All(selector).Single(c => c.Name == "btnSF").Visible);
             }
         }
+
+        /// <summary>
+        /// A custom serie's XML saved under a comma-decimal culture reads back its limits under a point-decimal one.
+        /// </summary>
+        [Fact]
+        public void ExpressionVarConfig_LimitsReadBackUnderAnotherCulture()
+        {
+            System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                string xml = new SelviVex.Hmi.Dialogs.ExpressionVarConfig("Mine", 12.5f, -1.5f, 1.25f, "0", null, "[I1]*2").ToXmlString;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                var loaded = new SelviVex.Hmi.Dialogs.ExpressionVarConfig(xml, true);
+                Assert.Equal(12.5f, loaded.MaxLimit);
+                Assert.Equal(-1.5f, loaded.MinLimit);
+                Assert.Equal(1.25f, loaded.Span);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = saved;
+            }
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.Xml.XPath;
 using System.Xml;
 using NCalc;
 using System.Resources;
+using System.Globalization;
 
 namespace SelviVex.Hmi.Dialogs
 {
@@ -211,22 +212,21 @@ namespace SelviVex.Hmi.Dialogs
                 val = it.Current.GetAttribute("MaxLimit", string.Empty);
                 if (!string.IsNullOrEmpty(val))
                 {
-                    // float.Parse uses the current culture, just as ToString does when writing.
-                    // XML written under one decimal separator, such as "1,5", only reads back
-                    // under a culture that uses the same separator.
-                    _maxLimit = float.Parse(val);
+                    // float.Parse uses the invariant culture, just as ToString does when writing,
+                    // so the XML reads back the same under any culture.
+                    _maxLimit = float.Parse(val, CultureInfo.InvariantCulture);
                 }
 
                 val = it.Current.GetAttribute("MinLimit", string.Empty);
                 if (!string.IsNullOrEmpty(val))
                 {
-                    _minLimit = float.Parse(val);
+                    _minLimit = float.Parse(val, CultureInfo.InvariantCulture);
                 }
 
                 val = it.Current.GetAttribute("Span", string.Empty);
                 if (!string.IsNullOrEmpty(val))
                 {
-                    _span = float.Parse(val);
+                    _span = float.Parse(val, CultureInfo.InvariantCulture);
                 }
                 
                 // The Expression is only built when ExpressionString is present and not empty.
@@ -260,11 +260,11 @@ namespace SelviVex.Hmi.Dialogs
 
                 xmlTextWriter.WriteStartElement("ExpressionConfig");
                 xmlTextWriter.WriteAttributeString("SerieName", _serieName);
-                // The limits are written with the current culture, so the text matches what
-                // float.Parse accepts on the same machine settings.
-                xmlTextWriter.WriteAttributeString("MaxLimit", _maxLimit.ToString());
-                xmlTextWriter.WriteAttributeString("MinLimit", _minLimit.ToString());
-                xmlTextWriter.WriteAttributeString("Span", _span.ToString());                                
+                // The limits are written with the invariant culture, the one the XML
+                // constructor reads them with.
+                xmlTextWriter.WriteAttributeString("MaxLimit", _maxLimit.ToString(CultureInfo.InvariantCulture));
+                xmlTextWriter.WriteAttributeString("MinLimit", _minLimit.ToString(CultureInfo.InvariantCulture));
+                xmlTextWriter.WriteAttributeString("Span", _span.ToString(CultureInfo.InvariantCulture));                                
                 xmlTextWriter.WriteAttributeString("ExpressionString", _expString);
                 xmlTextWriter.WriteEndElement();
                 xmlTextWriter.WriteEndElement();
@@ -284,9 +284,9 @@ namespace SelviVex.Hmi.Dialogs
         {
             xtw.WriteStartElement("ExpressionConfig");
             xtw.WriteAttributeString("SerieName", _serieName);
-            xtw.WriteAttributeString("MaxLimit", _maxLimit.ToString());
-            xtw.WriteAttributeString("MinLimit", _minLimit.ToString());
-            xtw.WriteAttributeString("Span", _span.ToString());
+            xtw.WriteAttributeString("MaxLimit", _maxLimit.ToString(CultureInfo.InvariantCulture));
+            xtw.WriteAttributeString("MinLimit", _minLimit.ToString(CultureInfo.InvariantCulture));
+            xtw.WriteAttributeString("Span", _span.ToString(CultureInfo.InvariantCulture));
             // An empty ExpressionString is written as an empty attribute, and the reader treats
             // that the same as a missing one.
             xtw.WriteAttributeString("ExpressionString", _expString);
