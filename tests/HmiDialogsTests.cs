@@ -205,5 +205,44 @@ namespace SelviVex.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = saved;
             }
         }
+
+        /// <summary>
+        /// The custom series dialog's Import reads the limits of a file Export wrote (invariant numbers) the same
+        /// under a comma-decimal culture.
+        /// </summary>
+        [Fact]
+        public void CustomSerieCreator_ImportReadsExportedLimitsUnderACommaCulture()
+        {
+            string file = System.IO.Path.Combine(DataTests.TempDir(), "Custom Variables.xml");
+            System.IO.File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-16\"?><Expression>"
+                + "<ExpressionConfig SerieName=\"Mine\" MaxLimit=\"12.5\" MinLimit=\"-1.5\" Span=\"1.25\" ExpressionString=\"[I1]*2\" /></Expression>");
+            var series = new System.Collections.Generic.List<SelviVex.Hmi.Dialogs.ExpressionVarConfig>();
+            System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var creator = (Form)Activator.CreateInstance(typeof(CustomSerieCreator), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic,
+                null, new object[] { VarsManager.Instance, series, 0 }, null);
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                creator.Show();
+                OnForm<Form>(f =>
+                {
+                    var dialog = f.GetType().GetField("owner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f) as OpenFileDialog;
+                    if (dialog == null) return;
+                    const System.Reflection.BindingFlags inside = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", inside).GetValue(dialog)).Text = file;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", inside).GetValue(dialog)).PerformClick();
+                });
+                typeof(CustomSerieCreator).GetMethod("btnImport_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(creator, new object[] { null, EventArgs.Empty });
+                SelviVex.Hmi.Dialogs.ExpressionVarConfig mine = series.Single();
+                Assert.Equal(12.5f, mine.MaxLimit);
+                Assert.Equal(-1.5f, mine.MinLimit);
+                Assert.Equal(1.25f, mine.Span);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = saved;
+                creator.Dispose();
+            }
+        }
     }
 }

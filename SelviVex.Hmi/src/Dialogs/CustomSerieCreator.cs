@@ -683,23 +683,23 @@ namespace SelviVex.Hmi.Dialogs
                         float maxLimit = 0;
                         if(!string.IsNullOrEmpty(attribute))
                         {
-                            // float.Parse uses the current culture. A file written under a culture
-                            // with a different decimal separator may fail to parse here.
-                            maxLimit = float.Parse(attribute);
+                            // float.Parse uses the invariant culture, the one Export writes the
+                            // limits with.
+                            maxLimit = float.Parse(attribute, System.Globalization.CultureInfo.InvariantCulture);
                         }
 
                         float minLimit = 0.0f;
                         attribute = itr.Current.GetAttribute("MinLimit", string.Empty);
                         if(!string.IsNullOrEmpty(attribute))
                         {
-                            minLimit = float.Parse(attribute);
+                            minLimit = float.Parse(attribute, System.Globalization.CultureInfo.InvariantCulture);
                         }
 
                         float span = 0;
                         attribute = itr.Current.GetAttribute("Span", string.Empty);
                         if(!string.IsNullOrEmpty(attribute))
                         {
-                            span = float.Parse(attribute);
+                            span = float.Parse(attribute, System.Globalization.CultureInfo.InvariantCulture);
                         }
 
                         string expressionString = itr.Current.GetAttribute("ExpressionString", string.Empty);
