@@ -244,5 +244,29 @@ namespace SelviVex.Tests
                 creator.Dispose();
             }
         }
+
+        /// <summary>
+        /// The custom serie detail's configuration (SelviVex.Hmi.ExpressionVarConfig) written under a comma-decimal
+        /// culture parses back its limits under a point-decimal one.
+        /// </summary>
+        [Fact]
+        public void VarConfigExpression_LimitsParseBackUnderAnotherCulture()
+        {
+            System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                string xml = new SelviVex.Hmi.ExpressionVarConfig("Mine", 12.5f, -1.5f, 1.25f, "0.00", "[I1]*2").ToXmlString;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                SelviVex.Hmi.ExpressionVarConfig loaded = SelviVex.Hmi.ExpressionVarConfig.Parse(xml);
+                Assert.Equal(12.5f, loaded.MaxLimit);
+                Assert.Equal(-1.5f, loaded.MinLimit);
+                Assert.Equal(1.25f, loaded.SpanValue);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = saved;
+            }
+        }
     }
 }

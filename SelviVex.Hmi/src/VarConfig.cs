@@ -2,6 +2,7 @@ using System;
 using System.Xml.XPath;
 using System.IO;
 using System.Xml;
+using System.Globalization;
 
 namespace SelviVex.Hmi
 {
@@ -184,20 +185,19 @@ namespace SelviVex.Hmi
                 // value makes float.Parse throw FormatException.
                 if (!string.IsNullOrEmpty(val))
                 {
-                    // float.Parse uses the current culture, and ToXmlString writes with ToString
-                    // in that culture too, so "12,5" written on one machine may not read back on
-                    // another.
-                    max = float.Parse(val);
+                    // float.Parse uses the invariant culture, the one ToXmlString writes with, so
+                    // the XML reads back the same on any machine.
+                    max = float.Parse(val, CultureInfo.InvariantCulture);
                 }
                 val = it.Current.GetAttribute("MinLimit", string.Empty);
                 if (!string.IsNullOrEmpty(val))
                 {
-                    min = float.Parse(val);
+                    min = float.Parse(val, CultureInfo.InvariantCulture);
                 }
                 val = it.Current.GetAttribute("Span", string.Empty);
                 if (!string.IsNullOrEmpty(val))
                 {
-                    span = float.Parse(val);
+                    span = float.Parse(val, CultureInfo.InvariantCulture);
                 }
                 val = it.Current.GetAttribute("ExpressionString", string.Empty);
                 if (!string.IsNullOrEmpty(val))
@@ -225,9 +225,9 @@ namespace SelviVex.Hmi
                 xmlWriter.WriteStartElement("Expression");
                 xmlWriter.WriteStartElement("ExpressionConfig");
                 xmlWriter.WriteAttributeString("SerieName", Id);
-                xmlWriter.WriteAttributeString("MaxLimit", MaxLimit.ToString());
-                xmlWriter.WriteAttributeString("MinLimit", MinLimit.ToString());
-                xmlWriter.WriteAttributeString("Span", SpanValue.ToString());
+                xmlWriter.WriteAttributeString("MaxLimit", MaxLimit.ToString(CultureInfo.InvariantCulture));
+                xmlWriter.WriteAttributeString("MinLimit", MinLimit.ToString(CultureInfo.InvariantCulture));
+                xmlWriter.WriteAttributeString("Span", SpanValue.ToString(CultureInfo.InvariantCulture));
                 // Only Id, limits, span and expression are written; Format, EAFOnly and LMFOnly
                 // are lost on a round trip.
                 xmlWriter.WriteAttributeString("ExpressionString", ExpressionValue);
@@ -247,9 +247,9 @@ namespace SelviVex.Hmi
             // enclosing Expression element.
             xtw.WriteStartElement("ExpressionConfig");
             xtw.WriteAttributeString("SerieName", Id);
-            xtw.WriteAttributeString("MaxLimit", MaxLimit.ToString());
-            xtw.WriteAttributeString("MinLimit", MinLimit.ToString());
-            xtw.WriteAttributeString("Span", SpanValue.ToString());
+            xtw.WriteAttributeString("MaxLimit", MaxLimit.ToString(CultureInfo.InvariantCulture));
+            xtw.WriteAttributeString("MinLimit", MinLimit.ToString(CultureInfo.InvariantCulture));
+            xtw.WriteAttributeString("Span", SpanValue.ToString(CultureInfo.InvariantCulture));
             xtw.WriteAttributeString("ExpressionString", ExpressionValue);
             xtw.WriteEndElement();
         }
