@@ -196,5 +196,28 @@ namespace SelviVex.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// The power-curve preferences Save stores as a shared preference on the web services are what Load reads back.
+        /// </summary>
+        [Fact]
+        public void PowerCurvePreferences_LoadReadsBackWhatSaveStored()
+        {
+            int port = WebServicesTestsPort();
+            using (global::WebServices.Store store = new global::WebServices.Store(DataTests.TempDir()))
+            using (global::WebServices.Program.Start(port, store))
+            {
+                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
+                WebClient.Instance.WebServerNotified += (s, e) => { };
+                Assert.True(WebClient.Instance.Connect());
+                var pref = SelviVex.Hmi.Dialogs.PowerCurvePreferencesModel.Default;
+                pref.SamplesSize = 77;
+                Assert.True(SelviVex.Hmi.Dialogs.PowerCurvePreferencesModel.Save(pref));
+
+                var loaded = SelviVex.Hmi.Dialogs.PowerCurvePreferencesModel.Load();
+                Assert.NotNull(loaded);
+                Assert.Equal(77, loaded.SamplesSize);
+            }
+        }
     }
 }

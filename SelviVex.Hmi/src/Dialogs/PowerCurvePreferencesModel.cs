@@ -233,9 +233,9 @@ namespace SelviVex.Hmi.Dialogs
         {
             try
             {
-                // The existence check goes through the user-preference call, but the read below
-                // goes through the shared-preference call, with the same folder and file names.
-                if (WebClient.Instance.Connected && WebClient.Instance.UserPreferenceExists("PowerCurves", "PowerCurves.xml"))
+                // The existence check and the read below both go through the shared-preference
+                // calls, where Save stores the file, with the same folder and file names.
+                if (WebClient.Instance.Connected && WebClient.Instance.SharedPreferenceExists("PowerCurves", "PowerCurves.xml"))
                 {
                     string xml = WebClient.Instance.RetrieveSharedPreferenceAsString("PowerCurves", "PowerCurves.xml");
                     // An empty or null reply counts as "nothing saved" and falls through to the
