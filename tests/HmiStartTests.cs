@@ -385,5 +385,41 @@ namespace SelviVex.Tests
             {
             }
         }
+
+        /// <summary>
+        /// Cancel while creating a connection in the log-on dialog goes back to the connection list and leaves the
+        /// dialog open; Cancel on the list then closes it.
+        /// </summary>
+        [Fact]
+        public void LogOnDialog_CancelWhileCreatingAConnectionReturnsToTheList()
+        {
+            bool listShown = false;
+            DialogResult result;
+            using (LogOnDialog dialog = new LogOnDialog())
+            {
+                Button cancel = (Button)dialog.GetType().GetField("btnCancel", Any).GetValue(dialog);
+                int ticks = 0;
+                System.Windows.Forms.Timer driver = new System.Windows.Forms.Timer { Interval = 100 };
+                driver.Tick += delegate
+                {
+                    if (ticks++ == 0)
+                    {
+                        dialog.GetType().GetMethod("btnNew_Click", Any).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                        cancel.PerformClick();
+                    }
+                    else
+                    {
+                        driver.Stop();
+                        listShown = "ConnList".Equals(dialog.GetType().GetProperty("Mode", Any).GetValue(dialog, null).ToString());
+                        cancel.PerformClick();
+                    }
+                };
+                driver.Start();
+                result = dialog.ShowDialog();
+                driver.Dispose();
+            }
+            Assert.True(listShown);
+            Assert.Equal(DialogResult.Cancel, result);
+        }
     }
 }

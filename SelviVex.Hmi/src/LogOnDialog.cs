@@ -144,6 +144,10 @@ namespace SelviVex.Hmi
         public LogOnDialog()
         {
             InitializeComponent();
+            // Setting CancelButton gives Cancel a fixed Cancel result, which would close the dialog
+            // before btnCancel_Click could return from Edit or New to the list; the handler sets
+            // the result itself.
+            btnCancel.DialogResult = DialogResult.None;
         }
 
         private void LogOnDialog_Load(object sender, EventArgs e)
