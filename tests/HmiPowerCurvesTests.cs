@@ -219,5 +219,18 @@ namespace SelviVex.Tests
                 Assert.Equal(77, loaded.SamplesSize);
             }
         }
+
+        /// <summary>A power-curve chart's ruler copies into a separate ruler with the same line.</summary>
+        [Fact]
+        public void RulerPreferences_CopyIsASeparateRuler()
+        {
+            var ruler = new SelviVex.Hmi.Models.PowerCurveChartPreferences.RulerPreferences(1.5, "Y", Color.Red, System.Drawing.Drawing2D.DashStyle.Dash, 2);
+            object copy = ruler.Copy();
+            var copied = Assert.IsType<SelviVex.Hmi.Models.PowerCurveChartPreferences.RulerPreferences>(copy);
+            Assert.NotSame(ruler, copied);
+            Assert.Equal(1.5, copied.Value);
+            Assert.Equal("Y", copied.Axis);
+            Assert.Equal(System.Drawing.Drawing2D.DashStyle.Dash, copied.Style);
+        }
     }
 }

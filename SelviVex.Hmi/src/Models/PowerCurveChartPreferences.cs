@@ -1032,8 +1032,8 @@ namespace SelviVex.Hmi.Models {
 				Width = width;
 			}
 
-			public SamplesPreferences Copy() {
-				return (SamplesPreferences) this.Clone();
+			public RulerPreferences Copy() {
+				return (RulerPreferences) this.Clone();
 			}
 
 			/// <summary>
