@@ -390,7 +390,8 @@ namespace SelviVex.Tests
         /// <summary>
         /// Export of an event's two log packages with an expression variable: in a binary (.rph) file the header's count
         /// of trends and each record's size take in the expression, whose name and values follow the fields'; there
-        /// and in a .csv the second package's records hold its own expression values, not the first package's.
+        /// and in a .csv the second package's records hold its own expression values, not the first package's. The
+        /// Export button's worker writes them (it sent an event's viewer to the heat-chart export, which threw).
         /// </summary>
         [Fact]
         public void Export_EventLogHoldsTheExpressionSeriesOfEachPackage()
@@ -428,9 +429,9 @@ namespace SelviVex.Tests
                     packs.Add(next);
                     string file = System.IO.Path.Combine(dir, "event.rph");
                     Field<SaveFileDialog>(viewer, "saveFileDialog1").FileName = file;
-                    Run(viewer, "EventLogExport");
+                    Run(viewer, "ExportPackVersion1", false);
                     Field<SaveFileDialog>(viewer, "saveFileDialog1").FileName = file + ".csv";
-                    Run(viewer, "EventLogExport");
+                    Run(viewer, "ExportPackVersion1", false);
                     Assert.Equal("150", System.IO.File.ReadAllLines(file + ".csv")[61].Split(',').Last());
 
                     using (var r = new System.IO.BinaryReader(System.IO.File.OpenRead(file)))
@@ -508,44 +509,6 @@ namespace SelviVex.Tests
                 Field<SaveFileDialog>(viewer, "saveFileDialog1").FileName = System.IO.Path.Combine(dir, "heat.csv");
                 Run(viewer, "ExportPackVersion1", true);
                 Assert.Equal(1, offers);
-            }
-        }
-
-        /// <summary>The Export button of an event's log viewer (EventLogViewer(info, events)) writes the event's log package.</summary>
-        [Fact]
-        public void Export_EventLogViewerWritesItsLogPackage()
-        {
-            UseCurrentVariable();
-            string definition = "<objects><object name='Log' logged='y' startAddress='100'>" +
-                "<field type='s' datatype='short' div='10'>IOFrame.Current1</field>" +
-                "<field type='s' datatype='short' div='10'>IOFrame.Current2</field>" +
-                "<field type='s' datatype='short' div='10'>IOFrame.Current3</field></object></objects>";
-            short[] words = Enumerable.Range(0, 60).SelectMany(k => new[] { (short)(400 + k), (short)(500 + k), (short)(600 + k) }).ToArray();
-            string dir = DataTests.TempDir();
-            DateTime start = DataTests.Start.AddDays(55);
-            int port = FreePort();
-            using (global::WebServices.Store store = new global::WebServices.Store(dir))
-            using (global::WebServices.Program.Start(port, store))
-            {
-                store.StandardLogs.SavePackage(DataTests.LogPackage(start, 60, definition, words.SelectMany(BitConverter.GetBytes).ToArray()));
-                ModelManager.Instance.SetValue("NetworkSettings.WebServerIP", "127.0.0.1:" + port);
-                SelviVex.Hmi.Client.WebClient.Instance.WebServerNotified += (s, e) => { };
-                Assert.True(SelviVex.Hmi.Client.WebClient.Instance.Connect());
-
-                var info = new EventInfo(905, RegulatorPhase.Phase2, HeatEventType.CaveIn, start.AddSeconds(10), start.AddSeconds(20), "cave-in", (int)HeatEventType.CaveIn, "CaveIn");
-                using (ClosePopups())
-                using (var viewer = new EventLogViewer(info, new List<EventInfo> { info }))
-                {
-                    viewer.Show();
-                    GraphPane pane = Field<CustomZedGraph>(viewer, "graphEvent").GraphPane;
-                    Wait(() => pane.CurveList.Any(c => c.Points.Count > 0));
-                    string file = System.IO.Path.Combine(dir, "event.csv");
-                    Field<SaveFileDialog>(viewer, "saveFileDialog1").FileName = file;
-                    Run(viewer, "ExportPackVersion1", false);
-                    string[] lines = System.IO.File.ReadAllLines(file);
-                    Assert.Equal(61, lines.Length);
-                    Assert.Equal(new[] { "40", "50", "60" }, lines[1].Split(',').Skip(2));
-                }
             }
         }
 
