@@ -421,5 +421,43 @@ namespace SelviVex.Tests
             Assert.True(listShown);
             Assert.Equal(DialogResult.Cancel, result);
         }
+
+        /// <summary>
+        /// Saving a new connection, or renaming one, under a name already stored replaces the stored connection.
+        /// </summary>
+        [Fact]
+        public void LogOnDialog_SavingUnderAStoredNameReplacesThatConnection()
+        {
+            ConnectionManager conns = ConnectionManager.Instance;
+            conns.AddConnection(new ConnectionData("TestA", "10.0.0.1", 1, 502));
+            conns.AddConnection(new ConnectionData("TestB", "10.0.0.2", 1, 502));
+            try
+            {
+                using (LogOnDialog dialog = new LogOnDialog())
+                {
+                    Control name = (Control)dialog.GetType().GetField("btnConnectionName", Any).GetValue(dialog);
+                    MethodInfo save = dialog.GetType().GetMethod("btnSave_Click", Any);
+                    dialog.GetType().GetMethod("btnNew_Click", Any).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    name.Text = "TestA";
+                    ((Control)dialog.GetType().GetField("btnIP", Any).GetValue(dialog)).Text = "10.0.0.3";
+                    save.Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    Assert.Equal("10.0.0.3", conns["TestA"].Ip);
+
+                    dialog.GetType().GetField("_conn", Any).SetValue(dialog, conns["TestB"]);
+                    PropertyInfo mode = dialog.GetType().GetProperty("Mode", Any);
+                    mode.SetValue(dialog, Enum.Parse(mode.PropertyType, "Edit"), null);
+                    name.Text = "TestA";
+                    save.Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    Assert.Equal("10.0.0.2", conns["TestA"].Ip);
+                    Assert.False(conns.Exist("TestB"));
+                }
+            }
+            finally
+            {
+                conns.RemoveConnection("TestA");
+                conns.RemoveConnection("TestB");
+                conns.SaveAllConnections();
+            }
+        }
     }
 }

@@ -235,8 +235,8 @@ namespace SelviVex.Hmi
             }
             else
             {
-                // Any existing entry with the same name is removed first, so saving under an
-                // existing name replaces it instead of adding a second entry.
+                // The entry under the old name is removed first, so a rename leaves nothing under
+                // that name. The add then replaces any entry already stored under the new name.
                 if (ConnectionManager.Instance.Exist(_conn.ConnectionName))
                 {
                     ConnectionManager.Instance.RemoveConnection(_conn.ConnectionName);
@@ -244,7 +244,7 @@ namespace SelviVex.Hmi
                 // This must stay ahead of AddConnection, because the ConnList transition is what
                 // pulls the edited field values into _conn.
                 Mode = LogOnDialogMode.ConnList;
-                ConnectionManager.Instance.AddConnection(_conn);
+                ConnectionManager.Instance.AddConnection(_conn, true);
                 ConnectionManager.Instance.SaveAllConnections();
                 UpdateConnectionsGrid();
             }
