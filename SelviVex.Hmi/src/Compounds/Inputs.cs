@@ -189,8 +189,8 @@ namespace SelviVex.Hmi.Compounds
 		private Widgets.CustomGroupBox customGroupBox6;
 		private Syncfusion.Windows.Forms.Diagram.Model modelDiagSingleLine;
         /// <summary>
-        /// checkBoxDisplay5 ("Enable CT") and checkBoxDisplay4 ("Enable Rogowski") both bind to
-        /// RogowskyCoilsSensitivity.Active, so they always show the same state.
+        /// checkBoxDisplay5 ("Enable CT") binds CTs.Connected and checkBoxDisplay4 ("Enable Rogowski")
+        /// binds RogowskyCoilsSensitivity.Active.
         /// </summary>
         private Widgets.Data.CheckBoxDisplay checkBoxDisplay5;
         private Widgets.Data.CheckBoxDisplay checkBoxDisplay6;
@@ -457,7 +457,7 @@ namespace SelviVex.Hmi.Compounds
 			// 
 			// checkBoxDisplay5
 			// 
-			this.checkBoxDisplay5.DataSourcePath = "Edit.IOConfiguration.Inputs.RogowskyCoilsSensitivity.Active";
+			this.checkBoxDisplay5.DataSourcePath = "Edit.IOConfiguration.Inputs.CTs.Connected";
 			this.checkBoxDisplay5.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.checkBoxDisplay5.Location = new System.Drawing.Point(8, 5);
 			this.checkBoxDisplay5.Name = "checkBoxDisplay5";
