@@ -898,11 +898,11 @@ namespace SelviVex.Hmi.Compounds
                                 _chartPointsValues[key].Y));
                         };
 
-                        // The values can arrive from a data thread, so the move is marshalled to
-                        // the thread that owns the marker control.
+                        // The values can arrive from a data thread, so the move is queued to the
+                        // thread that owns the marker control without waiting while the lock is held.
                         if (_chartPoints[key].InvokeRequired)
                         {
-                            _chartPoints[key].Invoke(action);
+                            _chartPoints[key].BeginInvoke(action);
                         }
                         else
                         {
