@@ -98,10 +98,10 @@ namespace SelviVex.Hmi.Compounds
                     x0 = x1 - N / D;
                     #endregion
                 }
-                while (x0 != x1 && N != 0.0);
+                while (Math.Abs(x0 - x1) > 1e-6 && N != 0.0);
 
-                // The loop ends only when an iteration leaves the estimate exactly unchanged or
-                // the polynomial is exactly zero. The result is that last estimate.
+                // The loop ends when an iteration moves the estimate by no more than 1e-6 A (or
+                // gives NaN), or the polynomial is exactly zero. The result is that last estimate.
                 I2sec = x0;
 
             }
