@@ -74,6 +74,21 @@ namespace SelviVex.Tests
             }
         }
 
+        /// <summary>RevisionView: revisions asked for from a revision (RequestItems with a RevisionInfo) load without the failure message.</summary>
+        [Fact]
+        public void RevisionView_RequestFromARevisionLoadsWithoutFailure()
+        {
+            using (var view = new RevisionView())
+            {
+                bool done = false;
+                Field<System.ComponentModel.BackgroundWorker>(view, "_revisionsWorker").RunWorkerCompleted += (s, e) => done = true;
+                view.RequestItems(new SelviVex.Data.Entities.RevisionInfo("V0001", "CaveIn", 1, DateTime.UtcNow));
+                Until(() => done, 20);
+                Assert.True(done);
+                Assert.Equal(string.Empty, view.StatusMessage);
+            }
+        }
+
         private static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });

@@ -233,8 +233,7 @@ namespace SelviVex.Hmi.Compounds
 
 			utcFromDate = _defaultDateTime.ToUniversalTime();
 			// A null argument falls back to DateTime.MinValue in UTC. Any other argument is cast
-			// to DateTime, so a RevisionInfo passed by RequestItems(params object[]) fails this
-			// cast and arrives as e.Error.
+			// to DateTime; RequestItems(params object[]) passes its RevisionInfo's Modified time.
 			utcFromDate = e.Argument != null ? (DateTime)e.Argument : utcFromDate;
 
 			// When the client is not connected, Result stays null, so no grid update runs and no
@@ -442,7 +441,7 @@ namespace SelviVex.Hmi.Compounds
 
                     if (currentRevision != null)
                     {
-                        _revisionsWorker.RunWorkerAsync(currentRevision);
+                        _revisionsWorker.RunWorkerAsync(currentRevision.Modified);
                     }
                 }
             }
