@@ -333,5 +333,25 @@ namespace SelviVex.Tests
                 Assert.Same(stats.RangeSelection, graph.Range);
             }
         }
+
+        /// <summary>A new point dragged onto the edited user curve is reported with that curve, also when the
+        /// control passes no curve with the point, as is done when the maximum is reached.</summary>
+        [Fact]
+        public void CustomZedGraph_NewPointOnTheEditedCurve_ReportsThatCurve()
+        {
+            var graph = new CustomZedGraph { MaxUserCurvePts = 2 };
+            ZedGraphControl zg = graph.InnerZedGraph;
+            var edited = new UserItem("edit", new PointPairList(new double[] { 1 }, new double[] { 1 }), Color.Blue, SymbolType.Diamond);
+            zg.GraphPane.CurveList.Add(edited);
+            zg.EditingUserCurve = "edit";
+            CurveItem changed = null, full = null;
+            graph.UserCurveChanged += (s, c, i) => changed = c;
+            graph.MaxUserCurvePtsReached += (s, c, p) => full = c;
+            zg.PointCustomEditEvent(zg, zg.GraphPane, null, -1, new PointF(10, 10));
+            zg.PointCustomEditEvent(zg, zg.GraphPane, null, -1, new PointF(20, 20));
+            Assert.Same(edited, changed);
+            Assert.Same(edited, full);
+            Assert.Equal(2, edited.Points.Count);
+        }
     }
 }

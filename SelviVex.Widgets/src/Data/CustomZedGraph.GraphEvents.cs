@@ -723,12 +723,12 @@ namespace SelviVex.Widgets.Data
                     points.Add(newPoint);
 
                     if (UserCurveChanged != null)
-                      UserCurveChanged(this, curve, points.Count - 1);
+                      UserCurveChanged(this, usercurve, points.Count - 1);
                   }
                   else
                   {
                     if (MaxUserCurvePtsReached != null)
-                      MaxUserCurvePtsReached(this, curve, newPoint);
+                      MaxUserCurvePtsReached(this, usercurve, newPoint);
                   }
                 }
               }
