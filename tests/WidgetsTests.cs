@@ -353,5 +353,21 @@ namespace SelviVex.Tests
             Assert.Same(edited, full);
             Assert.Equal(2, edited.Points.Count);
         }
+
+        /// <summary>A tall vertical row set that holds all its items hides the forward arrow.</summary>
+        [Fact]
+        public void NumericButtonRowSet_VerticalWithRoomForAllItems_HidesTheForwardArrow()
+        {
+            var rowSet = new NumericButtonRowSet { Size = new Size(100, 400) };
+            using (var form = new Form { ClientSize = new Size(200, 450) })
+            {
+                form.Controls.Add(rowSet);
+                form.Show();
+                rowSet.Orientation = Orientation.Vertical;
+                rowSet.AddRange(new[] { new RowSetItem(1, "1", Color.White), new RowSetItem(2, "2", Color.White), new RowSetItem(3, "3", Color.White) });
+                Application.DoEvents();
+                Assert.False(rowSet.Controls.Find("btnFwd", true).Single().Visible);
+            }
+        }
     }
 }

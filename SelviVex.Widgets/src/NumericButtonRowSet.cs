@@ -111,7 +111,7 @@ namespace SelviVex.Widgets
         }
 
         /// <summary>
-        /// Counts the buttons that fit across pnlButtons, each taking its size plus a margin on
+        /// Counts the buttons that fit along pnlButtons, each taking its size plus a margin on
         /// both sides. With the designer width of 150 in horizontal mode, that is 150 / (45 + 10) =
         /// 2.
         /// </summary>
@@ -119,10 +119,10 @@ namespace SelviVex.Widgets
         {
             get
             {
-                // Vertical orientation measures with the button height. The divisor is still the
-                // panel width.
+                // Vertical orientation measures the panel height with the button height.
                 int btnW = _orientation == Orientation.Horizontal ? DEFAULT_BTN_WIDTH : DEFAULT_BTN_HEIGHT;
-                return pnlButtons.Size.Width / (btnW + DEFAULT_BTN_MARGIN * 2);
+                int panelW = _orientation == Orientation.Horizontal ? pnlButtons.Size.Width : pnlButtons.Size.Height;
+                return panelW / (btnW + DEFAULT_BTN_MARGIN * 2);
             }
         }
 
