@@ -369,5 +369,22 @@ namespace SelviVex.Tests
                 Assert.False(rowSet.Controls.Find("btnFwd", true).Single().Visible);
             }
         }
+
+        /// <summary>With a positive MinY the Y labels start at MinY, and a curve is drawn at the height its Y labels
+        /// give (MinY 50, MaxY 150: Y 100 is halfway up).</summary>
+        [Fact]
+        public void GraphPanel_PositiveMinY_DrawsTheCurveAtItsLabelledHeight()
+        {
+            var graph = new GraphPanel { Size = new Size(200, 200), MinY = 50, MaxY = 150, ShowGridlines = false };
+            graph.AddCurve("c", new List<PointF> { new PointF(10, 100), new PointF(90, 100) }, Color.Red);
+            using (var bmp = new Bitmap(200, 200))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                    graph.Draw(g);
+                Point mid = graph.UntransformPoint(50, 100 - 50);
+                Color c = bmp.GetPixel(mid.X, mid.Y);
+                Assert.True(c.R > 200 && c.G < 80, "curve at Y 100: " + c);
+            }
+        }
     }
 }

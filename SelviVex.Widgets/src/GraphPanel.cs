@@ -259,8 +259,8 @@ namespace SelviVex.Widgets
                 if (value < _maxY)
                 {
                     _minY = value;
-                    // As with X, a positive minimum moves the graph range to 0..span. Unlike X,
-                    // curve and bar Y values are not offset by _minY when drawn.
+                    // As with X, a positive minimum moves the graph range to 0..span, and the
+                    // draw methods subtract _minY from each Y (GraphY).
                     _gMinY = _minY < 0 ? _minY : 0;
                     _gMaxY = _minY <= 0 ? _maxY : GetSpanY();
                     Invalidate();
@@ -628,7 +628,7 @@ namespace SelviVex.Widgets
                                 // Curve points are mapped without the _minX offset used in
                                 // DrawCurves, so when MinX is positive the hit test uses different
                                 // positions from the drawn points.
-                                if (p.Contains(UntransformPoint(c.Points[i])))
+                                if (p.Contains(UntransformPoint(c.Points[i].X, GraphY(c.Points[i].Y))))
                                 {
                                     o = c;
                                     pointIndex = i;
@@ -640,7 +640,7 @@ namespace SelviVex.Widgets
                     {
                         foreach (Bar b in _bars.Values)
                         {
-                            if (p.Contains(UntransformPoint(b.Point)))
+                            if (p.Contains(UntransformPoint(b.Point.X, GraphY(b.Point.Y))))
                             {
                                 o = b;
                             }
@@ -782,6 +782,15 @@ namespace SelviVex.Widgets
             return _maxY - _minY;
         }
 
+        /// <summary>
+        /// A data Y in graph units: with a positive MinY the graph range is 0..span, so Y is
+        /// shifted by _minY, as X is by _minX.
+        /// </summary>
+        private float GraphY(float y)
+        {
+            return _minY <= 0 ? y : y - _minY;
+        }
+
         private void DrawGrid(Graphics g)
         {
             try
@@ -874,8 +883,7 @@ namespace SelviVex.Widgets
                                 if (_showYAxisTickValues)
                                 {
                                     var p = UntransformPoint(new PointF(0, y));
-                                    // The same offset applies to Y labels, although curves are not
-                                    // shifted on Y.
+                                    // The same offset applies to Y labels.
                                     var a = _minY < 0
                                                 ? Math.Round(y, 2).ToString(CultureInfo.CurrentCulture)
                                                 : (_minY + (float) Math.Round(y, 2)).ToString(CultureInfo.CurrentCulture);
@@ -892,7 +900,7 @@ namespace SelviVex.Widgets
                     {
                         using (var textBrush = new SolidBrush(_useVisualStyle ? _sForeColor : _axesNamesColor))
                         {
-                            Point p5 = UntransformPoint(0, _maxY);
+                            Point p5 = UntransformPoint(0, _gMaxY);
                             Point p6 = UntransformPoint(_minX, 0);
 
                             var format = new StringFormat();
@@ -915,7 +923,7 @@ namespace SelviVex.Widgets
                             }
                             else
                             {
-                                p5 = UntransformPoint(0, _maxY);
+                                p5 = UntransformPoint(0, _gMaxY);
                                 p6 = UntransformPoint(_gMaxX, 0);
                                 format.Alignment = StringAlignment.Near;
                                 if (_paddingTopBottom >= 15)
@@ -995,14 +1003,14 @@ namespace SelviVex.Widgets
                         for (int i = 0; i < c.Points.Count; i++)
                         {
                             // A positive MinX means the graph range starts at 0, so X is shifted
-                            // by _minX. Y is never shifted.
+                            // by _minX. Y is shifted the same way by GraphY.
                             if (_minX <= 0)
                             {
-                                points[i] = UntransformPoint(c.Points[i].X, c.Points[i].Y);
+                                points[i] = UntransformPoint(c.Points[i].X, GraphY(c.Points[i].Y));
                             }
                             else
                             {
-                                points[i] = UntransformPoint((c.Points[i].X - _minX), c.Points[i].Y);
+                                points[i] = UntransformPoint((c.Points[i].X - _minX), GraphY(c.Points[i].Y));
                             }
                         }
                         using (var pen = new Pen(c.Color))
@@ -1051,14 +1059,15 @@ namespace SelviVex.Widgets
                 {
                     foreach (var bar in _bars.Values)
                     {
-                        var height = Math.Abs(bar.Point.Y);
+                        var barY = GraphY(bar.Point.Y);
+                        var height = Math.Abs(barY);
                         if (height > 0)
                         {
                             var x = bar.Point.X - bar.Width/2;
                             // In the scaled space Y still points down, so a positive bar starts at
                             // -Y and grows down to the axis, while a negative bar starts at the
                             // axis. Bars do not get the _minX offset.
-                            var y = bar.Point.Y < 0 ? 0 : -bar.Point.Y;
+                            var y = barY < 0 ? 0 : -barY;
                             var r = new RectangleF(x, y, bar.Width, height);
                             using (var f = new SolidBrush(bar.Color))
                             {
@@ -1090,13 +1099,13 @@ namespace SelviVex.Widgets
                             Point p2 = default(Point);
                             if (_minX <= 0)
                             {
-                                p1 = UntransformPoint(stick.XCoordinate, _minY);
-                                p2 = UntransformPoint(stick.XCoordinate, _maxY);
+                                p1 = UntransformPoint(stick.XCoordinate, _gMinY);
+                                p2 = UntransformPoint(stick.XCoordinate, _gMaxY);
                             }
                             else
                             {
-                                p1 = UntransformPoint(stick.XCoordinate - _minX, _minY);
-                                p2 = UntransformPoint(stick.XCoordinate - _minX, _maxY);
+                                p1 = UntransformPoint(stick.XCoordinate - _minX, _gMinY);
+                                p2 = UntransformPoint(stick.XCoordinate - _minX, _gMaxY);
                             }
 
                             using (var pen = new Pen(stick.Color, Stick.Width))
@@ -1135,13 +1144,13 @@ namespace SelviVex.Widgets
                                     {
                                         if (_minX <= 0)
                                         {
-                                            g.DrawLine(pen, UntransformPoint(points[i]),
-                                                       UntransformPoint(0, points[i].Y));
+                                            g.DrawLine(pen, UntransformPoint(points[i].X, GraphY(points[i].Y)),
+                                                       UntransformPoint(0, GraphY(points[i].Y)));
                                         }
                                         else
                                         {
-                                            g.DrawLine(pen, UntransformPoint(points[i].X - _minX, points[i].Y),
-                                                       UntransformPoint(0, points[i].Y));
+                                            g.DrawLine(pen, UntransformPoint(points[i].X - _minX, GraphY(points[i].Y)),
+                                                       UntransformPoint(0, GraphY(points[i].Y)));
                                         }
                                         // PointAxesNames is set only when it has as many entries
                                         // as Points. Each entry is read as [X label, Y label], so
@@ -1149,7 +1158,7 @@ namespace SelviVex.Widgets
                                         if (c.PointAxesNames != null)
                                         {
                                             var format = new StringFormat {Alignment = StringAlignment.Far};
-                                            Point point = UntransformPoint(0, points[i].Y);
+                                            Point point = UntransformPoint(0, GraphY(points[i].Y));
                                             string[] s = c.PointAxesNames[i];
                                             g.DrawString(s[1], axisTextFont, sBrush, point.X - 2,
                                                          point.Y - axisTextFont.Height/2, format);
@@ -1160,13 +1169,13 @@ namespace SelviVex.Widgets
                                     {
                                         if (_minX <= 0)
                                         {
-                                            g.DrawLine(pen, UntransformPoint(points[i]),
+                                            g.DrawLine(pen, UntransformPoint(points[i].X, GraphY(points[i].Y)),
                                                        UntransformPoint(points[i].X, 0));
                                         }
                                         else
                                         {
                                             g.DrawLine(pen,
-                                                       UntransformPoint(points[i].X - _minX, points[i].Y),
+                                                       UntransformPoint(points[i].X - _minX, GraphY(points[i].Y)),
                                                        UntransformPoint(points[i].X - _minX, 0));
                                         }
                                         if (c.PointAxesNames != null)
