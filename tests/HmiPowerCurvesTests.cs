@@ -232,5 +232,32 @@ namespace SelviVex.Tests
             Assert.Equal("Y", copied.Axis);
             Assert.Equal(System.Drawing.Drawing2D.DashStyle.Dash, copied.Style);
         }
+
+        /// <summary>
+        /// The chart settings panel refreshed after the user chose a tap combination's line colour keeps that colour
+        /// and shows it, and a combination still on the default colours shows the black it is given.
+        /// </summary>
+        [Fact]
+        public void ChartSettingsPanel_Refresh_KeepsAndShowsTheUsersLineColour()
+        {
+            var prefs = SelviVex.Hmi.Models.PowerCurveChartPreferences.Default;
+            prefs.Add("1,1,1", true);
+            prefs.Add("2,1,1", true);
+            prefs["1,1,1"].YPref.AdditionalData.ColorAverage = Color.Red;
+            var taps = new DataSet();
+            DataTable table = taps.Tables.Add("TapsCombination");
+            foreach (string column in new[] { "FurnaceTap", "ReactorTap", "SubstationTap" }) table.Columns.Add(column, typeof(int));
+            table.Columns.Add("Enable", typeof(bool));
+            table.Rows.Add(1, 1, 1, true);
+            table.Rows.Add(2, 1, 1, true);
+            using (var panel = new PowerCurvesChartSettingsPanel())
+            {
+                panel.SetPreferences(prefs, taps);
+                Assert.Equal(Color.Red, prefs["1,1,1"].YPref.AdditionalData.ColorAverage);
+                DataGridView curves = panel.Controls.Find("dgCurves", true).OfType<DataGridView>().Single();
+                Assert.Equal(new[] { Color.Red.ToArgb(), Color.Black.ToArgb() },
+                    curves.Rows.Cast<DataGridViewRow>().Select(r => ((ZedGraph.LineBase)r.Cells["YLine"].Tag).Color.ToArgb()));
+            }
+        }
     }
 }

@@ -80,18 +80,25 @@ namespace SelviVex.Hmi.Compounds.PowerCurves
             cmbXAxis.SelectedIndexChanged += new EventHandler(cmbXAxis_SelectedIndexChanged);
             cmbYAxis.SelectedIndexChanged += new EventHandler(cmbYAxis_SelectedIndexChanged);
             cmbY2Axis.SelectedIndexChanged += new EventHandler(cmbY2Axis_SelectedIndexChanged);
-            UpdatePowerCurves();
-            
-            // Every tap combination's Y colours are reset to black and its Y2 colours to blue on
-            // each refresh. This runs after UpdatePowerCurves, so the line previews just drawn
-            // still show the colours held before the reset.
+
+            // A tap combination's Y colours still at the pencil's default are set to black and
+            // its Y2 ones to blue; colours the user chose are kept. This runs before
+            // UpdatePowerCurves, so the line previews show the colours the preferences hold.
+            int defaultColor = new PencilConfig().AdditionalData.ColorAverage.ToArgb();
             foreach (Models.PowerCurveChartPreferences.TapsPreferences tp in _chartPreferences.TapsPrefs)
             {
-                tp.YPref.AdditionalData.ColorAverage = Color.Black;
-                tp.YPref.AdditionalData.ColorTitle = Color.Black;
-                tp.Y2Pref.AdditionalData.ColorAverage = Color.Blue;
-                tp.Y2Pref.AdditionalData.ColorTitle = Color.Blue;
+                if (tp.YPref.AdditionalData.ColorAverage.ToArgb() == defaultColor)
+                {
+                    tp.YPref.AdditionalData.ColorAverage = Color.Black;
+                    tp.YPref.AdditionalData.ColorTitle = Color.Black;
+                }
+                if (tp.Y2Pref.AdditionalData.ColorAverage.ToArgb() == defaultColor)
+                {
+                    tp.Y2Pref.AdditionalData.ColorAverage = Color.Blue;
+                    tp.Y2Pref.AdditionalData.ColorTitle = Color.Blue;
+                }
             }
+            UpdatePowerCurves();
 
             // The grid is bound to the set taken from the preferences, and UpdateSamplesDataGrid
             // below then clears and refills its Samples table. It reads that same bound set when
