@@ -628,5 +628,27 @@ namespace SelviVex.Tests
                 Assert.Equal(new object[] { "IOFrame.Current", "Avg", at, "IOFrame.Current1" }, new object[] { average.Tag, average.Text, average.Location, phase1.Tag });
             }
         }
+
+        /// <summary>
+        /// Scatter chosen in the three-phase view is refused and the chart keeps showing the curves and the user
+        /// ruler it had.
+        /// </summary>
+        [Fact]
+        public void EventLogViewer_RefusedScatterKeepsTheChartAsItWas()
+        {
+            var perform = typeof(EventLogViewer).GetMethod("PerformSelectChartType", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            using (var viewer = TimespanViewerOnCurrentVoltagePower())
+            {
+                viewer.Show();
+                Field<SelviVex.Widgets.CustomButton>(viewer, "btn3Phasic").PerformClick();
+                CustomZedGraph graph = Field<CustomZedGraph>(viewer, "graphEvent");
+                var ruler = new Ruler(5, graph.GraphPane.XAxis.Scale, System.Drawing.Color.Red);
+                graph.GraphPane.XAxis.Scale.Rulers.Add(ruler);
+                int shown = graph.GraphPane.CurveList.Count(c => c.Points.Count > 0);
+                perform.Invoke(viewer, new object[] { ChartType.Scatter });
+                Assert.Equal(shown, graph.GraphPane.CurveList.Count(c => c.Points.Count > 0));
+                Assert.Contains(ruler, graph.GraphPane.XAxis.Scale.Rulers);
+            }
+        }
     }
 }

@@ -24,10 +24,40 @@ namespace SelviVex.Hmi.Dialogs
         /// Switches the chart to the given view. Variables on pencils 1-4 and their scales carry
         /// over. Fitting, markers and event rulers are cleared and rebuilt for the new view. If the
         /// view's precondition fails, the combo box goes back to the previous index and nothing
-        /// past that check changes.
+        /// else changes.
         /// </summary>
         private void PerformSelectChartType(ChartType type)
         {
+            // The preconditions are checked before anything is cleared, so a refused view leaves
+            // the chart, its rulers and fits as they were. Scatter needs pencil 1 as the X axis.
+            // Without it the view change is refused and the combo box is set back.
+            if (type == ChartType.Scatter && (VarP1 == "None" || string.IsNullOrEmpty(VarP1)))
+            {
+                SystemSounds.Beep.Play();
+                MessagePopup.Show(Messages.MustSelectPencil1);
+                cmbChartType.SelectedIndex = _lastChartTypeIndex;
+                return;
+            }
+
+            // Three-phase view cannot become Scatter. The combo box is reverted silently,
+            // with no beep or popup.
+            if (type == ChartType.Scatter && _threePhaseView)
+            {
+                cmbChartType.SelectedIndex = _lastChartTypeIndex;
+                return;
+            }
+
+            // XYColor needs pencils 1, 2 and 3 as X, Y and colour. Pencil 4 is not used.
+            if (type == ChartType.XYColor && (string.IsNullOrEmpty(VarP1) || VarP1 == "None" ||
+                string.IsNullOrEmpty(VarP2) || VarP2 == "None" ||
+                string.IsNullOrEmpty(VarP3) || VarP3 == "None"))
+            {
+                SystemSounds.Beep.Play();
+                MessagePopup.Show(Messages.MustSelectPencil123);
+                cmbChartType.SelectedIndex = _lastChartTypeIndex;
+                return;
+            }
+
             // User rulers are backed up before graphEvent.Clear wipes them. Every view except
             // XYColor restores them near the end.
             BackupUserRulers();
@@ -122,24 +152,6 @@ namespace SelviVex.Hmi.Dialogs
             switch (type)
             {
                 case ChartType.Scatter:
-
-                    // Scatter needs pencil 1 as the X axis. Without it the view change is refused
-                    // and the combo box is set back.
-                    if (VarP1 == "None" || string.IsNullOrEmpty(VarP1))
-                    {
-                        SystemSounds.Beep.Play();
-                        MessagePopup.Show(Messages.MustSelectPencil1);
-                        cmbChartType.SelectedIndex = _lastChartTypeIndex;
-                        return;
-                    }
-
-                    // Three-phase view cannot become Scatter. The combo box is reverted silently,
-                    // with no beep or popup.
-                    if (_threePhaseView)
-                    {
-                        cmbChartType.SelectedIndex = _lastChartTypeIndex;
-                        return;
-                    }
 
                     // XYColor changes the pencil scales for its axes. Leaving it restores the temp
                     // copies taken on entry instead of saving the shown curves.
@@ -420,17 +432,6 @@ namespace SelviVex.Hmi.Dialogs
                     // Three-phase view is turned off first, because XYColor works on single
                     // pencils.
                     if (_threePhaseView) btn3Phasic.PerformClick();
-
-                    // XYColor needs pencils 1, 2 and 3 as X, Y and colour. Pencil 4 is not used.
-                    if (string.IsNullOrEmpty(VarP1) || VarP1 == "None" ||
-                        string.IsNullOrEmpty(VarP2) || VarP2 == "None" ||
-                        string.IsNullOrEmpty(VarP3) || VarP3 == "None")
-                    {
-                        SystemSounds.Beep.Play();
-                        MessagePopup.Show(Messages.MustSelectPencil123);
-                        cmbChartType.SelectedIndex = _lastChartTypeIndex;
-                        return;
-                    }
 
                     var var1_3d = VarP1;
                     var var2_3d = VarP2;
