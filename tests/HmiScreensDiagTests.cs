@@ -351,5 +351,29 @@ namespace SelviVex.Tests
         {
             Assert.Equal("Cancel:FurnaceType", InProgramDomain(CompareStoredVersion));
         }
+
+        /// <summary>
+        /// A running version reply without the version file, then one that cannot be loaded against the stored
+        /// version, each ends the comparison: the progress is hidden and Compare can be pressed again.
+        /// </summary>
+        [Fact]
+        public void VersionsDiffViewer_CompareCanBeRetriedAfterAFailedReply()
+        {
+            using (var viewer = new VersionsDiffViewer())
+            {
+                typeof(VersionsDiffViewer).GetProperty("Stream").SetValue(viewer, new System.IO.MemoryStream(new byte[] { 1, 2, 3 }));
+                viewer.Show();
+                CustomButton compare = Field<CustomButton>(viewer, "btnCompare");
+                foreach (byte[] version in new[] { null, new byte[] { 1, 2, 3 } })
+                {
+                    compare.PerformClick();
+                    var reply = new Composite("ActualVersion");
+                    reply.Add("Version", new Binary { Memory = version });
+                    typeof(VersionsDiffViewer).GetMethod("HmiClient_ActualVersion", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(viewer, new object[] { HmiClient.Instance, reply });
+                    Assert.True(compare.Enabled);
+                    Assert.False(Field<ProgressBar>(viewer, "progressBar").Visible);
+                }
+            }
+        }
     }
 }

@@ -149,7 +149,7 @@ namespace SelviVex.Hmi.Dialogs {
             var messageVersion = message["Version"] as Binary;
 
             // If "Version" is missing or not a Binary, messageVersion is null and the
-            // NullReferenceException handler logs it and clears _working.
+            // NullReferenceException handler logs it, clears _working and enables Compare again.
             if (messageVersion.Memory != null) {
                //recived actual running version let's compare it with stream
                if (!_working) {
@@ -162,16 +162,19 @@ namespace SelviVex.Hmi.Dialogs {
             }
             else {
                ScreenManager.Instance.AddStatusMessage(Messages.ErrorReceivingVersionFile);
+               PerformDiffFailed();
             }
          }
          catch (NullReferenceException ex) {
             _working = false;
+            PerformDiffFailed();
             Logger.Instance.Publish(Priority.Fatal, TimeClient.Instance.DateTimeUtcNow,
                                     "HMI.VersionsDiffViewer", ex.Message,
                                     "ProcessMessage(" + message.Name + ")", true, true);
          }
          catch (Exception ex) {
             _working = false;
+            PerformDiffFailed();
             Logger.Instance.Publish(Priority.Fatal, TimeClient.Instance.DateTimeUtcNow,
                                     "HMI.VersionsDiffViewer", ex.Message,
                                     "ProcessMessage(" + message.Name + ")", true, true);
@@ -192,8 +195,8 @@ namespace SelviVex.Hmi.Dialogs {
       /// Continues in <see cref="HmiClient_ActualVersion" />.
       /// </summary>
       private void btnCompare_Click(object sender, EventArgs e) {
-         // Compare stays disabled until PerformDiffFinished, so only one request is in flight at a
-         // time.
+         // Compare stays disabled until PerformDiffFinished or PerformDiffFailed, so only one
+         // request is in flight at a time.
          progressBar.Visible = lblCurrentStatus.Visible = true;
          progressBar.Value = 0;
 
@@ -262,6 +265,24 @@ namespace SelviVex.Hmi.Dialogs {
          // Cleared only after the synchronous Invoke has finished the UI update, so a new reply
          // cannot start a diff mid-refresh.
          _working = false;
+      }
+
+      /// <summary>
+      /// Ends a comparison that failed: the progress is hidden and Compare enabled again, so the
+      /// user can retry.
+      /// </summary>
+      private void PerformDiffFailed() {
+         MethodInvoker invoker = () => {
+            progressBar.Visible = lblCurrentStatus.Visible = false;
+            btnCompare.Enabled = true;
+         };
+
+         if (InvokeRequired) {
+            Invoke(invoker);
+         }
+         else {
+            invoker();
+         }
       }
 
       /// <summary>
