@@ -929,40 +929,45 @@ namespace SelviVex.Hmi.Screens
             // but the delay flag they set still lengthens this worker's wait.
             if (1 == Interlocked.Exchange(ref _updateInputChartFree, 0))
             {
-                // show the waiting screen
-                if (Created)
+                try
                 {
-                    // Invoke is needed because this runs on a pool thread. Before the handle
-                    // exists, Invoke cannot be used, so the overlay is skipped.
-                    Invoke(new MethodInvoker(wscInputsFilter.Show));
-                }           
-                // Debounce loop. Each new request during the sleep adds another 1.5 s. For
-                // example, edits at 0 s and 1 s send the request at about 3 s.
-                while (_delayUpdateInputChart)
-                {
-                    _delayUpdateInputChart = false;
-                    Thread.Sleep(1500); //ms
+                    // show the waiting screen
+                    if (Created)
+                    {
+                        // Invoke is needed because this runs on a pool thread. Before the handle
+                        // exists, Invoke cannot be used, so the overlay is skipped.
+                        Invoke(new MethodInvoker(wscInputsFilter.Show));
+                    }           
+                    // Debounce loop. Each new request during the sleep adds another 1.5 s. For
+                    // example, edits at 0 s and 1 s send the request at about 3 s.
+                    while (_delayUpdateInputChart)
+                    {
+                        _delayUpdateInputChart = false;
+                        Thread.Sleep(1500); //ms
+                    }
+
+                    ModelManager.FilterFreqRespRequest request = new ModelManager.FilterFreqRespRequest();
+                    request.Target = "Input";
+                    // The control values are read on the worker thread at send time, so the latest
+                    // edits made during the wait are included.
+                    request.F1Enable = this.ckbInputEnableFilter1.Value;
+                    request.F1Type = this.dplyInputFilter1Type.IntValue;
+                    request.F1Order = this.btnInputOrderFilter1.IntValue;
+                    request.F1Cutoff = this.btnInputCutoffFilter1.DoubleValue;
+                    request.F1Bandwidth = this.btnInputBandwidthFilter1.DoubleValue;
+                    request.F2Enable = this.ckbInputEnableFilter2.Value;
+                    request.F2Type = this.dplyInputFilter2Type.IntValue;
+                    request.F2Order = this.btnInputOrderFilter2.IntValue;
+                    request.F2Cutoff = this.btnInputCutoffFilter2.DoubleValue;
+                    request.F2Bandwidth = this.btnInputBandwidthFilter2.DoubleValue;
+                    SelviVex.Hmi.Client.ModelManager.Instance.SelectFreqResp(request);
                 }
-
-                ModelManager.FilterFreqRespRequest request = new ModelManager.FilterFreqRespRequest();
-                request.Target = "Input";
-                // The control values are read on the worker thread at send time, so the latest
-                // edits made during the wait are included.
-                request.F1Enable = this.ckbInputEnableFilter1.Value;
-                request.F1Type = this.dplyInputFilter1Type.IntValue;
-                request.F1Order = this.btnInputOrderFilter1.IntValue;
-                request.F1Cutoff = this.btnInputCutoffFilter1.DoubleValue;
-                request.F1Bandwidth = this.btnInputBandwidthFilter1.DoubleValue;
-                request.F2Enable = this.ckbInputEnableFilter2.Value;
-                request.F2Type = this.dplyInputFilter2Type.IntValue;
-                request.F2Order = this.btnInputOrderFilter2.IntValue;
-                request.F2Cutoff = this.btnInputCutoffFilter2.DoubleValue;
-                request.F2Bandwidth = this.btnInputBandwidthFilter2.DoubleValue;
-                SelviVex.Hmi.Client.ModelManager.Instance.SelectFreqResp(request);
-
-                // Reopens the gate. An exception in SelectFreqResp skips this line, and the gate
-                // then stays at 0.
-                Interlocked.Exchange(ref _updateInputChartFree, 1);
+                finally
+                {
+                    // Reopens the gate, also after an exception (logged by ProcessorCallback),
+                    // so later edits still refresh the chart.
+                    Interlocked.Exchange(ref _updateInputChartFree, 1);
+                }
             }
         }
 
@@ -973,33 +978,37 @@ namespace SelviVex.Hmi.Screens
         {
             if (1 == Interlocked.Exchange(ref _updateOutputChartFree, 0))
             {
-                // show the waiting screen
-                if (Created)
+                try
                 {
-                    Invoke(new MethodInvoker(wscOutputFilter.Show));
-                }      
-                while (_delayUpdateOutputChart)
-                {
-                    _delayUpdateOutputChart = false;
-                    Thread.Sleep(1500); //ms
+                    // show the waiting screen
+                    if (Created)
+                    {
+                        Invoke(new MethodInvoker(wscOutputFilter.Show));
+                    }      
+                    while (_delayUpdateOutputChart)
+                    {
+                        _delayUpdateOutputChart = false;
+                        Thread.Sleep(1500); //ms
+                    }
+
+                    ModelManager.FilterFreqRespRequest request = new ModelManager.FilterFreqRespRequest();
+                    request.Target = "Output";
+                    request.F1Enable = this.ckbOutputEnableFilter1.Value;
+                    request.F1Type = this.dplyOutputFilter1Type.IntValue;
+                    request.F1Order = this.btnOutputOrderFilter1.IntValue;
+                    request.F1Cutoff = this.btnOutputCutoffFilter1.DoubleValue;
+                    request.F1Bandwidth = this.btnOutputBandwidthFilter1.DoubleValue;
+                    request.F2Enable = this.ckbOutputEnableFilter2.Value;
+                    request.F2Type = this.dplyOutputFilter2Type.IntValue;
+                    request.F2Order = this.btnOutputOrderFilter2.IntValue;
+                    request.F2Cutoff = this.btnOutputCutoffFilter2.DoubleValue;
+                    request.F2Bandwidth = this.btnOutputBandwidthFilter2.DoubleValue;
+                    SelviVex.Hmi.Client.ModelManager.Instance.SelectFreqResp(request);
                 }
-
-                ModelManager.FilterFreqRespRequest request = new ModelManager.FilterFreqRespRequest();
-                request.Target = "Output";
-                request.F1Enable = this.ckbOutputEnableFilter1.Value;
-                request.F1Type = this.dplyOutputFilter1Type.IntValue;
-                request.F1Order = this.btnOutputOrderFilter1.IntValue;
-                request.F1Cutoff = this.btnOutputCutoffFilter1.DoubleValue;
-                request.F1Bandwidth = this.btnOutputBandwidthFilter1.DoubleValue;
-                request.F2Enable = this.ckbOutputEnableFilter2.Value;
-                request.F2Type = this.dplyOutputFilter2Type.IntValue;
-                request.F2Order = this.btnOutputOrderFilter2.IntValue;
-                request.F2Cutoff = this.btnOutputCutoffFilter2.DoubleValue;
-                request.F2Bandwidth = this.btnOutputBandwidthFilter2.DoubleValue;
-                SelviVex.Hmi.Client.ModelManager.Instance.SelectFreqResp(request);
-
-
-                Interlocked.Exchange(ref _updateOutputChartFree, 1);
+                finally
+                {
+                    Interlocked.Exchange(ref _updateOutputChartFree, 1);
+                }
             }
         }
 
