@@ -209,6 +209,32 @@ namespace SelviVex.Tests
             AppDomain.CurrentDomain.SetData("result", result);
         }
 
+        /// <summary>
+        /// Opens the gain test preview with the web client not connected, on a test, and then the change picker, which
+        /// the operator cancels; returns "working overlay hidden|preview still the test".
+        /// </summary>
+        private static void PreviewGainTestOffline()
+        {
+            var test = new Kernel.Message.Composite("GainTest");
+            test.Properties["TestName"] = "G1";
+            using (var dlg = new SelviVex.Hmi.Dialogs.GainTestPreview(test))
+            {
+                dlg.Show();
+                Control working = Field<Control>(dlg, "_workingCtrl");
+                bool hidden = Pump(() => !working.Visible, 10);
+                var cancel = new Timer { Interval = 100 };
+                cancel.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f is SelviVex.Hmi.Dialogs.LoadTestAnalysis) f.DialogResult = DialogResult.Cancel;
+                };
+                cancel.Start();
+                dlg.GetType().GetMethod("btnGTChange_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                cancel.Stop();
+                AppDomain.CurrentDomain.SetData("result", hidden + "|" + (dlg.TestPreview == test));
+            }
+        }
+
         private static string InProgramDomain(string screen, string tab, CrossAppDomainDelegate job = null)
         {
             AppDomain domain = AppDomain.CreateDomain("HmiSpeedTest", null,
@@ -270,6 +296,16 @@ namespace SelviVex.Tests
                 Assert.True(int.Parse(r[6]) > 0, "the analysis chart shows no points: " + all);
                 Assert.Equal("True:True:1.5", r[7]);
             }
+        }
+
+        /// <summary>
+        /// The gain test preview opened while the web client is not connected takes its working overlay off, and
+        /// cancelling its change picker keeps the previewed test, which Load then returns.
+        /// </summary>
+        [Fact]
+        public void GainTestPreviewOffline_HidesTheOverlayAndACancelledChangeKeepsTheTest()
+        {
+            Assert.Equal("True|True", InProgramDomain(null, null, PreviewGainTestOffline));
         }
 
         /// <summary>

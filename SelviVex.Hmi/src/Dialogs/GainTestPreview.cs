@@ -359,17 +359,18 @@ namespace SelviVex.Hmi.Dialogs
                 if (WebClient.Instance.Connected)
                 {
                     _xml = WebClient.Instance.GetLastXValveAnalysisList(ValveTestType.GAIN, 100);
-
-                    // Update test analysis list
-                    Invoke((System.Windows.Forms.MethodInvoker)UpdateView);
                 }
+
+                // Update test analysis list
+                Invoke((System.Windows.Forms.MethodInvoker)UpdateView);
             }
             catch (System.Exception)
             {
                 // Play sounds to alert
                 System.Media.SystemSounds.Exclamation.Play();
-                // If the request fails, the working overlay is removed so the operator can still
-                // use the dialog.
+                // If the request fails, or the web client is not connected so UpdateView has no
+                // list to read and throws, the working overlay is removed so the operator can
+                // still use the dialog.
                 Invoke((System.Windows.Forms.MethodInvoker)_workingCtrl.Hide);
             }
         }
@@ -461,13 +462,15 @@ namespace SelviVex.Hmi.Dialogs
 
         private void btnGTChange_Click(object sender, EventArgs e)
         {
-            // A null choice keeps the dialog open with DialogResult None. LoadTest then returns
-            // early, so the graph is not redrawn.
-            _testPreview = LoadTestAnalysis.SelectSet(ValveTestType.GAIN, false, false);
-            if (_testPreview == null)
+            // A null choice keeps the dialog open with DialogResult None and keeps the previewed
+            // test, so the graph and Load still match it.
+            Composite chosen = LoadTestAnalysis.SelectSet(ValveTestType.GAIN, false, false);
+            if (chosen == null)
             {
                 DialogResult = System.Windows.Forms.DialogResult.None;
+                return;
             }
+            _testPreview = chosen;
             LoadTest();
         }
 
