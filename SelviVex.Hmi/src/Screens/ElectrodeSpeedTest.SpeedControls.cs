@@ -304,8 +304,9 @@ namespace SelviVex.Hmi.Screens
                                 shOptCol[shpt] = last_shiftType[i - 1];
                             }
                             // Trimming is offered only while no shift is applied. The value is
-                            // reassigned for each phase, so the last phase read decides it.
-                            btnSTTrimT1.Enabled = last_shift[i - 1] == 0;
+                            // reassigned for each phase; after the loop, with every phase read, it
+                            // is true only when no phase has a shift.
+                            btnSTTrimT1.Enabled = last_shift[0] == 0 && last_shift[1] == 0 && last_shift[2] == 0;
                         } // phases for
                     }
                     // Coleción con los datos (en esta caso mínimos y máximos
