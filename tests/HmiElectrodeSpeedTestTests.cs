@@ -309,6 +309,40 @@ namespace SelviVex.Tests
         }
 
         /// <summary>
+        /// Loading a speed test whose phase 1 is shifted and phase 3 not, with no data to redraw, leaves its trim
+        /// off, on NewElectrodeSpeedTest and the older ElectrodeSpeedTest.
+        /// </summary>
+        [Theory]
+        [InlineData("NewElectrodeSpeedTest")]
+        [InlineData("ElectrodeSpeedTest")]
+        public void SpeedTestLoadWithAShiftedPhaseOffersNoTrim(string screenClass)
+        {
+            var test = new Kernel.Message.Composite("SpeedTest");
+            test.Properties["IsValid"] = true;
+            var command = new Kernel.Message.Composite("ValveTestCommand");
+            command.Properties["Command"] = "SINE 123";
+            test.Add("ValveTestCommand", command);
+            test.Add("Configuration", new Kernel.Message.Composite("Configuration"));
+            var prefs = new Kernel.Message.Collection("AnalysisPreferences");
+            for (int ph = 1; ph <= 3; ph++)
+            {
+                prefs.Add("ShiftPh" + ph, ph == 1 ? 5 : 0);
+                prefs.Add("ShiftTypePh" + ph, "Custom");
+            }
+            test.Add("AnalysisPreferences", prefs);
+            using (var form = new Form())
+            using (var screen = (Control)Activator.CreateInstance(typeof(ScreenManager).Assembly.GetType("SelviVex.Hmi.Screens." + screenClass, true)))
+            {
+                form.Controls.Add(screen);
+                form.Show();
+                CustomButton trim = Field<CustomButton>(screen, "btnSTTrimT1");
+                trim.Enabled = true;
+                screen.GetType().GetMethod("LoadSpeedTest1Data", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { test });
+                Assert.False(trim.Enabled);
+            }
+        }
+
+        /// <summary>
         /// The operator zooms the gain test's analysis chart, then its data is redrawn: the chart stays zoomed, on
         /// NewElectrodeSpeedTest and the older ElectrodeSpeedTest.
         /// </summary>

@@ -268,9 +268,9 @@ namespace SelviVex.Hmi.Screens
                                 prefs[shiftTypeKey] = this.last_shiftType[i - 1];
                             }
 
-                            // The assignment repeats for each phase, so after the loop the button
-                            // state comes from phase 3 alone.
-                            this.btnSTTrimT1.Enabled = (this.last_shift[i - 1] == 0);
+                            // The assignment repeats for each phase; after the loop, with every
+                            // phase read, the button is enabled only when no phase has a shift.
+                            this.btnSTTrimT1.Enabled = (this.last_shift[0] == 0 && this.last_shift[1] == 0 && this.last_shift[2] == 0);
                         }
                     }
 
