@@ -336,5 +336,34 @@ namespace SelviVex.Tests
             Assert.Contains("1234.56", text);
             Assert.Contains("MVA", text);
         }
+
+        /// <summary>UDFs saved again for a heat after a variable was added: the new variable is stored too.</summary>
+        [Fact]
+        public void HeatSheetRepository_UDFsSavedAgainWithANewVariable_KeepsBothVariables()
+        {
+            IHeatSheetRepository repo = RepositoryFactory.CreateHeatSheetRepository(DataSourceType.SQLite, Ctx(TempDir()));
+            Composite heat = HeatSheet(105, Start, 50);
+            repo.SaveHeatSheet(heat);
+            Table udfs = new Table("UDF");
+            udfs.Columns = new ColumnSet();
+            foreach (string c in new[] { "VarName", "VarPath", "Aggregation" })
+                udfs.Columns.Add(c, typeof(string));
+            udfs.Columns.Add("Phase", typeof(int));
+            udfs.Columns.Add("Value", typeof(double));
+            foreach (string name in new[] { "MeanPriV", "MaxCurrent" })
+            {
+                DataLine line = udfs.NewDataLine();
+                line["VarName"] = name;
+                line["VarPath"] = "IOFrame.PriVoltage";
+                line["Aggregation"] = "AVG";
+                line["Phase"] = 0;
+                line["Value"] = 1.0;
+                udfs.Add(line);
+                repo.SaveHeatUDF(heat, true, Start, udfs);
+            }
+
+            int rowId = Convert.ToInt32(repo.GetHeatsTable("RowId", Start, Start.AddDays(1))[0][0]);
+            Assert.Equal(new[] { "MeanPriV", "MaxCurrent" }, repo.GetHeatUDFDetailTable(rowId, Start).Select(l => (string)l["VarName"]));
+        }
     }
 }

@@ -1113,7 +1113,12 @@ namespace SelviVex.Data.DataAccess
 		protected void SaveHeatUDFValuesDB(SQLiteTransaction trans, DateTime utcDate,
 			int rowid, String varName, String varPath, int phase, String aggreagation, Double value)
 		{
-			Table heatsTable = GetHeatUDFMasterTable(rowid, utcDate);
+			// The variable's own row decides, so a variable added since the last save is inserted.
+			Dictionary<String, Object> param = new Dictionary<string, object>();
+			param.Add("RowId", rowid);
+			param.Add("VarName", varName);
+			Table heatsTable = QueryHeatsSheets(utcDate, utcDate, "SELECT * FROM `HeatUDFValues` " +
+				" WHERE `HeatRowId` = @RowId AND `VarName` = @VarName ", param);
 
 			StringBuilder sb = new StringBuilder();
 			if (heatsTable == null || heatsTable.Count <= 0)
