@@ -141,5 +141,19 @@ namespace SelviVex.Tests
             errors.SetValue("ExtLoopError", 2.0);
             Assert.Equal(2.0, (double)KernelMessageUtils.GetValue(errors.Model, "Steps.[2].ExternalError.MeanError"));
         }
+
+        /// <summary>The external error's zero crossings are a raw count in a stage, as at the heat and charge.</summary>
+        [Fact]
+        public void Trends_ExternalErrorCrossingsInAStage_AreTheRawCount()
+        {
+            var errors = (SelviVex.Win.Trends.ErrorModelManager)Activator.CreateInstance(typeof(SelviVex.Win.Trends.ErrorModelManager), true);
+            errors.Charge = 1;
+            errors.Stage = 1;
+            errors.SetCount(10);
+            errors.SetCount(10);
+            foreach (double error in new[] { 2.0, -2.0, 2.0 })
+                errors.SetValue("ExtLoopError", error);
+            Assert.Equal(2u, Convert.ToUInt32(KernelMessageUtils.GetValue(errors.Model, "Charge1.BoreIn.ExternalError.ZeroCrossTimes")));
+        }
     }
 }

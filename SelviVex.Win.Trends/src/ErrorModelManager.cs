@@ -921,7 +921,7 @@ namespace SelviVex.Win.Trends {
 						stageModel["SDevError"] = (phaseIdx != 3) ? Math.Sqrt(a - (b * c)) : Math.Sqrt((_stageSum2[phaseIdx, chargeIdx, stageIdx] / _stageExternalErrorSamples[chargeIdx, stageIdx]) - Math.Pow(_stageSum[phaseIdx, chargeIdx, stageIdx] / _stageExternalErrorSamples[chargeIdx, stageIdx], 2));
 						try {
 							//  Charge<N>.BoreIn.Phase1.ZeroCross
-							stageModel["ZeroCrossTimes"] = _stageZeroCross[phaseIdx, chargeIdx, stageIdx] / _stageUpdates[chargeIdx, stageIdx];
+							stageModel["ZeroCrossTimes"] = (phaseIdx != 3) ? _stageZeroCross[phaseIdx, chargeIdx, stageIdx] / _stageUpdates[chargeIdx, stageIdx] : _stageZeroCross[phaseIdx, chargeIdx, stageIdx];
 						} catch ( DivideByZeroException ) {
 						}
 					} // stages
