@@ -123,5 +123,23 @@ namespace SelviVex.Tests
                 HmiClient.SwitchMode(online);
             }
         }
+
+        /// <summary>A message holding a '$' comes back from the Diagnostics service with its fields shifted: the record
+        /// is skipped, not thrown on the thread-pool thread that reads it (which ends the HMI).</summary>
+        [Fact]
+        public void Logger_ReadsBackAMessageHoldingADollar_WithoutThrowing()
+        {
+            int port = FreePort();
+            using (global::WebServices.Store store = new global::WebServices.Store(DataTests.TempDir()))
+            using (global::WebServices.Program.Start(port, store))
+            {
+                Logger.Instance.WebServerHost = "127.0.0.1:" + port;
+                Logger.Instance.Publish(Priority.High, DataTests.Start, "Tests.WebServices", "GeneralSettings$1 restored", "inner", true, true);
+                Logger.Instance.ArchiveNow(false);
+                // RetrieveUntil's own work, run here so that what it throws reaches the test.
+                typeof(Logger).GetMethod("WebRequest", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(Logger.Instance, new object[] { DataTests.Start.AddSeconds(1) });
+            }
+        }
     }
 }

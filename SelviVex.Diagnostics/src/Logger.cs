@@ -586,7 +586,10 @@ namespace SelviVex.Diagnostics
                         // the message, 4 is the inner data, and 5 is the display flag.
                         string[] s = strLog.Split('$');
                         // Only records whose field 5 parses as true are added to the display list.
-                        if (bool.Parse(s[5]))
+                        // A record with fewer fields (or a '$' in its text) is skipped like any
+                        // other invalid one, rather than thrown on the pool thread.
+                        bool display;
+                        if (s.Length > 5 && bool.TryParse(s[5], out display) && display)
                         {
                             try
                             {
