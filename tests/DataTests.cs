@@ -365,5 +365,28 @@ namespace SelviVex.Tests
             int rowId = Convert.ToInt32(repo.GetHeatsTable("RowId", Start, Start.AddDays(1))[0][0]);
             Assert.Equal(new[] { "MeanPriV", "MaxCurrent" }, repo.GetHeatUDFDetailTable(rowId, Start).Select(l => (string)l["VarName"]));
         }
+
+        /// <summary>Numbered phase tables share one line limit, so a model with them has fewer limits than counts: each
+        /// count still defaults to its own table's limit in the generated constructor.</summary>
+        [Fact]
+        public void Model_WithNumberedTablesAndAnother_DefaultsEachLineCountToItsOwnLimit()
+        {
+            Composite model = new Composite("Gains");
+            foreach (string name in new[] { "Phase1", "Phase2", "Limits" })
+            {
+                Table table = new Table(name);
+                table.Columns = new ColumnSet();
+                table.Columns.Add("Value", typeof(double));
+                if (name != "Limits")
+                    table.Properties.Add("DYNAMIC", 50);
+                model.Add(name, table);
+            }
+            string dir = TempDir();
+            ModelCodeGenerator.GenerateCode(model, dir, false, true, false, false);
+
+            string header = File.ReadAllText(Path.Combine(dir, "include", "CGains.h"));
+            Assert.Contains("(const void * model, size_t phase1DataLineCount = GAINS_PHASE_MAX_DATALINES, size_t phase2DataLineCount = GAINS_PHASE_MAX_DATALINES, " +
+                "size_t limitsDataLineCount = GAINS_LIMITS_MAX_DATALINES);", header);
+        }
     }
 }

@@ -787,13 +787,12 @@ namespace SelviVex.Model
 
             if (headerFields.Length > 0)
             {
-                // The member text looks like "\t\tsize_t _aRepCount;\r\n\t\tsize_t
-                // _bDataLineCount;\r\n". Removing the line breaks and the trailing ';' lets a
-                // split on ';' yield one member per entry.
-                string strHeader = headerFields.ToString().Replace("\r\n", string.Empty);
+                // The member text looks like "\t\tsize_t _aRepCount;<newline>\t\tsize_t
+                // _bDataLineCount;<newline>", with the platform's line break. Removing the line
+                // breaks and the trailing ';' lets a split on ';' yield one member per entry.
+                string strHeader = headerFields.ToString().Replace(Environment.NewLine, string.Empty);
                 string strHeader2 = strHeader.TrimEnd(';');
                 string[] valuesArray = strHeader2.Split(';');
-                int defineArrayIter = 0;
                 foreach (string val in valuesArray)
                 {
                     // Removing " _" turns "size_t _aRepCount" into the parameter "size_t
@@ -801,11 +800,22 @@ namespace SelviVex.Model
                     paramsAux.Append(", " + val.Trim().Replace(" _", " "));
 
 
-                    // Defaults are paired with defines by position only when the two counts are
-                    // equal. Otherwise every parameter defaults to the first define; for example,
-                    // with 2 members and 5 defines, both default to _defines[0].
-                    defaultValues.Append(", " + val.Trim().Replace(" _", " ") + " = " + (_defines.Count != valuesArray.Length ? _defines[0] : _defines[defineArrayIter]));
-                    defineArrayIter++;
+                    // Each parameter defaults to its own member's limit, found as BuildDefaultValues
+                    // finds it: <ROOT>_MAX_<A> for "_aRepCount" and <ROOT>_<B>_MAX_DATALINES for
+                    // "_bDataLineCount", dropping trailing characters of the name until a define
+                    // matches (numbered tables such as Phase1 and Phase2 share the PHASE limit).
+                    string member = val.Trim().Replace("size_t _", string.Empty);
+                    bool repCount = member.EndsWith("RepCount", StringComparison.Ordinal);
+                    string memberName = member.Remove(member.Length - (repCount ? "RepCount" : "DataLineCount").Length).ToUpperInvariant();
+                    string format = repCount ? "{0}_MAX_{1}" : "{0}_{1}_MAX_DATALINES";
+                    string define = string.Format(CultureInfo.InvariantCulture, format, name.ToUpperInvariant(), memberName);
+                    for (int length = memberName.Length - 1; length > 0 && !_defines.Contains(define); length--)
+                    {
+                        string shorter = string.Format(CultureInfo.InvariantCulture, format, name.ToUpperInvariant(), memberName.Substring(0, length));
+                        if (_defines.Contains(shorter))
+                            define = shorter;
+                    }
+                    defaultValues.Append(", " + val.Trim().Replace(" _", " ") + " = " + define);
                 }
 
                 foreach (string value in valuesArray)
